@@ -1,0 +1,9 @@
+namespace Norbemex.Grouper
+{
+	public partial class Ops3
+	{
+		public Ops3()
+		{
+		}
+	}
+}

@@ -1,0 +1,70 @@
+using System;
+using System.IO;
+using Norbemex.Grouper.Database;
+using Norbemex.Grouper.Enumerationen;
+using Norbemex.Grouper.ProgrammStartEnde;
+
+namespace Norbemex.Grouper.Konfigurationsdateien
+{
+	public class DatenbankInfoStammdaten : DatenbankInfo
+    {
+        #region Konstanten
+
+        private const string Connection = "STAMM";
+        private const string ConnectionPwd = "STAMMPWD";
+
+        private readonly string _dateipfad = Path.Combine(Konstanten.DrgParam, Konstanten.ConfigIni);
+
+        #endregion
+
+        public DatenbankInfoStammdaten() : base(Connection, ConnectionPwd)
+        {
+
+        }
+
+        #region Public
+
+		/// <summary>
+		/// If the database cannot be opened, the connection dialog appears, preset to stamm.db3 in
+		/// DrgParam. writeConfig true tells the caller to save the new connection. Cancel throws
+		/// KeineDatenbankVerbindungException, ending the program per its message.
+		/// </summary>
+		public void Einlesen(out bool writeConfig)
+        {
+            writeConfig = false;
+            Einlesen(_dateipfad, EnumDatenbank.Stammdatenbank);
+
+            string fehlertext;
+            // The open test also runs when ConnectionString is empty after reading.
+            var db = new Datenbank(ConnectionString, EnumDatenbank.Stammdatenbank, true);
+            if (!db.TestOpenDataBase(out fehlertext))
+            {
+	            System.Windows.Forms.MessageBox.Show(fehlertext, Konfigurationen.GetDrgNameUndVersion,
+		            System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
+
+	            var verbindung = new DatenbankverbindungHelfer(EnumDatenbank.Stammdatenbank, GetDefaultConnection(
+		            Path.Combine(Konstanten.DrgParam, "stamm.db3")));
+
+	            if (verbindung.ShowDialog() == System.Windows.Forms.DialogResult.Cancel)
+	            {
+		            throw new KeineDatenbankVerbindungException("Die Verbindung zur Stammdaten Datenbank konnte nicht hergestellt werden." +
+		                                                        Environment.NewLine + Environment.NewLine + "Das Programm wird beendet.");
+	            }
+
+	            ConnectionString = verbindung.GetConnectionString();
+	            writeConfig = true;
+			}
+
+			// Set on every path that does not throw, from either the stored or the newly chosen
+			// connection.
+			Konfigurationen.Optionen.Datenbanken.StammDaten = new Datenbank(ConnectionString, EnumDatenbank.Stammdatenbank, true);
+        }
+
+        public void Schreiben(Datenbank datenbank)
+        {
+            Schreiben(datenbank, _dateipfad);
+        }
+
+        #endregion
+    }
+}

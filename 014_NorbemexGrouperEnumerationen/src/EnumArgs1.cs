@@ -1,0 +1,18 @@
+using System.ComponentModel;
+
+namespace Norbemex.Grouper.Enumerationen
+{
+    public enum EnumArgs1
+    {
+        Keins = 0,
+        Ungueltig,
+        Grp,
+        Gdr,
+        P21,
+        /// <summary>
+        /// Only Db has a text, "-db". The other members return their bare name.
+        /// </summary>
+        [Description("-db")]
+        Db,
+    }
+}

@@ -1,0 +1,20 @@
+namespace Norbemex.Grouper.Enumerationen
+{
+    /// <summary>
+    /// Keins is 0, the default of an unset field, and Ungueltig follows as 1.
+    /// </summary>
+    public enum EnumArgs2
+    {
+        Keins= 0,
+        Ungueltig,
+        D,
+        X,
+        L,
+        F,
+        OLE,
+        SADMIN,
+        ADMIN,
+        ERFASSER,
+        Position,
+    }
+}
