@@ -58,11 +58,11 @@ namespace Norbemex.Grouper.FileHandler
             // Tables are found by the enum member name, so renaming a member of EnumGrpTabellen
             // changes which table is looked up. Only the first converted case is used, and an
             // empty case table makes this index throw.
-            grp.FallDaten = Fall.ToType(data.Tables[EnumGrpTabellen.Fall.ToString("G")])[0];
+            grp.FallDaten = Fall.ToType(data.Tables[EnumGrpTabellen.FALL.ToString("G")])[0];
             grp.FallGenDaten = GrpFile.MapFromDataTableToFallGen(data);
-            grp.Diagnosen = Icd.ToType(data.Tables[EnumGrpTabellen.DiagnosenPOA_DMP.ToString("G")]).ToList();
+            grp.Diagnosen = Icd.ToType(data.Tables[EnumGrpTabellen.ICD.ToString("G")]).ToList();
             grp.Fachabteilungen = Fab.ToType(data.Tables[EnumGrpTabellen.FAB.ToString("G")]).ToList();
-            grp.Entgelte = Ent.ToType(data.Tables[EnumGrpTabellen.Entgelt.ToString("G")]).ToList();
+            grp.Entgelte = Ent.ToType(data.Tables[EnumGrpTabellen.ENT.ToString("G")]).ToList();
             grp.Prozeduren = Ops.ToType(data.Tables[EnumGrpTabellen.OPS.ToString("G")]).ToList();
 
             // The string is built here only to check that it is non-empty. The file is written
@@ -618,7 +618,7 @@ namespace Norbemex.Grouper.FileHandler
             fall.BelegungstageinanderemEntgeltbereich = Converting.ConvertToInt32(content[30]);
             // Field 31 goes to BeurlaubungstagePSY when Entgeltbereich contains the text "PSY",
             // and to Beurlaubungstage otherwise.
-            if (fall.Entgeltbereich.Contains(EnumEntgeltbereich.PSY.ToString("G")))
+            if (fall.Entgeltbereich.Contains("PSY"))
             {
                 fall.BeurlaubungstagePSY = Converting.ConvertToInt32(content[31]);
             }

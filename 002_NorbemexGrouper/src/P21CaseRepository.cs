@@ -1,8 +1,4 @@
-using Common.Datentypen;
-using Common.Enumeration;
 using Common.Funktionen;
-using Common.Konstanten;
-using Common.Messaging;
 using Norbemex.Grouper.Datentypen;
 using Norbemex.Grouper.Enumerationen;
 using Norbemex.Grouper.Grouper;
@@ -22,7 +18,7 @@ using System.Windows.Forms;
 
 namespace Norbemex.Grouper
 {
-    public class P21CaseRepository
+    public class P21
     {
         #region Variablendeklarationen
 
@@ -117,7 +113,7 @@ namespace Norbemex.Grouper
         /// With no path, Feldbeschreibung.xml is looked up in the DRGHOME folder. A missing
         /// variable, folder or file throws before any table is built.
         /// </summary>
-        public P21CaseRepository(string pfadFeldbeschreibungsdatei = "")
+        public P21(string pfadFeldbeschreibungsdatei = "")
         {
             //Wenn kein Parameter übergeben wurde die Datei "Feldbeschreibung.xml" laden.
             if (String.IsNullOrEmpty(pfadFeldbeschreibungsdatei)
@@ -1470,7 +1466,7 @@ namespace Norbemex.Grouper
                 }
 
                 // PSY cases get no Pflegesumme row.
-                if (pflegesumme == null && ab != EnumAbrechnungsart.PSY)
+                if (pflegesumme == null && ab != EnumAbrechnungsart.Pepp)
                 {
                     dtZusaetzlichesEntgelt.Rows.Add(P21Funktionen.GetEntgeltGesammt(ds.Tables[P21Funktionen.P21Datei.Ent.ToString()], ds.Tables[P21Funktionen.P21Datei.Fall_gen.ToString()].Rows[0], Converting.ConvertToString(ds.Tables[P21Funktionen.P21Datei.Fall.ToString()].Rows[0][12]), Converting.ConvertToString(ds.Tables[P21Funktionen.P21Datei.Fall.ToString()].Rows[0][18]), Converting.ConvertToString(ds.Tables[P21Funktionen.P21Datei.Fall.ToString()].Rows[0][14]), 23, Konstanten.PflegesummeEntgelt).ItemArray);
                 }
@@ -1736,7 +1732,7 @@ namespace Norbemex.Grouper
                     return false;
                 }
 
-                using (OleDbConnection oleDbConnection = new OleDbConnection("Provider=" + EnumExtensions.GetDescription(EnumProvider.Microsoft_Jet_Oledb_4_0) + @";Data Source=" + pfad + @";Persist Security Info=False;Extended Properties=""text;HDR=Yes;FMT=Delimited()"""))
+                using (OleDbConnection oleDbConnection = new OleDbConnection("Provider=" + EnumExtensions.GetDescription(EnumProvider.MicrosoftJetOleDb40) + @";Data Source=" + pfad + @";Persist Security Info=False;Extended Properties=""text;HDR=Yes;FMT=Delimited()"""))
                 {
                     OleDbDataAdapter oleDbDataAdapter = new OleDbDataAdapter(sSql, oleDbConnection);
                     oleDbDataAdapter.Fill(dt);
@@ -2753,7 +2749,7 @@ namespace Norbemex.Grouper
         /// <param name="dataSet"></param>
         /// <param name="fallMerkmal"></param>
         /// <param name="acceptChanges"></param>
-        public void DeleteFall(DataSet dataSet, FallMerkmal fallMerkmal, bool acceptChanges)
+        public void DeleteFall(DataSet dataSet, FallMerkmal fallMerkmal, bool acceptChanges = true)
         {
             // Only an empty string in a key field stops the delete.
             if (fallMerkmal.Fallnummer == string.Empty || fallMerkmal.Ik == string.Empty || fallMerkmal.Entgeltbereich == string.Empty)
@@ -3885,44 +3881,44 @@ namespace Norbemex.Grouper
             switch (format)
             {
                 case "2004":
-                    return EnumP21Format.P21_2004;
+                    return EnumP21Format.P2004;
 
                 case "2005":
-                    return EnumP21Format.P21_2005;
+                    return EnumP21Format.P2005;
 
                 case "2008":
-                    return EnumP21Format.P21_2008;
+                    return EnumP21Format.P2008;
 
                 case "2009":
-                    return EnumP21Format.P21_2009;
+                    return EnumP21Format.P2009;
 
                 case "2010":
-                    return EnumP21Format.P21_2010;
+                    return EnumP21Format.P2010;
 
                 case "2011":
-                    return EnumP21Format.P21_2011;
+                    return EnumP21Format.P2011;
 
                 case "2012":
-                    return EnumP21Format.P21_2012;
+                    return EnumP21Format.P2012;
 
                 case "2013":
-                    return EnumP21Format.P21_2013;
+                    return EnumP21Format.P2013;
 
                 case "2015":
-                    return EnumP21Format.P21_2015;
+                    return EnumP21Format.P2015;
 
                 case "2018":
-                    return EnumP21Format.P21_2018;
+                    return EnumP21Format.P2018;
 
                 case "2019":
-                    return EnumP21Format.P21_2019;
+                    return EnumP21Format.P2019;
 
                 case "2020":
-                    return EnumP21Format.P21_2020;
+                    return EnumP21Format.P2020;
 
                 // Unknown strings fall back to 2020.
                 default:
-                    return EnumP21Format.P21_2020;
+                    return EnumP21Format.P2020;
             }
         }
 
@@ -4278,7 +4274,7 @@ namespace Norbemex.Grouper
                                                 break;
 
                                             case P21Funktionen.P21Datei.Ent:
-                                                if (Funktionen.GetAbrechnungsartVonEntgeltbereich(Converting.ConvertToString(dtWrite.Rows[i][2])) == EnumAbrechnungsart.PSY && Converting.ConvertToString(dtWrite.Rows[i][5]).Equals(Konstanten.PflegesummeEntgelt))
+                                                if (Funktionen.GetAbrechnungsartVonEntgeltbereich(Converting.ConvertToString(dtWrite.Rows[i][2])) == EnumAbrechnungsart.Pepp && Converting.ConvertToString(dtWrite.Rows[i][5]).Equals(Konstanten.PflegesummeEntgelt))
                                                 {
                                                     // PSY Pflegesumme rows are removed from the sorted
                                                     // copy and are not written. i-- makes the outer loop

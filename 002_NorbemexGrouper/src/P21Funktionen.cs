@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using Norbemex.Grouper;
 using Norbemex.Grouper.Datentypen;
-using Common.Konstanten;
-using Common.Datentypen;
 using Common.Funktionen;
 using System.Linq;
 
@@ -26,6 +24,27 @@ namespace Norbemex.Grouper
 
     public static class P21Funktionen
     {
+        /// <summary>
+        /// Namen der Tabellen im DataSet der Falldaten (wie "tab" in Feldbeschreibung.xml).
+        /// </summary>
+        public static class P21Datei
+        {
+            public const string Fall = "Fall";
+            public const string Fall_gen = "Fall_gen";
+            public const string Fall_grp = "Fall_grp";
+            public const string Fab = "Fab";
+            public const string Fab_grp = "Fab_grp";
+            public const string Icd = "Icd";
+            public const string Icd_grp = "Icd_grp";
+            public const string Ops = "Ops";
+            public const string Ops_grp = "Ops_grp";
+            public const string Ent = "Ent";
+            public const string Ent_grp = "Ent_grp";
+            public const string Erfb_grp = "Erfb_grp";
+            public const string Krankenhaus = "Krankenhaus";
+            public const string Lg = "Lg";
+        }
+
         /// <summary>
         /// Die Methode wandelt das datetime-Format aus P21 in das für das Protokoll geforderte Format um
         /// </summary>
@@ -173,7 +192,7 @@ namespace Norbemex.Grouper
         ///  wenn zusatzentgelt00000000 =>die Entgelt_Schluessel  '    ' oder '0' sollen...
         ///  ansonsten => '00Pflege'
         /// </summary>
-        public static int ErmittleTobFrom21Daten(DataTable dtEntgelte, bool entgelt00000000)
+        public static int ErmittleTobFrom21Daten(DataTable dtEntgelte, bool entgelt00000000 = false)
         {
             int tob70pfleg = 0;
             bool hasEntgeltschlüssel0 = false;

@@ -20,7 +20,7 @@ namespace Norbemex.Grouper.Datentypen
             {
                 var feiertag = IstFesterFeiertag(datum);
 
-                if (feiertag != EnumFeiertag.KEIN)
+                if (feiertag != EnumFeiertag.None)
                 {
                     return feiertag;
                 }
@@ -48,27 +48,27 @@ namespace Norbemex.Grouper.Datentypen
                 switch (differenceDays)
                 {
                     case -2:
-                        return EnumFeiertag.KarFreitag;
+                        return EnumFeiertag.Karfreitag;
                     case 0:
-                        return EnumFeiertag.OsterSonntag;
+                        return EnumFeiertag.Ostersonntag;
                     case 1:
-                        return EnumFeiertag.OsterMontag;
+                        return EnumFeiertag.Ostermontag;
                     case 39:
                         return EnumFeiertag.ChristiHimmelfahrt;
                     case 49:
-                        return EnumFeiertag.PfingstSonntag;
+                        return EnumFeiertag.Pfingstsonntag;
                     case 50:
-                        return EnumFeiertag.PfingstMontag;
+                        return EnumFeiertag.Pfingstmontag;
                     case 60:
                         return EnumFeiertag.Fronleichnam;
                     default:
-                        return EnumFeiertag.KEIN;
+                        return EnumFeiertag.None;
                 }
             }
             catch (Exception)
             {
                 // Any exception maps to KEIN, so this lookup never throws to its caller.
-                return EnumFeiertag.KEIN;
+                return EnumFeiertag.None;
             }
         }
 
@@ -90,32 +90,32 @@ namespace Norbemex.Grouper.Datentypen
                 switch (tag + monat)
                 {
                     case "0101":
-                        return EnumFeiertag.NeuJahr;
+                        return EnumFeiertag.Neujahr;
                     case "0601":
-                        return EnumFeiertag.HeiligereDreiKönige;
+                        return EnumFeiertag.Dreikoenigstag;
                     case "0105":
-                        return EnumFeiertag.TagDerArbeit;
+                        return EnumFeiertag.TagderArbeit;
                     case "1508":
-                        return EnumFeiertag.MariäHimmelsfahrt;
+                        return EnumFeiertag.MariaeHimmelfahrt;
                     case "0310":
                         return EnumFeiertag.TagDerDeutschenEinheit;
                     case "0111":
-                        return EnumFeiertag.Allerheilingen;
+                        return EnumFeiertag.Allerheiligen;
                     case "2412":
-                        return EnumFeiertag.HeiligabendRegulär;
+                        return EnumFeiertag.Heiligabend;
                     case "2512":
-                        return EnumFeiertag.Weihnachten;
+                        return EnumFeiertag.ErsterWeihnachtstag;
                     case "2612":
-                        return EnumFeiertag.ZweiterWeihnachtsfeiertag;
+                        return EnumFeiertag.ZweiterWeihnachtstag;
                     case "3112":
-                        return EnumFeiertag.Sylvester;
+                        return EnumFeiertag.Silvester;
                 }
 
-                return EnumFeiertag.KEIN;
+                return EnumFeiertag.None;
             }
             catch (Exception)
             {
-                return EnumFeiertag.KEIN;
+                return EnumFeiertag.None;
             }
         }
 

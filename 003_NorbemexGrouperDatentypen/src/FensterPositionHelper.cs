@@ -27,7 +27,7 @@ namespace Norbemex.Grouper.Datentypen
 
         public static void SetPos(Form form, FensterPosition fensterPosition)
         {
-            Messaging.HandleInfo(MethodInfo.GetCurrentMethod(), EnumTraceInfo.StartMethode, form.Name);
+            Messaging.HandleInfo(MethodInfo.GetCurrentMethod(), EnumTraceInfo.Start, form.Name);
 
             // If the saved top-left corner lies outside every screen's working area, only the
             // window state is applied. Size and location are skipped.
@@ -46,7 +46,7 @@ namespace Norbemex.Grouper.Datentypen
             if (fensterPosition?.WindowState != null && form.WindowState != fensterPosition.WindowState)
                 form.WindowState = fensterPosition.WindowState.Value;
 
-            Messaging.HandleInfo(MethodInfo.GetCurrentMethod(), EnumTraceInfo.EndeMethode, form.Name);
+            Messaging.HandleInfo(MethodInfo.GetCurrentMethod(), EnumTraceInfo.Ende, form.Name);
         }
 
         public static FormWindowState GetWindowState(string windowState, bool defaultMaximizied = false)

@@ -37,7 +37,7 @@ namespace Norbemex.Grouper.Datentypen
                 var aufnahmeDatum = Converting.ConvertObjectToDateTime(aufnahmetag);
 
                 // Either date failing to convert gives Unbestimmt rather than an exception.
-                if (!aufnahmeDatum.HasValue || !opDatum.HasValue) { return EnumWochenblock.Unbestimmt; }
+                if (!aufnahmeDatum.HasValue || !opDatum.HasValue) { return EnumWochenblock.Unbekannt; }
 
                 //nur Differenz Tage zählt
                 var differenz = opDatum.Value - aufnahmeDatum.Value.Date;
@@ -47,10 +47,10 @@ namespace Norbemex.Grouper.Datentypen
                 var tageunterschied = differenz.TotalDays;
 
                 //Ist bei Vordatierung von Entlassungstag  nicht gesetzt
-                if (tageunterschied < 0) { return EnumWochenblock.Unbestimmt; }
+                if (tageunterschied < 0) { return EnumWochenblock.Unbekannt; }
 
                 //Rechnung, gerade: 2 / ungerade: 1
-                return WochenFeststellen(tageunterschied, wochenblockErkennung) % 2 == 0 ? EnumWochenblock.gerade : EnumWochenblock.ungerade;
+                return WochenFeststellen(tageunterschied, wochenblockErkennung) % 2 == 0 ? EnumWochenblock.NichtHervorheben : EnumWochenblock.Hervorheben;
 
             }
             catch (Exception ex)
@@ -58,7 +58,7 @@ namespace Norbemex.Grouper.Datentypen
                 Messaging.HandleError(ex);
                 // Any exception, including one from the conversions, is reported and mapped to
                 // Unbestimmt.
-                return EnumWochenblock.Unbestimmt;
+                return EnumWochenblock.Unbekannt;
             }
 
         }

@@ -366,7 +366,7 @@ ORDER BY   ABS(sBeatmungKey)
             // Row cap for the search list. Databases other than PostgreSQL and SQLite take TOP
             // 1000 right after SELECT. PostgreSQL and SQLite get LIMIT 1000 appended once all
             // filters are in place.
-            if (DbVerbindung.DatabaseType != EnumDatenbankArt.Postgre && DbVerbindung.DatabaseType != EnumDatenbankArt.SqLite) {
+            if (DbVerbindung.DatabaseType != EnumDatenbankArt.PostgreSql && DbVerbindung.DatabaseType != EnumDatenbankArt.SqLite) {
                 cmdGetDiagnose.CommandText += " TOP 1000 ";
             }
 
@@ -392,7 +392,7 @@ ORDER BY   ABS(sBeatmungKey)
             // @Jahr3 in the WHERE clause, and all three come before the search and filter
             // parameters. SQL Server binds by name, so for it @Jahr1 and @Jahr2 are added after
             // the filters further down.
-            if (DbVerbindung.DatabaseType != EnumDatenbankArt.Mssql) {
+            if (DbVerbindung.DatabaseType != EnumDatenbankArt.SqlServer) {
                 DbVerbindung.AddCommandParameter(cmdGetDiagnose, "@Jahr1", jahr);
                 DbVerbindung.AddCommandParameter(cmdGetDiagnose, "@Jahr2", jahr);
             }
@@ -433,14 +433,14 @@ ORDER BY   ABS(sBeatmungKey)
 
             // SQL Server matches parameters by name, so adding @Jahr1 and @Jahr2 last is harmless
             // there. Every other database already received them before @Jahr3.
-            if (DbVerbindung.DatabaseType == EnumDatenbankArt.Mssql)
+            if (DbVerbindung.DatabaseType == EnumDatenbankArt.SqlServer)
             {
                 DbVerbindung.AddCommandParameter(cmdGetDiagnose, "@Jahr1", jahr);
                 DbVerbindung.AddCommandParameter(cmdGetDiagnose, "@Jahr2", jahr);
             }
             // LIMIT must stay the last addition to the command text, after every optional filter
             // clause.
-            if (DbVerbindung.DatabaseType == EnumDatenbankArt.Postgre || DbVerbindung.DatabaseType == EnumDatenbankArt.SqLite)
+            if (DbVerbindung.DatabaseType == EnumDatenbankArt.PostgreSql || DbVerbindung.DatabaseType == EnumDatenbankArt.SqLite)
             {
                 cmdGetDiagnose.CommandText += @" LIMIT 1000 ";
             }
@@ -481,7 +481,7 @@ ORDER BY   ABS(sBeatmungKey)
                 var cmdGetDiagSynonym = DbVerbindung.GetDbCommand();
                 cmdGetDiagSynonym.CommandText = @" 
  SELECT ";
-            if (DbVerbindung.DatabaseType != EnumDatenbankArt.Postgre && DbVerbindung.DatabaseType != EnumDatenbankArt.SqLite) {
+            if (DbVerbindung.DatabaseType != EnumDatenbankArt.PostgreSql && DbVerbindung.DatabaseType != EnumDatenbankArt.SqLite) {
                 cmdGetDiagSynonym.CommandText += " TOP 1000 ";
             }
             cmdGetDiagSynonym.CommandText += @"
@@ -519,7 +519,7 @@ ORDER BY   ABS(sBeatmungKey)
                     }
                 }
             }
-            if (DbVerbindung.DatabaseType == EnumDatenbankArt.Postgre || DbVerbindung.DatabaseType == EnumDatenbankArt.SqLite)
+            if (DbVerbindung.DatabaseType == EnumDatenbankArt.PostgreSql || DbVerbindung.DatabaseType == EnumDatenbankArt.SqLite)
             {
                 cmdGetDiagSynonym.CommandText += @" LIMIT 1000 ";
             }
@@ -599,7 +599,7 @@ ORDER BY   ABS(sBeatmungKey)
             var dsGetOps = new DataSet();
             // Only these four database types run the search. Any other type, PostgreSQL included,
             // gets an empty DataSet with no tables, so callers cannot assume Tables[0] exists.
-            if (DbVerbindung.DatabaseType == EnumDatenbankArt.Mssql || DbVerbindung.DatabaseType == EnumDatenbankArt.Oracle ||
+            if (DbVerbindung.DatabaseType == EnumDatenbankArt.SqlServer || DbVerbindung.DatabaseType == EnumDatenbankArt.Oracle ||
                 DbVerbindung.DatabaseType == EnumDatenbankArt.Access || DbVerbindung.DatabaseType == EnumDatenbankArt.SqLite)
             {
                 dsGetOps = GetOps(filter, version);
@@ -733,7 +733,7 @@ ORDER BY   ABS(sBeatmungKey)
             var cmdGetOperation = DbVerbindung.GetDbCommand();
             cmdGetOperation.CommandText = @" 
  SELECT ";
-            if (DbVerbindung.DatabaseType != EnumDatenbankArt.Postgre && DbVerbindung.DatabaseType != EnumDatenbankArt.SqLite) {
+            if (DbVerbindung.DatabaseType != EnumDatenbankArt.PostgreSql && DbVerbindung.DatabaseType != EnumDatenbankArt.SqLite) {
                 cmdGetOperation.CommandText += " TOP 1000 ";
             }
             cmdGetOperation.CommandText += @"
@@ -771,7 +771,7 @@ ORDER BY   ABS(sBeatmungKey)
                     }
                 }
             }
-            if (DbVerbindung.DatabaseType == EnumDatenbankArt.Postgre || DbVerbindung.DatabaseType == EnumDatenbankArt.SqLite)
+            if (DbVerbindung.DatabaseType == EnumDatenbankArt.PostgreSql || DbVerbindung.DatabaseType == EnumDatenbankArt.SqLite)
             {
                 cmdGetOperation.CommandText += @" LIMIT 1000 ";
             }
@@ -790,7 +790,7 @@ ORDER BY   ABS(sBeatmungKey)
             var cmdGetOpsSynonym = DbVerbindung.GetDbCommand();
             cmdGetOpsSynonym.CommandText = @" 
  SELECT ";
-            if (DbVerbindung.DatabaseType != EnumDatenbankArt.Postgre && DbVerbindung.DatabaseType != EnumDatenbankArt.SqLite) {
+            if (DbVerbindung.DatabaseType != EnumDatenbankArt.PostgreSql && DbVerbindung.DatabaseType != EnumDatenbankArt.SqLite) {
                 cmdGetOpsSynonym.CommandText += " TOP 1000 ";
             }
             cmdGetOpsSynonym.CommandText += @"
@@ -826,7 +826,7 @@ ORDER BY   ABS(sBeatmungKey)
                     }
                 }
             }
-            if (DbVerbindung.DatabaseType == EnumDatenbankArt.Postgre || DbVerbindung.DatabaseType == EnumDatenbankArt.SqLite)
+            if (DbVerbindung.DatabaseType == EnumDatenbankArt.PostgreSql || DbVerbindung.DatabaseType == EnumDatenbankArt.SqLite)
             {
                 cmdGetOpsSynonym.CommandText += @" LIMIT 1000 ";
             }
@@ -893,7 +893,7 @@ ORDER BY   ABS(sBeatmungKey)
             string key = string.Empty;
             switch (DbVerbindung.DatabaseType)
             {
-                case EnumDatenbankArt.Mssql:
+                case EnumDatenbankArt.SqlServer:
                 case EnumDatenbankArt.Oracle:
                 case EnumDatenbankArt.Access:
                     key = "[key]";
@@ -922,7 +922,7 @@ ORDER BY   ABS(sBeatmungKey)
             var cmdSearch = DbVerbindung.GetDbCommand();
             cmdSearch.CommandText = @"
  SELECT ";
-            if (DbVerbindung.DatabaseType != EnumDatenbankArt.Postgre && DbVerbindung.DatabaseType != EnumDatenbankArt.SqLite) {
+            if (DbVerbindung.DatabaseType != EnumDatenbankArt.PostgreSql && DbVerbindung.DatabaseType != EnumDatenbankArt.SqLite) {
                 cmdSearch.CommandText += " TOP 1000 ";
             }
             cmdSearch.CommandText += @"
@@ -967,7 +967,7 @@ ORDER BY   ABS(sBeatmungKey)
                     DbVerbindung.AddCommandParameterWithLike(cmdSearch, "@Bezeichnung", suchbegriff, true);
                 }
             }
-            if (DbVerbindung.DatabaseType == EnumDatenbankArt.Postgre || DbVerbindung.DatabaseType == EnumDatenbankArt.SqLite)
+            if (DbVerbindung.DatabaseType == EnumDatenbankArt.PostgreSql || DbVerbindung.DatabaseType == EnumDatenbankArt.SqLite)
             {
                 cmdSearch.CommandText += @" LIMIT 1000 ";
             }

@@ -4,9 +4,7 @@ using System.ComponentModel;
 using System.Data;
 using System.Data.Common;
 
-using Common.Enumeration;
 using Common.Funktionen;
-using Common.Messaging;
 using Norbemex.Grouper.Database;
 using Norbemex.Grouper.Datentypen;
 using Norbemex.Grouper.Enumerationen;
@@ -93,7 +91,7 @@ namespace Norbemex.Grouper
 
             DbVerbindung.AddCommandParameter(dbCommand, "@khIk", krankenhausIk);
 
-            if (DbVerbindung.DatabaseType.Equals(EnumDatenbankArt.Hsqldb))
+            if (DbVerbindung.DatabaseType.Equals(EnumDatenbankArt.SqLite))
             {
                 DbVerbindung.AddCommandParameter(dbCommand, "@Aufnahmedatum", aufnahmedatum.ToString("yyyyMMdd"));
             }
@@ -279,7 +277,7 @@ namespace Norbemex.Grouper
                     // Hsqldb gets dates as eight-digit yyyyMMdd strings. All other databases get
                     // DateTime values. The same split is repeated for every date parameter in this
                     // class.
-                    if (DbVerbindung.DatabaseType.Equals(EnumDatenbankArt.Hsqldb))
+                    if (DbVerbindung.DatabaseType.Equals(EnumDatenbankArt.SqLite))
                     {
                         DbVerbindung.AddCommandParameter(dbCommand, "@GueltigAb",   gueltigAb.Value.ToString("yyyyMMdd"));
                         DbVerbindung.AddCommandParameter(dbCommand, "@GueltigBis",  gueltigBis.Value.ToString("yyyyMMdd"));
@@ -316,7 +314,7 @@ namespace Norbemex.Grouper
                                           + $"  AND         @aufnahme BETWEEN GueltigAb AND GueltigBis"
                                           + $"  ORDER BY    IK desc, GueltigAb desc ";
                     DbVerbindung.AddCommandParameter(dbCommand, "@khIk", krankenhausIk);
-                    if (DbVerbindung.DatabaseType.Equals(EnumDatenbankArt.Hsqldb))
+                    if (DbVerbindung.DatabaseType.Equals(EnumDatenbankArt.SqLite))
                     {
                         DbVerbindung.AddCommandParameter(dbCommand, "@aufnahme", ((DateTime)aufnahme).ToString("yyyyMMdd"));
                     }
@@ -353,7 +351,7 @@ namespace Norbemex.Grouper
                 if (aufnahme != null)
                 {
                     string top = String.Empty;
-                    if(DbVerbindung.DatabaseType != EnumDatenbankArt.MySQL && DbVerbindung.DatabaseType != EnumDatenbankArt.Hsqldb)
+                    if(DbVerbindung.DatabaseType != EnumDatenbankArt.MySql && DbVerbindung.DatabaseType != EnumDatenbankArt.SqLite)
                     {
                         top = " TOP 1000 ";
                     }
@@ -366,7 +364,7 @@ namespace Norbemex.Grouper
                                           + $"  WHERE       (IK = @khIk OR IK = 0) "
                                           + $"  AND         @aufnahme BETWEEN GueltigAb AND GueltigBis ";
                     DbVerbindung.AddCommandParameter(dbCommand, "@khIk", krankenhausIk);
-                    if (DbVerbindung.DatabaseType.Equals(EnumDatenbankArt.Hsqldb))
+                    if (DbVerbindung.DatabaseType.Equals(EnumDatenbankArt.SqLite))
                     {
                         DbVerbindung.AddCommandParameter(dbCommand, "@aufnahme", ((DateTime)aufnahme).ToString("yyyyMMdd"));
                     }
@@ -399,7 +397,7 @@ namespace Norbemex.Grouper
             // ORDER BY must come after the optional search condition and before LIMIT.
             dbCommand.CommandText += $" ORDER BY Schluessel, GueltigAb desc ";
 
-            if (DbVerbindung.DatabaseType == EnumDatenbankArt.MySQL || DbVerbindung.DatabaseType == EnumDatenbankArt.Hsqldb)
+            if (DbVerbindung.DatabaseType == EnumDatenbankArt.MySql || DbVerbindung.DatabaseType == EnumDatenbankArt.SqLite)
             {
                 dbCommand.CommandText += $" LIMIT 1000 ";
             }
@@ -455,7 +453,7 @@ namespace Norbemex.Grouper
                                           + $"  WHERE   (IK = @khIk OR IK = 0) "
                                           + $"  AND     @aufnahme BETWEEN GueltigAb AND GueltigBis";
                     DbVerbindung.AddCommandParameter(dbCommand, "@khIk", krankenhausIk);
-                    if (DbVerbindung.DatabaseType.Equals(EnumDatenbankArt.Hsqldb))
+                    if (DbVerbindung.DatabaseType.Equals(EnumDatenbankArt.SqLite))
                     {
                         DbVerbindung.AddCommandParameter(dbCommand, "@aufnahme", ((DateTime)aufnahme).ToString("yyyyMMdd"));
                     }
@@ -570,7 +568,7 @@ namespace Norbemex.Grouper
                     DbVerbindung.AddCommandParameter(dbCommand, $"@RefSchluessel", entry.Bezugsentgelt);
                     DbVerbindung.AddCommandParameter(dbCommand, $"@Schluessel", entry.Entgelt);
 
-                    if (DbVerbindung.DatabaseType.Equals(EnumDatenbankArt.Hsqldb))
+                    if (DbVerbindung.DatabaseType.Equals(EnumDatenbankArt.SqLite))
                     {
                         DbVerbindung.AddCommandParameter(dbCommand, $"@GueltigAb", gueltigAb.Value.ToString("yyyyMMdd"));
                         DbVerbindung.AddCommandParameter(dbCommand, $"@GueltigBis", gueltigBis.Value.ToString("yyyyMMdd"));
@@ -724,7 +722,7 @@ namespace Norbemex.Grouper
                     DbVerbindung.AddCommandParameter(dbCommand, $"@Ik", entry.Ik);
                     DbVerbindung.AddCommandParameter(dbCommand, $"@Jahr", entry.Jahr);
 
-                    if (DbVerbindung.DatabaseType.Equals(EnumDatenbankArt.Hsqldb))
+                    if (DbVerbindung.DatabaseType.Equals(EnumDatenbankArt.SqLite))
                     {
                         DbVerbindung.AddCommandParameter(dbCommand, $"@InKraftAb", inKraftAb.Value.ToString("yyyyMMdd"));
                     }
@@ -806,7 +804,7 @@ namespace Norbemex.Grouper
             DbVerbindung.AddCommandParameter(dbCommand, "@plz", krankenhaus.Plz);
             DbVerbindung.AddCommandParameter(dbCommand, "@ort", krankenhaus.Ort);
             DbVerbindung.AddCommandParameter(dbCommand, "@bundesland", krankenhaus.Bundesland);
-            if (DbVerbindung.DatabaseType.Equals(EnumDatenbankArt.Hsqldb))
+            if (DbVerbindung.DatabaseType.Equals(EnumDatenbankArt.SqLite))
             {
                 DbVerbindung.AddCommandParameter(dbCommand, "@ab", krankenhaus.Ab.ToString("yyyyMMdd"));
                 DbVerbindung.AddCommandParameter(dbCommand, "@bis", krankenhaus.Bis.ToString("yyyyMMdd"));
@@ -935,7 +933,7 @@ namespace Norbemex.Grouper
             // step with the selected columns when fields are added to the SELECT.
             if (string.Compare(DbVerbindung.Provider, "OraOLEDB.Oracle", StringComparison.OrdinalIgnoreCase) == 0 ||
                 string.Compare(DbVerbindung.Provider, "MySQL ODBC", StringComparison.OrdinalIgnoreCase) == 0 ||
-                string.Compare(DbVerbindung.Provider, EnumExtensions.GetDescription(EnumProvider.MySqlAlternative), StringComparison.OrdinalIgnoreCase) == 0)
+                string.Compare(DbVerbindung.Provider, EnumExtensions.GetDescription(EnumProvider.MySql), StringComparison.OrdinalIgnoreCase) == 0)
             {
                 sKhTableximGroup = $"     GROUP BY    a.lIK, " +
                                    $"                 a.sName, " +
@@ -1116,7 +1114,7 @@ namespace Norbemex.Grouper
             }
             catch (Exception ex)
             {
-                Norbemex.Grouper.Datentypen.Messaging.Error("Fehler beim Abrufen vom Stand der Stammdaten." + Environment.NewLine + "Details: " + ex.Message);
+                Messaging.Error("Fehler beim Abrufen vom Stand der Stammdaten." + Environment.NewLine + "Details: " + ex.Message);
                 return string.Empty;
             }
         }
@@ -1143,7 +1141,7 @@ namespace Norbemex.Grouper
 
                 DbVerbindung.AddCommandParameter(dbCommand, "@Schluessel", entgelt);
 
-                if (DbVerbindung.DatabaseType.Equals(EnumDatenbankArt.Hsqldb))
+                if (DbVerbindung.DatabaseType.Equals(EnumDatenbankArt.SqLite))
                 {
                     DbVerbindung.AddCommandParameter(dbCommand, "@datumAb", von.ToString("yyyyMMdd"));
                 }
@@ -1161,7 +1159,7 @@ namespace Norbemex.Grouper
             }
             catch (Exception ex)
             {
-                Norbemex.Grouper.Datentypen.Messaging.Error("Fehler beim Abrufen vom Stand der Stammdaten." + Environment.NewLine + "Details: " + ex.Message);
+                Messaging.Error("Fehler beim Abrufen vom Stand der Stammdaten." + Environment.NewLine + "Details: " + ex.Message);
                 return "Fehler beim ermitteln der Bezeichnung";
             }
         }

@@ -177,7 +177,7 @@ namespace Norbemex.Grouper
         {
             switch (art)
             {
-                case EnumDatenbankArt.Sqlite:
+                case EnumDatenbankArt.SqLite:
                     // With Sqlite the expression is used unchanged, so it must already hold the
                     // year.
                     return Convert.ToString(value);

@@ -185,6 +185,20 @@ namespace Norbemex.Grouper
             System(text);
         }
 
+        /// <summary>
+        /// Art des Fehlers für Error(ERROR_TYPE, quelle, text)
+        /// </summary>
+        public enum ERROR_TYPE
+        {
+            USER_ERROR,
+            SYSTEM_ERROR
+        }
+
+        public static void Error(ERROR_TYPE errorType, string quelle, string text)
+        {
+            System(errorType + "; " + quelle + "; " + text);
+        }
+
         public static void Error(Exception exception, string funktion, bool withMsgBox = false, string caption = "")
         {
             if (withMsgBox)
@@ -197,7 +211,7 @@ namespace Norbemex.Grouper
             Error(exception);
         }
 
-        public static void HandleError(Exception exception)
+        public static void HandleError(this Exception exception)
         {
             // Um komplette Ausgabe inkl. StackTrace an alle Stellen, wo Ausgaben kommen können - Trace / Derror / ICHFEHLER usw.
             string message = "Es ist ein Fehler aufgetreten." + Environment.NewLine + Environment.NewLine +

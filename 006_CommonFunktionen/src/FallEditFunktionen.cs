@@ -45,16 +45,16 @@ namespace Common.Funktionen
             switch (text)
             {
                 case "Nebendiagnose hinzufügen":
-                    return Norbemex.Grouper.Enumerationen.EnumFalledit.EditIcd.ND_Hinzu;
+                    return Norbemex.Grouper.Enumerationen.EnumFalledit.EditIcd.NebendiagnoseHinzufuegen;
                 case "Nebendiagnose löschen":
-                    return Norbemex.Grouper.Enumerationen.EnumFalledit.EditIcd.ND_Löschen;
+                    return Norbemex.Grouper.Enumerationen.EnumFalledit.EditIcd.NebendiagnoseEntfernen;
                 case "Nebendiagnose ändern in":
-                    return Norbemex.Grouper.Enumerationen.EnumFalledit.EditIcd.ND_Ändern;
+                    return Norbemex.Grouper.Enumerationen.EnumFalledit.EditIcd.NebendiagnosenAendern;
                 case "Hauptdiagnose ändern in":
-                    return Norbemex.Grouper.Enumerationen.EnumFalledit.EditIcd.HD_Ändern;
+                    return Norbemex.Grouper.Enumerationen.EnumFalledit.EditIcd.HauptdiagnoseAendern;
 
                 default:
-                    return Norbemex.Grouper.Enumerationen.EnumFalledit.EditIcd.n_a;
+                    return Norbemex.Grouper.Enumerationen.EnumFalledit.EditIcd.Nichts;
             }
         }
 
@@ -109,14 +109,14 @@ namespace Common.Funktionen
             switch (text)
             {
                 case "Prozedur hinzufügen":
-                    return Norbemex.Grouper.Enumerationen.EnumFalledit.EditOps.Ops_Hinzu;
+                    return Norbemex.Grouper.Enumerationen.EnumFalledit.EditOps.ProzedurHinzufuegen;
                 case "Prozedur löschen":
-                    return Norbemex.Grouper.Enumerationen.EnumFalledit.EditOps.Ops_Löschen;
+                    return Norbemex.Grouper.Enumerationen.EnumFalledit.EditOps.ProzedurEntfernen;
                 case "Prozedur ändern in":
-                    return Norbemex.Grouper.Enumerationen.EnumFalledit.EditOps.Ops_Ändern;
+                    return Norbemex.Grouper.Enumerationen.EnumFalledit.EditOps.ProzedurAendern;
 
                 default:
-                    return Norbemex.Grouper.Enumerationen.EnumFalledit.EditOps.n_a;
+                    return Norbemex.Grouper.Enumerationen.EnumFalledit.EditOps.Nichts;
             }
         }
 
@@ -150,14 +150,14 @@ namespace Common.Funktionen
             switch (text)
             {
                 case "links":
-                    return (int)Norbemex.Grouper.Enumerationen.EnumFalledit.Lokalisation.L;
+                    return (int)Norbemex.Grouper.Enumerationen.EnumFalledit.Lokalisation.Links;
                 case "rechts":
-                    return (int)Norbemex.Grouper.Enumerationen.EnumFalledit.Lokalisation.R;
+                    return (int)Norbemex.Grouper.Enumerationen.EnumFalledit.Lokalisation.Rechts;
                 case "beide":
-                    return (int)Norbemex.Grouper.Enumerationen.EnumFalledit.Lokalisation.B;
+                    return (int)Norbemex.Grouper.Enumerationen.EnumFalledit.Lokalisation.Beide;
 
                 default:
-                    return (int)Norbemex.Grouper.Enumerationen.EnumFalledit.Lokalisation.Keine;
+                    return (int)Norbemex.Grouper.Enumerationen.EnumFalledit.Lokalisation.Nichts;
             }
         }
 
@@ -166,14 +166,14 @@ namespace Common.Funktionen
             switch (text)
             {
                 case "links":
-                    return Norbemex.Grouper.Enumerationen.EnumFalledit.Lokalisation.L;
+                    return Norbemex.Grouper.Enumerationen.EnumFalledit.Lokalisation.Links;
                 case "rechts":
-                    return Norbemex.Grouper.Enumerationen.EnumFalledit.Lokalisation.R;
+                    return Norbemex.Grouper.Enumerationen.EnumFalledit.Lokalisation.Rechts;
                 case "beide":
-                    return Norbemex.Grouper.Enumerationen.EnumFalledit.Lokalisation.B;
+                    return Norbemex.Grouper.Enumerationen.EnumFalledit.Lokalisation.Beide;
 
                 default:
-                    return Norbemex.Grouper.Enumerationen.EnumFalledit.Lokalisation.Keine;
+                    return Norbemex.Grouper.Enumerationen.EnumFalledit.Lokalisation.Nichts;
             }
         }
 
@@ -181,11 +181,11 @@ namespace Common.Funktionen
         {
             switch (value)
             {
-                case (int)Norbemex.Grouper.Enumerationen.EnumFalledit.Lokalisation.L:
+                case (int)Norbemex.Grouper.Enumerationen.EnumFalledit.Lokalisation.Links:
                     return "links";
-                case (int)Norbemex.Grouper.Enumerationen.EnumFalledit.Lokalisation.R:
+                case (int)Norbemex.Grouper.Enumerationen.EnumFalledit.Lokalisation.Rechts:
                     return "rechts";
-                case (int)Norbemex.Grouper.Enumerationen.EnumFalledit.Lokalisation.B:
+                case (int)Norbemex.Grouper.Enumerationen.EnumFalledit.Lokalisation.Beide:
                     return "beide";
 
                 default:
@@ -241,7 +241,7 @@ namespace Common.Funktionen
                 // exception keeps only the inner message, not the inner exception.
                 try
                 {
-                    if (ops.Edit.Equals(Norbemex.Grouper.Enumerationen.EnumFalledit.EditOps.Ops_Löschen))
+                    if (ops.Edit.Equals(Norbemex.Grouper.Enumerationen.EnumFalledit.EditOps.ProzedurEntfernen))
                     {
                         for (int i = 0; i < dataTableOps.Rows.Count; i++)
                         {
@@ -255,12 +255,12 @@ namespace Common.Funktionen
                             }
                         }
                     }
-                    else if (ops.Edit.Equals(Norbemex.Grouper.Enumerationen.EnumFalledit.EditOps.Ops_Hinzu))
+                    else if (ops.Edit.Equals(Norbemex.Grouper.Enumerationen.EnumFalledit.EditOps.ProzedurHinzufuegen))
                     {
                         // Only the first Fall row supplies header values and dates.
                         ProzedurHinzufuegen(dataTableOps, ops, opsVersion, dataTableFall.Rows[0], vorbelegen, tagePlus);
                     }
-                    else if (ops.Edit.Equals(Norbemex.Grouper.Enumerationen.EnumFalledit.EditOps.Ops_Ändern))
+                    else if (ops.Edit.Equals(Norbemex.Grouper.Enumerationen.EnumFalledit.EditOps.ProzedurAendern))
                     {
                         // Every row with the old code is changed, not only the first.
                         foreach (DataRow row in dataTableOps.Rows)
@@ -338,7 +338,7 @@ namespace Common.Funktionen
             {
                 try
                 {
-                    if (icd.Edit.Equals(Norbemex.Grouper.Enumerationen.EnumFalledit.EditIcd.ND_Löschen))
+                    if (icd.Edit.Equals(Norbemex.Grouper.Enumerationen.EnumFalledit.EditIcd.NebendiagnoseEntfernen))
                     {
                         for (int i = 0; i < dataTableIcd.Rows.Count; i++)
                         {
@@ -350,11 +350,11 @@ namespace Common.Funktionen
                             }
                         }
                     }
-                    else if (icd.Edit.Equals(Norbemex.Grouper.Enumerationen.EnumFalledit.EditIcd.ND_Hinzu))
+                    else if (icd.Edit.Equals(Norbemex.Grouper.Enumerationen.EnumFalledit.EditIcd.NebendiagnoseHinzufuegen))
                     {
                         NebendiagnoseHinzufuegen(dataTableIcd, icd, icdVersion, dataTableFall.Rows[0]);
                     }
-                    else if (icd.Edit.Equals(Norbemex.Grouper.Enumerationen.EnumFalledit.EditIcd.ND_Ändern))
+                    else if (icd.Edit.Equals(Norbemex.Grouper.Enumerationen.EnumFalledit.EditIcd.NebendiagnosenAendern))
                     {
                         foreach (DataRow row in dataTableIcd.Rows)
                         {
@@ -363,7 +363,7 @@ namespace Common.Funktionen
                             DiagnoseAendern(row, true, icd);
                         }
                     }
-                    else if (icd.Edit.Equals(Norbemex.Grouper.Enumerationen.EnumFalledit.EditIcd.HD_Ändern))
+                    else if (icd.Edit.Equals(Norbemex.Grouper.Enumerationen.EnumFalledit.EditIcd.HauptdiagnoseAendern))
                     {
                         foreach (DataRow row in dataTableIcd.Rows)
                         {
@@ -451,11 +451,11 @@ namespace Common.Funktionen
         {
             switch (lokalisation)
             {
-                case Norbemex.Grouper.Enumerationen.EnumFalledit.Lokalisation.L:
+                case Norbemex.Grouper.Enumerationen.EnumFalledit.Lokalisation.Links:
                     return 'L';
-                case Norbemex.Grouper.Enumerationen.EnumFalledit.Lokalisation.R:
+                case Norbemex.Grouper.Enumerationen.EnumFalledit.Lokalisation.Rechts:
                     return 'R';
-                case Norbemex.Grouper.Enumerationen.EnumFalledit.Lokalisation.B:
+                case Norbemex.Grouper.Enumerationen.EnumFalledit.Lokalisation.Beide:
                     return 'B';
 
                 default:

@@ -170,7 +170,7 @@ namespace Common.Funktionen
             return sb.ToString();
         }
 
-        public static bool StringIdentisch(string value1, string value2)
+        public static bool StringIdentisch(this string value1, string value2)
         {
             // Ordinal and case-insensitive. Two null values count as identical.
             return string.Compare(value1, value2, StringComparison.OrdinalIgnoreCase) == 0;
@@ -191,7 +191,7 @@ namespace Common.Funktionen
         /// Integer division truncates, so 1 of 3 gives 33. maximal 0 throws DivideByZeroException,
         /// and aktuell * 100 overflows int once aktuell exceeds 21,474,836.
         /// </summary>
-        public static int ProzentualerFortschritt(int aktuell, int maximal)
+        public static int ProzentualerFortschritt(this int aktuell, int maximal)
         {
             return aktuell * 100 / maximal;
         }
@@ -351,7 +351,7 @@ namespace Common.Funktionen
             sw.WriteLine("EETOB\t6.6 \t3\t1\tTage ohne Berechnung/Behandlung");
         }
 
-        public static List<Control> GetAllControls(Control control)
+        public static List<Control> GetAllControls(this Control control)
         {
             var controlList = control.Controls.Cast<Control>().ToList();
             // Descendants at every depth are listed before the direct children. The control passed
@@ -459,7 +459,7 @@ namespace Common.Funktionen
 
             return (string)o;
         }
-        public static bool CompareBitmapsFast(Bitmap bmp1, Bitmap bmp2)
+        public static bool CompareBitmapsFast(this Bitmap bmp1, Bitmap bmp2)
         {
             if (bmp1 == null || bmp2 == null)
                 return false;
@@ -516,10 +516,10 @@ namespace Common.Funktionen
             int value = 0;
             switch (codeArt)
             {
-                case EnumVersionArt.Icd:
+                case EnumVersionArt.ICD:
                     value = (version * -1) + 2001;
                     break;
-                case EnumVersionArt.Ops:
+                case EnumVersionArt.OPS:
                     value = (version * -1) + 2000;
                     break;
             }
@@ -678,9 +678,9 @@ namespace Common.Funktionen
                 case "PIA":
                 case "PSY":
                 case "PEPP":
-                    return EnumAbrechnungsart.Psy;
+                    return EnumAbrechnungsart.Pepp;
                 case "BESEINR":
-                    return EnumAbrechnungsart.Bes;
+                    return EnumAbrechnungsart.BesEinr;
                 default:
                     return EnumAbrechnungsart.Drg;
             }
@@ -693,9 +693,9 @@ namespace Common.Funktionen
                 case 1:
                     return EnumAbrechnungsart.Drg;
                 case 2:
-                    return EnumAbrechnungsart.Drg;
+                    return EnumAbrechnungsart.BesEinr;
                 case 3:
-                    return EnumAbrechnungsart.Drg;
+                    return EnumAbrechnungsart.Pepp;
                 // Values outside 1 to 3 throw.
                 default:
                     throw new Exception(string.Format("Abrechnungsart '{0}' existiert nicht.", value));
@@ -721,9 +721,9 @@ namespace Common.Funktionen
             // with one of the prefixes from ZusatzEntgelte.
             switch (abrechnungsart)
             {
-                case EnumAbrechnungsart.Bes:
+                case EnumAbrechnungsart.BesEinr:
                     return false;
-                case EnumAbrechnungsart.Psy:
+                case EnumAbrechnungsart.Pepp:
                     return IstAbschlagEntgeltPepp(entgelt);
                 default:
                     return IstAbschlagEntgeltDrg(entgelt);
@@ -756,7 +756,7 @@ namespace Common.Funktionen
             return false;
         }
 
-        public static string GetErrorFromErrorList(List<string> errorList)
+        public static string GetErrorFromErrorList(this List<string> errorList)
         {
             string message = string.Empty;
             for (int i = 0; i < errorList.Count; i++)

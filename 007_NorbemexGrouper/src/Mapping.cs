@@ -212,7 +212,7 @@ namespace Norbemex.Grouper{
       }
       #endregion
 
-   }
+   // Nested, so that Ops elsewhere in Norbemex.Grouper still means Norbemex.Grouper.Datentypen.Ops.
    class Ops : System.IEquatable<Ops>
 {
       public string OpsCode;
@@ -268,5 +268,6 @@ namespace Norbemex.Grouper{
       {
          return comp != null && OpsCode == comp.OpsCode && OpsLokalisation == comp.OpsLokalisation && OpsDatum == comp.OpsDatum;
       }
+   }
    }
 }

@@ -8,5 +8,13 @@ namespace Norbemex.Grouper
         public Ops6()
         {
         }
+
+        /// <summary>
+        /// The rows of this edition ("-6;-5" and "-6;-7") are not known here, so nothing is
+        /// added: codes of this edition pass through the mapping unchanged.
+        /// </summary>
+        internal static void Init(System.Collections.Generic.Dictionary<string, string[]> map)
+        {
+        }
     }
 }

@@ -4,10 +4,10 @@ using System.Data;
 using System.Globalization;
 using System.Windows.Forms;
 using Norbemex.CoCheck;
-using Norbemex.CoCheck.CoCheckDatentypen;
+using static Norbemex.CoCheck.CoCheckDatentypen;
 using Norbemex.Grouper.Datentypen;
 using Norbemex.Grouper.Enumerationen;
-using MorbiDatentypen;
+using static Norbemex.Grouper.MorbiDatentypen;
 using static Norbemex.Grouper.Enumerationen.EnumGrouperFlag;
 
 #pragma warning disable 1591
@@ -319,7 +319,7 @@ namespace Norbemex.Grouper
 
         private bool IstDatumFeiertagOderWochenende(string opTag)
         {
-            var dateValue = opTag.ConvertObjectToDateTime();
+            var dateValue = Converting.ConvertObjectToDateTime(opTag);
             // A procedure day that cannot be read as a date is never marked as a weekend or
             // holiday.
             if (!dateValue.HasValue) return false;
@@ -332,7 +332,7 @@ namespace Norbemex.Grouper
             }
             // Holidays are checked only after the weekday test, so a holiday on a Sunday returns
             // from the switch above.
-            if (dateValue.Value.GetFeiertag() != EnumFeiertag.Kein)
+            if (Feiertage.GetFeiertag(dateValue.Value) != EnumFeiertag.None)
                 return true;
             return false;
         }
@@ -341,7 +341,7 @@ namespace Norbemex.Grouper
         {
             // Only Enthalten highlights a row; every other week-block result counts as not
             // highlighted.
-            if (opTag.WochenblockSetzen(aufnahmedatum, istAktiv) == EnumWochenblock.Enthalten) return true;
+            if (WochenblockErkennung.WochenblockSetzen(opTag, aufnahmedatum, istAktiv) == EnumWochenblock.Hervorheben) return true;
             return false;
         }
 
@@ -598,7 +598,7 @@ namespace Norbemex.Grouper
                     Kostengewicht        = $"{prueffehler.EffektivesKostengewichtAlt}{Environment.NewLine}{prueffehler.EffektivesKostengewichtNeu}",
                     KostengewichtPflege  = prueffehler.KostengewichtPflegeAlt.ToString("N4", CultureInfo.CurrentCulture.NumberFormat) + Environment.NewLine + prueffehler.KostengewichtPflegeNeu.ToString("N4", CultureInfo.CurrentCulture.NumberFormat),
                     Ze                   = prueffehler.BetragZusatzentgelteAlt.ToString("N2", CultureInfo.CurrentCulture.NumberFormat) + Environment.NewLine + prueffehler.BetragZusatzentgelteNeu.ToString("N2", CultureInfo.CurrentCulture.NumberFormat),
-                    Entgelthoehe         = CoCheckFunktionen.GetEntgeltHoehe(prueffehler, basisfallwert.ConvertToDouble(), basisfallwertPflege.ConvertToDouble()),
+                    Entgelthoehe         = CoCheckFunktionen.GetEntgeltHoehe(prueffehler, Converting.ConvertToDouble(basisfallwert), Converting.ConvertToDouble(basisfallwertPflege)),
                     Morbi                = prueffehler.BetragMorbiAlt.ToString("N2", CultureInfo.CurrentCulture.NumberFormat) + Environment.NewLine + prueffehler.BetragMorbiNeu.ToString("N2", CultureInfo.CurrentCulture.NumberFormat)
                 };
                 returnValue.Liste.Add(aktuelleZeile);

@@ -31,19 +31,19 @@ namespace Norbemex.Grouper
             errMsg = string.Empty;
             switch (programmstart.ErstesArgument)
             {
-                case EnumArgs1.GGF:
+                case EnumArgs1.Grp:
                     {
                         MainAnzeigeFunktionen.OpenGrpDatei(mainForm, dateiname, letztenFallLaden, fallVonPositionLaden);
                         break;
                     }
 
-                case EnumArgs1.GD3:
+                case EnumArgs1.Gdr:
                     {
                         MainAnzeigeFunktionen.OpenGdrDatei(mainForm, dateiname, letztenFallLaden, fallVonPositionLaden);
                         break;
                     }
 
-                case EnumArgs1.KDT:
+                case EnumArgs1.P21:
                     {
                         MainAnzeigeFunktionen.OpenP21Datei(mainForm, dateiname, letztenFallLaden, fallVonPositionLaden);
                         break;
@@ -68,7 +68,7 @@ namespace Norbemex.Grouper
                 }
                 catch (Exception ex)
                 {
-                    Common.Messaging.Messaging.Warnung(ex.Message);
+                    Messaging.Warnung(ex.Message);
                 }
             }
         }
@@ -82,19 +82,19 @@ namespace Norbemex.Grouper
             {
                 switch (argument)
                 {
-                    case EnumArgs2.LETZTERFALL:
+                    case EnumArgs2.L:
                         {
                             letztenFallAnzeigen = true;
                             break;
                         }
 
-                    case EnumArgs2.DATEILOESCHEN:
+                    case EnumArgs2.D:
                         {
                             paramDateiLoeschen = true;
                             break;
                         }
 
-                    case EnumArgs2.FRAGEBEENDEN:
+                    case EnumArgs2.F:
                         {
                             nachSpeichernFragen = false;
                             break;
@@ -124,7 +124,7 @@ namespace Norbemex.Grouper
                             break;
                         }
 
-                    case EnumArgs2.FALLVONPOSITION:
+                    case EnumArgs2.Position:
                         {
                             fallVonPositionLaden = true;
                             break;

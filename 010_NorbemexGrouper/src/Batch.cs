@@ -171,7 +171,7 @@ namespace Norbemex.Grouper
             AddAlleBatchModi();
             // Colours are applied after all masks are added, so the controls created at runtime
             // are themed as well.
-            this.GetAllControls().FarbenSetzen(null);
+            FarbenFunktion.FarbenSetzen(this.GetAllControls(), null);
         }
         private void BtnAbbrechen_Click(object sender, EventArgs e)
         {

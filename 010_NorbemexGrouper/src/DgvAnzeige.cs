@@ -6,7 +6,6 @@ using System;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using Common.Messaging;
 
 namespace Norbemex.Grouper
 {

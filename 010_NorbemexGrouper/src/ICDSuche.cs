@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using Common.Database;
 using Common.Funktionen;
 using Norbemex.Grouper.Datentypen;
 using Norbemex.Grouper.Farben;
@@ -232,7 +231,7 @@ namespace Norbemex.Grouper
             }
             catch (Exception exception)
             {
-                Common.Messaging.Messaging.HandleError(exception);
+                Messaging.HandleError(exception);
             }
         }
 
@@ -261,7 +260,7 @@ namespace Norbemex.Grouper
             }
             catch (Exception exception)
             {
-                Common.Messaging.Messaging.HandleError(exception);
+                Messaging.HandleError(exception);
             }
         }
 

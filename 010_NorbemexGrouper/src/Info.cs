@@ -10,7 +10,6 @@ using Norbemex.Grouper.Datentypen;
 using Norbemex.Grouper.Farben;
 using Norbemex.Grouper.Konfigurationsdateien;
 using Norbemex.Grouper.Properties;
-using Common.Enumeration;
 
 namespace Norbemex.Grouper
 {

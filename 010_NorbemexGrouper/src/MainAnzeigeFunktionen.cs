@@ -15,12 +15,11 @@ using Norbemex.Grouper.Enumerationen;
 using Norbemex.Grouper.ErweiterteOptionen;
 using Norbemex.Grouper.Farben;
 using Norbemex.Grouper.Krankenhaussuche;
-using Norbemex.Grouper.Mapping;
+using static Norbemex.Grouper.Mapping;
 using Norbemex.Grouper.P21Filtern;
 using Norbemex.Grouper.Properties;
 using Norbemex.Grouper.Simulierung;
 using Norbemex.Grouper.UserControls;
-using Common.Enumeration;
 
 namespace Norbemex.Grouper
 {
@@ -33,7 +32,7 @@ namespace Norbemex.Grouper
             GetDrgStammdaten getDrgStammdaten, string suchbegriff, string wertVorher, string icdVersion,
             string katalogName, int columnIndex, int rowIndex, bool isHd, out string icd)
         {
-            var enumIcdOpsSuche = EnumIcdOpsSuche.ZelleNichtGeaendert;
+            var enumIcdOpsSuche = EnumIcdOpsSuche.Nichts;
             icd = string.Empty;
             // Only the code column (index 1) triggers a lookup. For edits in any other column the
             // cell counts as unchanged.
@@ -58,7 +57,7 @@ namespace Norbemex.Grouper
                         // A null result from the dialog means it was cancelled; the cell is left
                         // as it was.
                         if (anzeige == null)
-                            return EnumIcdOpsSuche.RowAbgebrochen;
+                            return EnumIcdOpsSuche.Abbruch;
 
                         WertInViewUebernehmenIcd(form, anzeige.IcdCodeSonderzeichen, rowIndex, icdVersion, isHd);
                         icd = anzeige.ICDKode;
@@ -70,18 +69,18 @@ namespace Norbemex.Grouper
                         // stored in the catalogue row.
                         icd = dsIcd.Tables["tblDiagnose"].Rows[0]["sICD"].ToString();
                     }
-                    return EnumIcdOpsSuche.StammdatenGueltig;
+                    return EnumIcdOpsSuche.Ausgewaehlt;
                 }
             }
 
-            return EnumIcdOpsSuche.ZelleNichtGeaendert;
+            return EnumIcdOpsSuche.Nichts;
         }
 
         public static EnumIcdOpsSuche OpsFuerDataGridViewErmitteln(Form form, DataGridViewOps opsAnzeige,
             GetDrgStammdaten getDrgStammdaten, string suchbegriff, string wertVorher, string opsVersion,
             int columnIndex, int rowIndex, out string ops, string datum)
         {
-            var enumIcdOpsSuche = EnumIcdOpsSuche.ZelleNichtGeaendert;
+            var enumIcdOpsSuche = EnumIcdOpsSuche.Nichts;
             ops = string.Empty;
             // For procedures the code sits in column 0, unlike diagnoses.
             if (columnIndex != 0)
@@ -99,7 +98,7 @@ namespace Norbemex.Grouper
                     {
                         var anzeige = opsAnzeige.OpenOpsSuche(suchbegriff, opsVersion, getDrgStammdaten);
                         if (anzeige == null)
-                            return EnumIcdOpsSuche.RowAbgebrochen;
+                            return EnumIcdOpsSuche.Abbruch;
 
                         WertInViewUebernehmenOps(form, anzeige.OpsCodeSonderzeichen, rowIndex, opsVersion, datum);
                         ops = anzeige.OPSKode;
@@ -109,36 +108,36 @@ namespace Norbemex.Grouper
                         WertInViewUebernehmenOps(form, suchbegriff, rowIndex, opsVersion, datum);
                         ops = dsOps.Tables["tblOperation"].Rows[0]["sOPS"].ToString();
                     }
-                    return EnumIcdOpsSuche.StammdatenGueltig;
+                    return EnumIcdOpsSuche.Ausgewaehlt;
                 }
             }
 
-            return EnumIcdOpsSuche.ZelleNichtGeaendert;
+            return EnumIcdOpsSuche.Nichts;
         }
 
         public static EnumEntgeltSuche EntgeltFuerDataGridViewErmitteln(string suchbegriff, string wertVorher,
-            GetDrgStammdaten getDrgStammdaten, out string entgelt, out string bezeichnung, int grouperJahr)
+            GetDrgStammdaten getDrgStammdaten, out string entgelt, out string bezeichnung, int grouperJahr, StammStammdaten stammStammdaten)
         {
             entgelt = string.Empty;
             bezeichnung = string.Empty;
-            var enumEntgeltSuche = EnumEntgeltSuche.ZelleNichtGeaendert;
+            var enumEntgeltSuche = EnumEntgeltSuche.Nichts;
             if (suchbegriff != wertVorher && !string.IsNullOrEmpty(suchbegriff))
             {
-                var ds = getDrgStammdaten.SearchEntgelteOnly(suchbegriff, grouperJahr);
+                var ds = getDrgStammdaten.SearchEntgelteOnly(suchbegriff, grouperJahr, string.Empty);
                 if (ds == null)
                     return EnumEntgeltSuche.Fehler;
 
                 if (ds.Rows.Count > 1 || ds.Rows.Count <= 0)
                 {
-                    var anzeige = new EntSuche(suchbegriff, getDrgStammdaten, grouperJahr.ToString());
+                    var anzeige = new Entgelte.Entgeltsuche(suchbegriff, new DateTime(grouperJahr, 1, 2), string.Empty, string.Empty, EnumVariante.Null, getDrgStammdaten, stammStammdaten);
                     Funktionen.ShowAppStartingCursor();
                     anzeige.ShowDialog();
                     // An empty key after the dialog closes means the user picked nothing.
-                    if (anzeige.Entgeltschluessel.Equals(string.Empty))
-                        return EnumEntgeltSuche.NichtAusgewaehlt;
+                    if (anzeige.Entgelt.Equals(string.Empty))
+                        return EnumEntgeltSuche.Abbruch;
 
-                    entgelt = anzeige.Entgeltschluessel;
-                    bezeichnung = anzeige.SchluesselBezeichnung;
+                    entgelt = anzeige.Entgelt;
+                    bezeichnung = anzeige.Bezeichnung;
                 }
                 else
                 {
@@ -146,10 +145,10 @@ namespace Norbemex.Grouper
                     entgelt = Converting.ConvertToString(ds.Rows[0][0]);
                     bezeichnung = Converting.ConvertToString(ds.Rows[0][1]);
                 }
-                return EnumEntgeltSuche.StammdatenGueltig;
+                return EnumEntgeltSuche.Ausgewaehlt;
             }
 
-            return EnumEntgeltSuche.ZelleNichtGeaendert;
+            return EnumEntgeltSuche.Nichts;
         }
 
         public static string GetZellenWertOderStringEmtpy(object value)
@@ -381,7 +380,7 @@ namespace Norbemex.Grouper
 
         public static EnumAbrechnungsart GetAbrechnungsartAsEnum(int abrechnungsart, string entgeltbereich)
         {
-            var result = EnumAbrechnungsart.Grouping;
+            var result = EnumAbrechnungsart.Drg;
             // 0 means no billing type was stored, so it is derived from the fee area. Any other
             // number is cast directly.
             if (abrechnungsart == 0)
@@ -398,11 +397,11 @@ namespace Norbemex.Grouper
 
         public static EnumAbrechnungsart GetAbrechnungsartAsEnum(string cbAbRechArtText)
         {
-            if (Funktionen.StringIdentisch(cbAbRechArtText, EnumAbrechnungsart.Grouping.GetDescription()))
-                return EnumAbrechnungsart.Grouping;
+            if (Funktionen.StringIdentisch(cbAbRechArtText, EnumAbrechnungsart.Drg.GetDescription()))
+                return EnumAbrechnungsart.Drg;
             else if (Funktionen.StringIdentisch(cbAbRechArtText, EnumAbrechnungsart.Pepp.GetDescription()))
                 return EnumAbrechnungsart.Pepp;
-            return EnumAbrechnungsart.Ebm;
+            return EnumAbrechnungsart.BesEinr;
         }
 
         public static EnumAbrechnungsart GetAbrechnungsartVonEntgeltbereich(string entgeltbereich)
@@ -413,9 +412,9 @@ namespace Norbemex.Grouper
                 case "PEPP":
                     return EnumAbrechnungsart.Pepp;
                 case "BesEinr":
-                    return EnumAbrechnungsart.Ebm;
+                    return EnumAbrechnungsart.BesEinr;
                 default:
-                    return EnumAbrechnungsart.Grouping;
+                    return EnumAbrechnungsart.Drg;
             }
         }
 
@@ -466,7 +465,7 @@ namespace Norbemex.Grouper
             switch (abrechnungsart)
             {
                 // EBM billing never has extra fees.
-                case EnumAbrechnungsart.Ebm:
+                case EnumAbrechnungsart.BesEinr:
                     return false;
                 case EnumAbrechnungsart.Pepp:
                     return IstZusatzEntgeltPepp(entgelt);
@@ -520,7 +519,7 @@ namespace Norbemex.Grouper
             string entgeltschluessel, string datumVon, string datumBis, EnumAbrechnungsart abrechnungsart,
             int grouperJahr)
         {
-            var clsBezeichnung = new Entgeltbezeichnung();
+            var clsBezeichnung = new Entgeltbezeichnung.Entgeltbezeichnung();
             string bezeichnung;
             var von = Converting.ConvertObjectToDateTime(datumVon);
             var bis = Converting.ConvertObjectToDateTime(datumBis);
@@ -1239,7 +1238,7 @@ namespace Norbemex.Grouper
             // Wochentag in Rot bei einem Feiertag
             var feiertag = Feiertage.GetFeiertag(datumExtern.Value);
             // A holiday replaces the weekday name in the tooltip with the name of the holiday.
-            if (feiertag != EnumFeiertag.Undefiniert)
+            if (feiertag != EnumFeiertag.None)
             {
                 label.ForeColor = Color.Red;
                 toolTipText = feiertag.GetDescription();
@@ -1384,7 +1383,7 @@ namespace Norbemex.Grouper
                 MessageBox.Show(
                     FehlerBeimOeffnen + Environment.NewLine + exc.Message, Konfigurationen.GetDrgNameUndVersion,
                     MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                return EnumP21LadenReturnCodes.Fehler;
+                return EnumP21LadenReturnCodes.Error;
             }
             catch (Exception exc)
             {
@@ -1392,11 +1391,11 @@ namespace Norbemex.Grouper
                 mainForm.WorkerFertigAllgemein();
                 MessageBox.Show(exc.Message, Konfigurationen.GetDrgNameUndVersion, MessageBoxButtons.OK,
                     MessageBoxIcon.Warning);
-                return EnumP21LadenReturnCodes.Fehler;
+                return EnumP21LadenReturnCodes.Error;
             }
 
             // This value only reports that StartWork returned without throwing.
-            return EnumP21LadenReturnCodes.ErfolgreichBeendet;
+            return EnumP21LadenReturnCodes.Ok;
         }
 
         public static void OpenGrpDatei(MainForm mainForm, string dateipfad, bool letztenFallLaden,
@@ -1514,7 +1513,7 @@ namespace Norbemex.Grouper
             {
                 if (args[0].Equals("-db", StringComparison.OrdinalIgnoreCase))
                 {
-                    startParams.ErstesArgument = EnumArgs1.NeueDatenbank;
+                    startParams.ErstesArgument = EnumArgs1.Db;
                 }
                 else
                 {
@@ -1548,7 +1547,7 @@ namespace Norbemex.Grouper
                         var enumCount = startParams.WeitereArgumente.Count;
                         if (enumCount > 0)
                         {
-                            if (startParams.WeitereArgumente[enumCount - 1].Equals(EnumArgs2.Open))
+                            if (startParams.WeitereArgumente[enumCount - 1].Equals(EnumArgs2.Position))
                             Konfigurationen.OeffneDateiAnPosition = fallnr;
                         }
                     } 
@@ -1570,13 +1569,13 @@ namespace Norbemex.Grouper
             switch (ext)
             {
                 case ".grp":
-                    return EnumArgs1.GrpDatei;
+                    return EnumArgs1.Grp;
                 case ".gdr":
-                    return EnumArgs1.GdrDatei;
+                    return EnumArgs1.Gdr;
                 case ".csv":
-                    return EnumArgs1.CsvDatei;
+                    return EnumArgs1.P21;
                 default:
-                    return EnumArgs1.P21Datei;
+                    return EnumArgs1.P21;
             }
         }
 
@@ -1586,30 +1585,30 @@ namespace Norbemex.Grouper
             {
                 case "-X":
                 case "-x":
-                    return EnumArgs2.Auto;
+                    return EnumArgs2.X;
                 case "-L":
                 case "-l":
-                    return EnumArgs2.LetzterFall;
+                    return EnumArgs2.L;
                 case "-F":
                 case "-f":
-                    return EnumArgs2.Ersterfall;
+                    return EnumArgs2.F;
                 case "-D":
                 case "-d":
-                    return EnumArgs2.Debug;
+                    return EnumArgs2.D;
                 case "-ole":
                 case "-OLE":
-                    return EnumArgs2.Ole;
+                    return EnumArgs2.OLE;
                 case "-rolle=erfasser":
-                    return EnumArgs2.RolleErfasser;
+                    return EnumArgs2.ERFASSER;
                 case "-rolle=sadmin":
-                    return EnumArgs2.RolleSadmin;
+                    return EnumArgs2.SADMIN;
                 case "-rolle=admin":
-                    return EnumArgs2.RolleAdmin;
+                    return EnumArgs2.ADMIN;
                 case "-POS":
                 case "-pos":
-                    return EnumArgs2.Open;
+                    return EnumArgs2.Position;
                 default:
-                    return EnumArgs2.Undefiniert;
+                    return EnumArgs2.Ungueltig;
             }
         }
 

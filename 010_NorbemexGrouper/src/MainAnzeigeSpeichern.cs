@@ -191,7 +191,7 @@ namespace Norbemex.Grouper
                 mainForm.P21.VerwendeAuswahlbereich = true;
             }
 
-            if (!mainForm.AenderungenSpeichern(EnumSpeichernMethoden.P21, false))
+            if (!mainForm.AenderungenSpeichern(EnumSpeichernMethoden.SpeichernP21, false))
             {
                 return false;
             }
@@ -355,7 +355,7 @@ namespace Norbemex.Grouper
                 }
             }
 
-            mainForm.AenderungenSpeichern(EnumSpeichernMethoden.Grp, false);
+            mainForm.AenderungenSpeichern(EnumSpeichernMethoden.SpeichernGrp, false);
 
             // Vorbereiten für Ausführung mit Worker
             mainForm.OberflaecheFuerWorkerVorbereiten();
@@ -391,7 +391,7 @@ namespace Norbemex.Grouper
         /// <returns>Zurückgabe, ob das Speichern erfolgreich war.</returns>
         public static bool SpeichernInDbAusfuehren(MainForm mainForm, FallStammdaten fallStammdaten,
             bool bereichAuswahl, bool erstesSpeichern, VerarbeitungBase verarbeitung,
-            bool gruppierungsergebnisse, bool neueDatei, bool oeffnen, bool schliessen, bool oeffnenDb)
+            bool gruppierungsergebnisse, bool neueDatei = false, bool oeffnen = false, bool schliessen = false, bool oeffnenDb = false)
         {
             try
             {
@@ -434,7 +434,7 @@ namespace Norbemex.Grouper
                     }
                 }
 
-                mainForm.AenderungenSpeichern(EnumSpeichernMethoden.Datenbank, false);
+                mainForm.AenderungenSpeichern(EnumSpeichernMethoden.SpeichernDb, false);
 
                 // Vorbereiten für Ausführung mit Worker
                 mainForm.OberflaecheFuerWorkerVorbereiten();
@@ -531,7 +531,7 @@ namespace Norbemex.Grouper
 
                 // Vorbereiten für Ausführung mit Worker
                 mainForm.OberflaecheFuerWorkerVorbereiten();
-                mainForm.AenderungenSpeichern(EnumSpeichernMethoden.Grp, false);
+                mainForm.AenderungenSpeichern(EnumSpeichernMethoden.SpeichernGrp, false);
                 mainForm.NavigationLbProgress.Text = SpeichernGrpText;
                 mainForm.PfadOpenFile = dateipfad;
 
@@ -983,7 +983,7 @@ namespace Norbemex.Grouper
                 int counter = 1;
                 // A result of -1 means the count query failed. msg is filled by that call and is
                 // returned as it stands.
-                int maxFaelle = fallStammdaten.GetMaxAnzahlFaelleGefiltert(filtereingaben, ref msg);
+                int maxFaelle = fallStammdaten.GetMaxAnzahlFaelleGefiltert(filtereingaben, out msg);
                 if (maxFaelle == -1)
                 {
                     return;
@@ -1000,7 +1000,7 @@ namespace Norbemex.Grouper
                 for (int j = 0; j < steps; j++)
                 {
                     int skip = j * 1000;
-                    var dt = fallStammdaten.GetFallnummernFuerSpeichernFallsucheMitLimit(skip, take, filtereingaben, ref msg);
+                    var dt = fallStammdaten.GetFallnummernFuerSpeichernFallsucheMitLimit(skip, take, filtereingaben, out msg);
                     // A page that comes back null ends the whole export, with msg as set by the
                     // query.
                     if (dt == null)
@@ -1335,7 +1335,7 @@ namespace Norbemex.Grouper
                 // p21.DsFalldaten.
                 var ds = p21.DsFalldaten.Clone();
 
-                int maxFaelle = fallStammdaten.GetMaxAnzahlFaelleGefiltert(filtereingaben, ref msg);
+                int maxFaelle = fallStammdaten.GetMaxAnzahlFaelleGefiltert(filtereingaben, out msg);
                 if (maxFaelle == -1)
                 {
                     return;
@@ -1352,7 +1352,7 @@ namespace Norbemex.Grouper
                 for (int j = 0; j < steps; j++)
                 {
                     int skip = j * 1000;
-                    var dt = fallStammdaten.GetFallnummernFuerSpeichernFallsucheMitLimit(skip, take, filtereingaben, ref msg);
+                    var dt = fallStammdaten.GetFallnummernFuerSpeichernFallsucheMitLimit(skip, take, filtereingaben, out msg);
                     if (dt == null)
                     {
                         return;

@@ -1,32 +1,26 @@
-using NORBEMEX.Fortschrittsanzeige;
-using P21_Interface;
 using System;
 using System.Drawing;
 using System.IO;
 using Norbemex.Grouper.Datentypen;
 using Norbemex.Grouper.DRGEingruppierung;
-using Norbemex.Grouper.EasyStart;
 using Norbemex.Grouper.Enumerationen;
 using Norbemex.Grouper.Farben;
-using Norbemex.Grouper.GetLG;
 using Norbemex.Grouper.Lizenz;
-using Norbemex.Grouper.Lupe;
 using Norbemex.Grouper.Pseudonymisierung;
 using Norbemex.Grouper.Regeleditor;
 using Norbemex.Grouper.ProgrammStartEnde;
 using Norbemex.Grouper.Stammdaten;
 using Norbemex.Grouper.Verarbeitung;
-using Norbemex.Grouper.Werbung;
 using Norbemex.Grouper.Zusammenführung;
-using Konstanten = Norbemex.Grouper.Datentypen.Konstanten;
 using Timer = System.Windows.Forms.Timer;
 using System.Threading;
-using Mapping;
 using System.Windows.Forms;
 using System.Linq;
 using Norbemex.Grouper.Properties;
 using Norbemex.Grouper.UserControls;
 using Funktionen = Common.Funktionen.Funktionen;
+using Common.Funktionen;
+using Norbemex.Grouper.Werbung;
 
 namespace Norbemex.Grouper
 {
@@ -201,7 +195,7 @@ namespace Norbemex.Grouper
                     //Frage ob aktueller Fall gespeichert werden soll, falls nein, Änderungen rückgängig machen.
                     var speichernErgebnis = SpeichernUndErgebnis(false, false);
                     //Abbruch
-                    if (speichernErgebnis == EnumSpeichernDialog.Abbruch)
+                    if (speichernErgebnis == EnumSpeichernDialog.Abbrechen)
                     {
                         return;
                     }
@@ -220,7 +214,7 @@ namespace Norbemex.Grouper
                     {
                         var fzs = ZusammenFunktionen.StarteFallzusammenführung(AktuellerFall, P21, Grouper,
                             DatenbankDatenGeladen, FallStammdaten, param);
-                        if (fzs == EnumZusammen.Erfolgreich)
+                        if (fzs == EnumZusammen.Abgeschlossen)
                         {
                              // After a successful merge the maximum is refreshed and the case at
                              // the new last position is shown. The data is then marked as not yet
@@ -293,7 +287,7 @@ namespace Norbemex.Grouper
             try
             {
                 var up = SpeichernUndErgebnis(false, false);
-                if (up == EnumSpeichernDialog.Abbruch)
+                if (up == EnumSpeichernDialog.Abbrechen)
                 {
                     return;
                 }
@@ -754,13 +748,13 @@ namespace Norbemex.Grouper
                         NichtGespeicherteFallaenderungInDatei = false;
                     }
                     break;
-                case EnumSpeichernDialog.Abbruch:
+                case EnumSpeichernDialog.Abbrechen:
                     PfadOpenFileNachSpeichern = string.Empty;
                     return;
                 case EnumSpeichernDialog.Nein:
                 // Both answers discard the pending changes, so the unsaved-file flag is cleared
                 // before the new file replaces the data.
-                case EnumSpeichernDialog.DontChange:
+                case EnumSpeichernDialog.NichtNotwendig:
                     NichtGespeicherteFallaenderungInDatei = false;
                     DateiOffnen();
                     Aufrufparameter.ParamDateiLoeschen(ref _paramDateiname, _paramDateiLoeschen);

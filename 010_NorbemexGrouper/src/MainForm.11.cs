@@ -7,20 +7,15 @@ using System.IO;
 using System.Linq;
 using System.Management;
 using System.Windows.Forms;
-using Common.Datentypen;
 using Norbemex.CoCheck;
 using Norbemex.Grouper.CoCheck;
 using Norbemex.Grouper.DbFalldaten;
 using Norbemex.Grouper.Datentypen;
 using Norbemex.Grouper.Enumerationen;
-using Norbemex.Grouper.Helper;
 using Norbemex.Grouper.Konfigurationsdateien;
-using Norbemex.Grouper.Popup;
-using Norbemex.Grouper.Popup.InfoBox;
 using Norbemex.Grouper.Stammdaten;
 using Norbemex.Grouper.UserControls;
-using Norbemex.IniParser;
-using Messaging = Norbemex.Grouper.Helper.Messaging;
+using Norbemex.Grouper.Popup;
 
 namespace Norbemex.Grouper
 {
@@ -48,7 +43,7 @@ namespace Norbemex.Grouper
             {
                 if (!undo)
                 {
-                    if (SpeichernUndErgebnis(DatenbankDatenGeladen) == EnumSpeichernDialog.Abbruch)
+                    if (SpeichernUndErgebnis(DatenbankDatenGeladen) == EnumSpeichernDialog.Abbrechen)
                     {
                         return;
                     }
@@ -164,11 +159,11 @@ namespace Norbemex.Grouper
                 }
                 EnumSpeichernDialog dialog = SpeichernUndErgebnis(maximaleFallAnzahl);
 
-                if (dialog == EnumSpeichernDialog.Abbruch)
+                if (dialog == EnumSpeichernDialog.Abbrechen)
                 {
                     return;
                 }
-                if ((dialog == EnumSpeichernDialog.Ja) || (dialog == EnumSpeichernDialog.Keine))
+                if ((dialog == EnumSpeichernDialog.Ja) || (dialog == EnumSpeichernDialog.NichtNotwendig))
                 {
                     if (maximaleFallAnzahl)
                     {
@@ -253,7 +248,7 @@ namespace Norbemex.Grouper
             do
             {
                 fallMerkmalNeu.Fallnummer = GetRandomString(8) + "_gen";
-            } while (P21.FallExists(fallMerkmalNeu, ref error));
+            } while (P21.FallExists(fallMerkmalNeu, out error));
 
             return fallMerkmalNeu.Fallnummer;
         }
@@ -867,7 +862,7 @@ namespace Norbemex.Grouper
         {
             // Only PalliativpatMitPR gets the PEPP label. Every other billing type shows the DRG
             // label.
-            cbAltDrg.Text = enumAbr.Equals(EnumAbrechnungsart.PalliativpatMitPR) ? "Alternative PEPP anzeigen" : "Alternative DRG anzeigen";
+            cbAltDrg.Text = enumAbr.Equals(EnumAbrechnungsart.Pepp) ? "Alternative PEPP anzeigen" : "Alternative DRG anzeigen";
         }
         /// <summary>
         /// Any exception from reading the systematics is taken to mean the tables are missing. In
@@ -920,14 +915,5 @@ namespace Norbemex.Grouper
 
         #endregion
         #endregion
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && components != null)
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
     }
 }

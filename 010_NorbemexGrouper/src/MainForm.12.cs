@@ -205,7 +205,7 @@ namespace Norbemex.Grouper
             // 
             // imageListEntgelte
             // 
-            this.imageListEntgelte.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imageListEntgelte.ImageStream")));
+            this.imageListEntgelte.Images.Add(Norbemex.Grouper.Properties.Resources.sign_warning); // ImageStream aus MainForm.resx fehlt: Platzhalter
             this.imageListEntgelte.TransparentColor = System.Drawing.Color.Transparent;
             this.imageListEntgelte.Images.SetKeyName(0, "sign_warning3.png");
             // splitContainerDrgMinMax
@@ -688,7 +688,7 @@ namespace Norbemex.Grouper
             this.btnMaxTb2.FlatAppearance.BorderColor = System.Drawing.SystemColors.ControlDarkDark;
             this.btnMaxTb2.FlatAppearance.MouseOverBackColor = System.Drawing.SystemColors.GradientActiveCaption;
             this.btnMaxTb2.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.btnMaxTb2.Image = ((System.Drawing.Image)(resources.GetObject("btnMaxTb2.Image")));
+            this.btnMaxTb2.Image = Norbemex.Grouper.Properties.Resources.navigate_open;
             this.btnMaxTb2.Location = new System.Drawing.Point(777, 32);
             this.btnMaxTb2.Margin = new System.Windows.Forms.Padding(3, 0, 3, 3);
             this.btnMaxTb2.Name = "btnMaxTb2";
@@ -721,7 +721,7 @@ namespace Norbemex.Grouper
             this.btnMaxTb1.FlatAppearance.BorderColor = System.Drawing.SystemColors.ControlDarkDark;
             this.btnMaxTb1.FlatAppearance.MouseOverBackColor = System.Drawing.SystemColors.GradientActiveCaption;
             this.btnMaxTb1.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.btnMaxTb1.Image = ((System.Drawing.Image)(resources.GetObject("btnMaxTb1.Image")));
+            this.btnMaxTb1.Image = Norbemex.Grouper.Properties.Resources.navigate_open;
             this.btnMaxTb1.Location = new System.Drawing.Point(777, 9);
             this.btnMaxTb1.Name = "btnMaxTb1";
             this.btnMaxTb1.Size = new System.Drawing.Size(21, 20);

@@ -13,7 +13,6 @@ namespace Norbemex.Grouper
         /// </summary>
         private System.Windows.Forms.ToolStripSeparator tssRecentItemsStart;
         private System.Windows.Forms.ToolStripSeparator tssRecentItemsEnd;
-        private System.Windows.Forms.MenuStrip MenuLeiste;
         private System.Windows.Forms.ToolStripMenuItem MenuLeisteNeueDatei;
         private System.Windows.Forms.ToolStripMenuItem MenuLeisteOeffnen;
         private System.Windows.Forms.ToolStripMenuItem MenuLeisteOeffnenDatei;
@@ -42,11 +41,8 @@ namespace Norbemex.Grouper
         private System.Windows.Forms.ToolStripMenuItem Mlsp2020;
         private System.Windows.Forms.ToolStripMenuItem MenuLeisteDrucken;
         private System.Windows.Forms.ToolStripMenuItem MenuLeisteExtras;
-        private System.Windows.Forms.ToolStripMenuItem MenuLeisteAlternativeDrg;
         private System.Windows.Forms.ToolStripMenuItem MenuLeisteSimulation;
         private System.Windows.Forms.ToolStripMenuItem MenuLeisteDrgEingruppierung;
-        private System.Windows.Forms.ToolStripMenuItem MenuLeisteFaelleZusammenfuheren;
-        private System.Windows.Forms.ToolStripMenuItem MenuLeisteFaelleZusammenfuherenOhneFPV;
         private System.Windows.Forms.ToolStripMenuItem MenuLeistePseudo21;
         private System.Windows.Forms.ToolStripMenuItem MenuLeisteNeueInstanz;
         private System.Windows.Forms.ToolStripMenuItem MenuLeisteOptionen;
@@ -54,20 +50,15 @@ namespace Norbemex.Grouper
         private System.Windows.Forms.ToolStripMenuItem farbenToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem MenuLeisteFarben;
         private System.Windows.Forms.ToolStripMenuItem MenuLeisteResetFarben;
-        private System.Windows.Forms.ToolStripMenuItem MenuLeisteKhIndivEntgelte;
-        private System.Windows.Forms.ToolStripMenuItem MenuLeisteEntgelteInKraft;
         private System.Windows.Forms.ToolStripMenuItem MenuLeisteBasisfallwertDrg;
         private System.Windows.Forms.ToolStripMenuItem MenuLeisteBasisfallwertPepp;
         private System.Windows.Forms.ToolStripMenuItem MenuLeisteInfo;
-        private System.Windows.Forms.ToolStripMenuItem MenuLeisteBatch;
         private System.Windows.Forms.ToolStripMenuItem MenuLeistePruefen;
         private System.Windows.Forms.ToolStripMenuItem MenuLeisteUndo;
         private System.Windows.Forms.ToolStripMenuItem MenuLeisteHilfe;
         private System.Windows.Forms.ToolStripMenuItem MenuLeisteLizenz;
-        private System.Windows.Forms.ToolStripMenuItem MenuLeisteHandbuch;
         private System.Windows.Forms.ToolStripMenuItem MenuLeisteUpdateInfo;
         private System.Windows.Forms.ToolStripMenuItem MenuLeisteBeenden;
-        private System.Windows.Forms.ToolStripTextBox txtDemoText;
         private System.Windows.Forms.GroupBox gbPatientendaten;
         private System.Windows.Forms.TextBox tbWohnort;
         private System.Windows.Forms.Label lbWohnort;
@@ -101,7 +92,7 @@ namespace Norbemex.Grouper
         /// it sits above it in z-order. It is 101 px wide against the combo's 119, so only the
         /// right 18 px of cbBeatmung, including its drop-down arrow, stays uncovered.
         /// </summary>
-        private System.Windows.Forms.PictureBox pBeatmung;
+        private Norbemex.Grouper.UserControls.MeineTextBox pBeatmung;
         private System.Windows.Forms.ComboBox cbBeatmung;
         private System.Windows.Forms.TextBox tbTobNachMd;
         private System.Windows.Forms.Label lbTobNachMd;
@@ -134,8 +125,6 @@ namespace Norbemex.Grouper
         private System.Windows.Forms.ToolTip toolTip;
         private System.Windows.Forms.ToolStripMenuItem MenuLeisteSpeichernFreiesFormat;
         private System.Windows.Forms.ToolStripMenuItem Mlsp2018;
-        private System.Windows.Forms.ToolStripMenuItem MenuLeisteRegeleditorStarten;
-        private System.Windows.Forms.ToolStripMenuItem MenuLeisteFallzahlenDrg;
         /// <summary>
         /// This label sits at 240,65 with size 29x19, one pixel inside tbEntlWochentag (239,64,
         /// 31x21). It is added before the box, so it draws on top, with a transparent background,

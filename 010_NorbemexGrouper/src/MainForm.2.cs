@@ -6,31 +6,15 @@ using System.Reflection;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using Common.Funktionen;
-using Norbemex.Grouper.AktuelleFall;
-using Norbemex.Grouper.Backup;
-using Norbemex.Grouper.CoCheck.CoCheckBericht;
 using Norbemex.Grouper.Datentypen;
 using Norbemex.Grouper.Demodialog;
 using Norbemex.Grouper.Enumerationen;
 using Norbemex.Grouper.Farben;
-using Norbemex.Grouper.Fehlerhandling;
-using Norbemex.Grouper.Infoanzeige;
-using Norbemex.Grouper.Karteikartenreiter;
 using Norbemex.Grouper.Konfigurationsdateien;
-using Norbemex.Grouper.LBItemArrayBuilder;
-using Norbemex.Grouper.Morbi;
-using Norbemex.Grouper.MorbiPrint;
-using Norbemex.Grouper.Print;
 using Norbemex.Grouper.ProgrammStartEnde;
-using Norbemex.Grouper.SchnellAuswahl;
-using Norbemex.Grouper.SchnellAuswahlHelper;
 using Norbemex.Grouper.UserControls;
-using Norbemex.Grouper.Validierung;
 using NORBEMEX.Lizenz;
 using Norbemex.Grouper.Stammdaten;
-using GetLG;
-using Norbemex.Grouper.ICD;
-using Mapping;
 using System.Data;
 
 namespace Norbemex.Grouper
@@ -171,7 +155,7 @@ namespace Norbemex.Grouper
 
             if (IsGrouper)
             {
-                _startGroup = new Grouper.Grouper.BeginnGroup(Grouper);
+                _startGroup = new Grouper.BeginnGroup(Grouper);
                 DummyGroup(produkt, IsDemo); // Wird für AufnSSB gebraucht um die Statici zu initialisieren
             }
 
@@ -283,7 +267,7 @@ namespace Norbemex.Grouper
         {
             try
             {
-                Messaging.HandleInfo(MethodBase.GetCurrentMethod(), EnumTraceInfo.Anfang, "");
+                Messaging.HandleInfo(MethodBase.GetCurrentMethod(), EnumTraceInfo.Start, "");
                 
                 _dbInfoGetDrg = new DatenbankInfoGetDrg();
                 _dbInfoStammdaten = new DatenbankInfoStammdaten();
@@ -501,7 +485,7 @@ namespace Norbemex.Grouper
         {
             DgvIcd = new DataGridViewICD(
                 this,
-                EnumFormen.Maske,
+                EnumFormen.Hauptanzeige,
                 GetDrgStammdaten,
                 IsGrouper,
                 Konfigurationen.Optionen.Einstellungen.IcdAltDrg);
@@ -511,7 +495,7 @@ namespace Norbemex.Grouper
 
             DgvOps = new DataGridViewOps(
                 this,
-                EnumFormen.Maske,
+                EnumFormen.Hauptanzeige,
                 GetDrgStammdaten,
                 Konfigurationen.Optionen.Einstellungen.WochenblockVerwenden);
             panelOPS.Controls.Add(DgvOps);
@@ -526,13 +510,13 @@ namespace Norbemex.Grouper
 
             if (!IsPlus())
             {
-                DgvGenEnt = new DataGridViewENT(this, GetDrgStammdaten, StammStammdaten, EnumDgvEntTypen.TypGenEnt,
+                DgvGenEnt = new DataGridViewENT(this, GetDrgStammdaten, StammStammdaten, EnumDgvEntTypen.GenerierteEntgelte,
                     IsPlus());
                 panelGenEnt.Controls.Add(DgvGenEnt);
                 DgvGenEnt.Dock = DockStyle.Fill;
                 DgvGenEnt.BringToFront();
 
-                DgvErfEnt = new DataGridViewENT(this, GetDrgStammdaten, StammStammdaten, EnumDgvEntTypen.TypErfENT,
+                DgvErfEnt = new DataGridViewENT(this, GetDrgStammdaten, StammStammdaten, EnumDgvEntTypen.ErfassteEntgelte,
                     IsPlus());
                 panelErfEnt.Controls.Add(DgvErfEnt);
                 DgvErfEnt.Dock = DockStyle.Fill;
@@ -540,7 +524,7 @@ namespace Norbemex.Grouper
             }
             else
             {
-                DgvGenEnt = new DataGridViewENT(this, GetDrgStammdaten, StammStammdaten, EnumDgvEntTypen.TypErfENT,
+                DgvGenEnt = new DataGridViewENT(this, GetDrgStammdaten, StammStammdaten, EnumDgvEntTypen.ErfassteEntgelte,
                     IsPlus());
                 panelGenEnt.Controls.Add(DgvGenEnt);
                 DgvGenEnt.Dock = DockStyle.Fill;

@@ -2,13 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
-using Common.Datentypen;
-using Common.Enumeration;
 using Common.Funktionen;
-using Common.Messaging;
 using Norbemex.Grouper.Datentypen;
 using Norbemex.Grouper.Enumerationen;
-using Norbemex.Grouper.Funktionen;
 using Norbemex.Grouper.ProgrammStartEnde;
 using Norbemex.Grouper.Stammdaten;
 using Norbemex.Grouper.Verarbeitung;
@@ -85,7 +81,7 @@ namespace Norbemex.Grouper
                 this, _nachSpeichernFragen,
                 NichtGespeicherteFallaenderungInDatei))
             {
-                case EnumSpeichernDialog.JA: // Die Daten speichern
+                case EnumSpeichernDialog.Ja: // Die Daten speichern
                     if (DatenbankDatenGeladen)
                         MainAnzeigeSpeichern.SpeichernInDbAusfuehren(this, FallStammdaten, false, Konfigurationen.ErstesSpeichernGrp,
                             VerarbeitungSpeichernDb, Konfigurationen.Optionen.Einstellungen.GrpGruppieren, false, false, true);
@@ -97,12 +93,12 @@ namespace Norbemex.Grouper
                     e.Cancel = true; // Schliessen abbrechen
                     break;
 
-                case EnumSpeichernDialog.ABBRECHEN:
+                case EnumSpeichernDialog.Abbrechen:
                     e.Cancel = true;
                     break;
 
-                case EnumSpeichernDialog.NEIN:
-                case EnumSpeichernDialog.KEINE_AENDERUNG:
+                case EnumSpeichernDialog.Nein:
+                case EnumSpeichernDialog.NichtNotwendig:
                     SpeichereZwischenablageInformationen();
                     // The ref argument lets the call change _paramDateiname.
                     Aufrufparameter.ParamDateiLoeschen(ref _paramDateiname, _paramDateiLoeschen);
@@ -244,7 +240,7 @@ namespace Norbemex.Grouper
             try
             {
                 // Only a P21 save in the Sektor variant requires complete hospital data.
-                if (speichernMethoden == EnumSpeichernMethoden.P21
+                if (speichernMethoden == EnumSpeichernMethoden.SpeichernP21
                     && _produktVariante == EnumVariante.Sektor)
                 {
                     // The first check shows the list of missing fields and opens the options. The

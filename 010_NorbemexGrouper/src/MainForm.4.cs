@@ -3,35 +3,12 @@ using System.Data;
 using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
-using Common.Database;
-using Common.Datentypen;
-using Common.Enumeration;
-using Common.Enumeration.Drg;
-using Common.Enumeration.ICDOPS;
-using Common.Enumeration.ICDOPS.ICD;
-using Common.Enumeration.ICDOPS.ODO;
-using Common.Enumeration.VersInfo;
 using Common.Funktionen;
-using Common.Funktionen.Fall;
-using Common.Funktionen.Fall.GenFall.FallMerkmale;
-using Common.Konstanten;
-using Common.Messaging;
-using Norbemex.Grouper.AbrDat;
-using Norbemex.Grouper.DGvCurrency;
-using Norbemex.Grouper.Die_Prozedur;
 using Norbemex.Grouper.Enumerationen;
-using Norbemex.Grouper.Exception;
-using Norbemex.Grouper.Export;
-using Norbemex.Grouper.Files;
-using Norbemex.Grouper.GenEntTimeAdder;
 using Norbemex.Grouper.Grouper;
 using Norbemex.Grouper.Grouper_Funktionen;
-using Norbemex.Grouper.Import;
-using Norbemex.Grouper.Merge;
-using NORBEMEX.Fortschrittsanzeige;
 using NORBEMEX.IniParser;
 using NORBEMEX.Lizenz;
-using Stammdaten;
 
 namespace Norbemex.Grouper
 {
@@ -245,7 +222,7 @@ namespace Norbemex.Grouper
 
                 // Under the care billing type the separate care base rate is hidden. Every other
                 // type shows it.
-                if (aktuelleAbrechnungsart == EnumAbrechnungsart.Pflege)
+                if (aktuelleAbrechnungsart == EnumAbrechnungsart.Pepp)
                 {
                     BasisfallwertPflegeVerstecken(true);
                 }
@@ -681,7 +658,7 @@ namespace Norbemex.Grouper
 
         private void SetBasisfallwerteVonGruppierungsergebnis(DataSet falldaten, EnumAbrechnungsart enumAbrechnungsart)
         {
-            if (enumAbrechnungsart == EnumAbrechnungsart.Pflege)
+            if (enumAbrechnungsart == EnumAbrechnungsart.Pepp)
             {
                 // Under care billing only column 61 is shown. The other billing types use columns
                 // 60 and 62 and also write column 64 into AktuellerFall's Fall_gen, whatever data

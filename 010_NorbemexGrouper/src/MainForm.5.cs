@@ -9,25 +9,14 @@ using System.IO;
 using System.Security;
 using System.Windows.Forms;
 using Common;
-using Common.Datentypen;
-using Common.Enumeration;
 using Common.Funktionen;
-using Common.Konstanten;
-using Common.MailVersand.Datentypen;
-using Common.Messaging;
 using Norbemex.Grouper.CoCheck;
 using Norbemex.Grouper.Farben;
-using Norbemex.Grouper.Konfiguration;
 using Norbemex.Grouper.Lizenz;
-using Norbemex.Grouper.Medifox;
-using GetLG;
-using Mapping;
-using Stammdaten;
 using Path = System.IO.Path;
 
 #endregion
 
-using Common.UserControls;
 
 namespace Norbemex.Grouper
 {

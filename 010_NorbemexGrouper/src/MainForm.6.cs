@@ -23,7 +23,7 @@ namespace Norbemex.Grouper
         {
             if (FallWurdeGeaendert() == false)
             {
-                return EnumSpeichernDialog.NichtAktiv;
+                return EnumSpeichernDialog.NichtNotwendig;
             }
             // With _nachSpeichernFragen off, no dialog is shown and every change is saved as if
             // the user had answered Yes.
@@ -40,7 +40,7 @@ namespace Norbemex.Grouper
                     // and the caller gets Cancel.
                     if (FallUeberpruefen() == false)
                     {
-                        return EnumSpeichernDialog.Cancel;
+                        return EnumSpeichernDialog.Abbrechen;
                     }
 
                     if (DatenbankDatenGeladen)
@@ -59,7 +59,7 @@ namespace Norbemex.Grouper
                         {
                             MessageBox.Show(meldung, Konfigurationen.GetDrgNameUndVersion,
                                 MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                            return EnumSpeichernDialog.Cancel;
+                            return EnumSpeichernDialog.Abbrechen;
                         }
 
                         AenderungenSpeichern(EnumSpeichernMethoden.DatenOhneFragen, false);
@@ -75,7 +75,7 @@ namespace Norbemex.Grouper
                                 fehlermeldungIkDiagnose,
                                 Konfigurationen.GetDrgNameUndVersion,
                                 MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                            return EnumSpeichernDialog.Cancel;
+                            return EnumSpeichernDialog.Abbrechen;
                         }
                         AenderungenSpeichern(EnumSpeichernMethoden.DatenOhneFragen, false);
                         // File mode only records the change as pending for the file; nothing is
@@ -83,7 +83,7 @@ namespace Norbemex.Grouper
                         NichtGespeicherteFallaenderungInDatei = true;
                     }
 
-                    return EnumSpeichernDialog.Speichern;
+                    return EnumSpeichernDialog.Ja;
                 case System.Windows.Forms.DialogResult.No:
                     // When another case is about to be loaded, the edits are not undone here.
                     if (anderenFallLaden)
@@ -98,7 +98,7 @@ namespace Norbemex.Grouper
                     return EnumSpeichernDialog.Nein;
                 // Cancel and closing the dialog both end here.
                 default:
-                    return EnumSpeichernDialog.Cancel;
+                    return EnumSpeichernDialog.Abbrechen;
             }
         }
 
@@ -115,7 +115,7 @@ namespace Norbemex.Grouper
             if (nachSpeichernFragen == false
                 && (fallaenderung || fallaenderungBeiAnderemFall))
             {
-                return EnumSpeichernDialog.Speichern;
+                return EnumSpeichernDialog.Ja;
             }
             // Edits to another case are asked about before the current case's own state is
             // checked.
@@ -130,12 +130,12 @@ namespace Norbemex.Grouper
                 {
                     if (dialogResult == DialogResult.Yes)
                     {
-                        return EnumSpeichernDialog.Speichern;
+                        return EnumSpeichernDialog.Ja;
                     }
                 }
                 else
                 {
-                    return EnumSpeichernDialog.Cancel;
+                    return EnumSpeichernDialog.Abbrechen;
                 }
                 return EnumSpeichernDialog.Nein;
             }
@@ -143,7 +143,7 @@ namespace Norbemex.Grouper
             if (aktuellerFall == null 
                 || fallaenderung == false)
             {
-                return EnumSpeichernDialog.NichtAktiv;
+                return EnumSpeichernDialog.NichtNotwendig;
             }
             var result = MessageBox.Show("Möchten Sie die Änderungen speichern?",
                 Konfigurationen.GetDrgNameUndVersion, MessageBoxButtons.YesNoCancel,
@@ -152,12 +152,12 @@ namespace Norbemex.Grouper
             {
                 if (result == DialogResult.Yes)
                 {
-                    return EnumSpeichernDialog.Speichern;
+                    return EnumSpeichernDialog.Ja;
                 }
             }
             else
             {
-                return EnumSpeichernDialog.Cancel;
+                return EnumSpeichernDialog.Abbrechen;
             }
             return EnumSpeichernDialog.Nein;
         }
@@ -285,7 +285,7 @@ namespace Norbemex.Grouper
                 AktuellerFall.Tables["Fall"].Rows[0][2].ToString());
 
             // An unknown billing type is treated as DRG for both the display and the lookup.
-            if (abrechnungsartEnum == (int)EnumAbrechnungsart.Unknown)
+            if (abrechnungsartEnum == (int)EnumAbrechnungsart.None)
             {
                 abrechnungsartEnum = (int)EnumAbrechnungsart.Drg;
             }
@@ -819,7 +819,7 @@ namespace Norbemex.Grouper
                 sindZusatzengelteVorhanden = DgvGenEnt.SindZusatzengelteVorhanden(MainAnzeigeFunktionen
                     .GetAbrechnungsartAsEnum(cbAbRechArt.Text), IsP21Info);
 
-                if (sindZusatzengelteVorhanden != EnumEntZusatzEntgelt.Zusatzentgelte)
+                if (sindZusatzengelteVorhanden != EnumEntZusatzEntgelt.Ja)
                 {
                     sindZusatzengelteVorhanden = DgvErfEnt.SindZusatzengelteVorhanden(MainAnzeigeFunktionen
                         .GetAbrechnungsartAsEnum(cbAbRechArt.Text), IsP21Info);
@@ -829,13 +829,13 @@ namespace Norbemex.Grouper
             // Any other result leaves the tab title and icon unchanged.
             switch (sindZusatzengelteVorhanden)
             {
-                case EnumEntZusatzEntgelt.KeineZusatzengelteKeinePrueflauf:
+                case EnumEntZusatzEntgelt.Ignorieren:
                     EntgelteTabPageAnpassen(false);
                     break;
-                case EnumEntZusatzEntgelt.KeineZusatzengelte:
+                case EnumEntZusatzEntgelt.Nein:
                     EntgelteTabPageAnpassen(false);
                     break;
-                case EnumEntZusatzEntgelt.Zusatzentgelte:
+                case EnumEntZusatzEntgelt.Ja:
                     EntgelteTabPageAnpassen(true);
                     break;
             }

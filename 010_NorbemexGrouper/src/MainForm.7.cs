@@ -3,20 +3,14 @@ using System.Collections.Generic;
 using System.Data;
 using System.Globalization;
 using System.Windows.Forms;
-using Common.Database.Mappings;
 using Common.Funktionen;
 using Norbemex.Grouper.AlternativeDRGs;
 using Norbemex.Grouper.Datentypen;
 using Norbemex.Grouper.Enumerationen;
-using Norbemex.Grouper.Enumerationen.Fall;
 using Norbemex.Grouper.ErweiterteOptionen;
 using Norbemex.Grouper.Fallsuche;
-using Norbemex.Grouper.Funktionen;
 using Norbemex.Grouper.Grouper;
-using Norbemex.Grouper.GrouperFehlerbehandlung;
-using Norbemex.Grouper.Konfigurationen;
-using Norbemex.Grouper.Meldungsanzeigen;
-using Norbemex.Grouper.SonstigeEinstellungsoptionen;
+using static Norbemex.Grouper.Konfigurationen;
 using Norbemex.Grouper.UserControls;
 using static System.Globalization.CultureInfo;
 using ErweiterteFallsuche = Norbemex.Grouper.Fallsuche.ErweiterteFallsuche;
@@ -158,10 +152,10 @@ namespace Norbemex.Grouper
             {
                 // Each entry goes both into the case DataTable and into the recorded-fee grid. The
                 // two are filled in the same order, so table row and grid row correspond.
-                this.EntgeltHinzufuegen(ent.Entgeltart, ent.Abrechnungvon, ent.Abrechnungbis, Common.Funktionen.Converting.ConvertToString(ent.TageohneBerechnungBehandlung), Common.Funktionen.Converting.ConvertToString(ent.Entgeltanzahl),
-                    Common.Funktionen.Converting.ConvertToString(ent.Entgeltbetrag), Common.Funktionen.Converting.ConvertToString(ent.Kostengewicht), entgelthinzu);
-                this.DgvErfEnt.EntgeltHinzufuegenVonGenerierten(ent.Entgeltart, ent.Bezeichnung, ent.Abrechnungvon, ent.Abrechnungbis, Common.Funktionen.Converting.ConvertToString(ent.TageohneBerechnungBehandlung), Common.Funktionen.Converting.ConvertToString(ent.Entgeltanzahl),
-                    Common.Funktionen.Converting.ConvertToString(ent.Entgeltbetrag), Common.Funktionen.Converting.ConvertToString(ent.Kostengewicht));
+                this.EntgeltHinzufuegen(ent.Entgeltart, ent.Abrechnungvon, ent.Abrechnungbis, Converting.ConvertToString(ent.TageohneBerechnungBehandlung), Converting.ConvertToString(ent.Entgeltanzahl),
+                    Converting.ConvertToString(ent.Entgeltbetrag), Converting.ConvertToString(ent.Kostengewicht), entgelthinzu);
+                this.DgvErfEnt.EntgeltHinzufuegenVonGenerierten(ent.Entgeltart, ent.Bezeichnung, ent.Abrechnungvon, ent.Abrechnungbis, Converting.ConvertToString(ent.TageohneBerechnungBehandlung), Converting.ConvertToString(ent.Entgeltanzahl),
+                    Converting.ConvertToString(ent.Entgeltbetrag), Converting.ConvertToString(ent.Kostengewicht));
                 entgelthinzu++;
             }
         }
@@ -268,7 +262,7 @@ namespace Norbemex.Grouper
         {
             // DRG shows the recorded sum as the starting amount. Every other variant shows the fee
             // amount and recolors it.
-            if (this._produktVariante == EnumVariante.DRG)
+            if (this._produktVariante == EnumVariante.Drg)
             {
                 this.EntgeltSummeErfasstAnpassen();
             }
@@ -292,7 +286,7 @@ namespace Norbemex.Grouper
         /// </summary>
         private void EntgeltSummeErfasstAnpassen()
         {
-            if (_produktVariante == EnumVariante.DRG)
+            if (_produktVariante == EnumVariante.Drg)
             {
                 tbAusgangsbetrag.Text = GetEntgeltSummeErfasstAlsString();
             }
@@ -447,7 +441,7 @@ namespace Norbemex.Grouper
             }
             switch (enumVariante)
             {
-                case EnumVariante.DRG:
+                case EnumVariante.Drg:
                     return this.KrankenhausIkAngeben();
                 case EnumVariante.kuGroup:
                     return this.KrankenhausAuswaehlen();
@@ -468,7 +462,7 @@ namespace Norbemex.Grouper
                 return Konfigurationen.Optionen.Krankenhausdaten.Ik;
             }
             MessageBox.Show("Bitte geben Sie erst ein Institutionskennzeichen für das Krankenhaus an", Konfigurationen.GetDrgNameUndVersion, MessageBoxButtons.OK, MessageBoxIcon.Information);
-            this.OptionenOeffnen(EnumOptionen.Krankenhaus);
+            this.OptionenOeffnen(EnumOptionen.Krankenhausdaten);
             // After the options dialog the form is refreshed, and the configured IK is read again
             // to decide whether to go on.
             this.KrankenhausIkAktualisieren();
@@ -585,7 +579,7 @@ namespace Norbemex.Grouper
             basisfallwertPflege = 0;
             switch (enumVariante)
             {
-                case EnumVariante.DRG:
+                case EnumVariante.Drg:
                     {
                         return this.BasisfallwerteAnzeigenKrankenhaus(abrechnungsart, krankenhausIk, nurAktuellGueltig, out prozent, out basisfallwert, out basisfallwertPflege);
                     }
@@ -595,7 +589,7 @@ namespace Norbemex.Grouper
                         return this.BasisfallwerteAnzeigenKostentraeger(abrechnungsart, krankenhausIk, krankenhausname, nurAktuellGueltig, out prozent, out basisfallwert, out basisfallwertPflege);
                     }
                 default:
-                    return EnumBasisfallWertEnde.Abbruch;
+                    return EnumBasisfallWertEnde.Abbrechen;
             }
         }
 
@@ -740,11 +734,11 @@ namespace Norbemex.Grouper
             {
                 table = ladeForm.GetDataTable();
                 _fallsucheGeladen = true;
-                return EnumErwFallsucheLadenErgebnis.Gruppiert;
+                return EnumErwFallsucheLadenErgebnis.Ok;
             }
             else if (ladeFormReturn == DialogResult.Cancel)
             {
-                return EnumErwFallsucheLadenErgebnis.Abbruch;
+                return EnumErwFallsucheLadenErgebnis.Abbrechen;
             }
             return EnumErwFallsucheLadenErgebnis.NichtGruppiert;
         }
@@ -862,11 +856,11 @@ namespace Norbemex.Grouper
             {
                 // Cancelling leaves the fields, the case and the grouping untouched. Only this
                 // branch returns before the display update below.
-                case EnumBasisfallWertEnde.Abbruch:
+                case EnumBasisfallWertEnde.Abbrechen:
                     return;
-                case EnumBasisfallWertEnde.Übernehme:
+                case EnumBasisfallWertEnde.UbernehmenEin:
                     break;
-                case EnumBasisfallWertEnde.UebernehmeAll:
+                case EnumBasisfallWertEnde.UebernehmenAlle:
                     {
                         // The values are first offered for the other cases of the file. The
                         // current case is then set as well, and the file is marked as having
@@ -883,7 +877,7 @@ namespace Norbemex.Grouper
             // percentage and care base rate columns stay as they are.
             if (this.AktuellerFall.Tables["Fall_gen"].Rows.Count > 0)
             {
-                if (abrechnungsart != EnumAbrechnungsart.PSY)
+                if (abrechnungsart != EnumAbrechnungsart.Pepp)
                 {
                     AktuellerFall.Tables["Fall_gen"].Rows[0][12] = basisfallwert;
                     AktuellerFall.Tables["Fall_gen"].Rows[0][20] = prozent;
@@ -896,7 +890,7 @@ namespace Norbemex.Grouper
             }
             // For PSY the care base rate field keeps its previous text.
             this.tbBasisfallwert.Text = basisfallwert.ToString("N2", CurrentCulture.NumberFormat);
-            if (abrechnungsart != EnumAbrechnungsart.PSY)
+            if (abrechnungsart != EnumAbrechnungsart.Pepp)
             {
                 this.tbBasisfallwertPflege.Text = basisfallwertPflege.ToString("N2", CurrentCulture.NumberFormat);
             }
@@ -921,14 +915,14 @@ namespace Norbemex.Grouper
             // the percentage into column 20.
             switch (abrechnungsart)
             {
-                case EnumAbrechnungsart.Normalfall:
+                case EnumAbrechnungsart.Drg:
                     {
                         aktuellerFall.Tables["Fall_gen"].Rows[0][12] = basisfallwert;
                         aktuellerFall.Tables["Fall_gen"].Rows[0][20] = prozent;
                         aktuellerFall.Tables["Fall_gen"].Rows[0][22] = basisfallwertPflege;
                         break;
                     }
-                case EnumAbrechnungsart.PSY:
+                case EnumAbrechnungsart.Pepp:
                     {
                         aktuellerFall.Tables["Fall_gen"].Rows[0][13] = basisfallwert;
                         aktuellerFall.Tables["Fall_gen"].Rows[0][20] = prozent;

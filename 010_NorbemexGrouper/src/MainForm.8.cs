@@ -6,41 +6,11 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
-using Norbemex.IniParser;
-using Norbemex.Tool.Xsd;
 using Norbemex.CoCheck;
-using Norbemex.CoCheck.CoCheckDatentypen;
+using static Norbemex.CoCheck.CoCheckDatentypen;
 using Norbemex.Grouper.DbFalldaten;
-using IO.FileManagement;
-using IO.Licensing;
-using P21;
-using Common.ApplicationTools;
-using Common.ApplicationTools.Settings;
-using Common.Controls.ClosableTabControl;
-using Common.Controls.MessageOverlay;
-using Common.Database;
-using Common.Datentypen;
-using Common.Enumeration;
-using Common.Extensions;
 using Common.Funktionen;
-using Common.Funktionen.General;
-using Common.Funktionen.Ini;
-using Common.Hilfsklassen;
-using Common.Hilfsklassen.Datei;
-using Common.Konstanten;
-using Common.Messaging;
-using Common.Messaging.Mapping;
-using Common.ZpmMapping;
-using Grouper;
-using Grouper.GenericNavigation;
-using Mapping;
-using Mapping.Hilfsklassen;
-using Morbi;
-using Schluesselverzeichnis;
-using Schluesselverzeichnis.Datentypen;
-using Stammdaten;
 using Norbemex.Grouper.ErweiterteOptionen;
-using Grouper.Validierung;
 
 namespace Norbemex.Grouper
 {
@@ -705,7 +675,7 @@ namespace Norbemex.Grouper
             {
                 msg = "In der Datenbank sind keine Falldaten vorhanden.";
                 DatenbankDatenGeladen = false;
-                UpdateNavigation(ucNavigation.NavigationStates.Disabled);
+                UpdateNavigation(0);
                 return false;
             }
 
@@ -870,7 +840,7 @@ namespace Norbemex.Grouper
                             _startGroup.BuildInString(ds, Konfigurationen.GroupversionAktuell, P21);
 
                             Messaging.Info("CoCheck Historie Eingabestring: '" + _startGroup.GetInString + "'");
-                            if (CoCheckApi.DoCocheckHistorie(_startGroup.GetInString, ref error) < 0)
+                            if (CoCheckApi.DoCocheckHistorie(_startGroup.GetInString, out error) < 0)
                             {
                                 // Without a worker the message is shown directly. With one, it is
                                 // sent as a progress report at 0 percent, leaving display to the
@@ -910,7 +880,7 @@ namespace Norbemex.Grouper
                 }
 
                 int errorCount = 0;
-                var retval = CoCheckApi.GetCocheckergebnis(ref errorCount, ref error);
+                var retval = CoCheckApi.GetCocheckergebnis(out errorCount, out error);
                 if (retval == null)
                 {
                     if (worker == null)

@@ -10,86 +10,16 @@ using System.Linq;
 using System.Security.Principal;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
-using Common.Datentypen;
-using Common.Datentypen.GallavanNorbemexWebservice;
-using Common.Enumeration;
 using Common.Funktionen;
-using Common.Messaging;
-using Common.Passsys21DllCall;
-using Common.Passsys21DllCall.NamedPipes;
-using Common.Passsys21DllCall.NamedPipes.PipeMessages;
-using Norbemex.Grouper.AufwandNachIcd;
-using Norbemex.Grouper.BenutzerFunktionen;
-using Norbemex.Grouper.Controls;
-using Norbemex.Grouper.CoverageDokuAnzeige;
-using Norbemex.Grouper.DefHandbuch;
-using Norbemex.Grouper.DruckenUndExportieren;
-using Norbemex.Grouper.DruckenUndExportieren.DataSets;
-using Norbemex.Grouper.DruckenUndExportieren.Import;
-using Norbemex.Grouper.DruckenUndExportieren.PDF;
 using Norbemex.Grouper.Enumerationen;
-using Norbemex.Grouper.GDRGConnector;
-using Norbemex.Grouper.GroupErgebnisse;
-using Norbemex.Grouper.HistorischeLandesbasisfaelle;
 using Norbemex.Grouper.InterneFunktionen;
-using Norbemex.Grouper.MainAnzeige;
-using Norbemex.Grouper.OptionenAnzeige;
-using Norbemex.Grouper.ParamJahrErmitteln;
 using Norbemex.Grouper.Regeleditor;
 using Norbemex.Grouper.UserControls;
-using Norbemex.Grouper.UserControls.AufgabenControls;
-using Norbemex.Grouper.Workarounds;
 using Norbemex.Grouper.Zusammenführung;
-using Norbemex.Grouper.Zusammenführung.P21Format;
-using Norbemex.Drg20GrouperKapselungCSLib;
-using Norbemex.Grouper.Zusammenführung.PoolDb;
-using Norbemex.Grouper.Zusammenführung.SQL;
-using Norbemex.Lizenz;
-using GetDRGData.Fallerweiterung;
-using GetDRGPrint;
-using GetDRGPrint.DataSets;
-using GetDRGPrint.PDF;
-using GetDRGPrint.PDF.Text_Daten;
-using GetDRGPrint.PDF.Text_Daten.Struct;
-using Norbemex.Grouper.Soap;
-using Norbemex.Grouper.SQLBatch;
-using Norbemex.Grouper.Steuerung;
-using Norbemex.Grouper.Steuerung.BFW;
-using Norbemex.Grouper.UserManagement.BearbeitungsstatusNsB;
-using Norbemex.Grouper.UserManagement.FilterSQLDatenbank;
-using Norbemex.Grouper.UserManagement.Leistungskatalog;
-using Norbemex.Grouper.UserManagement.Suche;
-using Norbemex.Grouper.Verarbeitung.FormVerarbeitung;
-using Norbemex.Grouper.ZusatzEntgelte;
 using JetBrains.Annotations;
 using Microsoft.Win32;
-using grouper;
-using Norbemex.Grouper.ApplicationSuite;
-using Norbemex.Grouper.Client;
-using GetDRGData;
-using GetDRGData.GDRGConnector;
-using GetDRGData.GDRGConnector.Controls;
-using GetDRGData.Grouper;
-using GetDRGData.Import;
-using GetDRGData.Soap;
-using GetDRGData.UserControls.AufgabenControls;
-using GetLG.Grouper.LG;
-using Mapping;
-using NORBEMEX.Grouper.Erfassung;
-using NORBEMEX.Grouper.Erfassung.Anzeige;
-using NORBEMEX.Grouper.Loading;
-using NORBEMEX.Grouper.Loading.Loader;
-using NORBEMEX.Grouper.Loading.Loader.Dll.api;
-using NORBEMEX.Grouper.Web;
-using GetDRGPrint.PDF.TeilberechnungDko;
-using GetDRGPrint.PDF.TeilberechnungDko.Text_Daten;
-using GetDRGPrint.PDF.TeilberechnungDko.Text_Daten.Struct;
-using GetDRGPrint.PDF.TeilberechnungPsyPv.Text_Daten;
-using GetDRGPrint.PDF.TeilberechnungPsyPv.Text_Daten.Struct;
-using GetDRGPrint.PDF.TeilberechnungQfmh.Text_Daten;
-using GetDRGPrint.PDF.TeilberechnungQfmh.Text_Daten.Struct;
 using Norbemex.CoCheck;
-using Microsoft.Win32.TaskScheduler;
+using Norbemex.Grouper.DefHandbuch;
 
 namespace Norbemex.Grouper
 {
@@ -894,7 +824,7 @@ namespace Norbemex.Grouper
         /// </summary>
         private void MenuLeisteBasisfallwertDrg_Click(object sender, EventArgs e)
         {
-            BasisfallwertBearbeiten(_produktVariante, EnumAbrechnungsart.DRG, false);
+            BasisfallwertBearbeiten(_produktVariante, EnumAbrechnungsart.Drg, false);
         }
 
         /// <summary>
@@ -902,7 +832,7 @@ namespace Norbemex.Grouper
         /// </summary>
         private void MenuLeisteBasisfallwertPepp_Click(object sender, EventArgs e)
         {
-            BasisfallwertBearbeiten(_produktVariante, EnumAbrechnungsart.PEPP, false);
+            BasisfallwertBearbeiten(_produktVariante, EnumAbrechnungsart.Pepp, false);
         }
 
         /// <summary>
@@ -1053,7 +983,7 @@ namespace Norbemex.Grouper
             // Nachfragsdialog "nicht gespeicherte Fälle vorhanden"
             switch (NachSpeichernFragen(AktuellerFall, FallWurdeGeaendert(), this, _nachSpeichernFragen, NichtGespeicherteFallaenderungInDatei))
             {
-                case EnumSpeichernDialog.Speichern:
+                case EnumSpeichernDialog.Ja:
                     // Falldaten nach Datenbank speichern
                     if (DatenbankDatenGeladen)
                     {
@@ -1072,7 +1002,7 @@ namespace Norbemex.Grouper
                     }
                 case EnumSpeichernDialog.Abbrechen:
                     return;
-                case EnumSpeichernDialog.NichtSpeichern:
+                case EnumSpeichernDialog.Nein:
                 case EnumSpeichernDialog.ObwohlAbgefragtTrotzdemNichtSpeichern:
                     NichtGespeicherteFallaenderungInDatei = false;
                     NeueDateiAnlegen();
@@ -1107,7 +1037,7 @@ namespace Norbemex.Grouper
                 {
                     // Same pattern as NeueDateiKlickFunktion: after saving, the file is opened by
                     // the follow-up and not here.
-                    case EnumSpeichernDialog.Speichern:
+                    case EnumSpeichernDialog.Ja:
                         // Falldaten nach Datenbank speichern
                         if (DatenbankDatenGeladen)
                         {
@@ -1123,7 +1053,7 @@ namespace Norbemex.Grouper
                         break;
                     case EnumSpeichernDialog.Abbrechen:
                         return;
-                    case EnumSpeichernDialog.NichtSpeichern:
+                    case EnumSpeichernDialog.Nein:
                     case EnumSpeichernDialog.ObwohlAbgefragtTrotzdemNichtSpeichern:
                         NichtGespeicherteFallaenderungInDatei = false;
                         DateiOffnen();
@@ -1153,7 +1083,7 @@ namespace Norbemex.Grouper
             // Nachfragsdialog "nicht gespeicherte Fälle vorhanden"
             switch (NachSpeichernFragen(AktuellerFall, FallWurdeGeaendert(), this, _nachSpeichernFragen, NichtGespeicherteFallaenderungInDatei))
             {
-                case EnumSpeichernDialog.Speichern:
+                case EnumSpeichernDialog.Ja:
                     // The case-number filter is cleared in both branches before anything is saved
                     // or loaded.
                     FilterFallnummerListe.Clear();
@@ -1169,7 +1099,7 @@ namespace Norbemex.Grouper
                         NichtGespeicherteFallaenderungInDatei = false;
                     }
                     break;
-                case EnumSpeichernDialog.NichtSpeichern:
+                case EnumSpeichernDialog.Nein:
                 case EnumSpeichernDialog.ObwohlAbgefragtTrotzdemNichtSpeichern:
                     FilterFallnummerListe.Clear();
                     NichtGespeicherteFallaenderungInDatei = false;

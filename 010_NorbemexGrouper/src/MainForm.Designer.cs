@@ -1,7 +1,6 @@
 using System.ComponentModel;
 using System.Diagnostics.CodeAnalysis;
 using System.Windows.Forms;
-using NORBEMEX.Fortschrittsanzeige;
 using Norbemex.Grouper.Properties;
 
 namespace Norbemex.Grouper

@@ -5,47 +5,18 @@ using System.Linq;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 
-using GRVGrouper;
-using Norbemex.Grouper.Columns;
 using Norbemex.Grouper.Datentypen;
-using Norbemex.Grouper.Konfigurationen;
-using Common.Datentypen;
-using Common.Database;
+using static Norbemex.Grouper.Konfigurationen;
 using Norbemex.Grouper.Enumerationen;
-using Norbemex.Grouper.Konstanten;
-using Fortschrittsanzeige;
-using FortschrittsanzeigeBar;
+using static Norbemex.Grouper.Konstanten;
 using NORBEMEX.IniParser;
-using GetLG;
-using MappingLibrary;
 
-using CoCheck.Plugins;
-using CoCheck.Plugins.Dto;
 
-using P21;
-using P21Import;
-using Morbi;
 
 using static Common.Funktionen.Funktionen;
 using Common.Funktionen;
-using SystemHilfen.ProzessHilfen;
-using Common.Konstanten;
-using Norbemex.Grouper.Enumerationen.Optionen.Config;
-using NORBEMEX.Fortschrittsanzeige.Interfaces;
 
-using Databases = Common.Database.Databases;
-using ErweiterungenLib;
-using Norbemex.Grouper.Enumerationen.Optionen;
-using ErweiterungenLib.Datentypen;
-using ErweiterungenLib.Validation;
-using Norbemex.Grouper.Anzeige;
-using Norbemex.Grouper.Berichte;
 using Norbemex.Grouper;
-using ThreadHelper = Ressources.ThreadHelper;
-using Norbemex.Grouper.Exporter;
-using GetDRGPrint;
-using Norbemex.Grouper.Abteilungspruefung;
-using Norbemex.Grouper.LeistungsgruppenPruefung;
 
 
 namespace Norbemex.Grouper
@@ -622,17 +593,17 @@ namespace Norbemex.Grouper
                     // to tab 0.
                     switch (fabPrüfung)
                     {
-                        case EnumFabGueltigPlus.KeineFachabteilungen:
+                        case EnumFabGueltigPlus.KeineFachabteilung:
                             tcMain.SelectedIndex = 2;
                             break;
-                        case EnumFabGueltigPlus.FachabteilungExistiertNicht:
+                        case EnumFabGueltigPlus.UngueltigeFachabteilungsnummer:
                             tcMain.SelectedIndex = 0;
                             break;
                     }
 
                     // UnerwarteterFehler also ends here, with the exception text in errorFab and
                     // no tab switch.
-                    if (fabPrüfung != EnumFabGueltigPlus.FachabteilungndnrVorhanden)
+                    if (fabPrüfung != EnumFabGueltigPlus.Ok)
                     {
                         MessageBox.Show(
                             errorFab + "",
@@ -711,20 +682,20 @@ namespace Norbemex.Grouper
                  if (AktuellerFall.Tables["Fab"].Rows.Count == 0)
                  {
                     error = @"Bitte geben Sie mind. eine Fachabteilung an.";
-                    return EnumFabGueltigPlus.KeineFachabteilungen;
+                    return EnumFabGueltigPlus.KeineFachabteilung;
                 }
                 else if (!FachabteilungsnummerExists(out error))
                 {
-                    return EnumFabGueltigPlus.FachabteilungExistiertNicht;
+                    return EnumFabGueltigPlus.UngueltigeFachabteilungsnummer;
                 }
 
-                return EnumFabGueltigPlus.FachabteilungndnrVorhanden;
+                return EnumFabGueltigPlus.Ok;
             }
             catch (Exception ex)
             {
                 error = "Bei der Fallprüfung ist ein Fehler aufgetreten." + Environment.NewLine + @"Details: " + ex.Message;
                 Messaging.Error(ex.Message);
-                return EnumFabGueltigPlus.UnerwarteterFehler;
+                return EnumFabGueltigPlus.Error;
             }
         }
 

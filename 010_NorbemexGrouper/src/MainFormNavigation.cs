@@ -7,11 +7,8 @@ using System.Windows.Forms;
 using Norbemex.Grouper.Datentypen;
 using Norbemex.Grouper.DbFalldaten;
 using Norbemex.Grouper.Enumerationen;
-using Norbemex.Grouper.Funktionen;
 using Common.Funktionen;
 using Norbemex.Grouper.Fallsuche;
-using Norbemex.Grouper.Systemklassen;
-using Common.Messaging;
 
 
 namespace Norbemex.Grouper
@@ -330,13 +327,13 @@ namespace Norbemex.Grouper
                 // caller shows nothing.
                 switch (SpeichernUndErgebnis())
                 {
-                    case EnumSpeichernDialog.Speichern:
+                    case EnumSpeichernDialog.Ja:
                         ClearDSFallsuche(false);
                         break;
-                    case EnumSpeichernDialog.Schliessen:
+                    case EnumSpeichernDialog.Nein:
                         UndoChanges(false);
                         break;
-                    case EnumSpeichernDialog.Abbruch:
+                    case EnumSpeichernDialog.Abbrechen:
                         return new ErweiterteFallsucheErgebnis();
                 }
 
@@ -345,7 +342,7 @@ namespace Norbemex.Grouper
                     // The search table is cached across calls and only loaded while
                     // _fallsucheGeladen is false. A cancelled load returns an empty result with no
                     // error.
-                    if(LadeFaelleFuerFallsuche(P21.DsFalldaten, IsGrouper, P21, _startGroup, out _dtFallsuche) == EnumErwFallsucheLadenErgebnis.VerarbeitungAbgebrochen)
+                    if(LadeFaelleFuerFallsuche(P21.DsFalldaten, IsGrouper, P21, _startGroup, out _dtFallsuche) == EnumErwFallsucheLadenErgebnis.Abbrechen)
                     {
                         return new ErweiterteFallsucheErgebnis();
                     }
@@ -535,7 +532,7 @@ namespace Norbemex.Grouper
                 {
                     // The save prompt comes first. Cancelling it returns with an empty error, so
                     // no message is shown and the position stays.
-                    if (SpeichernUndErgebnis(false, true) == EnumSpeichernDialog.Abbruch)
+                    if (SpeichernUndErgebnis(false, true) == EnumSpeichernDialog.Abbrechen)
                     {
                         return;
                     }                    
@@ -980,7 +977,7 @@ namespace Norbemex.Grouper
             {
                 // Changes to the current case are settled first; cancelling the prompt adds
                 // nothing.
-                if (SpeichernUndErgebnis() == EnumSpeichernDialog.Abbruch)
+                if (SpeichernUndErgebnis() == EnumSpeichernDialog.Abbrechen)
                 {
                     return;
                 }

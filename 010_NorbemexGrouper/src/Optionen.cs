@@ -7,13 +7,10 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using Common.Datentypen;
 using Common.Funktionen;
-using Common.Konstanten;
 using Norbemex.Grouper.Database;
 using Norbemex.Grouper.Datentypen;
 using Norbemex.Grouper.Enumerationen;
-using Norbemex.Grouper.ExtendedFunctions;
 using Norbemex.Grouper.Farben;
 using Norbemex.Grouper.Properties;
 using Norbemex.Grouper.UserControls;
@@ -121,7 +118,7 @@ namespace Norbemex.Grouper
       _dbGetDrgTmp = new Datenbank(
         Konfigurationen.Optionen.Datenbanken.GetDrgDaten.ConnectionString, EnumDatenbank.GetDrg, true);
       _dbStammTmp = new Datenbank(
-        Konfigurationen.Optionen.Datenbanken.StammDaten.ConnectionString, EnumDatenbank.Stamm, true);
+        Konfigurationen.Optionen.Datenbanken.StammDaten.ConnectionString, EnumDatenbank.Stammdaten, true);
       _dbFalldatenTmp = new Datenbank(
         Konfigurationen.Optionen.Datenbanken.FallDaten.ConnectionString, EnumDatenbank.Falldaten, true);
 
@@ -134,7 +131,7 @@ namespace Norbemex.Grouper
         _dbGetDrgTmpQs = new Datenbank(
           Konfigurationen.Optionen.Datenbanken.GetDrgDatenQs.ConnectionString, EnumDatenbank.GetDrg, true);
         _dbStammTmpQs = new Datenbank(
-          Konfigurationen.Optionen.Datenbanken.StammDatenQs.ConnectionString, EnumDatenbank.Stamm, true);
+          Konfigurationen.Optionen.Datenbanken.StammDatenQs.ConnectionString, EnumDatenbank.Stammdaten, true);
 
         _verbindungGetDrgQs = new DatenbankOptionen(_dbGetDrgTmpQs, canEditReg);
         _verbindungStammdatenQs = new DatenbankOptionen(_dbStammTmpQs, canEditReg);
@@ -528,7 +525,7 @@ namespace Norbemex.Grouper
           {
             Konfigurationen.Optionen.Datenbanken.GetDrgDaten = new Datenbank(EnumDatenbank.GetDrg, true)
             {
-              Provider = EnumProvider.GetDrg.GetDescription(),
+              Provider = EnumProvider.Sqlite.GetDescription(),
               Datenbankname = Path.Combine(Konstanten.DrgParam, "getdrg.db3")
             };
           }
@@ -547,9 +544,9 @@ namespace Norbemex.Grouper
           if (MessageBox.Show("Die Verbindung zur Stammdaten Datenbank kann nicht hergestellt werden." + Environment.NewLine + "Soll die Standarddatenbank stamm.mdb verwendet werden?", $"{Konfigurationen.GetDrgNameUndVersion}",
                 MessageBoxButtons.YesNoCancel, MessageBoxIcon.Warning) == DialogResult.Yes)
           {
-            Konfigurationen.Optionen.Datenbanken.StammDaten = new Datenbank(EnumDatenbank.Stamm, true)
+            Konfigurationen.Optionen.Datenbanken.StammDaten = new Datenbank(EnumDatenbank.Stammdaten, true)
             {
-              Provider = EnumProvider.GetDrg.GetDescription(),
+              Provider = EnumProvider.Sqlite.GetDescription(),
               Datenbankname = Path.Combine(Konstanten.DrgParam, "stamm.db3")
             };
           }
@@ -558,7 +555,7 @@ namespace Norbemex.Grouper
         else
         {
           Konfigurationen.Optionen.Datenbanken.StammDaten = new Datenbank(
-            _dbStammTmp.ConnectionString, EnumDatenbank.Stamm, true);
+            _dbStammTmp.ConnectionString, EnumDatenbank.Stammdaten, true);
         }
 
         // Falldaten is optional. An empty database name stores the working copy's settings as they
@@ -608,7 +605,7 @@ namespace Norbemex.Grouper
             if (_dbStammTmpQs.TestOpenDataBase())
             {
               Konfigurationen.Optionen.Datenbanken.StammDatenQs = new Datenbank(
-                _dbStammTmpQs.ConnectionString, EnumDatenbank.Stamm, true);
+                _dbStammTmpQs.ConnectionString, EnumDatenbank.Stammdaten, true);
             }
             else
             {
@@ -835,12 +832,12 @@ namespace Norbemex.Grouper
     {
       // SelectedValue is the enum member from the data source. In every other mode the number box
       // is disabled but keeps its value, which is still saved.
-      if ((EnumOpTagVorbelegen)cbOpTag.SelectedValue == EnumOpTagVorbelegen.AufnahmePlusTag)
+      if ((EnumOpTagVorbelegen)cbOpTag.SelectedValue == EnumOpTagVorbelegen.Aufnahmtag)
       {
         lbOpTagePlus.Text = Aufnahmetag;
         nudOpTagePlus.Enabled = true;
       }
-      else if ((EnumOpTagVorbelegen)cbOpTag.SelectedValue == EnumOpTagVorbelegen.EntlassungMinusTag)
+      else if ((EnumOpTagVorbelegen)cbOpTag.SelectedValue == EnumOpTagVorbelegen.Entlassungstag)
       {
         lbOpTagePlus.Text = Etnlassungstag;
         nudOpTagePlus.Enabled = true;

@@ -2,7 +2,6 @@ using System;
 using Norbemex.Grouper.Datentypen;
 using Norbemex.Grouper.ProgrammStartEnde;
 using Norbemex.Grouper.Farben;
-using Common.Datentypen;
 using System.Windows.Forms;
 
 namespace Norbemex.Grouper

@@ -3,8 +3,6 @@ using System;
 using System.Windows.Forms;
 using Common.Funktionen;
 using Norbemex.Grouper.Datentypen;
-using Norbemex.Grouper.Daten;
-using Common.Database.DatabaseZugriff.P21;
 
 namespace Norbemex.Grouper
 {

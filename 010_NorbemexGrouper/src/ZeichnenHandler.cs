@@ -26,7 +26,7 @@ namespace Norbemex.Grouper
          catch (Exception ex)
          {
             // Errors are logged and shown but not rethrown, so the caller carries on.
-            Common.Messaging.Messaging.HandleError(ex);
+            Messaging.HandleError(ex);
             MessageBox.Show(ex.Message, Konfigurationen.GetDrgNameUndVersion, MessageBoxButtons.OK, MessageBoxIcon.Error);
          }
       }
@@ -44,7 +44,7 @@ namespace Norbemex.Grouper
          }
          catch (Exception ex)
          {
-            Common.Messaging.Messaging.HandleError(ex);
+            Messaging.HandleError(ex);
             MessageBox.Show(ex.Message, Konfigurationen.GetDrgNameUndVersion, MessageBoxButtons.OK, MessageBoxIcon.Error);
          }
       }

@@ -83,12 +83,13 @@ namespace Norbemex.GetLG
           _connection = "STAMM_QS";
           _connectionPwd = "STAMM_QSPWD";
         }
-        string stammServer = parser.GetSettingOrNULL(Bereich, _connection);
+        // %DRGPARAM% in the entry is expanded as in DatenbankInfo, so the shipped config.ini works.
+        string stammServer = Environment.ExpandEnvironmentVariables(parser.GetSettingOrNULL(Bereich, _connection) ?? string.Empty);
         string stammPwd = parser.GetSettingOrNULL(Bereich, _connectionPwd);
 
         if (string.IsNullOrEmpty(stammServer)) return true;
 
-        DBStamm = new Datenbank(stammServer, Enumerationen.EnumDatenbank.MSSQL, true);
+        DBStamm = new Datenbank(stammServer, Grouper.Enumerationen.EnumDatenbank.Stammdaten, true);
         if (string.IsNullOrEmpty(stammPwd) == false)
         {
           String sKlar = string.Empty;

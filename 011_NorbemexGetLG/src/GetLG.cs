@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using Norbemex.Grouper;
-using Stammdaten;
 
 namespace Norbemex.GetLG {
     public class GetLG {

@@ -10,7 +10,6 @@ namespace Norbemex.Grouper
     using System.Text;
 
     using Common.Funktionen;
-    using Common.Konstanten;
     #endregion using ...
 
     #region Erweiterungen

@@ -200,7 +200,7 @@ namespace Norbemex.Grouper.Database
             Encrypt = DatenbankHelfer.ErmittleEncryptedAusConnectionstring(connectionstring, DatabaseType, datenbank);
             TrustServerCertificate = DatenbankHelfer.ErmittleTrustServerCertificateAusConnectionstring(connectionstring, DatabaseType, datenbank);
 
-            if (DatabaseType == EnumDatenbankArt.Odbc && !string.IsNullOrEmpty(Datenbankname))
+            if (DatabaseType == EnumDatenbankArt.MySql && !string.IsNullOrEmpty(Datenbankname))
             {
                 // Port is read here only for ODBC with a database name. Server is set above first,
                 // because the Port setter ignores any value while Server is empty. For other
@@ -402,11 +402,11 @@ namespace Norbemex.Grouper.Database
             {
                 return new SqlCommand();
             }
-            else if (DatabaseType == EnumDatenbankArt.Odbc)
+            else if (DatabaseType == EnumDatenbankArt.MySql)
             {
                 return new OdbcCommand();
             }
-            else if (DatabaseType == EnumDatenbankArt.SQLite)
+            else if (DatabaseType == EnumDatenbankArt.SqLite)
             {
                 return new SQLiteCommand();
             }
@@ -445,7 +445,7 @@ namespace Norbemex.Grouper.Database
         /// <summary>
         /// Hinzufügen eines LIKE-Parameters zum Sql-Command
         /// </summary>
-        public void AddCommandParameterWithLike(IDbCommand command, string parameterName, object parameterValue, bool links, bool rechts)
+        public void AddCommandParameterWithLike(IDbCommand command, string parameterName, object parameterValue, bool links = true, bool rechts = true)
         {
             // The wildcard is added around the converted text, e.g. "Mei" with both sides becomes
             // "%Mei%".
@@ -541,7 +541,7 @@ namespace Norbemex.Grouper.Database
                         result = cmd.ExecuteNonQuery();
                     }
                 }
-                else if (DatabaseType == EnumDatenbankArt.Odbc)
+                else if (DatabaseType == EnumDatenbankArt.MySql)
                 {
                     using (OdbcCommand cmd = dbCommand as OdbcCommand)
                     {
@@ -567,7 +567,7 @@ namespace Norbemex.Grouper.Database
 
                     }
                 }
-                else if (DatabaseType == EnumDatenbankArt.SQLite)
+                else if (DatabaseType == EnumDatenbankArt.SqLite)
                 {
                     using (SQLiteCommand cmd = dbCommand as SQLiteCommand)
                     {
@@ -678,7 +678,7 @@ namespace Norbemex.Grouper.Database
                         adapter.Fill(dataTable);
                     }
                 }
-                else if (DatabaseType == EnumDatenbankArt.Odbc)
+                else if (DatabaseType == EnumDatenbankArt.MySql)
                 {
                     using (OdbcCommand cmd = dbCommand as OdbcCommand)
                     {
@@ -697,7 +697,7 @@ namespace Norbemex.Grouper.Database
                         adapter.Fill(dataTable);
                     }
                 }
-                else if (DatabaseType == EnumDatenbankArt.SQLite)
+                else if (DatabaseType == EnumDatenbankArt.SqLite)
                 {
                     using (SQLiteCommand cmd = dbCommand as SQLiteCommand)
                     {
@@ -781,7 +781,7 @@ namespace Norbemex.Grouper.Database
                     cmd.ExecuteNonQuery();
                     adapter.Fill(dataTable);
                 }
-                else if (DatabaseType == EnumDatenbankArt.Odbc)
+                else if (DatabaseType == EnumDatenbankArt.MySql)
                 {
                     OdbcCommand cmd = new OdbcCommand(sqlStatement, _odbcConnection, _odbcTransaction);
 
@@ -792,7 +792,7 @@ namespace Norbemex.Grouper.Database
                     cmd.ExecuteNonQuery();
                     adapter.Fill(dataTable);
                 }
-                else if (DatabaseType == EnumDatenbankArt.SQLite)
+                else if (DatabaseType == EnumDatenbankArt.SqLite)
                 {
                     SQLiteCommand cmd = new SQLiteCommand(sqlStatement, _sqLiteConnection, _sqLiteTransaction);
                     SQLiteDataAdapter adapter = new SQLiteDataAdapter(cmd);
@@ -853,11 +853,11 @@ namespace Norbemex.Grouper.Database
             {
                 return (_connectionMono != null && _connectionMono.State == ConnectionState.Open);
             }
-            else if (DatabaseType == EnumDatenbankArt.Odbc)
+            else if (DatabaseType == EnumDatenbankArt.MySql)
             {
                 return (_odbcConnection != null && _odbcConnection.State == ConnectionState.Open);
             }
-            else if (DatabaseType == EnumDatenbankArt.SQLite)
+            else if (DatabaseType == EnumDatenbankArt.SqLite)
             {
                 return (_sqLiteConnection != null && _sqLiteConnection.State == ConnectionState.Open);
             }
@@ -879,12 +879,12 @@ namespace Norbemex.Grouper.Database
                 _connectionMono = new SqlConnection(ConnectionString);
                 _connectionMono.Open();
             }
-            else if (DatabaseType == EnumDatenbankArt.Odbc)
+            else if (DatabaseType == EnumDatenbankArt.MySql)
             {
                 _odbcConnection = new OdbcConnection(ConnectionString);
                 _odbcConnection.Open();
             }
-            else if (DatabaseType == EnumDatenbankArt.SQLite)
+            else if (DatabaseType == EnumDatenbankArt.SqLite)
             {
                 _sqLiteConnection = new SQLiteConnection(ConnectionString);
                 _sqLiteConnection.Open();
@@ -920,7 +920,7 @@ namespace Norbemex.Grouper.Database
                         _connectionMono.Dispose();
                     }
                 }
-                else if (DatabaseType == EnumDatenbankArt.Odbc)
+                else if (DatabaseType == EnumDatenbankArt.MySql)
                 {
                     if (_odbcTransaction == null)
                     {
@@ -928,7 +928,7 @@ namespace Norbemex.Grouper.Database
                         _odbcConnection.Dispose();
                     }
                 }
-                else if (DatabaseType == EnumDatenbankArt.SQLite)
+                else if (DatabaseType == EnumDatenbankArt.SqLite)
                 {
                     // SQLite is closed but not disposed, unlike the other kinds.
                     if (_sqLiteTransaction == null)
@@ -979,13 +979,13 @@ namespace Norbemex.Grouper.Database
                 {
                     _sqlTransaction = _connectionMono.BeginTransaction();
                 }
-                else if (DatabaseType == EnumDatenbankArt.Odbc)
+                else if (DatabaseType == EnumDatenbankArt.MySql)
                 {
                     // No ODBC transaction is started, and Commit and Rollback return early for
                     // ODBC as well. ODBC commands therefore always run with a null transaction.
                     return;
                 }
-                else if (DatabaseType == EnumDatenbankArt.SQLite)
+                else if (DatabaseType == EnumDatenbankArt.SqLite)
                 {
                     _sqLiteTransaction = _sqLiteConnection.BeginTransaction();
                 }
@@ -1014,11 +1014,11 @@ namespace Norbemex.Grouper.Database
                     // connection again. With no transaction pending, the rollback call is skipped.
                     _sqlTransaction = null;
                 }
-                else if (DatabaseType == EnumDatenbankArt.Odbc)
+                else if (DatabaseType == EnumDatenbankArt.MySql)
                 {
                     return;
                 }
-                else if (DatabaseType == EnumDatenbankArt.SQLite)
+                else if (DatabaseType == EnumDatenbankArt.SqLite)
                 {
                     _sqLiteTransaction?.Rollback();
                     _sqLiteTransaction = null;
@@ -1049,11 +1049,11 @@ namespace Norbemex.Grouper.Database
                     _sqlTransaction?.Commit();
                     _sqlTransaction = null;
                 }
-                else if (DatabaseType == EnumDatenbankArt.Odbc)
+                else if (DatabaseType == EnumDatenbankArt.MySql)
                 {
                     return;
                 }
-                else if (DatabaseType == EnumDatenbankArt.SQLite)
+                else if (DatabaseType == EnumDatenbankArt.SqLite)
                 {
                     _sqLiteTransaction?.Commit();
                     _sqLiteTransaction = null;
@@ -1081,11 +1081,11 @@ namespace Norbemex.Grouper.Database
         {
             try
             {
-                Messaging.HandleInfo(MethodBase.GetCurrentMethod(), EnumTraceInfo.Info, DatenbankEnum.GetDescription());
+                Messaging.HandleInfo(MethodBase.GetCurrentMethod(), EnumTraceInfo.Start, DatenbankEnum.GetDescription());
 
                 // An unknown type is rejected before any connection attempt, and the failure is
                 // reported through the normal error path.
-                if (DatabaseType == EnumDatenbankArt.Unknown)
+                if (DatabaseType == EnumDatenbankArt.None)
                 {
                     throw new Exception("Datenbanktyp ist unbekannt!");
                 }
@@ -1104,7 +1104,7 @@ namespace Norbemex.Grouper.Database
             }
             finally
             {
-                Messaging.HandleInfo(MethodBase.GetCurrentMethod(), EnumTraceInfo.OutFunction, DatenbankEnum.GetDescription());
+                Messaging.HandleInfo(MethodBase.GetCurrentMethod(), EnumTraceInfo.Ende, DatenbankEnum.GetDescription());
             }
         }
 
@@ -1118,9 +1118,9 @@ namespace Norbemex.Grouper.Database
             {
                 error = string.Empty;
 
-                Messaging.HandleInfo(MethodBase.GetCurrentMethod(), EnumTraceInfo.Info, DatenbankEnum.GetDescription());
+                Messaging.HandleInfo(MethodBase.GetCurrentMethod(), EnumTraceInfo.Start, DatenbankEnum.GetDescription());
 
-                if (DatabaseType == EnumDatenbankArt.Unknown)
+                if (DatabaseType == EnumDatenbankArt.None)
                 {
                     throw new Exception("Datenbanktyp ist unbekannt!");
                 }
@@ -1139,7 +1139,7 @@ namespace Norbemex.Grouper.Database
             }
             finally
             {
-                Messaging.HandleInfo(MethodBase.GetCurrentMethod(), EnumTraceInfo.OutFunction, DatenbankEnum.GetDescription());
+                Messaging.HandleInfo(MethodBase.GetCurrentMethod(), EnumTraceInfo.Ende, DatenbankEnum.GetDescription());
             }
         }
 
@@ -1197,14 +1197,14 @@ namespace Norbemex.Grouper.Database
                     result = db.ConnectionString;
 
                     break;
-                case EnumDatenbankArt.MsAccess:
+                case EnumDatenbankArt.Access:
                     db.Add("Provider", _provider);
                     db.Add("Data Source", Datenbankname);
                     db.Add("Jet OLEDB:Database Password", (anzeige ? GetPasswortAnzeige(Passwort) : Passwort));
                     result = db.ConnectionString;
 
                     break;
-                case EnumDatenbankArt.SQLite:
+                case EnumDatenbankArt.SqLite:
                     {
                         if (withProvider)
                         {
@@ -1228,7 +1228,7 @@ namespace Norbemex.Grouper.Database
                             DataSource = datasource
                         }.ConnectionString;
                     }
-                case EnumDatenbankArt.Odbc:
+                case EnumDatenbankArt.MySql:
                     if (!string.IsNullOrEmpty(Datenbankname))
                     {
                         db.Add("Provider", Provider);

@@ -1,6 +1,5 @@
-using Common.Datentypen;
 using Norbemex.Grouper.Enumerationen;
-using Norbemex.Grouper.Messaging;
+using static Norbemex.Grouper.Messaging;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -38,7 +37,18 @@ namespace Norbemex.Grouper.Database
         {
             OleDbEnumerator oleDbEnumerator = new OleDbEnumerator();
 
-            EnumerableRowCollection<DataRow> oleDbCollection = oleDbEnumerator.GetElements().AsEnumerable();
+            DataTable oleDbQuellen;
+            try
+            {
+                oleDbQuellen = oleDbEnumerator.GetElements();
+            }
+            catch (NotImplementedException)
+            {
+                // Mono has no OLE DB: no source is installed, only providers without one count.
+                oleDbQuellen = new DataTable();
+                oleDbQuellen.Columns.Add("SOURCES_NAME");
+            }
+            EnumerableRowCollection<DataRow> oleDbCollection = oleDbQuellen.AsEnumerable();
 
             // Each enum value is kept only if a matching OLE DB source is installed. The order of
             // the lists follows the declaration order of EnumProvider.
@@ -48,7 +58,7 @@ namespace Norbemex.Grouper.Database
                 {
                     EnumProviders.Add(enumProvider);
                     // SQLite counts as available, but it is kept out of the GetDrg list.
-                    if (enumProvider != EnumProvider.SQLite)
+                    if (enumProvider != EnumProvider.Sqlite)
                     {
                         EnumProvidersGetDrg.Add(enumProvider);
                     }
@@ -70,16 +80,16 @@ namespace Norbemex.Grouper.Database
             }
 
             // Ole is always accepted, whatever the enumerator returns.
-            if (providername.Equals(EnumProvider.Ole.GetDescription()))
+            if (providername.Equals(EnumProvider.MySql.GetDescription()))
             {
                 return true;
             }
 
             // The DB3 variant has no source of its own, so it is accepted when a source named
             // after the SQLite description is registered.
-            if (providername.Equals(EnumProvider.SQLite_Provider_DB3.GetDescription()))
+            if (providername.Equals(EnumProvider.Sqlite.GetDescription()))
             {
-                return oleDbCollection.Any((DataRow x) => x.Field<string>("SOURCES_NAME").Equals(EnumProvider.SQLite.GetDescription()));
+                return oleDbCollection.Any((DataRow x) => x.Field<string>("SOURCES_NAME").Equals(EnumProvider.Sqlite.GetDescription()));
             }
 
             return oleDbCollection.Any((DataRow x) => x.Field<string>("SOURCES_NAME").Equals(providername));
@@ -98,7 +108,7 @@ namespace Norbemex.Grouper.Database
             // selects the SQLite DB3 provider.
             if (connectionString.Contains("db3"))
             {
-                return EnumProvider.SQLite_Provider_DB3.GetDescription();
+                return EnumProvider.Sqlite.GetDescription();
             }
 
             return ErmittleEintragAusConnectionstring(connectionString, "Provider", datenbank);
@@ -118,9 +128,9 @@ namespace Norbemex.Grouper.Database
             switch (datenbankArtTyp)
             {
                 case EnumDatenbankArt.Access:
-                case EnumDatenbankArt.SQLite:
+                case EnumDatenbankArt.SqLite:
                     return string.Empty;
-                case EnumDatenbankArt.ODBC:
+                case EnumDatenbankArt.MySql:
                     // An ODBC string with an upper-case DRIVER entry is read by its SERVER key,
                     // and any other ODBC string by its DSN.
                     suchBegriff = connectionString.Contains(DatenbankHelfer.MySqlDriver) ? "SERVER" : "DSN";
@@ -146,10 +156,10 @@ namespace Norbemex.Grouper.Database
             switch (datenbankArtTyp)
             {
                 case EnumDatenbankArt.Access:
-                case EnumDatenbankArt.SQLite:
+                case EnumDatenbankArt.SqLite:
                     suchBegriff = "Data Source";
                     break;
-                case EnumDatenbankArt.ODBC:
+                case EnumDatenbankArt.MySql:
                     // Without a DRIVER entry the ODBC string is treated as DSN-based, and it
                     // yields no database name.
                     if (!connectionString.Contains(DatenbankHelfer.MySqlDriver))
@@ -174,7 +184,7 @@ namespace Norbemex.Grouper.Database
             string text = ErmittleEintragAusConnectionstring(connectionString, suchBegriff, datenbank);
             // For SQLite, a value that begins with four backslashes has every pair collapsed to
             // one. For example, \\\\srv\\db becomes \\srv\db.
-            if (datenbankArtTyp == EnumDatenbankArt.SQLite && text.StartsWith("\\\\\\\\"))
+            if (datenbankArtTyp == EnumDatenbankArt.SqLite && text.StartsWith("\\\\\\\\"))
             {
                 text = text.Replace("\\\\", "\\");
             }
@@ -192,7 +202,7 @@ namespace Norbemex.Grouper.Database
         public static string ErmittleDriverAusConnectionstring(string connectionstring, EnumDatenbankArt datenbankArtTyp, EnumDatenbank datenbank)
         {
             string suchBegriff;
-            if (datenbankArtTyp == EnumDatenbankArt.ODBC)
+            if (datenbankArtTyp == EnumDatenbankArt.MySql)
             {
                 suchBegriff = DatenbankHelfer.MySqlDriver;
             }
@@ -216,7 +226,7 @@ namespace Norbemex.Grouper.Database
         public static string ErmittlePortAusConnectionstring(string connectionstring, EnumDatenbankArt datenbankArtTyp, EnumDatenbank datenbank)
         {
             string suchBegriff;
-            if (datenbankArtTyp == EnumDatenbankArt.ODBC)
+            if (datenbankArtTyp == EnumDatenbankArt.MySql)
             {
                 suchBegriff = "PORT";
             }
@@ -241,9 +251,9 @@ namespace Norbemex.Grouper.Database
             switch (datenbankArtTyp)
             {
                 case EnumDatenbankArt.Access:
-                case EnumDatenbankArt.SQLite:
+                case EnumDatenbankArt.SqLite:
                     return string.Empty;
-                case EnumDatenbankArt.ODBC:
+                case EnumDatenbankArt.MySql:
                     if (!connectionString.Contains(DatenbankHelfer.MySqlDriver))
                     {
                         return string.Empty;
@@ -276,7 +286,7 @@ namespace Norbemex.Grouper.Database
                     // match, this key also contains "Password".
                     suchBegriff = "Jet OLEDB:Database Password";
                     break;
-                case EnumDatenbankArt.ODBC:
+                case EnumDatenbankArt.MySql:
                     if (!connectionString.Contains(DatenbankHelfer.MySqlDriver))
                     {
                         return string.Empty;
@@ -284,7 +294,7 @@ namespace Norbemex.Grouper.Database
 
                     suchBegriff = "PASSWORD";
                     break;
-                case EnumDatenbankArt.SQLite:
+                case EnumDatenbankArt.SqLite:
                     return string.Empty;
                 default:
                     suchBegriff = "Password";
@@ -307,10 +317,10 @@ namespace Norbemex.Grouper.Database
             switch (datenbankArtTyp)
             {
                 case EnumDatenbankArt.Access:
-                case EnumDatenbankArt.SQLite:
+                case EnumDatenbankArt.SqLite:
                     // Access and SQLite always report 15 without reading the string.
                     return 15;
-                case EnumDatenbankArt.ODBC:
+                case EnumDatenbankArt.MySql:
                     if (!connectionString.Contains(DatenbankHelfer.MySqlDriver))
                     {
                         // An ODBC string without a DRIVER entry returns 0, not the default of 15.
@@ -347,8 +357,8 @@ namespace Norbemex.Grouper.Database
             switch (datenbankArtTyp)
             {
                 case EnumDatenbankArt.Access:
-                case EnumDatenbankArt.ODBC:
-                case EnumDatenbankArt.SQLite:
+                case EnumDatenbankArt.MySql:
+                case EnumDatenbankArt.SqLite:
                     return false;
                 default:
                     {
@@ -503,13 +513,13 @@ namespace Norbemex.Grouper.Database
                         }
 
                         // Any provider name not listed here is treated as generic OleDb.
-                        return EnumDatenbankArt.OleDb;
+                        return EnumDatenbankArt.OleDbSql;
                     }
 
-                    return EnumDatenbankArt.SQLite;
+                    return EnumDatenbankArt.SqLite;
                 }
 
-                return EnumDatenbankArt.ODBC;
+                return EnumDatenbankArt.MySql;
             }
 
             return EnumDatenbankArt.Access;
@@ -531,7 +541,7 @@ namespace Norbemex.Grouper.Database
             switch (datenbank.DatabaseType)
             {
                 case EnumDatenbankArt.Access:
-                case EnumDatenbankArt.OleDb:
+                case EnumDatenbankArt.OleDbSql:
                 case EnumDatenbankArt.SqlServer:
                     // The result is a quoted SQL literal, not a full WHERE clause. For example,
                     // O'Brien with both wildcards gives '%O''Brien%'.

@@ -15,5 +15,9 @@ namespace Norbemex.Grouper.Enumerationen
         Pepp = 3,
         [Description("BesEinr")]
         BesEinr = 2,
+        [Description("InEb")]
+        InEb = 4,
+        [Description("NUB")]
+        NUB = 5,
     }
 }

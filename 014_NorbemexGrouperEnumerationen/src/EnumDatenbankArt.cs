@@ -7,9 +7,17 @@ namespace Norbemex.Grouper.Enumerationen
         /// </summary>
         None = 0,
         Access = 1,
-        Sqlserver = 2,
+        SqlServer = 2,
         MySql = 3,
         OleDbSql = 4,
-        Sqlite = 5 //Mobiler Client
+        SqLite = 5, //Mobiler Client
+        PostgreSql = 6,
+        Oracle = 7,
+        Odbc = 8,
+        Hsqldb = 9,
+        Excel = 10,
+        SqlServer2000 = 11,
+        Felddaten = 12,
+        Datei = 13
     }
 }

@@ -13,5 +13,6 @@ namespace Norbemex.Grouper.Enumerationen
         Ok=0,
         Abbrechen,
         Error,
+        NichtGruppiert,
     }
 }

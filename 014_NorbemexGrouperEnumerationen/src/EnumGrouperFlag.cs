@@ -19,5 +19,24 @@ namespace Norbemex.Grouper.Enumerationen
 
         [Description("ungültig und gruppierungsrelevant")]
         relevant_ungültig = 3,
+
+        // Zweistellige Flags (Aufnahmegewicht, Entlassungsgrund 3), siehe DruckenHelfer.GetGruppierungsflagString.
+        [Description("00")]
+        A00,
+
+        [Description("01/02")]
+        A01,
+
+        [Description("10/20")]
+        A20,
+
+        [Description("11/12/21/22")]
+        A22,
+
+        // Ergebnis der Grouper-Flags (MainAnzeigeFunktionen.SwitchFlags)
+        NichtVorhanden = -1,
+        Ok = 10,
+        Annahmefehler = 11,
+        Ausschluss = 12,
     }
 }

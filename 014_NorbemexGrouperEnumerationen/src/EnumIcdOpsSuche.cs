@@ -9,5 +9,6 @@ namespace Norbemex.Grouper.Enumerationen
         Abbruch,//Suche / Not Found
         Ausgewaehlt,// Double Click
         Fehler,
+        WertGeaendert,
     }
 }

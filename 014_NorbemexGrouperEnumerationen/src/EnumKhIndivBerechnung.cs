@@ -24,5 +24,8 @@ namespace Norbemex.Grouper.Enumerationen
 
         [Description("Prozentsatz auf alle Entgelte")]
         ProzentsatzAlleEntgelte = 4,
+
+        [Description("Nichts Abziehbares")]
+        NichtsAbziehbares = -1,
     }
 }

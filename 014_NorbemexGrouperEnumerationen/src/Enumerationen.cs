@@ -158,7 +158,32 @@ namespace Norbemex.Grouper.Enumerationen
         /// </summary>
         Drg, //5
 
-        Pepp //6
+        Pepp, //6
+
+        /// <summary>
+        ///     Demoversion (auch ohne Produkt: P21 Info)
+        /// </summary>
+        Demo,
+
+        // Produktvarianten
+        Standard,
+        Kompakt,
+        Professionell,
+        GetDRG_Professional,
+        ProUnlicensed,
+        Kkh,
+        Sektor,
+        kuGroup,
+        Ifap,
+        KaufsachverhaltVerkaufenCodes,
+        KiZ1_EntgelteInGetDRG_KH,
+        KiZ2_EntgelteInGetDRG_KT,
+        KlinikTwin,
+        KoerperwelteProdu,
+        Groupierungshandbuch,
+        DrgVerguetungssimulation,
+        PeppVerguetungssimulation,
+        PlusPflege
         }
 
     /// <summary>
@@ -235,7 +260,17 @@ namespace Norbemex.Grouper.Enumerationen
         /// <summary>
         ///     Standard: "*.grp", als Rückgabewert kann dient der getätigte Dialog
         /// </summary>
-        SpeichernDb = 5
+        SpeichernDb = 5,
+
+        DatenOhneFragen = 6,
+
+        NeuGruppieren = 7,
+
+        DbFormatAendern = 8,
+
+        AusserhalbDesGroupers = 9,
+
+        GetP21 = 10
         }
 
     /// <summary>
@@ -261,7 +296,13 @@ namespace Norbemex.Grouper.Enumerationen
         /// <summary>
         ///     nicht notwendig
         /// </summary>
-        NichtNotwendig = 3
+        NichtNotwendig = 3,
+
+        Undefiniert = 4,
+
+        GruppierenUndSpeichern = 5,
+
+        ObwohlAbgefragtTrotzdemNichtSpeichern = 6
         }
 
     #endregion Speicherung
@@ -377,7 +418,13 @@ namespace Norbemex.Grouper.Enumerationen
         [Description("MSDASQL")]
         MySql = 5,
         [Description("SQLite")]
-        Sqlite = 6
+        Sqlite = 6,
+        [Description("OraOLEDB.Oracle")]
+        Oracle = 7,
+        [Description("P21API")]
+        P21API = 8,
+        [Description("NORBEMEX.AdoNet")]
+        NORBEMEX_AdoNet = 9
         }
    
     #endregion
@@ -405,7 +452,8 @@ namespace Norbemex.Grouper.Enumerationen
     {
         Error = -1,
         Abbruch = 0,
-        Ok = 1
+        Ok = 1,
+        FehlerP21KeineDatei = -2
     }
 
     /// <summary>

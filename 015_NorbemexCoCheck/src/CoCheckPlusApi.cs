@@ -1,6 +1,5 @@
 using Common.Funktionen;
-using Common.Protokolle;
-using CoCheckPlusDatentypen;
+using static Norbemex.CoCheck.CoCheckPlusDatentypen;
 using Norbemex.Grouper;
 using System;
 using System.Collections.Generic;
@@ -1366,7 +1365,7 @@ namespace Norbemex.CoCheck
 
                     // geburtstagC is passed both as the input value and as the ref result, so the
                     // call may replace it.
-                    Funktionen.GeburtsdatumAnpassen(anzahlStellen, aufnDat, geburtstagC, ref geburtstagC);
+                    Funktionen.GeburtsdatumAnpassen(anzahlStellen, aufnDat, geburtstagC, out geburtstagC);
 
                     DateTime? geburtstag = Converting.ConvertObjectToDateTime(geburtstagC);
 

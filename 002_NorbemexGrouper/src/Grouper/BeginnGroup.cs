@@ -1,9 +1,7 @@
 using Common;
 using System;
 using System.Windows.Forms;
-using Common.Datentypen;
 using Common.Funktionen;
-using Common.Messaging;
 using System.Data;
 
 namespace Norbemex.Grouper.Grouper
@@ -28,7 +26,7 @@ namespace Norbemex.Grouper.Grouper
             get { return _inString; }
         }
 
-        public void BuildInString(DataSet dsAktuellerFall, string grouperversion, P21CaseRepository p21)
+        public void BuildInString(DataSet dsAktuellerFall, string grouperversion, P21 p21)
         {
             // Called before any segment is read from the DataSet.
             p21.FillFallGen(dsAktuellerFall);
@@ -45,14 +43,14 @@ namespace Norbemex.Grouper.Grouper
             _inString += p21.GetEntString(dsAktuellerFall.Tables["Ent"]);
         }
 
-        public DataSet GetGrouperErgebnisse(DataSet dsAktuellerFall, string grouperversion, P21CaseRepository p21)
+        public DataSet GetGrouperErgebnisse(DataSet dsAktuellerFall, string grouperversion, P21 p21)
         {
             _inString = "";
             BuildInString(dsAktuellerFall, grouperversion, p21);
             Messaging.Info("Grouper Eingabestring: '" + _inString + "'");
 
             string information = null;
-            Grouper.Group(_inString, ref _outString, ref information);
+            Grouper.Group(_inString, out _outString, out information);
 
             int _retVal;
             string outString = null;
@@ -76,7 +74,7 @@ namespace Norbemex.Grouper.Grouper
                 // anything but 1.
                 do
                 {
-                    _retVal = Grouper.GroupGetNext("", ref outString);
+                    _retVal = Grouper.GroupGetNext("", out outString);
                     if (!string.IsNullOrEmpty(outString))
                     {
                         string[] arParams = outString.Split(';');

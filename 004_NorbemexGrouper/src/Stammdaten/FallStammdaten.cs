@@ -4,7 +4,7 @@ namespace Norbemex.Grouper.Stammdaten
     using System.Collections.Generic;
     using System.Data;
 
-    using Norbemex.Grouper.Common.Funktionen;
+    using Common.Funktionen;
     using Norbemex.Grouper.Database;
     using Norbemex.Grouper.Datentypen;
     using Norbemex.Grouper.Enumerationen;

@@ -1,3 +1,5 @@
+// The licence dialog's images (Resources.resx) did not come with the source: each image here is a
+// blank 16x16 placeholder.
 namespace NORBEMEX.Lizenz.Properties
 {
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Resources.Tools.StronglyTypedResourceBuilder", "16.0.0.0")]
@@ -44,8 +46,7 @@ namespace NORBEMEX.Lizenz.Properties
         {
             get
             {
-                object obj = ResourceManager.GetObject("haken", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
+                return new System.Drawing.Bitmap(16, 16);
             }
         }
 
@@ -53,8 +54,7 @@ namespace NORBEMEX.Lizenz.Properties
         {
             get
             {
-                object obj = ResourceManager.GetObject("key", resourceCulture);
-                return ((System.Drawing.Icon)(obj));
+                return System.Drawing.Icon.FromHandle(new System.Drawing.Bitmap(16, 16).GetHicon());
             }
         }
 
@@ -62,8 +62,7 @@ namespace NORBEMEX.Lizenz.Properties
         {
             get
             {
-                object obj = ResourceManager.GetObject("loeschen_klein", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
+                return new System.Drawing.Bitmap(16, 16);
             }
         }
 
@@ -71,8 +70,7 @@ namespace NORBEMEX.Lizenz.Properties
         {
             get
             {
-                object obj = ResourceManager.GetObject("monitor_einzeln", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
+                return new System.Drawing.Bitmap(16, 16);
             }
         }
 
@@ -80,8 +78,7 @@ namespace NORBEMEX.Lizenz.Properties
         {
             get
             {
-                object obj = ResourceManager.GetObject("monitor_mehrere", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
+                return new System.Drawing.Bitmap(16, 16);
             }
         }
     }

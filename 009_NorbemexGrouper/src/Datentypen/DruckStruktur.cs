@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using Norbemex.Grouper.Enumeration;
 
 namespace Norbemex.Grouper.Datentypen
 {

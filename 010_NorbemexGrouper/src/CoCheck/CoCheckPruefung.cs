@@ -1,5 +1,4 @@
 using System;
-using Common.Datentypen;
 using Norbemex.Grouper.Datentypen;
 using Norbemex.Grouper.DbFalldaten;
 using System.Collections.Generic;
@@ -9,9 +8,8 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using Norbemex.CoCheck;
-using Norbemex.CoCheck.CoCheckConfigurations;
-using Norbemex.CoCheck.CoCheckDatentypen;
-using Norbemex.CoCheck.CoCheckKonstanten;
+using static Norbemex.CoCheck.CoCheckDatentypen;
+using static Norbemex.CoCheck.CoCheckKonstanten;
 using Norbemex.Grouper.Enumerationen;
 using Norbemex.Grouper.Farben;
 using Norbemex.Grouper.Grouper;
@@ -549,7 +547,7 @@ namespace Norbemex.Grouper.CoCheck
             }
 
             int fehlerAnzahl = 0;
-            List<PrueffehlerAnzeige> meldungenAnzeige = CoCheckApi.GetCocheckergebnis(ref fehlerAnzahl, ref result);
+            List<PrueffehlerAnzeige> meldungenAnzeige = CoCheckApi.GetCocheckergebnis(out fehlerAnzahl, out result);
             if (meldungenAnzeige == null)
             {
                 _rowIndex = -1;
@@ -667,7 +665,7 @@ namespace Norbemex.Grouper.CoCheck
                     break;
                 }
 
-                List<PrueffehlerAnzeige> meldungenAnzeige = CoCheckApi.GetCocheckergebnis(ref fehlerAnzahl, ref result);
+                List<PrueffehlerAnzeige> meldungenAnzeige = CoCheckApi.GetCocheckergebnis(out fehlerAnzahl, out result);
                 if(meldungenAnzeige == null)
                 {
                     _coCheckWorker?.ReportProgress(Common.Funktionen.Funktionen.ProzentualerFortschritt(_fallPos, fallenAnzahl), result);

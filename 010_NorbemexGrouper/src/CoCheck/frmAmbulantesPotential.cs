@@ -122,7 +122,7 @@ namespace Norbemex.Grouper.CoCheck
                 // The error is both logged and shown, and it does not close the form.
                 string sFehlerAnzeige = "Beim Anzeigen der CoCheck Ergebnisse ist ein Fehler aufgetreten."
                                         + Environment.NewLine + "Details: " + e.Message;
-                Messaging.Messaging.Error(sFehlerAnzeige);
+                Messaging.Error(sFehlerAnzeige);
                 MessageBox.Show(sFehlerAnzeige, Konfigurationen.GetDrgNameUndVersion, MessageBoxButtons.OK,
                     MessageBoxIcon.Information);
             }

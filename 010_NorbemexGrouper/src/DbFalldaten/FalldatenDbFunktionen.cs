@@ -9,7 +9,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
 using System.Linq;
-using static Norbemex.Grouper.Konfigurationen.Konfigurationen;
+using static Norbemex.Grouper.Konfigurationen;
 
 namespace Norbemex.Grouper.DbFalldaten
 {

@@ -1,10 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using Common.Datentypen;
-using Norbemex.Grouper.Anzeige;
-using Norbemex.Grouper.Falldaten;
-using Stammdaten;
 
 namespace Norbemex.Grouper.DbFalldaten
 {

@@ -38,7 +38,7 @@ namespace Norbemex.Grouper.DbFalldaten
                 }
                 catch (Exception e)
                 {
-                    Messaging.Messaging.Error(e);
+                    Messaging.Error(e);
                     error = "Der Fall mit den folgenden Merkmalen ist in der Datenbank bereits vorhanden."
                           + Environment.NewLine
                           + Environment.NewLine + "IK: " + ik

@@ -4,7 +4,6 @@ using System.Data;
 using System.Data.Common;
 using System.Data.SqlClient;
 
-using Norbemex.Grouper.Database.Update;
 using Norbemex.Grouper.Stammdaten;
 
 namespace Norbemex.Grouper.DbFalldaten

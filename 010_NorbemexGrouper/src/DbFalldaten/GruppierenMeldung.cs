@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 using Norbemex.Grouper.Properties;
-using static Norbemex.Grouper.Konfigurationen.Konfigurationen;
+using static Norbemex.Grouper.Konfigurationen;
 
 namespace Norbemex.Grouper.DbFalldaten
 {

@@ -4,7 +4,7 @@ namespace Norbemex.Grouper.Entgeltbezeichnung
 {
     public class Entgeltbezeichnung
     {
-        public string EntgeltbezeichnungPepp(string entgeltschluessel, string grouperversion, GetDrgStammdaten.GetDrgStammdaten getDrgStammdaten, int aufnahmeJahr)
+        public string EntgeltbezeichnungPepp(string entgeltschluessel, string grouperversion, GetDrgStammdaten getDrgStammdaten, int aufnahmeJahr)
         {
             try
             {
@@ -38,7 +38,7 @@ namespace Norbemex.Grouper.Entgeltbezeichnung
 
         }
 
-        public string EntgeltbezeichnungZusatzentgelte(string entgeltschluessel, GetDrgStammdaten.GetDrgStammdaten getDrgStammdaten, DateTime entgeltVon, DateTime entgeltBis, int grouperJahr, string entgeltAb)
+        public string EntgeltbezeichnungZusatzentgelte(string entgeltschluessel, GetDrgStammdaten getDrgStammdaten, DateTime entgeltVon, DateTime entgeltBis, int grouperJahr, string entgeltAb)
         {
             try
             {
@@ -59,7 +59,7 @@ namespace Norbemex.Grouper.Entgeltbezeichnung
             }
         }
 
-        public string EntgeltbezeichnungDrg(string entgeltschluessel, string grouperversion, GetDrgStammdaten.GetDrgStammdaten getDrgStammdaten, DateTime entgeltVon, DateTime entgeltBis, int grouperJahr = int.MinValue)
+        public string EntgeltbezeichnungDrg(string entgeltschluessel, string grouperversion, GetDrgStammdaten getDrgStammdaten, DateTime entgeltVon, DateTime entgeltBis, int grouperJahr = int.MinValue)
         {
             try
             {

@@ -72,9 +72,9 @@ namespace Norbemex.Grouper.Entgelte
                 error = "Beim Suchen der Entgelte ist ein Fehler aufgetreten." + Environment.NewLine +
                         "Details: " + e.Message;
 
-                Messaging.Messaging.Error(error);
+                Messaging.Error(error);
                 // The stack trace is logged separately and not shown to the user.
-                Messaging.Messaging.Error(e.StackTrace);
+                Messaging.Error(e.StackTrace);
             }
             finally
             {
@@ -119,7 +119,7 @@ namespace Norbemex.Grouper.Entgelte
             {
                 error = "Beim initalisieren der Krankenhausindividuellen Entgelten ist ein Fehler aufgetreten." + Environment.NewLine +
                         "Details: " + e.Message;
-                Messaging.Messaging.Error(error);
+                Messaging.Error(error);
                 MessageBox.Show(error, Konfigurationen.GetDrgNameUndVersion, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
@@ -130,13 +130,13 @@ namespace Norbemex.Grouper.Entgelte
             {
                 // Cell 0 is the code and cell 1 the description in both grids, following the
                 // designer's column order.
-                Entgelt = Common.Converting.Converting.ConvertToString(row.Cells[0].Value);
-                Bezeichnung = Common.Converting.Converting.ConvertToString(row.Cells[1].Value);
+                Entgelt = Converting.ConvertToString(row.Cells[0].Value);
+                Bezeichnung = Converting.ConvertToString(row.Cells[1].Value);
 
                 // Only the hospital grid has a third column, the amount.
                 if (row.Cells.Count > 2)
                 {
-                    Betrag = Common.Converting.Converting.ConvertToString(row.Cells[2].Value);
+                    Betrag = Converting.ConvertToString(row.Cells[2].Value);
                 }
                 else
                 {
@@ -146,7 +146,7 @@ namespace Norbemex.Grouper.Entgelte
                     // previous value.
                     var dataRow = _khIndivDataTable?.Select("Entgelt = '" + Entgelt?.Replace("'", "''") + "'").FirstOrDefault();
                     if (dataRow != null)
-                        Betrag = Common.Converting.Converting.ConvertToString(dataRow[2]);
+                        Betrag = Converting.ConvertToString(dataRow[2]);
                 }
                 return true;
             }

@@ -20,7 +20,7 @@ namespace Norbemex.Grouper.ErweiterteOptionen
         /// The caller reads this after closing. It stays Schliessen on cancel, on Escape (the
         /// CancelButton) and on closing the window.
         /// </summary>
-        public EnumBasisfallWertEnde CloseVariante = EnumBasisfallWertEnde.Schliessen;
+        public EnumBasisfallWertEnde CloseVariante = EnumBasisfallWertEnde.Abbrechen;
 
         private readonly MainForm _mainForm;
         private readonly StammStammdaten _stammdaten;
@@ -101,7 +101,7 @@ namespace Norbemex.Grouper.ErweiterteOptionen
 
             // Column 3 is the nursing base rate, which is hidden for PEPP. The columns exist only
             // after InitializeComponent.
-            dgv.Columns[3].Visible = (_abrechnungsart != EnumAbrechnungsart.PEPP);
+            dgv.Columns[3].Visible = (_abrechnungsart != EnumAbrechnungsart.Pepp);
 
             FarbenFunktion.FarbenSetzen(Funktionen.GetAllControls(this), null, false);
         }
@@ -131,7 +131,7 @@ namespace Norbemex.Grouper.ErweiterteOptionen
 
         private void SetName()
         {
-            Text = (_abrechnungsart == EnumAbrechnungsart.PEPP)
+            Text = (_abrechnungsart == EnumAbrechnungsart.Pepp)
                 ? $"{Konfigurationen.GetDrgNameUndVersion} - Basisfallwerte PEPP"
                 : $"{Konfigurationen.GetDrgNameUndVersion} - Basisfallwerte DRG";
         }
@@ -139,7 +139,7 @@ namespace Norbemex.Grouper.ErweiterteOptionen
         private void Start()
         {
             _wirdEingelesen = true;
-            MainAnzeigeFunktionen.DoubleBufferedControl(dgv);
+            MainAnzeigeFunktionen.DoubleBufferedControl(dgv, true);
             DataGridViewEinstellungenSetzen();
             MonoEinstellungenSetzen();
             Einlesen();
@@ -210,7 +210,7 @@ namespace Norbemex.Grouper.ErweiterteOptionen
 
                     // PEPP reads peppbasis.txt and DRG reads drgbasis.txt. The flag is true only
                     // for DRG, as in every BasisfallwerteFunktionen call here.
-                    if (_abrechnungsart == EnumAbrechnungsart.PEPP)
+                    if (_abrechnungsart == EnumAbrechnungsart.Pepp)
                     {
                         DataList = BasisfallwerteFunktionen.TextdateiEinlesen(_dateiPeppbasis, false);
                     }
@@ -252,7 +252,7 @@ namespace Norbemex.Grouper.ErweiterteOptionen
             // text file.
             try
             {
-                return (variante == EnumAbrechnungsart.PEPP)
+                return (variante == EnumAbrechnungsart.Pepp)
                     ? BasisfallwerteFunktionen.DatenbankEinlesen(_stammdaten, PeppBasisTabelle, _krankenhausIk, false)
                     : BasisfallwerteFunktionen.DatenbankEinlesen(_stammdaten, DrgBasisTabelle, _krankenhausIk, true);
             }
@@ -649,21 +649,21 @@ namespace Norbemex.Grouper.ErweiterteOptionen
             if (_istTextdatei)
             {
                 // Schreibe in Textdatei.
-                var dateiname = (_abrechnungsart == EnumAbrechnungsart.PEPP)
+                var dateiname = (_abrechnungsart == EnumAbrechnungsart.Pepp)
                     ? _dateiPeppbasis
                     : _dateiDrgbasis;
-                BasisfallwerteFunktionen.TextdateiSchreiben(DataList, dateiname, _abrechnungsart != EnumAbrechnungsart.PEPP);
+                BasisfallwerteFunktionen.TextdateiSchreiben(DataList, dateiname, _abrechnungsart != EnumAbrechnungsart.Pepp);
             }
             else
             {
                 // Schreibe in Datenbank.
-                var datenbanktabelle = (_abrechnungsart == EnumAbrechnungsart.PEPP)
+                var datenbanktabelle = (_abrechnungsart == EnumAbrechnungsart.Pepp)
                     ? PeppBasisTabelle
                     : DrgBasisTabelle;
                 // If the table write fails, the method returns false and the grouper is not
                 // restarted.
                 if (!BasisfallwerteFunktionen.InsertIntoDatenbank(DataList, _stammdaten, datenbanktabelle, _krankenhausIk,
-                    _abrechnungsart != EnumAbrechnungsart.PEPP))
+                    _abrechnungsart != EnumAbrechnungsart.Pepp))
                 {
                     return false;
                 }
@@ -689,7 +689,7 @@ namespace Norbemex.Grouper.ErweiterteOptionen
             Prozent = DataList[rowIndex].Prozent;
 
             // The nursing rate is taken only for DRG; for PEPP it keeps its previous value.
-            if (_abrechnungsart != EnumAbrechnungsart.PEPP)
+            if (_abrechnungsart != EnumAbrechnungsart.Pepp)
             {
                 BasisfallwertPflege = DataList[rowIndex].BasisfallWertPflege;
             }
@@ -963,7 +963,7 @@ namespace Norbemex.Grouper.ErweiterteOptionen
 
         private void btnAbbrechen_Click(object sender, EventArgs e)
         {
-            CloseVariante = EnumBasisfallWertEnde.Schliessen;
+            CloseVariante = EnumBasisfallWertEnde.Abbrechen;
             Close();
         }
 
@@ -1014,8 +1014,8 @@ namespace Norbemex.Grouper.ErweiterteOptionen
             }
 
             CloseVariante = _fuerAlleFaelle
-                ? EnumBasisfallWertEnde.OkAlleFaelle
-                : EnumBasisfallWertEnde.AlleFaelle;
+                ? EnumBasisfallWertEnde.UebernehmenAlle
+                : EnumBasisfallWertEnde.UbernehmenEin;
 
             if (SpeichernNotwendig())
             {
@@ -1044,8 +1044,8 @@ namespace Norbemex.Grouper.ErweiterteOptionen
             if (!_enterAkzeptieren) { return; }
 
             CloseVariante = _fuerAlleFaelle
-                ? EnumBasisfallWertEnde.OkAlleFaelle
-                : EnumBasisfallWertEnde.AlleFaelle;
+                ? EnumBasisfallWertEnde.UebernehmenAlle
+                : EnumBasisfallWertEnde.UbernehmenEin;
 
             if (SpeichernNotwendig())
             {

@@ -3,8 +3,6 @@ using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
 using Norbemex.Grouper.Enumerationen;
-using grouper;
-using Common.Database;
 using Common.Funktionen;
 using Norbemex.Grouper.Farben;
 
@@ -82,13 +80,13 @@ namespace Norbemex.Grouper.ErweiterteOptionen {
         if (i != aktuellePosition - 1) {
           if (factRow) {
             switch (abrechnungsart) {
-              case EnumAbrechnungsart.NormalBPFV:
+              case EnumAbrechnungsart.Drg:
                 p21.DsFalldaten.Tables["Fall_gen"].Rows[i][(int)EnumFallGenerierung.Base_rate] = basisfallwert;
                 p21.DsFalldaten.Tables["Fall_gen"].Rows[i][(int)EnumFallGenerierung.Base_Rate_Percent] = prozent;
                 p21.DsFalldaten.Tables["Fall_gen"].Rows[i][(int)EnumFallGenerierung.Pflegesatz_Basis] = basisfallwertPflege;
                 break;
               // Psychiatric billing has no nursing base rate, so Pflegesatz_Basis is not touched.
-              case EnumAbrechnungsart.PsychiatrischBPFV:
+              case EnumAbrechnungsart.Pepp:
                 p21.DsFalldaten.Tables["Fall_gen"].Rows[i][(int)EnumFallGenerierung.Base_Rate_PSY] = basisfallwert;
                 p21.DsFalldaten.Tables["Fall_gen"].Rows[i][(int)EnumFallGenerierung.Base_Rate_Percent] = prozent;
                 break;
@@ -99,12 +97,12 @@ namespace Norbemex.Grouper.ErweiterteOptionen {
             DataSet ds = p21.GetCaseNr(i + 1, out position, dv, false, false);
             if (ds.Tables["Fall_gen"].Rows.Count > 0) {
               switch (abrechnungsart) {
-                case EnumAbrechnungsart.NormalBPFV:
+                case EnumAbrechnungsart.Drg:
                   ds.Tables["Fall_gen"].Rows[0][(int)EnumFallGenerierung.Base_rate] = basisfallwert;
                   ds.Tables["Fall_gen"].Rows[0][(int)EnumFallGenerierung.Base_Rate_Percent] = prozent;
                   ds.Tables["Fall_gen"].Rows[0][(int)EnumFallGenerierung.Pflegesatz_Basis] = basisfallwertPflege;
                   break;
-                case EnumAbrechnungsart.PsychiatrischBPFV:
+                case EnumAbrechnungsart.Pepp:
                   ds.Tables["Fall_gen"].Rows[0][(int)EnumFallGenerierung.Base_Rate_PSY] = basisfallwert;
                   ds.Tables["Fall_gen"].Rows[0][(int)EnumFallGenerierung.Base_Rate_Percent] = prozent;
                   break;

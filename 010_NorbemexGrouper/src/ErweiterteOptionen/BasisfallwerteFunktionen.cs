@@ -1,4 +1,3 @@
-using Common.Datentypen;
 using Common.Funktionen;
 using Norbemex.Grouper.Datentypen;
 using System;
@@ -282,7 +281,7 @@ namespace Norbemex.Grouper.ErweiterteOptionen
         /// <param name="dgvEditedFormattedValue"></param>
         /// <param name="allowEmpty"></param>
         /// <returns></returns>
-        public static bool IkUeberpruefen(object dgvEditedFormattedValue, bool allowEmpty)
+        public static bool IkUeberpruefen(object dgvEditedFormattedValue, bool allowEmpty = false)
         {
             // Without allowEmpty, a null value throws on ToString instead of returning false.
             if (allowEmpty && CellValueIsNullOrLengthZero(dgvEditedFormattedValue))
@@ -344,7 +343,7 @@ namespace Norbemex.Grouper.ErweiterteOptionen
         /// <param name="dgvEditedFormattedValue"></param>
         /// <param name="allowEmpty"></param>
         /// <returns></returns>
-        public static bool DatumGueltigUeberpruefen(object dgvEditedFormattedValue, bool allowEmpty)
+        public static bool DatumGueltigUeberpruefen(object dgvEditedFormattedValue, bool allowEmpty = false)
         {
             if (allowEmpty && CellValueIsNullOrLengthZero(dgvEditedFormattedValue))
                 return true;

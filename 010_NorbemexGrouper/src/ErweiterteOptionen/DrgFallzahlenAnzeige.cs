@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.IO;
 using System.Windows.Forms;
-using Common.Datentypen;
 using Common.Funktionen;
 using Norbemex.Grouper.Datentypen;
 
@@ -90,7 +89,7 @@ namespace Norbemex.Grouper.ErweiterteOptionen
             }
             catch (Exception ex)
             {
-                Common.Messaging.Messaging.HandleError(ex);
+                Messaging.HandleError(ex);
                 MessageBox.Show(@"Beim einlesen der DRG-Fallzahlen ist ein Fehler aufgetreten." + Environment.NewLine + @"Details: " +
                                 ex.Message);
                 // If reading failed, _dataList still holds the previous list (initially the empty
@@ -123,7 +122,7 @@ namespace Norbemex.Grouper.ErweiterteOptionen
             }
             catch (Exception ex)
             {
-                Common.Messaging.Messaging.HandleError(ex);
+                Messaging.HandleError(ex);
                 MessageBox.Show(@"Beim hinzufügen einer neuen Zeile ist ein Fehler aufgetreten." + Environment.NewLine + @"Details: " +
                                 ex.Message);
             }
@@ -166,7 +165,7 @@ namespace Norbemex.Grouper.ErweiterteOptionen
             }
             catch (Exception ex)
             {
-                Common.Messaging.Messaging.HandleError(ex);
+                Messaging.HandleError(ex);
                 MessageBox.Show(@"Beim hinzufügen einer neuen Zeile ist ein Fehler aufgetreten." + Environment.NewLine + @"Details: " +
                                 ex.Message);
                 return false;

@@ -228,7 +228,7 @@ namespace Norbemex.Grouper.ErweiterteOptionen
             }
             catch (Exception fehler)
             {
-                Messaging.Messaging.HandleError(fehler);
+                Messaging.HandleError(fehler);
 
                 return drgFallzahlen;
             }
@@ -265,7 +265,7 @@ namespace Norbemex.Grouper.ErweiterteOptionen
             }
             catch (Exception fehler)
             {
-                Messaging.Messaging.HandleError(fehler);
+                Messaging.HandleError(fehler);
 
                 return null;
             }
@@ -289,7 +289,7 @@ namespace Norbemex.Grouper.ErweiterteOptionen
             }
             catch (Exception fehler)
             {
-                Messaging.Messaging.HandleError(fehler);
+                Messaging.HandleError(fehler);
 
                 return drgFallzahlen;
             }

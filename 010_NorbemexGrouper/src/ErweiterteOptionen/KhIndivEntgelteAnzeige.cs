@@ -2,7 +2,6 @@ namespace Norbemex.Grouper.ErweiterteOptionen
 {
     using Common.Funktionen;
     using Norbemex.Grouper.Datentypen;
-    using Norbemex.Grouper.Datenzugriff;
     using Norbemex.Grouper.Enumerationen;
     using Norbemex.Grouper.Fallsuche;
     using Norbemex.Grouper.Farben;
@@ -321,7 +320,7 @@ namespace Norbemex.Grouper.ErweiterteOptionen
                 // keep them.
                 if (IsRowEmpty(rowItem.Index))
                 {
-                    if (this._enumVariante == EnumVariante.DRG)
+                    if (this._enumVariante == EnumVariante.Drg)
                     {
                         this.DataList.RemoveAt(rowItem.Index);
                     }
@@ -331,28 +330,28 @@ namespace Norbemex.Grouper.ErweiterteOptionen
                     // Columns 1 and 2 are the fee keys. Empty keys pass when typing into a cell
                     // but fail here, because allowEmpty is false. EditedFormattedValue includes a
                     // cell that is still being edited.
-                    if (this.EntgeltschluesselUeberpruefen(this.dgv[1, rowItem.Index].EditedFormattedValue, false) == EnumKhIndivEingabePruefung.EINGABE_FALSCH_ENTGELTSCHLUESSEL)
+                    if (this.EntgeltschluesselUeberpruefen(this.dgv[1, rowItem.Index].EditedFormattedValue, false) == EnumKhIndivEingabePruefung.EntgeltUngueltig)
                     {
                         KhIndivFunktionen.ShowMessageBoxInvalidEntgelt();
                         this.SetAndFocusCell(1, rowItem.Index);
                         return false;
                     }
 
-                    if (this.EntgeltschluesselUeberpruefen(this.dgv[2, rowItem.Index].EditedFormattedValue, false) == EnumKhIndivEingabePruefung.EINGABE_FALSCH_ENTGELTSCHLUESSEL)
+                    if (this.EntgeltschluesselUeberpruefen(this.dgv[2, rowItem.Index].EditedFormattedValue, false) == EnumKhIndivEingabePruefung.EntgeltUngueltig)
                     {
                         KhIndivFunktionen.ShowMessageBoxInvalidEntgelt();
                         this.SetAndFocusCell(2, rowItem.Index);
                         return false;
                     }
 
-                    if (KhIndivFunktionen.DatumUeberpruefen(this.dgv[4, rowItem.Index].EditedFormattedValue, false) == EnumKhIndivEingabePruefung.EINGABE_FALSCH_DATUM)
+                    if (KhIndivFunktionen.DatumUeberpruefen(this.dgv[4, rowItem.Index].EditedFormattedValue, false) == EnumKhIndivEingabePruefung.FormatUngueltig)
                     {
                         KhIndivFunktionen.ShowMessageBoxInvalidDatum();
                         this.SetAndFocusCell(4, rowItem.Index);
                         return false;
                     }
 
-                    if (KhIndivFunktionen.DatumUeberpruefen(this.dgv[5, rowItem.Index].EditedFormattedValue, false) == EnumKhIndivEingabePruefung.EINGABE_FALSCH_DATUM)
+                    if (KhIndivFunktionen.DatumUeberpruefen(this.dgv[5, rowItem.Index].EditedFormattedValue, false) == EnumKhIndivEingabePruefung.FormatUngueltig)
                     {
                         KhIndivFunktionen.ShowMessageBoxInvalidDatum();
                         this.SetAndFocusCell(5, rowItem.Index);
@@ -489,7 +488,7 @@ namespace Norbemex.Grouper.ErweiterteOptionen
             this.AddNewItemToList();
             this.SetDefaultImage(this.dgv.Rows.Count - 1);
 
-            if (this._enumVariante == EnumVariante.DRG)
+            if (this._enumVariante == EnumVariante.Drg)
             {
                 // lbIk.Text holds the hospital IK only because SetIk runs before Start in the Load
                 // handler. Until then the label shows its designer text.
@@ -533,15 +532,15 @@ namespace Norbemex.Grouper.ErweiterteOptionen
                     // The literal "0" is accepted without running the IK check.
                     if (Converting.ConvertToString(this.dgv[columnIndex, rowIndex].EditedFormattedValue) == "0")
                     {
-                        return EnumKhIndivEingabePruefung.EINGABE_RICHTIG;
+                        return EnumKhIndivEingabePruefung.Ok;
                     }
 
                     if (KhIndivFunktionen.IkUeberpruefen(this.dgv[columnIndex, rowIndex].EditedFormattedValue, false))
                     {
-                        return EnumKhIndivEingabePruefung.EINGABE_RICHTIG;
+                        return EnumKhIndivEingabePruefung.Ok;
                     }
 
-                    return EnumKhIndivEingabePruefung.EINGABE_FALSCH_IK;
+                    return EnumKhIndivEingabePruefung.IkUngueltig;
 
                 case 1:
                 case 2:
@@ -549,7 +548,7 @@ namespace Norbemex.Grouper.ErweiterteOptionen
 
                 case 4:
                     var datum = KhIndivFunktionen.DatumUeberpruefen(this.dgv[columnIndex, rowIndex].EditedFormattedValue, true);
-                    if (datum != EnumKhIndivEingabePruefung.EINGABE_RICHTIG)
+                    if (datum != EnumKhIndivEingabePruefung.Ok)
                     {
                         return datum;
                     }
@@ -557,7 +556,7 @@ namespace Norbemex.Grouper.ErweiterteOptionen
                     // The typed start date is checked against the stored GueltigBis of the row.
                     // The overlap check below uses the edited values of both cells.
                     datum = KhIndivFunktionen.DatumTimespanUeberpruefen(this.dgv[columnIndex, rowIndex].EditedFormattedValue, this.DataList[rowIndex].GueltigBis);
-                    if (datum != EnumKhIndivEingabePruefung.EINGABE_RICHTIG)
+                    if (datum != EnumKhIndivEingabePruefung.Ok)
                     {
                         return datum;
                     }
@@ -566,7 +565,7 @@ namespace Norbemex.Grouper.ErweiterteOptionen
 
                 case 5:
                     datum = KhIndivFunktionen.DatumUeberpruefen(this.dgv[columnIndex, rowIndex].EditedFormattedValue, true);
-                    if (datum != EnumKhIndivEingabePruefung.EINGABE_RICHTIG)
+                    if (datum != EnumKhIndivEingabePruefung.Ok)
                     {
                         return datum;
                     }
@@ -574,7 +573,7 @@ namespace Norbemex.Grouper.ErweiterteOptionen
                     // Same as the start date, mirrored: the stored GueltigAb is checked against
                     // the typed end date.
                     datum = KhIndivFunktionen.DatumTimespanUeberpruefen(this.DataList[rowIndex].GueltigAb, this.dgv[columnIndex, rowIndex].EditedFormattedValue);
-                    if (datum != EnumKhIndivEingabePruefung.EINGABE_RICHTIG)
+                    if (datum != EnumKhIndivEingabePruefung.Ok)
                     {
                         return datum;
                     }
@@ -584,33 +583,33 @@ namespace Norbemex.Grouper.ErweiterteOptionen
                 case 6:
                     if (MainAnzeigeFunktionen.GueltigerDoubleValue(this.dgv[columnIndex, rowIndex].EditedFormattedValue))
                     {
-                        return EnumKhIndivEingabePruefung.EINGABE_RICHTIG;
+                        return EnumKhIndivEingabePruefung.Ok;
                     }
 
-                    return EnumKhIndivEingabePruefung.EINGABE_FALSCH_DOUBLE;
+                    return EnumKhIndivEingabePruefung.UngueltigerDouble;
 
                 case 7:
                 case 9:
                 case 11:
                     if (MainAnzeigeFunktionen.NullOrDouble(this.dgv[columnIndex, rowIndex].EditedFormattedValue))
                     {
-                        return EnumKhIndivEingabePruefung.EINGABE_RICHTIG;
+                        return EnumKhIndivEingabePruefung.Ok;
                     }
 
-                    return EnumKhIndivEingabePruefung.EINGABE_FALSCH_DOUBLE;
+                    return EnumKhIndivEingabePruefung.UngueltigerDouble;
 
                 case 8:
                 case 10:
                 case 12:
                     if (MainAnzeigeFunktionen.NullOrInt16(this.dgv[columnIndex, rowIndex].EditedFormattedValue))
                     {
-                        return EnumKhIndivEingabePruefung.EINGABE_RICHTIG;
+                        return EnumKhIndivEingabePruefung.Ok;
                     }
 
-                    return EnumKhIndivEingabePruefung.EINGABE_FALSCH_INT;
+                    return EnumKhIndivEingabePruefung.UngueltigerInt16;
 
                 default:
-                    return EnumKhIndivEingabePruefung.EINGABE_RICHTIG;
+                    return EnumKhIndivEingabePruefung.Ok;
             }
         }
 
@@ -625,7 +624,7 @@ namespace Norbemex.Grouper.ErweiterteOptionen
             var bezugsentgelt = this.DataList[rowIndex].Bezugsentgelt;
             if (string.IsNullOrEmpty(ik) || string.IsNullOrEmpty(bezugsentgelt) || string.IsNullOrEmpty(gueltigAb) || string.IsNullOrEmpty(gueltigBis))
             {
-                return EnumKhIndivEingabePruefung.EINGABE_RICHTIG;
+                return EnumKhIndivEingabePruefung.Ok;
             }
 
             var neuAb = Converting.ConvertObjectToDateTime(gueltigAb);
@@ -644,17 +643,17 @@ namespace Norbemex.Grouper.ErweiterteOptionen
                 // pair.
                 if (neuAb == null || neuBis == null || alterAb == null || alterBis == null)
                 {
-                    return EnumKhIndivEingabePruefung.EINGABE_RICHTIG;
+                    return EnumKhIndivEingabePruefung.Ok;
                 }
 
                 // A false result from UeberschneidendesDatum is treated as a range conflict.
                 if (MainAnzeigeFunktionen.UeberschneidendesDatum(neuAb.Value, neuBis.Value, alterAb.Value, alterBis.Value) == false)
                 {
-                    return EnumKhIndivEingabePruefung.EINGABE_FALSCH_DATUM_BEREICH;
+                    return EnumKhIndivEingabePruefung.TimeSpanUngueltig;
                 }
             }
 
-            return EnumKhIndivEingabePruefung.EINGABE_RICHTIG;
+            return EnumKhIndivEingabePruefung.Ok;
         }
 
         /// <summary>
@@ -689,16 +688,16 @@ namespace Norbemex.Grouper.ErweiterteOptionen
             {
                 if (KhIndivFunktionen.CellValueIsNullOrLengthZero(editedFormattedValue))
                 {
-                    return EnumKhIndivEingabePruefung.EINGABE_RICHTIG;
+                    return EnumKhIndivEingabePruefung.Ok;
                 }
             }
 
             if (Funktionen.IstGueltigerEntgeltschluessel(editedFormattedValue.ToString()))
             {
-                return EnumKhIndivEingabePruefung.EINGABE_RICHTIG;
+                return EnumKhIndivEingabePruefung.Ok;
             }
 
-            return EnumKhIndivEingabePruefung.EINGABE_FALSCH_ENTGELTSCHLUESSEL;
+            return EnumKhIndivEingabePruefung.EntgeltUngueltig;
         }
 
         private bool InKraftUeberpruefen()
@@ -1032,7 +1031,7 @@ namespace Norbemex.Grouper.ErweiterteOptionen
             }
 
             var eingabePruefung = this.EingabeRichtig(e.ColumnIndex, e.RowIndex);
-            if (eingabePruefung != EnumKhIndivEingabePruefung.EINGABE_RICHTIG)
+            if (eingabePruefung != EnumKhIndivEingabePruefung.Ok)
             {
                 this.dgv.CancelEdit();
                 KhIndivFunktionen.ShowNeededMessageBox(eingabePruefung);
@@ -1646,19 +1645,19 @@ namespace Norbemex.Grouper.ErweiterteOptionen
             // editable, so typed text takes effect only when another filter event runs.
             if (this.cbBerechnung.Text.Equals("Geldbetrag", StringComparison.OrdinalIgnoreCase))
             {
-                filter.Berechnung = EnumKhIndivBerechnung.GELDBETRAG;
+                filter.Berechnung = EnumKhIndivBerechnung.Geldbetrag;
             }
             else if (this.cbBerechnung.Text.Equals("Prozentsatz auf alle DRG-/PEPP-Entgelte", StringComparison.OrdinalIgnoreCase))
             {
-                filter.Berechnung = EnumKhIndivBerechnung.PROZENTSATZ_AUF_DRG;
+                filter.Berechnung = EnumKhIndivBerechnung.ProzentsatzDrgPeppEntgelte;
             }
             else if (this.cbBerechnung.Text.Equals("Kostengewicht abhängiger Betrag", StringComparison.OrdinalIgnoreCase))
             {
-                filter.Berechnung = EnumKhIndivBerechnung.KOSTENGEWICHT_BETRAG;
+                filter.Berechnung = EnumKhIndivBerechnung.KgwAbhängigerBetrag;
             }
             else if (this.cbBerechnung.Text.Equals("Prozentsatz auf alle Entgelte", StringComparison.OrdinalIgnoreCase))
             {
-                filter.Berechnung = EnumKhIndivBerechnung.PROZENTSATZ_AUF_ALLE;
+                filter.Berechnung = EnumKhIndivBerechnung.ProzentsatzAlleEntgelte;
             }
 
             return filter;
@@ -1763,19 +1762,19 @@ namespace Norbemex.Grouper.ErweiterteOptionen
 
             if (Converting.ConvertToString(this.dgvFilterEingabe[14, 0].Value).Equals("Geldbetrag", StringComparison.OrdinalIgnoreCase))
             {
-                filter.Berechnung = EnumKhIndivBerechnung.GELDBETRAG;
+                filter.Berechnung = EnumKhIndivBerechnung.Geldbetrag;
             }
             else if (Converting.ConvertToString(this.dgvFilterEingabe[14, 0].Value).Equals("Prozentsatz auf alle DRG-/PEPP-Entgelte", StringComparison.OrdinalIgnoreCase))
             {
-                filter.Berechnung = EnumKhIndivBerechnung.PROZENTSATZ_AUF_DRG;
+                filter.Berechnung = EnumKhIndivBerechnung.ProzentsatzDrgPeppEntgelte;
             }
             else if (Converting.ConvertToString(this.dgvFilterEingabe[14, 0].Value).Equals("Kostengewicht abhängiger Betrag", StringComparison.OrdinalIgnoreCase))
             {
-                filter.Berechnung = EnumKhIndivBerechnung.KOSTENGEWICHT_BETRAG;
+                filter.Berechnung = EnumKhIndivBerechnung.KgwAbhängigerBetrag;
             }
             else if (Converting.ConvertToString(this.dgvFilterEingabe[14, 0].Value).Equals("Prozentsatz auf alle Entgelte", StringComparison.OrdinalIgnoreCase))
             {
-                filter.Berechnung = EnumKhIndivBerechnung.PROZENTSATZ_AUF_ALLE;
+                filter.Berechnung = EnumKhIndivBerechnung.ProzentsatzAlleEntgelte;
             }
 
             return filter;

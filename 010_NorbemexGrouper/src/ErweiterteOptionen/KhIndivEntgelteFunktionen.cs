@@ -122,7 +122,7 @@ namespace Norbemex.Grouper.ErweiterteOptionen
             }
             catch (Exception ex)
             {
-                Common.Messaging.Messaging.HandleError(ex);
+                Messaging.HandleError(ex);
             }
         }
 
@@ -170,7 +170,7 @@ namespace Norbemex.Grouper.ErweiterteOptionen
             }
             catch (Exception ex)
             {
-                Common.Messaging.Messaging.HandleError(ex);
+                Messaging.HandleError(ex);
             }
         }
 
@@ -190,15 +190,15 @@ namespace Norbemex.Grouper.ErweiterteOptionen
                 result.Bezugsentgelt = split[1];
                 result.Entgelt = split[2];
                 result.Bezeichnung = split[14];
-                result.GueltigAb = Common.Funktionen.Converting.ConvertEnglishDateTimeToGerman(split[3]);
-                result.GueltigBis = Common.Funktionen.Converting.ConvertEnglishDateTimeToGerman(split[4]);
-                result.Betrag = Common.Funktionen.Converting.ConvertToDouble(split[5]);
-                result.ZuschlagOgvd = Common.Funktionen.Converting.ConvertToNullableDouble(split[6]);
-                result.Ogvd = Common.Funktionen.Converting.ConvertToNullalbeInt16(split[7]);
-                result.AbschlagUgvd = Common.Funktionen.Converting.ConvertToNullableDouble(split[8]);
-                result.Ugvd = Common.Funktionen.Converting.ConvertToNullalbeInt16(split[9]);
-                result.AbschlagVerlegung = Common.Funktionen.Converting.ConvertToNullableDouble(split[10]);
-                result.Mgvd = Common.Funktionen.Converting.ConvertToNullalbeInt16(split[11]);
+                result.GueltigAb = Converting.ConvertEnglishDateTimeToGerman(split[3]);
+                result.GueltigBis = Converting.ConvertEnglishDateTimeToGerman(split[4]);
+                result.Betrag = Converting.ConvertToDouble(split[5]);
+                result.ZuschlagOgvd = Converting.ConvertToNullableDouble(split[6]);
+                result.Ogvd = Converting.ConvertToNullalbeInt16(split[7]);
+                result.AbschlagUgvd = Converting.ConvertToNullableDouble(split[8]);
+                result.Ugvd = Converting.ConvertToNullalbeInt16(split[9]);
+                result.AbschlagVerlegung = Converting.ConvertToNullableDouble(split[10]);
+                result.Mgvd = Converting.ConvertToNullalbeInt16(split[11]);
                 result.Verlegepauschale = split[12] == "1";
                 // If parsing fails, the error is reported and the partly filled entry is still
                 // returned.
@@ -208,7 +208,7 @@ namespace Norbemex.Grouper.ErweiterteOptionen
             }
             catch (Exception x)
             {
-                Common.Messaging.Messaging.HandleError(x);
+                Messaging.HandleError(x);
 
                 return result;
             }
@@ -239,7 +239,7 @@ namespace Norbemex.Grouper.ErweiterteOptionen
             }
             catch (Exception x)
             {
-                Common.Messaging.Messaging.HandleError(x);
+                Messaging.HandleError(x);
                 return null;
             }
         }
@@ -261,7 +261,7 @@ namespace Norbemex.Grouper.ErweiterteOptionen
             catch (Exception x)
             {
                 MessageBox.Show(x.Message, Konfigurationen.GetDrgNameUndVersion, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-                Common.Messaging.Messaging.HandleError(x);
+                Messaging.HandleError(x);
                 return false;
             }
         }
@@ -301,7 +301,7 @@ namespace Norbemex.Grouper.ErweiterteOptionen
             }
             catch (Exception x)
             {
-                Common.Messaging.Messaging.HandleError(x);
+                Messaging.HandleError(x);
                 return result;
             }
         }

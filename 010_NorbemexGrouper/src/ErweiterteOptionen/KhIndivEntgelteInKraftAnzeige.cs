@@ -87,7 +87,7 @@ namespace Norbemex.Grouper.ErweiterteOptionen {
                 dgv.DataSource = DataList;
             }
             catch (Exception e) {
-                Messaging.Messaging.HandleError(e);
+                Messaging.HandleError(e);
                 dgv.DataSource = DataList;
             }
             finally {
@@ -128,20 +128,20 @@ namespace Norbemex.Grouper.ErweiterteOptionen {
                 case 2:
                     return KhIndivFunktionen.DatumUeberpruefen(dgv[columnIndex, rowIndex].EditedFormattedValue, true);
                 default:
-                    return EnumKhIndivEingabePruefung.Richtig;
+                    return EnumKhIndivEingabePruefung.Ok;
             }
         }
 
         internal EnumKhIndivEingabePruefung JahrUeberpruefen(object editedFormattedValue, int rowIndex, bool allowEmpty) {
             // Empty input is accepted only while editing. Saving passes false.
             if (allowEmpty && KhIndivFunktionen.CellValueIsNullOrLengthZero(editedFormattedValue))
-                return EnumKhIndivEingabePruefung.Richtig;
+                return EnumKhIndivEingabePruefung.Ok;
 
             var jahr = Converting.ConvertToInt32(editedFormattedValue.ToString());
 
             // Years before 2003 are rejected.
             if (jahr < 2003)
-                return EnumKhIndivEingabePruefung.JahrKleinerGueltig;
+                return EnumKhIndivEingabePruefung.KleinerGueltig;
 
             // The loop stops before the last entry, which is treated as the entry row and never
             // compared. Rows are compared as strings, so with row 0 holding "2015", entering 2015
@@ -149,10 +149,10 @@ namespace Norbemex.Grouper.ErweiterteOptionen {
             for (var i = 0; i < DataList.Count - 1; i++)
                 if (i != rowIndex && !string.IsNullOrEmpty(DataList[i].Jahr) &&
                     DataList[i].Jahr.Equals(jahr.ToString()))
-                    return EnumKhIndivEingabePruefung.JahrDoppelt;
+                    return EnumKhIndivEingabePruefung.Doppelt;
 
 
-            return EnumKhIndivEingabePruefung.Richtig;
+            return EnumKhIndivEingabePruefung.Ok;
         }
 
 
@@ -227,10 +227,10 @@ namespace Norbemex.Grouper.ErweiterteOptionen {
                 var jahrZustand = JahrUeberpruefen(jahr, rowIndex, false);
 
                 switch (jahrZustand) {
-                    case EnumKhIndivEingabePruefung.JahrKleinerGueltig:
+                    case EnumKhIndivEingabePruefung.KleinerGueltig:
                         KhIndivFunktionen.ShowMessageBoxJahrKleinerGueltig();
                         return;
-                    case EnumKhIndivEingabePruefung.JahrDoppelt:
+                    case EnumKhIndivEingabePruefung.Doppelt:
                         KhIndivFunktionen.ShowMessageBoxJahrDoppelt();
                         return;
                 }
@@ -240,7 +240,7 @@ namespace Norbemex.Grouper.ErweiterteOptionen {
                 var inKraft = dgv[cellIndex, rowIndex].EditedFormattedValue;
                 var inKraftZustand = KhIndivFunktionen.DatumUeberpruefen(inKraft, false);
 
-                if (inKraftZustand == EnumKhIndivEingabePruefung.DatumUngueltig) {
+                if (inKraftZustand == EnumKhIndivEingabePruefung.FormatUngueltig) {
                     KhIndivFunktionen.ShowMessageBoxInvalidDatum();
                     dgv.CurrentCell = dgv[cellIndex, rowIndex];
                     return;
@@ -303,7 +303,7 @@ namespace Norbemex.Grouper.ErweiterteOptionen {
             if (_wirdEingelesen) return;
             var eingabePruefung = EingabeRichtig(e.ColumnIndex, e.RowIndex);
 
-            if (eingabePruefung != EnumKhIndivEingabePruefung.Richtig) {
+            if (eingabePruefung != EnumKhIndivEingabePruefung.Ok) {
                 // CancelEdit restores the old value, and e.Cancel keeps the focus in the cell.
                 dgv.CancelEdit();
                 KhIndivFunktionen.ShowNeededMessageBox(eingabePruefung);

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using Common.Funktionen;
 using Norbemex.Grouper.Datentypen;
 using Norbemex.Grouper.Enumerationen;
-using Messaging = Common.Messaging.Messaging;
 
 namespace Norbemex.Grouper.ErweiterteOptionen
 {
@@ -55,7 +54,7 @@ namespace Norbemex.Grouper.ErweiterteOptionen
 
             // A value the converter cannot turn into a date gives InvalidDatum; the date range is
             // checked separately.
-            if (!Converting.ConvertObjectToDateTime(dgvEditedFormattedValue.ToString()).HasValue) return EnumKhIndivEingabePruefung.InvalidDatum;
+            if (!Converting.ConvertObjectToDateTime(dgvEditedFormattedValue.ToString()).HasValue) return EnumKhIndivEingabePruefung.FormatUngueltig;
 
             return EnumKhIndivEingabePruefung.Ok;
         }
@@ -179,7 +178,7 @@ namespace Norbemex.Grouper.ErweiterteOptionen
             if (MainAnzeigeFunktionen.DatumTimespanOk(ab.Value, bis.Value))
                 return EnumKhIndivEingabePruefung.Ok;
 
-            return EnumKhIndivEingabePruefung.TimespanFalsch;
+            return EnumKhIndivEingabePruefung.TimeSpanUngueltig;
         }
 
         public static void ShowNeededMessageBox(EnumKhIndivEingabePruefung ergebnis)
@@ -187,39 +186,39 @@ namespace Norbemex.Grouper.ErweiterteOptionen
             // Ok and any value not listed show no dialog.
             switch (ergebnis)
             {
-                case EnumKhIndivEingabePruefung.InvalidIk:
+                case EnumKhIndivEingabePruefung.IkUngueltig:
                     ShowMessageBoxInvalidIk();
                     break;
 
-                case EnumKhIndivEingabePruefung.WertKleiner:
+                case EnumKhIndivEingabePruefung.KleinerGueltig:
                     ShowMessageBoxJahrKleinerGueltig();
                     break;
 
-                case EnumKhIndivEingabePruefung.DoppelterWert:
+                case EnumKhIndivEingabePruefung.Doppelt:
                     ShowMessageBoxJahrDoppelt();
                     break;
 
-                case EnumKhIndivEingabePruefung.InvalidDatum:
+                case EnumKhIndivEingabePruefung.FormatUngueltig:
                     ShowMessageBoxInvalidDatum();
                     break;
 
-                case EnumKhIndivEingabePruefung.TimespanFalsch:
+                case EnumKhIndivEingabePruefung.TimeSpanUngueltig:
                     ShowMessageBoxInvalidTimeSpan();
                     break;
 
-                case EnumKhIndivEingabePruefung.UeberschneidendesDatum:
+                case EnumKhIndivEingabePruefung.DatumUeberschneidung:
                     ShowMessageBoxUeberschneidendesDatum();
                     break;
 
-                case EnumKhIndivEingabePruefung.InvalidEntgelt:
+                case EnumKhIndivEingabePruefung.EntgeltUngueltig:
                     ShowMessageBoxInvalidEntgelt();
                     break;
 
-                case EnumKhIndivEingabePruefung.InvalidDouble:
+                case EnumKhIndivEingabePruefung.UngueltigerDouble:
                     ShowMessageBoxInvalidDouble();
                     break;
 
-                case EnumKhIndivEingabePruefung.InvalidInt16:
+                case EnumKhIndivEingabePruefung.UngueltigerInt16:
                     ShowMessageBoxInvalidInt16();
                     break;
 

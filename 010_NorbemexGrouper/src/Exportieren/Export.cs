@@ -4,16 +4,12 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using Common.Datentypen;
-using Common.Enumeration;
 using Common.Funktionen;
 using Norbemex.Grouper.Datentypen;
 using Norbemex.Grouper.Enumerationen;
 using Norbemex.Grouper.Farben;
 using Norbemex.Grouper.Properties;
 using Norbemex.Grouper.Stammdaten;
-using grouper;
-using P21;
 using Message = System.Windows.Forms.Message;
 
 namespace Norbemex.Grouper.Exportieren
@@ -28,7 +24,7 @@ namespace Norbemex.Grouper.Exportieren
         #region Felder
 
         /* Datenbereich P21 */
-        private readonly P21.P21 _p21;
+        private readonly P21 _p21;
         /* Datenbereich Grouper */
         private readonly grouper _grouper;
         /// <summary>
@@ -87,7 +83,7 @@ namespace Norbemex.Grouper.Exportieren
         /// <param name="datenbankDatenGeladen">Gibt an ob Fälle aus der Datenbank geladen sind</param>
         /// <param name="fallStammdaten">Der Fallstammdaten</param>
         /// <param name="fallnummerListe">Liste an Fällen im P21-Datenbereich</param>
-        public Export(P21.P21 p21, grouper grouper, bool datenbankDatenGeladen, FallStammdaten fallStammdaten, List<string> fallnummerListe)
+        public Export(P21 p21, grouper grouper, bool datenbankDatenGeladen, FallStammdaten fallStammdaten, List<string> fallnummerListe)
         {
             #region Zuweisung des p21 und grouper-datenbereich
             _p21 = p21;

@@ -6,14 +6,11 @@ using System.IO;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
-using Common.Datentypen;
-using Common.Enumeration;
 using Common.Funktionen;
 using Norbemex.Grouper.DbFalldaten;
 using Norbemex.Grouper.Grouper;
 using Norbemex.Grouper.Stammdaten;
-using Konfigurationen.Optionen;
-using Messaging = Common.Messaging.Messaging;
+using static Norbemex.Grouper.Konfigurationen.Optionen;
 
 namespace Norbemex.Grouper.Exportieren
 {
@@ -865,7 +862,7 @@ namespace Norbemex.Grouper.Exportieren
                     {
                         if (grouping)
                         {
-                            var dataSetGrp = beginnGroup.GetGrouperErgebnisse(dataSet, dataSet.Tables[(int)EnumErgebnisReihenfolge.Fall].Rows[0][11].ToString(), p21);
+                            var dataSetGrp = beginnGroup.GetGrouperErgebnisse(dataSet, dataSet.Tables["Fall_gen"].Rows[0][11].ToString(), p21);
                             p21.GetErgebnisDataSet(dataSetGrp, ref dataSet);
                         }
                     }

@@ -209,13 +209,13 @@ namespace Norbemex.Grouper.Fallsuche
             // Otherwise DIAV or OPSV stays DBNull.
             if (int.TryParse(Converting.ConvertToString(row[5]), out i))
             {
-                dtSuche.Rows[dtSuche.Rows.Count - 1][(int)DtPos.Diav] = GetJahrFromVersion(i, EnumVersionArt.Icd);
+                dtSuche.Rows[dtSuche.Rows.Count - 1][(int)DtPos.Diav] = GetJahrFromVersion(i, EnumVersionArt.ICD);
             }
 
             int j;
             if (int.TryParse(Converting.ConvertToString(row[6]), out j))
             {
-                dtSuche.Rows[dtSuche.Rows.Count - 1][(int)DtPos.Opsv] = GetJahrFromVersion(j, EnumVersionArt.Ops);
+                dtSuche.Rows[dtSuche.Rows.Count - 1][(int)DtPos.Opsv] = GetJahrFromVersion(j, EnumVersionArt.OPS);
             }
 
             dtSuche.Rows[dtSuche.Rows.Count - 1][(int)DtPos.Name] = row[18];

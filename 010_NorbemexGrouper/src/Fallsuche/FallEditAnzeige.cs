@@ -869,13 +869,13 @@ namespace Norbemex.Grouper.Fallsuche
                     edit.IcdNeu = this._getDrgStammdaten.ClearSonderzeichen(Converting.ConvertToString(row.Cells[4].Value));
                     edit.LokalisationNeu = FallEditFunktionen.GetLokalisationAlsEnum(Converting.ConvertToString(row.Cells[6].Value));
 
-                    if (edit.Edit == EnumFalledit.EditIcd.NONE)
+                    if (edit.Edit == EnumFalledit.EditIcd.Nichts)
                     {
                         throw new FallEditException("Bitte geben Sie für folgende ICD eine Aktion an." + Environment.NewLine + Environment.NewLine
                                                     + "ICD: " + Converting.ConvertToString(row.Cells[0].Value) + Environment.NewLine
                                                     + "Bezeichnung: " + Converting.ConvertToString(row.Cells[1].Value));
                     }
-                    if (edit.Edit == EnumFalledit.EditIcd.NebendiagnoseAendernIn || edit.Edit == EnumFalledit.EditIcd.HauptdiagnoseAendernIn)
+                    if (edit.Edit == EnumFalledit.EditIcd.NebendiagnosenAendern || edit.Edit == EnumFalledit.EditIcd.HauptdiagnoseAendern)
                     {
                         // Only the change actions require column 4. For the other actions,
                         // whatever column 4 still holds is passed on as IcdNeu.
@@ -914,14 +914,14 @@ namespace Norbemex.Grouper.Fallsuche
                     edit.OpsNeu = this._getDrgStammdaten.ClearSonderzeichen(Converting.ConvertToString(row.Cells[4].Value));
                     edit.LokalisationNeu = FallEditFunktionen.GetLokalisationAlsEnum(Converting.ConvertToString(row.Cells[6].Value));
 
-                    if (edit.Edit == EnumFalledit.EditOps.NONE)
+                    if (edit.Edit == EnumFalledit.EditOps.Nichts)
                     {
                         throw new FallEditException("Bitte geben Sie für folgende OPS eine Aktion an." + Environment.NewLine + Environment.NewLine
                                                     + "OPS: " + Converting.ConvertToString(row.Cells[0].Value) + Environment.NewLine
                                                     + "Bezeichnung: " + Converting.ConvertToString(row.Cells[1].Value));
                     }
 
-                    if (edit.Edit == EnumFalledit.EditOps.ProzedurAendernIn)
+                    if (edit.Edit == EnumFalledit.EditOps.ProzedurAendern)
                     {
                         if (Converting.ConvertToString(row.Cells[4].Value).Equals(string.Empty))
                         {
@@ -1185,12 +1185,12 @@ namespace Norbemex.Grouper.Fallsuche
         /// </summary>
         private void tsmiManipP21_Click(object sender, EventArgs e)
         {
-            this.ManipulierenUndSpeichern(EnumSpeichernMethoden.P21);
+            this.ManipulierenUndSpeichern(EnumSpeichernMethoden.SpeichernP21);
         }
 
         private void tsmiManipGrp_Click(object sender, EventArgs e)
         {
-            this.ManipulierenUndSpeichern(EnumSpeichernMethoden.GRP);
+            this.ManipulierenUndSpeichern(EnumSpeichernMethoden.SpeichernGrp);
         }
 
         #endregion

@@ -7,8 +7,7 @@ using System.Windows.Forms;
 using Norbemex.Grouper.Datentypen;
 using Norbemex.Grouper.Stammdaten;
 using Norbemex.Grouper.Farben;
-using static Norbemex.Grouper.Datentypen.Konfigurationen;
-using static Norbemex.Grouper.Datentypen.Fenster.Fenster;
+using static Norbemex.Grouper.Konfigurationen;
 using Common.Funktionen;
 
 namespace Norbemex.Grouper.Fallsuche
@@ -50,7 +49,7 @@ namespace Norbemex.Grouper.Fallsuche
             {
                 string errortext = "Beim initalisieren der Fallsuche Datenbank ist ein Fehler aufgetreten." + Environment.NewLine +
                                    "Details: " + ex.Message;
-                Messaging.Messaging.Error(errortext);
+                Messaging.Error(errortext);
                 MessageBox.Show(errortext, GetDrgNameUndVersion, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
@@ -434,7 +433,7 @@ namespace Norbemex.Grouper.Fallsuche
             result = SucheStarten(_fallDatenbank, out string error);
             if (!string.IsNullOrEmpty(error))
             {
-                Messaging.Messaging.Warnung(error);
+                Messaging.Warnung(error);
                 MessageBox.Show(error, Konfigurationen.GetDrgNameUndVersion, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
 
@@ -482,7 +481,7 @@ namespace Norbemex.Grouper.Fallsuche
             ToggleEingabenLoeschen(out error);
             if (!string.IsNullOrEmpty(error))
             {
-                Messaging.Messaging.Warnung(error);
+                Messaging.Warnung(error);
                 MessageBox.Show(error, Konfigurationen.GetDrgNameUndVersion, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
         }
@@ -518,7 +517,7 @@ namespace Norbemex.Grouper.Fallsuche
                 EingabenLoeschen(out string error);
                 if (!string.IsNullOrEmpty(error))
                 {
-                    Messaging.Messaging.Warnung(error);
+                    Messaging.Warnung(error);
                     MessageBox.Show(error, GetDrgNameUndVersion, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 }
                 else
@@ -526,7 +525,7 @@ namespace Norbemex.Grouper.Fallsuche
             }
             catch (Exception ex)
             {
-                Messaging.Messaging.Error(ex);
+                Messaging.Error(ex);
                 MessageBox.Show(ex.Message, GetDrgNameUndVersion, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
         }
@@ -538,13 +537,13 @@ namespace Norbemex.Grouper.Fallsuche
                 ToggleEingabenLoeschen(out string error);
                 if (!string.IsNullOrEmpty(error))
                 {
-                    Messaging.Messaging.Warnung(error);
+                    Messaging.Warnung(error);
                     MessageBox.Show(error, GetDrgNameUndVersion, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 }
             }
             catch (Exception ex)
             {
-                Messaging.Messaging.Error(ex);
+                Messaging.Error(ex);
                 MessageBox.Show(ex.Message, GetDrgNameUndVersion, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
         }
@@ -560,7 +559,7 @@ namespace Norbemex.Grouper.Fallsuche
             }
             catch (Exception ex)
             {
-                Messaging.Messaging.Error(ex);
+                Messaging.Error(ex);
                 MessageBox.Show(ex.Message, GetDrgNameUndVersion, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
         }
@@ -591,7 +590,7 @@ namespace Norbemex.Grouper.Fallsuche
             }
             catch (Exception ex)
             {
-                Messaging.Messaging.Error(ex);
+                Messaging.Error(ex);
                 MessageBox.Show(ex.Message, GetDrgNameUndVersion, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
         }
@@ -611,7 +610,7 @@ namespace Norbemex.Grouper.Fallsuche
             }
             catch (Exception ex)
             {
-                Messaging.Messaging.Error(ex);
+                Messaging.Error(ex);
                 MessageBox.Show(ex.Message, GetDrgNameUndVersion, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
         }
@@ -627,7 +626,7 @@ namespace Norbemex.Grouper.Fallsuche
             }
             catch (Exception ex)
             {
-                Messaging.Messaging.Error(ex);
+                Messaging.Error(ex);
                 MessageBox.Show(ex.Message, GetDrgNameUndVersion, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
         }
@@ -647,7 +646,7 @@ namespace Norbemex.Grouper.Fallsuche
             }
             catch (Exception ex)
             {
-                Messaging.Messaging.Error(ex);
+                Messaging.Error(ex);
                 MessageBox.Show(ex.Message, GetDrgNameUndVersion, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
         }
@@ -662,7 +661,7 @@ namespace Norbemex.Grouper.Fallsuche
             }
             catch (Exception ex)
             {
-                Messaging.Messaging.Error(ex.StackTrace);
+                Messaging.Error(ex.StackTrace);
                 MessageBox.Show(ex.Message, GetDrgNameUndVersion, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
         }
@@ -675,7 +674,7 @@ namespace Norbemex.Grouper.Fallsuche
             }
             catch (Exception ex)
             {
-                Messaging.Messaging.Error(ex.StackTrace);
+                Messaging.Error(ex.StackTrace);
                 MessageBox.Show(ex.Message, GetDrgNameUndVersion, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
         }
@@ -688,7 +687,7 @@ namespace Norbemex.Grouper.Fallsuche
             }
             catch (Exception ex)
             {
-                Messaging.Messaging.Error(ex.StackTrace);
+                Messaging.Error(ex.StackTrace);
                 MessageBox.Show(ex.Message, GetDrgNameUndVersion, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
         }
@@ -701,7 +700,7 @@ namespace Norbemex.Grouper.Fallsuche
             }
             catch (Exception ex)
             {
-                Messaging.Messaging.Error(ex.StackTrace);
+                Messaging.Error(ex.StackTrace);
                 MessageBox.Show(ex.Message, GetDrgNameUndVersion, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
         }
@@ -714,7 +713,7 @@ namespace Norbemex.Grouper.Fallsuche
             }
             catch (Exception ex)
             {
-                Messaging.Messaging.Error(ex.StackTrace);
+                Messaging.Error(ex.StackTrace);
                 MessageBox.Show(ex.Message, GetDrgNameUndVersion, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
         }
@@ -750,7 +749,7 @@ namespace Norbemex.Grouper.Fallsuche
                 SetFallnummer(e.RowIndex, out string error);
                 if (!string.IsNullOrEmpty(error))
                 {
-                    Messaging.Messaging.Warnung(error);
+                    Messaging.Warnung(error);
                     MessageBox.Show(error, GetDrgNameUndVersion, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 }
 
@@ -760,7 +759,7 @@ namespace Norbemex.Grouper.Fallsuche
             }
             catch (Exception ex)
             {
-                Messaging.Messaging.Error(ex);
+                Messaging.Error(ex);
                 MessageBox.Show(ex.Message, GetDrgNameUndVersion, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
         }
@@ -775,7 +774,7 @@ namespace Norbemex.Grouper.Fallsuche
                     SetFallnummer(dgvDaten.CurrentRow.Index, out string error);
                     if (!string.IsNullOrEmpty(error))
                     {
-                        Messaging.Messaging.Warnung(error);
+                        Messaging.Warnung(error);
                         MessageBox.Show(error, GetDrgNameUndVersion, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     }
 
@@ -788,7 +787,7 @@ namespace Norbemex.Grouper.Fallsuche
             }
             catch (Exception ex)
             {
-                Messaging.Messaging.Error(ex);
+                Messaging.Error(ex);
                 MessageBox.Show(ex.Message, GetDrgNameUndVersion, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
         }
@@ -828,7 +827,7 @@ namespace Norbemex.Grouper.Fallsuche
                     SetFallnummer(dgvDaten.CurrentRow.Index, out string error);
                     if (!string.IsNullOrEmpty(error))
                     {
-                        Messaging.Messaging.Warnung(error);
+                        Messaging.Warnung(error);
                         MessageBox.Show(error, GetDrgNameUndVersion, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     }
 

@@ -9,7 +9,6 @@ using System.Globalization;
 using Common.Funktionen;
 using Norbemex.Grouper.Grouper;
 using Norbemex.Grouper.Grouper_Funktionen;
-using Norbemex.Grouper.Optionen;
 using Norbemex.Grouper.Properties;
 
 namespace Norbemex.Grouper.Fallsuche

@@ -2,7 +2,6 @@ using System.Data;
 using System.Windows.Forms;
 using Common.Funktionen;
 using Norbemex.Grouper.Farben;
-using Norbemex.Grouper.Optionen;
 
 namespace Norbemex.Grouper.Fallsuche
 {

@@ -28,9 +28,9 @@ namespace Norbemex.Grouper.Farben
         public string TextBoxHintergrundUngueltigAlt { get; } = string.Empty;
 
         /// <summary>
-        /// Undefiniert means the user has not yet been asked and has not pressed OK.
+        /// NichtNotwendig (undefiniert) means the user has not yet been asked and has not pressed OK.
         /// </summary>
-        private EnumSpeichernDialog _speichern = EnumSpeichernDialog.Undefiniert;
+        private EnumSpeichernDialog _speichern = EnumSpeichernDialog.NichtNotwendig;
 
         /// <inheritdoc />
         public FarbenDialog()
@@ -48,7 +48,7 @@ namespace Norbemex.Grouper.Farben
         public bool Gespeichert()
         {
             // This is true after OK or after answering Yes to the save question when closing.
-            return _speichern == EnumSpeichernDialog.Speichern;
+            return _speichern == EnumSpeichernDialog.Ja;
         }
 
         /// <summary>
@@ -227,10 +227,10 @@ namespace Norbemex.Grouper.Farben
             switch (MessageBox.Show(SpeichernFrage, this.Text, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Asterisk))
             {
                 case DialogResult.Yes:
-                    return EnumSpeichernDialog.Speichern;
+                    return EnumSpeichernDialog.Ja;
 
                 case DialogResult.No:
-                    return EnumSpeichernDialog.NichtSpeichern;
+                    return EnumSpeichernDialog.Nein;
 
                 default:
                     return EnumSpeichernDialog.Abbrechen;
@@ -249,7 +249,7 @@ namespace Norbemex.Grouper.Farben
             _dgvFarbControl?.AenderungenSpeichern();
             _hintergrundFarbControl?.AenderungenSpeichern();
             _besonderheitenFarbControl?.AenderungenSpeichern();
-            _speichern = EnumSpeichernDialog.Speichern;
+            _speichern = EnumSpeichernDialog.Ja;
         }
 
         /// <summary>
@@ -267,32 +267,32 @@ namespace Norbemex.Grouper.Farben
                 _speichern = Speichern();
             }
 
-            if (_comboBoxFarbControl != null && _comboBoxFarbControl.AenderungenVorhanden() && _speichern == EnumSpeichernDialog.Undefiniert)
+            if (_comboBoxFarbControl != null && _comboBoxFarbControl.AenderungenVorhanden() && _speichern == EnumSpeichernDialog.NichtNotwendig)
             {
                 _speichern = Speichern();
             }
 
-            if (_checkBoxFarbControl != null && _checkBoxFarbControl.AenderungenVorhanden() && _speichern == EnumSpeichernDialog.Undefiniert)
+            if (_checkBoxFarbControl != null && _checkBoxFarbControl.AenderungenVorhanden() && _speichern == EnumSpeichernDialog.NichtNotwendig)
             {
                 _speichern = Speichern();
             }
 
-            if (_textBoxFarbControl != null && _textBoxFarbControl.AenderungenVorhanden() && _speichern == EnumSpeichernDialog.Undefiniert)
+            if (_textBoxFarbControl != null && _textBoxFarbControl.AenderungenVorhanden() && _speichern == EnumSpeichernDialog.NichtNotwendig)
             {
                 _speichern = Speichern();
             }
 
-            if (_dgvFarbControl != null && _dgvFarbControl.AenderungenVorhanden() && _speichern == EnumSpeichernDialog.Undefiniert)
+            if (_dgvFarbControl != null && _dgvFarbControl.AenderungenVorhanden() && _speichern == EnumSpeichernDialog.NichtNotwendig)
             {
                 _speichern = Speichern();
             }
 
-            if (_hintergrundFarbControl != null && _hintergrundFarbControl.AenderungenVorhanden() && _speichern == EnumSpeichernDialog.Undefiniert)
+            if (_hintergrundFarbControl != null && _hintergrundFarbControl.AenderungenVorhanden() && _speichern == EnumSpeichernDialog.NichtNotwendig)
             {
                 _speichern = Speichern();
             }
 
-            if (_besonderheitenFarbControl != null && _besonderheitenFarbControl.AenderungenVorhanden() && _speichern == EnumSpeichernDialog.Undefiniert)
+            if (_besonderheitenFarbControl != null && _besonderheitenFarbControl.AenderungenVorhanden() && _speichern == EnumSpeichernDialog.NichtNotwendig)
             {
                 _speichern = Speichern();
             }
@@ -301,7 +301,7 @@ namespace Norbemex.Grouper.Farben
             // open.
             if (_speichern == EnumSpeichernDialog.Abbrechen) return false;
 
-            if (_speichern == EnumSpeichernDialog.Speichern)
+            if (_speichern == EnumSpeichernDialog.Ja)
             {
                 _buttonFarbControl?.AenderungenSpeichern(false);
                 _comboBoxFarbControl?.AenderungenSpeichern(false);

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using Norbemex.Grouper.UserControls;
-using Norbemex.Lizenz.Adapter;
 
 namespace Norbemex.Grouper.Farben
 {

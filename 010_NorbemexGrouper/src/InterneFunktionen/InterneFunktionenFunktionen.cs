@@ -1,4 +1,3 @@
-using Common.Messaging;
 using Norbemex.Grouper.Datentypen;
 using Norbemex.Grouper.Enumerationen;
 using System;

@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using NORBEMEX.IniParser;
-using CoCheck.Enumerationen;
 using Norbemex.Grouper.ProgrammStartEnde;
 
 namespace Norbemex.Grouper.Konfigurationsdateien

@@ -41,7 +41,7 @@ namespace Norbemex.Grouper.Konfigurationsdateien
 		/// </summary>
 		public string GetDefaultConnection(string datenbankname)
 		{
-			return "Provider=" + EnumExtensions.GetDescription(EnumProvider.SqLiteOdbc) + ";" +
+			return "Provider=" + EnumExtensions.GetDescription(EnumProvider.MySql) + ";" +
 					"DRIVER={SQLite3 ODBC Driver};" +
 					"Database=" + datenbankname;
 		}
@@ -62,7 +62,9 @@ namespace Norbemex.Grouper.Konfigurationsdateien
 				}
 
 				var parser = new IniParser(dateipfad);
-				var verbindung = parser.GetSettingOrNULL(Bereich, _connection);
+				// %DRGPARAM% and other environment variables in the entry are expanded, so a shipped
+				// config.ini can name the SQLite files without a fixed path.
+				var verbindung = Environment.ExpandEnvironmentVariables(parser.GetSettingOrNULL(Bereich, _connection) ?? string.Empty);
 				var verbindungPwd = parser.GetSettingOrNULL(Bereich, _connectionPwd);
 
 
@@ -98,7 +100,7 @@ namespace Norbemex.Grouper.Konfigurationsdateien
 			}
 			catch (Exception e)
 			{
-				Messaging.Messaging.HandleError(e);
+				Messaging.HandleError(e);
 				// Rethrown after reporting so the caller stops instead of working with a half-read
 				// connection.
 				throw new Exception("Fehler beim Einlesen der Datenbankinformationen: " + e.Message + Environment.NewLine + " + Details: " + e.StackTrace);
@@ -120,7 +122,7 @@ namespace Norbemex.Grouper.Konfigurationsdateien
 				var tmpDbPassword = datenbank.Passwort;
 				datenbank.Passwort = string.Empty;
 
-				var connectionString = datenbank.GetConnectionString();
+				var connectionString = datenbank.GetConnectionString(false);
 				datenbank.Passwort = tmpDbPassword;
 
 				parser.AddSetting(Bereich, _connection, connectionString);
@@ -139,7 +141,7 @@ namespace Norbemex.Grouper.Konfigurationsdateien
 			}
 			catch (Exception e)
 			{
-				Messaging.Messaging.HandleError(e);
+				Messaging.HandleError(e);
 			}
 		}
 

@@ -27,7 +27,7 @@ namespace Norbemex.Grouper.Konfigurationsdateien
         {
             writeConfig = false;
 
-            Einlesen(_dateipfad, EnumDatenbank.Faelle);
+            Einlesen(_dateipfad, EnumDatenbank.Falldaten);
 
             string fehlertext;
 
@@ -35,14 +35,14 @@ namespace Norbemex.Grouper.Konfigurationsdateien
 			// for.
 			if (!string.IsNullOrEmpty(ConnectionString))
 			{
-				var db = new Datenbank(ConnectionString, EnumDatenbank.Faelle, true);
+				var db = new Datenbank(ConnectionString, EnumDatenbank.Falldaten, true);
 	            if (!db.TestOpenDataBase(out fehlertext))
 	            {
 		            System.Windows.Forms.MessageBox.Show(fehlertext, Konfigurationen.GetDrgNameUndVersion,
 			            System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
 
 		            // The dialog is preset with the stored connection, not with a default file.
-		            var verbindung = new DatenbankverbindungHelfer(EnumDatenbank.Faelle, ConnectionString);
+		            var verbindung = new DatenbankverbindungHelfer(EnumDatenbank.Falldaten, ConnectionString);
 
 		            if (verbindung.ShowDialog() == System.Windows.Forms.DialogResult.Cancel)
 		            {
@@ -62,8 +62,8 @@ namespace Norbemex.Grouper.Konfigurationsdateien
 			// An empty connection still yields a Datenbank object, just built without a connection
 			// string.
 			Konfigurationen.Optionen.Datenbanken.FallDaten = !string.IsNullOrEmpty(ConnectionString)
-				? new Datenbank(ConnectionString, EnumDatenbank.Faelle, true)
-				: new Datenbank(EnumDatenbank.Faelle, true);
+				? new Datenbank(ConnectionString, EnumDatenbank.Falldaten, true)
+				: new Datenbank(EnumDatenbank.Falldaten, true);
         }
 
         public void Schreiben(Datenbank datenbank)

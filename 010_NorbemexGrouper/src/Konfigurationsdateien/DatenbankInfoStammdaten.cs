@@ -32,17 +32,17 @@ namespace Norbemex.Grouper.Konfigurationsdateien
 		public void Einlesen(out bool writeConfig)
         {
             writeConfig = false;
-            Einlesen(_dateipfad, EnumDatenbank.Stammdatenbank);
+            Einlesen(_dateipfad, EnumDatenbank.Stammdaten);
 
             string fehlertext;
             // The open test also runs when ConnectionString is empty after reading.
-            var db = new Datenbank(ConnectionString, EnumDatenbank.Stammdatenbank, true);
+            var db = new Datenbank(ConnectionString, EnumDatenbank.Stammdaten, true);
             if (!db.TestOpenDataBase(out fehlertext))
             {
 	            System.Windows.Forms.MessageBox.Show(fehlertext, Konfigurationen.GetDrgNameUndVersion,
 		            System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
 
-	            var verbindung = new DatenbankverbindungHelfer(EnumDatenbank.Stammdatenbank, GetDefaultConnection(
+	            var verbindung = new DatenbankverbindungHelfer(EnumDatenbank.Stammdaten, GetDefaultConnection(
 		            Path.Combine(Konstanten.DrgParam, "stamm.db3")));
 
 	            if (verbindung.ShowDialog() == System.Windows.Forms.DialogResult.Cancel)
@@ -57,7 +57,7 @@ namespace Norbemex.Grouper.Konfigurationsdateien
 
 			// Set on every path that does not throw, from either the stored or the newly chosen
 			// connection.
-			Konfigurationen.Optionen.Datenbanken.StammDaten = new Datenbank(ConnectionString, EnumDatenbank.Stammdatenbank, true);
+			Konfigurationen.Optionen.Datenbanken.StammDaten = new Datenbank(ConnectionString, EnumDatenbank.Stammdaten, true);
         }
 
         public void Schreiben(Datenbank datenbank)

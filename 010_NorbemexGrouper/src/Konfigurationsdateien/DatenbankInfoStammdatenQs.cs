@@ -28,8 +28,8 @@ namespace Norbemex.Grouper.Konfigurationsdateien
 		/// </summary>
 		public void Einlesen()
         {
-            Einlesen(_dateipfad, EnumDatenbank.Stammdatenbank);
-            Konfigurationen.Optionen.Datenbanken.StammDatenQs = new Datenbank(ConnectionString, EnumDatenbank.Stammdatenbank, true);
+            Einlesen(_dateipfad, EnumDatenbank.Stammdaten);
+            Konfigurationen.Optionen.Datenbanken.StammDatenQs = new Datenbank(ConnectionString, EnumDatenbank.Stammdaten, true);
         }
 
         public void Schreiben(Datenbank datenbank)

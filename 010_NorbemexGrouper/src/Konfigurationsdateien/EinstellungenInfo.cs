@@ -5,8 +5,6 @@ using Norbemex.Grouper.Datentypen;
 using System.Drawing;
 using System.IO;
 using NORBEMEX.IniParser;
-using Norbemex.Grouper.Konfigurationsdateien.InternFileInfos;
-using Norbemex.Grouper.Konfigurationsdateien.InternFileInfos.Verschiedenes;
 
 namespace Norbemex.Grouper.Konfigurationsdateien
 {

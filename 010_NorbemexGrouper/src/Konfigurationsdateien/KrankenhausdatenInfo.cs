@@ -2,8 +2,6 @@ using NORBEMEX.IniParser;
 using Norbemex.Grouper.Datentypen;
 using System;
 using System.IO;
-using Common.Funktionen.Converting;
-using Common.Messaging;
 
 namespace Norbemex.Grouper.Konfigurationsdateien
 {

@@ -76,7 +76,7 @@ namespace Norbemex.Grouper.Konfigurationsdateien
             }
             catch (Exception e)
             {
-                Messaging.Messaging.HandleError(e);
+                Messaging.HandleError(e);
             }
         }
     }

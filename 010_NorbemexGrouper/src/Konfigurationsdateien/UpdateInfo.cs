@@ -1,5 +1,4 @@
 using System.IO;
-using CoCheck.Enumerationen;
 using NORBEMEX.IniParser;
 
 namespace Norbemex.Grouper.Konfigurationsdateien

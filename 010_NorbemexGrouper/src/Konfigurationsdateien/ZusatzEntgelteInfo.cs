@@ -64,7 +64,7 @@ namespace Norbemex.Grouper.Konfigurationsdateien
 			}
 			catch (Exception e)
 			{
-				Messaging.Messaging.HandleError("Fehler beim Laden der ZSEnt.ini Bereich: " + bereich + " Eintrag: " + eintrag + " Fehler: " + e.Message, nameof(GetSettingOrNullFromKonfig));
+				Messaging.HandleError("Fehler beim Laden der ZSEnt.ini Bereich: " + bereich + " Eintrag: " + eintrag + " Fehler: " + e.Message, nameof(GetSettingOrNullFromKonfig));
 				return null;
 			}
 		}

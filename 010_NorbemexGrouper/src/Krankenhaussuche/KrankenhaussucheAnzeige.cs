@@ -10,7 +10,7 @@ using Norbemex.Grouper.Datentypen;
 using Norbemex.Grouper.Enumerationen;
 using Norbemex.Grouper.Farben;
 using Norbemex.Grouper.Fallsuche;
-using NorbemexDatentypen = Common.Datentypen;
+using NorbemexDatentypen = Norbemex.Grouper.Datentypen;
 using NorbemexFunktionen = Common.Funktionen;
 
 namespace Norbemex.Grouper.Krankenhaussuche
@@ -494,7 +494,7 @@ namespace Norbemex.Grouper.Krankenhaussuche
 
             // For Psych billing no care rate is read, so _basisfallwertPflege and
             // GetBasisfallwertPflege stay null.
-            if (_abrechnungsart != EnumAbrechnungsart.Psych)
+            if (_abrechnungsart != EnumAbrechnungsart.Pepp)
                 _basisfallwertPflege = Converting.ConvertToDouble(_dataViewFilter[0]["Pflege"]).ToString("N2", CultureInfo.CurrentCulture.NumberFormat);
 
             return true;
@@ -521,7 +521,7 @@ namespace Norbemex.Grouper.Krankenhaussuche
             }
             catch (Exception ex)
             {
-                Messaging.Messaging.HandleError(ex);
+                Messaging.HandleError(ex);
             }
         }
 
@@ -538,7 +538,7 @@ namespace Norbemex.Grouper.Krankenhaussuche
             }
             catch (Exception ex)
             {
-                Messaging.Messaging.HandleError(ex);
+                Messaging.HandleError(ex);
             }
         }
 
@@ -554,7 +554,7 @@ namespace Norbemex.Grouper.Krankenhaussuche
             }
             catch (Exception ex)
             {
-                Messaging.Messaging.HandleError(ex);
+                Messaging.HandleError(ex);
             }
         }
 
@@ -745,14 +745,14 @@ namespace Norbemex.Grouper.Krankenhaussuche
                 _krankenhausIk = Converting.ConvertToString(dgvKrankenhaus.CurrentRow.Cells["IK"].Value);
                 _basisfallwert = Converting.ConvertToDouble(dgvKrankenhaus.CurrentRow.Cells["Basisfallwert"].Value).ToString("N2", CultureInfo.CurrentCulture.NumberFormat);
 
-                if (_abrechnungsart != EnumAbrechnungsart.Psych)
+                if (_abrechnungsart != EnumAbrechnungsart.Pepp)
                     _basisfallwertPflege = Converting.ConvertToDouble(dgvKrankenhaus.CurrentRow.Cells["Pflege"].Value).ToString("N2", CultureInfo.CurrentCulture.NumberFormat);
 
                 return true;
             }
             catch (Exception ex)
             {
-                Messaging.Messaging.HandleError(ex);
+                Messaging.HandleError(ex);
                 MessageBox.Show("Beim übernehmen des Krankenhaus ist ein Fehler aufgetreten.\n" + ex.Message, Konfigurationen.GetDrgNameUndVersion, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return false;
             }
@@ -846,7 +846,7 @@ namespace Norbemex.Grouper.Krankenhaussuche
             }
             catch (Exception ex)
             {
-                Messaging.Messaging.HandleError(ex);
+                Messaging.HandleError(ex);
                 MessageBox.Show($@"Bei der Krankenhaussuche ist ein unbekannter Fehler aufgetreten: {ex.Message}", Konfigurationen.GetDrgNameUndVersion, MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
         }

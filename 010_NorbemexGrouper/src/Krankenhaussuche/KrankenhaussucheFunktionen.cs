@@ -3,7 +3,6 @@ namespace Norbemex.Grouper.Krankenhaussuche
 	#region Using Directives
 	using System;
 	using System.Data;
-	using Common.Datentypen;
 	using Common.Funktionen;
 	#endregion
 

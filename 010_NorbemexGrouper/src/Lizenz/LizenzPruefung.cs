@@ -44,7 +44,7 @@ namespace Norbemex.Grouper.Lizenz
                 return;
             }
 
-            Messaging.Messaging.System(auswertung.Fehler);
+            Messaging.System(auswertung.Fehler);
             MessageBox.Show(auswertung.Ausgabe, "Lizenzprüfung", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             // A nonzero code is logged and shown first, then ends the whole process with that same
             // code.

@@ -95,5 +95,72 @@ namespace Norbemex.Grouper.Properties
                 return ((global::System.Drawing.Font)(this["ArialDemoUeberschrift"]));
             }
         }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("Arial, 14.25pt, style=Bold")]
+        public global::System.Drawing.Font FontProgrammname
+        {
+            get
+            {
+                return ((global::System.Drawing.Font)(this["FontProgrammname"]));
+            }
+        }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("Arial, 11.25pt")]
+        public global::System.Drawing.Font FontUeberschrift
+        {
+            get
+            {
+                return ((global::System.Drawing.Font)(this["FontUeberschrift"]));
+            }
+        }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("Arial, 11.25pt, style=Bold")]
+        public global::System.Drawing.Font FontUeberschriftBold
+        {
+            get
+            {
+                return ((global::System.Drawing.Font)(this["FontUeberschriftBold"]));
+            }
+        }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("Arial, 9pt")]
+        public global::System.Drawing.Font FontTexte
+        {
+            get
+            {
+                return ((global::System.Drawing.Font)(this["FontTexte"]));
+            }
+        }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("Arial, 9pt, style=Bold")]
+        public global::System.Drawing.Font FontTexteBold
+        {
+            get
+            {
+                return ((global::System.Drawing.Font)(this["FontTexteBold"]));
+            }
+        }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("Arial, 9pt, style=Bold")]
+        public global::System.Drawing.Font FontTabelle
+        {
+            get
+            {
+                return ((global::System.Drawing.Font)(this["FontTabelle"]));
+            }
+        }
+
     }
 }

@@ -8,13 +8,9 @@ namespace Norbemex.Grouper.Simulierung
     using System.Linq;
     using System.Windows.Forms;
     using Datentypen;
-    using Enumeration;
-    using FachabteilungenStamm;
-    using Anzeige;
-    using Funktion;
+    using Enumerationen;
     using Norbemex.Grouper;
     using Norbemex.Grouper.UserControls;
-    using StammStamm;
     using Common.Funktionen;
 
     /// <summary>
@@ -113,7 +109,7 @@ namespace Norbemex.Grouper.Simulierung
         private void SetBasisfallwerte(DataSet falldaten, Enumerationen.EnumAbrechnungsart enumAbrechnungsart)
         {
             //PEPP
-            if (enumAbrechnungsart == Enumerationen.EnumAbrechnungsart.PEPP_modellierter_Prozess)
+            if (enumAbrechnungsart == Enumerationen.EnumAbrechnungsart.Pepp)
             {
                 if (falldaten.Tables["Fall_grp"].Rows[0][61] != DBNull.Value)
                 {
@@ -488,7 +484,7 @@ namespace Norbemex.Grouper.Simulierung
             {
                 // If construction fails, the error is reported and the grid is not added to the
                 // layout.
-                DgvIcd = new DataGridViewICD(this, Enumerationen.EnumFormen.UserControlEditFall, _getDrgStammdaten, _isGrouper, _altDrgAnzeigen);
+                DgvIcd = new DataGridViewICD(this, Enumerationen.EnumFormen.Simulation, _getDrgStammdaten, _isGrouper, _altDrgAnzeigen);
                 tlpDataGridViews.Controls.Add(DgvIcd, 0, 1);
                 DgvIcd.Dock = DockStyle.Fill;
                 DgvIcd.BringToFront();
@@ -506,7 +502,7 @@ namespace Norbemex.Grouper.Simulierung
         {
             try
             {
-                DgvOps = new DataGridViewOps(this, Enumerationen.EnumFormen.UserControlEditFall, _getDrgStammdaten, Konfigurationen.Optionen.Einstellungen.WochenblockVerwenden);
+                DgvOps = new DataGridViewOps(this, Enumerationen.EnumFormen.Simulation, _getDrgStammdaten, Konfigurationen.Optionen.Einstellungen.WochenblockVerwenden);
                 tlpDataGridViews.Controls.Add(DgvOps, 1, 1);
                 DgvOps.Dock = DockStyle.Fill;
                 DgvOps.BringToFront();
@@ -527,7 +523,7 @@ namespace Norbemex.Grouper.Simulierung
             // regardless of edits.
             if (_datenbankGeladen)
             {
-                return Enumerationen.EnumSimulationSpeichern.KeineAenderung;
+                return Enumerationen.EnumSimulationSpeichern.Nichts;
             }
 
             if (FallWurdeGeaendert())
@@ -567,7 +563,7 @@ namespace Norbemex.Grouper.Simulierung
                             // the case replaced. An exception returns Abbrechen with the flag
                             // still set.
                             _fallaenderung = false;
-                            return Enumerationen.EnumSimulationSpeichern.Speichern;
+                            return Enumerationen.EnumSimulationSpeichern.Ja;
                         }
                         catch (Exception ex)
                         {
@@ -577,13 +573,13 @@ namespace Norbemex.Grouper.Simulierung
 
                     case DialogResult.No:
                         _fallaenderung = false;
-                        return Enumerationen.EnumSimulationSpeichern.NichtSpeichern;
+                        return Enumerationen.EnumSimulationSpeichern.Nein;
                     default:
                         return Enumerationen.EnumSimulationSpeichern.Abbrechen;
                 }
             }
 
-            return Enumerationen.EnumSimulationSpeichern.KeineAenderung;
+            return Enumerationen.EnumSimulationSpeichern.Nichts;
         }
 
         /// <summary>

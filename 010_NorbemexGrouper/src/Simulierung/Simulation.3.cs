@@ -9,7 +9,6 @@ using System.Windows.Forms;
 using Norbemex.Grouper.DbFalldaten;
 using Norbemex.Grouper.Datentypen;
 using Norbemex.Grouper.Enumerationen;
-using Norbemex.Grouper.Listen;
 
 namespace Norbemex.Grouper.Simulierung
 {
@@ -234,43 +233,43 @@ namespace Norbemex.Grouper.Simulierung
 
             if (tb == tbGeschlecht)
             {
-                ComboBoxHinzufuegen(this.tbGeschlecht, "tblGeschlecht", EnumSimulationComboBoxItems.Kode, this);
+                ComboBoxHinzufuegen(this.tbGeschlecht, "tblGeschlecht", EnumSimulationComboBoxItems.Einzeln, this);
             }
             else if (tb == tbAufnahmeGrund1)
             {
-                ComboBoxHinzufuegen(this.tbAufnahmeGrund1, "tblAufnahmegrund12", EnumSimulationComboBoxItems.Nummer, this);
+                ComboBoxHinzufuegen(this.tbAufnahmeGrund1, "tblAufnahmegrund12", EnumSimulationComboBoxItems.Zusammengesetzt, this);
             }
             else if (tb == tbAufnahmeGrund2)
             {
-                ComboBoxHinzufuegen(this.tbAufnahmeGrund2, "tblAufnahmegrund34", EnumSimulationComboBoxItems.Nummer, this);
+                ComboBoxHinzufuegen(this.tbAufnahmeGrund2, "tblAufnahmegrund34", EnumSimulationComboBoxItems.Zusammengesetzt, this);
             }
             else if (tb == tbAufnahmeAnlass)
             {
-                ComboBoxHinzufuegen(this.tbAufnahmeAnlass, "tblAufnahmeAnlass", EnumSimulationComboBoxItems.Nummer, this);
+                ComboBoxHinzufuegen(this.tbAufnahmeAnlass, "tblAufnahmeAnlass", EnumSimulationComboBoxItems.Zusammengesetzt, this);
             }
             else if (tb == tbAbteilungstyp)
             {
-                ComboBoxHinzufuegen(this.tbAbteilungstyp, "tblAbteilungTyp", EnumSimulationComboBoxItems.Nummer, panelAbteilungstyp);
+                ComboBoxHinzufuegen(this.tbAbteilungstyp, "tblAbteilungTyp", EnumSimulationComboBoxItems.Zusammengesetzt, panelAbteilungstyp);
             }
             else if(tb == tbTagesfall)
             {
-                ComboBoxHinzufuegen(this.tbTagesfall, string.Empty, EnumSimulationComboBoxItems.Ohne, this);
+                ComboBoxHinzufuegen(this.tbTagesfall, string.Empty, EnumSimulationComboBoxItems.JaNein, this);
             }
             else if (tb == tbEntlassungsGrund)
             {
-                ComboBoxHinzufuegen(this.tbEntlassungsGrund, "tblEntlGrund", EnumSimulationComboBoxItems.Nummer, this);
+                ComboBoxHinzufuegen(this.tbEntlassungsGrund, "tblEntlGrund", EnumSimulationComboBoxItems.Zusammengesetzt, this);
             }
             else if (tb == tbVerlegefall)
             {
-                ComboBoxHinzufuegen(this.tbVerlegefall, string.Empty, EnumSimulationComboBoxItems.Ohne, panelVerlegefall);
+                ComboBoxHinzufuegen(this.tbVerlegefall, string.Empty, EnumSimulationComboBoxItems.JaNein, panelVerlegefall);
             }
             else if (tb == tbBeatmung)
             {
-                ComboBoxHinzufuegen(this.tbBeatmung, "tblbeatmung", EnumSimulationComboBoxItems.Kode, this);
+                ComboBoxHinzufuegen(this.tbBeatmung, "tblbeatmung", EnumSimulationComboBoxItems.Einzeln, this);
             }
             else if (tb == tbGrouperversion)
             {
-                ComboBoxHinzufuegen(this.tbGrouperversion, "tblGrouperVersion", EnumSimulationComboBoxItems.Kode, panelGrpVersion);
+                ComboBoxHinzufuegen(this.tbGrouperversion, "tblGrouperVersion", EnumSimulationComboBoxItems.Einzeln, panelGrpVersion);
             }
         }
 
@@ -316,16 +315,16 @@ namespace Norbemex.Grouper.Simulierung
             // by a space. Ohne offers only Ja and Nein, and any other value leaves the list empty.
             switch (comboBoxItems)
             {
-                case EnumSimulationComboBoxItems.Ohne:
+                case EnumSimulationComboBoxItems.JaNein:
                     MyComboBox.DataSource = new List<string> { "Ja", "Nein" };
                     break;
 
-                case EnumSimulationComboBoxItems.Kode:
+                case EnumSimulationComboBoxItems.Einzeln:
                     rows = _comboBoxItems.Tables[table].Select();
                     MyComboBox.DataSource = rows.Select(x => string.Format("{0}", x[1])).ToList();
                     break;
 
-                case EnumSimulationComboBoxItems.Nummer:
+                case EnumSimulationComboBoxItems.Zusammengesetzt:
                     rows = _comboBoxItems.Tables[table].Select();
                     MyComboBox.DataSource = rows.Select(x => string.Format("{0} {1}", x[0], x[1])).ToList();
                     break;
@@ -423,9 +422,9 @@ namespace Norbemex.Grouper.Simulierung
             var ergebnis = FallAenderungUebernehmen();
             // Abgebrochen keeps the form open. The case is flagged for reloading only when the
             // changes were saved.
-            if (ergebnis == EnumSimulationSpeichern.Abgebrochen) return false; //auf jeden Fall aussteigen
+            if (ergebnis == EnumSimulationSpeichern.Abbrechen) return false; //auf jeden Fall aussteigen
 
-            FallNeuLaden = (ergebnis == EnumSimulationSpeichern.Gespeichert);
+            FallNeuLaden = (ergebnis == EnumSimulationSpeichern.Ja);
 
             return true;
         }
@@ -819,7 +818,7 @@ namespace Norbemex.Grouper.Simulierung
                 error = string.Empty;
                 // Pending changes are offered for saving first unless they are to be ignored. A
                 // cancel keeps the current case.
-                if (!fallAenderungIgnorieren && FallAenderungUebernehmen() == EnumSimulationSpeichern.Abgebrochen) return;
+                if (!fallAenderungIgnorieren && FallAenderungUebernehmen() == EnumSimulationSpeichern.Abbrechen) return;
 
                 if (_datenbankGeladen)
                 {

@@ -1,10 +1,6 @@
 using System;
 using System.Windows.Forms;
-using Common.Datentypen;
-using Common.Enumeration;
 using Common.Funktionen;
-using Common.Konstanten;
-using Common.Messaging;
 
 namespace Norbemex.Grouper.Simulierung
 {

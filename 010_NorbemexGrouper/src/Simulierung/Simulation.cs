@@ -6,15 +6,12 @@ using System.ComponentModel;
 using System.Data;
 using System.Globalization;
 using System.Windows.Forms;
-using Common.Datentypen;
 using Norbemex.Grouper.Datentypen;
 using Norbemex.Grouper.Enumerationen;
 using Norbemex.Grouper.Farben;
 using Norbemex.Grouper.Grouper;
 using Norbemex.Grouper.Stammdaten;
 using Norbemex.Grouper.UserControls;
-using Common.Funktionen.Windows;
-using Common.Messaging;
 
 #endregion
 
@@ -260,7 +257,7 @@ namespace Norbemex.Grouper.Simulierung
 
         private readonly bool _altDrgAnzeigen;
 
-        private readonly P21.P21 _p21;
+        private readonly P21 _p21;
 
         private BackgroundWorker _grouperWorker;
 
@@ -348,7 +345,6 @@ namespace Norbemex.Grouper.Simulierung
 
         #region Properties
 
-        public int AktuelleFallPosition { get; set; }
 
         #endregion
 
@@ -357,7 +353,7 @@ namespace Norbemex.Grouper.Simulierung
         /// steps read the stored data sources. The combo box items are loaded once for the lifetime
         /// of the window.
         /// </summary>
-        public Simulation(BeginnGroup startGroup, P21.P21 p21, GetDrgStammdaten getDrgStammdaten, SimulationTyp simulationWerte, StammStammdaten stammdaten, bool isGrouper, bool datenbankGeladen, FallStammdaten fallStammdaten, bool isPlus, List<string> fallnummerListe, bool altDrgAnzeigen)
+        public Simulation(BeginnGroup startGroup, P21 p21, GetDrgStammdaten getDrgStammdaten, SimulationTyp simulationWerte, StammStammdaten stammdaten, bool isGrouper, bool datenbankGeladen, FallStammdaten fallStammdaten, bool isPlus, List<string> fallnummerListe, bool altDrgAnzeigen)
         {
             this.InitializeComponent();
             this.StartGroup = startGroup;
@@ -670,7 +666,7 @@ namespace Norbemex.Grouper.Simulierung
 
             // For PEPP billing the base-rate panels are collapsed and their text boxes are not
             // refilled, so they keep the values of the previously shown case while hidden.
-            if (MainAnzeigeFunktionen.GetAbrechnungsartAsEnum(Converting.ConvertToInt32(aktuellerFall.Tables["Fall_gen"].Rows[0][19]), aktuellerFall.Tables["Fall"].Rows[0][2].ToString()) == EnumAbrechnungsart.PEPP)
+            if (MainAnzeigeFunktionen.GetAbrechnungsartAsEnum(Converting.ConvertToInt32(aktuellerFall.Tables["Fall_gen"].Rows[0][19]), aktuellerFall.Tables["Fall"].Rows[0][2].ToString()) == EnumAbrechnungsart.Pepp)
             {
                 this.scGrpvBasis.Panel2Collapsed = true;
                 this.scBasisUndPflege.Panel2Collapsed = true;

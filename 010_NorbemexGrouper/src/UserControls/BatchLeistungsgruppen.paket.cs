@@ -2,11 +2,8 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Windows.Forms;
-using Common.Datentypen;
-using Common.Messaging;
 using Norbemex.Grouper.Properties;
 using Norbemex.GetLG;
-using Stammdaten = Mapping.Stammdaten.Stammdaten;
 
 namespace Norbemex.Grouper.UserControls
 {

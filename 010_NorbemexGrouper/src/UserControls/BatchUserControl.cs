@@ -3,8 +3,6 @@ using System.Diagnostics;
 using System.IO;
 using System.Windows.Forms;
 using Common.Funktionen;
-using Norbemex.Grouper.MainWindow;
-using Norbemex.Grouper.BatchWindow;
 
 namespace Norbemex.Grouper.UserControls
 {

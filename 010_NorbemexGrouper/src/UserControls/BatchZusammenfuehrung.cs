@@ -4,7 +4,6 @@ using System.IO;
 using System.Text;
 using System.Windows.Forms;
 using Norbemex.Grouper.Properties;
-using Norbemex.Utils;
 
 namespace Norbemex.Grouper.UserControls
 {
@@ -229,7 +228,7 @@ namespace Norbemex.Grouper.UserControls
             {
                 MessageBox.Show(ex.Message, Konfigurationen.GetDrgNameUndVersion, MessageBoxButtons.OK,
                     MessageBoxIcon.Warning);
-                Messaging.Messaging.Error(ex.Message);
+                Messaging.Error(ex.Message);
             }
         }
 

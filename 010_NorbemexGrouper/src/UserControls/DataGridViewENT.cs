@@ -40,7 +40,7 @@ namespace Norbemex.Grouper.UserControls
                 _entgeltSumme = value;
                 OnPropertyChanged(nameof(EntgeltSumme));
 
-                if (_dgvEntTypen == EnumDgvEntTypen.Erfasst)
+                if (_dgvEntTypen == EnumDgvEntTypen.ErfassteEntgelte)
                     SummeTextChangedFunktion();
             }
         }
@@ -131,8 +131,8 @@ namespace Norbemex.Grouper.UserControls
             // The Erfasst grid reports NichtVorhanden unless isP21Info is set. Otherwise the
             // result is Vorhanden on the first matching row, and Leer when no row matches,
             // including an empty grid.
-            if (!isP21Info && (_dgvEntTypen == EnumDgvEntTypen.Erfasst))
-                return EnumEntZusatzEntgelt.NichtVorhanden;
+            if (!isP21Info && (_dgvEntTypen == EnumDgvEntTypen.ErfassteEntgelte))
+                return EnumEntZusatzEntgelt.Ignorieren;
 
             foreach (var row in
                 from DataGridViewRow row in dgvEnt.Rows
@@ -140,9 +140,9 @@ namespace Norbemex.Grouper.UserControls
                 where MainAnzeigeFunktionen.IstZusatzEntgelt(entgelt, abrechnungsart)
                 select row)
             {
-                return EnumEntZusatzEntgelt.Vorhanden;
+                return EnumEntZusatzEntgelt.Ja;
             }
-            return EnumEntZusatzEntgelt.Leer;
+            return EnumEntZusatzEntgelt.Nein;
         }
 
         public void SetzeNeueDatenbankverbindung(Database.Datenbank dbVerbindung)
@@ -178,7 +178,7 @@ namespace Norbemex.Grouper.UserControls
 
             // Outside plus mode the Erfasst grid hides Kostengewicht again, because adding from
             // generated items shows it.
-            if (isPlus == false && _dgvEntTypen == EnumDgvEntTypen.Erfasst && dgvEnt.Columns[9].Visible)
+            if (isPlus == false && _dgvEntTypen == EnumDgvEntTypen.ErfassteEntgelte && dgvEnt.Columns[9].Visible)
                 dgvEnt.Columns[9].Visible = false;
 
             Sort.ClearGlyphDirection(dgvEnt);
@@ -204,7 +204,7 @@ namespace Norbemex.Grouper.UserControls
 
         public void SetTageOhneBerechnung(string tob)
         {
-            if (_dgvEntTypen != EnumDgvEntTypen.Generiert)
+            if (_dgvEntTypen != EnumDgvEntTypen.GenerierteEntgelte)
                 return;
             if (dgvEnt.RowCount <= 0)
                 return;
@@ -221,14 +221,14 @@ namespace Norbemex.Grouper.UserControls
             dgvEnt.Columns[0].Visible = aktivieren;
         }
 
-        public void EntgeltHinzufuegen(string entgelt, string von, string bis, string tob, string anzahl, string einzelbetrag, int grouperJahr, string gesamtbetrag = null, string kostengewicht = null, EnumAbrechnungsart abrechnungsart = EnumAbrechnungsart.DRG, int? recNr = null)
+        public void EntgeltHinzufuegen(string entgelt, string von, string bis, string tob, string anzahl, string einzelbetrag, int grouperJahr, string gesamtbetrag = null, string kostengewicht = null, EnumAbrechnungsart abrechnungsart = EnumAbrechnungsart.Drg, int? recNr = null)
         {
             switch (_dgvEntTypen)
             {
-                case EnumDgvEntTypen.Generiert:
+                case EnumDgvEntTypen.GenerierteEntgelte:
                     EntgeltHinzufuegenGeneriert(entgelt, von, bis, tob, anzahl, einzelbetrag, kostengewicht, abrechnungsart, grouperJahr, gesamtbetrag);
                     break;
-                case EnumDgvEntTypen.Erfasst:
+                case EnumDgvEntTypen.ErfassteEntgelte:
                     EntgeltHinzufuegenErfasst(entgelt, von, bis, tob, anzahl, einzelbetrag, abrechnungsart, grouperJahr, kostengewicht, recNr);
                     break;
             }
@@ -364,7 +364,7 @@ namespace Norbemex.Grouper.UserControls
         {
             switch (abrechnungsart)
             {
-                case EnumAbrechnungsart.DRG:
+                case EnumAbrechnungsart.Drg:
                     if (IstEntgeltInListe(entgelt, global::Norbemex.Grouper.Datentypen.ZusatzEntgelte.Drg.Zuschlag))
                         return true;
 
@@ -375,7 +375,7 @@ namespace Norbemex.Grouper.UserControls
                         return true;
 
                     break;
-                case EnumAbrechnungsart.PEPP:
+                case EnumAbrechnungsart.Pepp:
                     if (IstEntgeltInListe(entgelt, global::Norbemex.Grouper.Datentypen.ZusatzEntgelte.Pepp.Zuschlag))
                         return true;
 
@@ -569,12 +569,12 @@ namespace Norbemex.Grouper.UserControls
             {
                 // The generated grid is read-only and skipped by Tab. The Erfasst grid starts with
                 // its blank entry row.
-                case EnumDgvEntTypen.Generiert:
+                case EnumDgvEntTypen.GenerierteEntgelte:
                     SetSpaltenVerfuegbarkeit(true);
                     SetSichtbarkeit(false, _isPlus);
                     dgvEnt.TabStop = false;
                     break;
-                case EnumDgvEntTypen.Erfasst:
+                case EnumDgvEntTypen.ErfassteEntgelte:
                     SetSpaltenVerfuegbarkeit(false);
                     SetSichtbarkeit(true, _isPlus);
                     AddRow();
@@ -630,7 +630,7 @@ namespace Norbemex.Grouper.UserControls
         {
             dgvEnt.Rows.Add();
 
-            if (_dgvEntTypen != EnumDgvEntTypen.Erfasst || dgvEnt.Rows.Count <= 0)
+            if (_dgvEntTypen != EnumDgvEntTypen.ErfassteEntgelte || dgvEnt.Rows.Count <= 0)
                 return;
 
             SetDefaultImages(dgvEnt.Rows.Count - 1);
@@ -1263,7 +1263,7 @@ namespace Norbemex.Grouper.UserControls
 
         private void KeyDownFunktion()
         {
-            if (_dgvEntTypen != EnumDgvEntTypen.Erfasst)
+            if (_dgvEntTypen != EnumDgvEntTypen.ErfassteEntgelte)
                 return;
 
             if (dgvEnt.CurrentCell == null)
@@ -1303,7 +1303,7 @@ namespace Norbemex.Grouper.UserControls
                 if (Common.Funktionen.Funktionen.IsOsUnix() && dgvEnt.Columns.Count == 0)
                     return;
 
-                if (_dgvEntTypen == EnumDgvEntTypen.Erfasst)
+                if (_dgvEntTypen == EnumDgvEntTypen.ErfassteEntgelte)
                     RowsRemovedFunktion();
             }
             catch (Exception ex)
@@ -1321,7 +1321,7 @@ namespace Norbemex.Grouper.UserControls
                         Konfigurationen.GetDrgNameUndVersion, MessageBoxButtons.YesNoCancel,
                         MessageBoxIcon.Asterisk))
                 {
-                    if (_dgvEntTypen != EnumDgvEntTypen.Erfasst)
+                    if (_dgvEntTypen != EnumDgvEntTypen.ErfassteEntgelte)
                         return;
 
                     DeleteAllErfassteEntgelte();
@@ -1338,7 +1338,7 @@ namespace Norbemex.Grouper.UserControls
         {
             try
             {
-                if (_dgvEntTypen != EnumDgvEntTypen.Erfasst)
+                if (_dgvEntTypen != EnumDgvEntTypen.ErfassteEntgelte)
                     return;
                 CellContentClickFunktion(e.RowIndex, e.ColumnIndex);
             }
@@ -1352,7 +1352,7 @@ namespace Norbemex.Grouper.UserControls
         {
             try
             {
-                if (_dgvEntTypen != EnumDgvEntTypen.Erfasst)
+                if (_dgvEntTypen != EnumDgvEntTypen.ErfassteEntgelte)
                     return;
                 CellValidatingFunktion(e.RowIndex, e.ColumnIndex);
             }
@@ -1366,7 +1366,7 @@ namespace Norbemex.Grouper.UserControls
         {
             try
             {
-                if (_dgvEntTypen != EnumDgvEntTypen.Erfasst)
+                if (_dgvEntTypen != EnumDgvEntTypen.ErfassteEntgelte)
                     return;
                 CellDoubleClickFunktion(e.RowIndex, e.ColumnIndex);
             }
@@ -1380,7 +1380,7 @@ namespace Norbemex.Grouper.UserControls
         {
             try
             {
-                if (_dgvEntTypen != EnumDgvEntTypen.Erfasst)
+                if (_dgvEntTypen != EnumDgvEntTypen.ErfassteEntgelte)
                     return;
                 CellEndEditFunktion(e.RowIndex, e.ColumnIndex);
             }
@@ -1394,7 +1394,7 @@ namespace Norbemex.Grouper.UserControls
         {
             try
             {
-                if (_dgvEntTypen != EnumDgvEntTypen.Generiert)
+                if (_dgvEntTypen != EnumDgvEntTypen.GenerierteEntgelte)
                     return;
 
                 AlleEntgelteUebernehmen();
@@ -1409,7 +1409,7 @@ namespace Norbemex.Grouper.UserControls
         {
             try
             {
-                if (_dgvEntTypen != EnumDgvEntTypen.Generiert)
+                if (_dgvEntTypen != EnumDgvEntTypen.GenerierteEntgelte)
                     return;
 
                 EinEntgeltUebernehmen();
@@ -1448,7 +1448,7 @@ namespace Norbemex.Grouper.UserControls
             // The else below binds to the inner if. In plus mode a manipulated Erfasst grid is
             // re-read from "Ent", otherwise from the generated "Ent_grp". The sortieren flag of
             // DataGridViewBereinigen keeps the glyph and column visibility during this re-fill.
-            if (_dgvEntTypen == EnumDgvEntTypen.Erfasst && _isPlus)
+            if (_dgvEntTypen == EnumDgvEntTypen.ErfassteEntgelte && _isPlus)
                 if (EntgelteManipuliert())
                     sort.Sortieren(((MainForm)_form).HinzufügenAllerEntgelteInDgvGenEnt, "Ent",
                         ((MainForm)_form).GetGruppierungsjahr(), _isPlus);
@@ -1456,7 +1456,7 @@ namespace Norbemex.Grouper.UserControls
                     sort.Sortieren(((MainForm)_form).HinzufügenAllerGeneriertenEntgelteInDatagridview, "Ent_grp",
                         ((MainForm)_form).GetGruppierungsjahr(), _isPlus);
 
-            else if (_dgvEntTypen == EnumDgvEntTypen.Erfasst)
+            else if (_dgvEntTypen == EnumDgvEntTypen.ErfassteEntgelte)
                 sort.Sortieren(((MainForm)_form).AlleEntDemDataGridViewHinzufuegen, "Ent",
                     ((MainForm)_form).GetGruppierungsjahr(), _isPlus);
             else

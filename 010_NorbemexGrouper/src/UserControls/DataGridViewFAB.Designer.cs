@@ -6,7 +6,6 @@ namespace Norbemex.Grouper.UserControls
 
     using Common.Funktionen;
 
-    using Norbemex.Grouper.Anzeige;
     using Norbemex.Grouper.Sortieren;
 
     partial class DataGridViewFAB

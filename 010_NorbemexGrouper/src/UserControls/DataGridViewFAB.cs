@@ -5,9 +5,7 @@ using System.Windows.Forms;
 
 using Common.Funktionen;
 
-using Norbemex.Grouper.Anzeige;
 using Norbemex.Grouper.Fachabteilungen;
-using Norbemex.Grouper.HMDatenbank.Datenbank.Stammdaten;
 using Norbemex.Grouper.Properties;
 using Norbemex.Grouper.Sortieren;
 

@@ -11,7 +11,6 @@ using Norbemex.Grouper.Properties;
 using Norbemex.Grouper.Simulierung;
 using Norbemex.Grouper.Sortieren;
 using Common.Funktionen;
-using Norbemex.Grouper.ICDSearch;
 
 namespace Norbemex.Grouper.UserControls
 {
@@ -372,17 +371,17 @@ namespace Norbemex.Grouper.UserControls
             // Stays 0 when the owner is neither a Grouper nor a Simulierung form.
             var abrechnungsart = (EnumAbrechnungsart) 0;
 
-            if (_formen == EnumFormen.Grouper)
+            if (_formen == EnumFormen.Hauptanzeige)
             {
                 abrechnungsart = ((MainForm) _form).GetAbrechnungsartVonFall();
                 ((MainForm) _form).SetAltDrgAnzeigeName(abrechnungsart);
             }
-            else if (_formen == EnumFormen.Simulierung)
+            else if (_formen == EnumFormen.Simulation)
             {
                 abrechnungsart = ((Simulation) _form).GetAbrechnungsartVonFall();
             }
 
-            ucDgvICD.Columns[8].HeaderText = abrechnungsart.Equals(EnumAbrechnungsart.Psych) ? "Alt. PEPP" : "Alt. DRG";
+            ucDgvICD.Columns[8].HeaderText = abrechnungsart.Equals(EnumAbrechnungsart.Pepp) ? "Alt. PEPP" : "Alt. DRG";
 
             for (var i = 0; i < ucDgvICD.Rows.Count; i++)
             {
@@ -444,7 +443,7 @@ namespace Norbemex.Grouper.UserControls
         /// </summary>
         private void FehlerDrgHervorheben(EnumAbrechnungsart enumAbr, int row, string drg)
         {
-            if (enumAbr.Equals(EnumAbrechnungsart.Psych))
+            if (enumAbr.Equals(EnumAbrechnungsart.Pepp))
             {
                 if (drg.StartsWith("PF"))
                 {
@@ -500,7 +499,7 @@ namespace Norbemex.Grouper.UserControls
             HintergrundfarbeAendern(Common.Funktionen.Funktionen.ErmittleBooleanAusAktiv(istAktiv), row);
             // Only in Grouper Plus mode: an empty fabNr inherits the previous row's number, and
             // the first row, or a previous row without one, gets "1".
-            if (_formen == EnumFormen.Grouper && ((MainForm) _form).IsPlus())
+            if (_formen == EnumFormen.Hauptanzeige && ((MainForm) _form).IsPlus())
             {
                 if (string.IsNullOrEmpty(fabNr))
                 {
@@ -832,7 +831,7 @@ namespace Norbemex.Grouper.UserControls
         {
             switch (_formen)
             {
-                case EnumFormen.Grouper:
+                case EnumFormen.Hauptanzeige:
                     switch (methode)
                     {
                         case EnumMethode.DiagnoseEntfernen:
@@ -851,7 +850,7 @@ namespace Norbemex.Grouper.UserControls
                     }
 
                     break;
-                case EnumFormen.Simulierung:
+                case EnumFormen.Simulation:
                     switch (methode)
                     {
                         case EnumMethode.DiagnoseEntfernen:
@@ -1083,7 +1082,7 @@ namespace Norbemex.Grouper.UserControls
             string icdDatabase;
             switch (_formen)
             {
-                case EnumFormen.Grouper:
+                case EnumFormen.Hauptanzeige:
                     var ret = MainAnzeigeFunktionen.IcdFuerDataGridViewErmitteln(_form, this, _getDrgStammdaten,
                         MainAnzeigeFunktionen.GetZellenWertOderStringEmtpy(ucDgvICD[columnIndex, rowIndex].EditedFormattedValue),
                         _letzterWert, ((MainForm) _form).GetIcdKatalog(), ((MainForm) _form).GetIcdKatalogName(),
@@ -1093,10 +1092,9 @@ namespace Norbemex.Grouper.UserControls
                     // restores the previous code.
                     switch (ret)
                     {
-                        case EnumIcdOpsSuche.WertGeaendert:
-                        case EnumIcdOpsSuche.KeinErsetzen:
+                        case EnumIcdOpsSuche.Nichts:
                             return;
-                        case EnumIcdOpsSuche.NeueID:
+                        case EnumIcdOpsSuche.Ausgewaehlt:
                             var fabnr = Converting.ConvertToString(ucDgvICD.Rows[rowIndex].Cells[10].Value);
                             ((MainForm) _form).DiagnoseHinzufuegen(icdDatabase, ucDgvICD[6, rowIndex].Value.ToString(),
                                 istDieseZeileHauptdiagnose, rowIndex, fabnr);
@@ -1107,17 +1105,16 @@ namespace Norbemex.Grouper.UserControls
                     }
 
                     break;
-                case EnumFormen.Simulierung:
+                case EnumFormen.Simulation:
                     var rückgabe = MainAnzeigeFunktionen.IcdFuerDataGridViewErmitteln(_form, this, _getDrgStammdaten,
                         MainAnzeigeFunktionen.GetZellenWertOderStringEmtpy(ucDgvICD[columnIndex, rowIndex].EditedFormattedValue),
                         _letzterWert, ((Simulation) _form).GetIcdKatalog(), ((Simulation) _form).GetIcdKatalog(),
                         columnIndex, rowIndex, istDieseZeileHauptdiagnose, out icdDatabase);
                     switch (rückgabe)
                     {
-                        case EnumIcdOpsSuche.WertGeaendert:
-                        case EnumIcdOpsSuche.KeinErsetzen:
+                        case EnumIcdOpsSuche.Nichts:
                             return;
-                        case EnumIcdOpsSuche.NeueID:
+                        case EnumIcdOpsSuche.Ausgewaehlt:
                             ((Simulation) _form).DiagnoseHinzufuegen(icdDatabase,
                                 ucDgvICD[6, rowIndex].Value.ToString(), istDieseZeileHauptdiagnose, rowIndex, string.Empty);
                             break;
@@ -1152,7 +1149,7 @@ namespace Norbemex.Grouper.UserControls
 
             switch (_formen)
             {
-                case EnumFormen.Grouper:
+                case EnumFormen.Hauptanzeige:
                     if (columnIndex == 7)
                     {
                         LokalisationAnpassen(rowIndex, columnIndex, ((MainForm) _form).LokalisationAnpassen);
@@ -1163,7 +1160,7 @@ namespace Norbemex.Grouper.UserControls
                     }
 
                     break;
-                case EnumFormen.Simulierung:
+                case EnumFormen.Simulation:
                     if (columnIndex == 7)
                     {
                         LokalisationAnpassen(rowIndex, columnIndex, ((Simulation) _form).LokalisationAnpassen);
@@ -1224,7 +1221,7 @@ namespace Norbemex.Grouper.UserControls
 
             switch (_formen)
             {
-                case EnumFormen.Grouper:
+                case EnumFormen.Hauptanzeige:
                     if (DiagnoseSucheAusfuehren(
                         MainAnzeigeFunktionen.GetZellenWertOderStringEmtpy(ucDgvICD[1, rowIndex].EditedFormattedValue), rowIndex,
                         ((MainForm) _form).GetIcdKatalog(), ((MainForm) _form).GetIcdKatalogName(),
@@ -1234,7 +1231,7 @@ namespace Norbemex.Grouper.UserControls
                     }
 
                     break;
-                case EnumFormen.Simulierung:
+                case EnumFormen.Simulation:
                     if (DiagnoseSucheAusfuehren(
                         MainAnzeigeFunktionen.GetZellenWertOderStringEmtpy(ucDgvICD[1, rowIndex].EditedFormattedValue), rowIndex,
                         ((Simulation) _form).GetIcdKatalog(), ((Simulation) _form).GetIcdKatalog(),
@@ -1379,13 +1376,13 @@ namespace Norbemex.Grouper.UserControls
         {
             switch (_formen)
             {
-                case EnumFormen.Grouper:
+                case EnumFormen.Hauptanzeige:
                     var sortIcdGrouper = new SortIcd(_form, dgv, columnIndex, ((MainForm) _form).AktuellerFall,
                         ((MainForm) _form).AktuellerFallGrouperErg, this);
                     sortIcdGrouper.Sortieren(((MainForm) _form).AlleIcdDemDataGridViewHinzufuegen, SetzteDiagnoseGrpErg,
                         ((MainForm) _form).HauptdiagnoseNeuSetzenBeimSortieren);
                     break;
-                case EnumFormen.Simulierung:
+                case EnumFormen.Simulation:
                     var sortIcdSim = new SortIcd(_form, dgv, columnIndex, ((Simulation) _form).AktuellerFall,
                         ((Simulation) _form).AktuellerFallGrouperErg, this);
                     sortIcdSim.Sortieren(((Simulation) _form).DiagnosenHinzufuegen, SetzteDiagnoseGrpErg,

@@ -10,8 +10,6 @@ using Norbemex.Grouper.Enumerationen;
 using Norbemex.Grouper.Farben;
 using Norbemex.Grouper.Properties;
 using Norbemex.Grouper.Sortieren;
-using Norbemex.Grouper.Suchen;
-using Norbemex.Grouper.Tooltip;
 
 #nullable enable
 
@@ -37,11 +35,11 @@ public partial class DataGridViewOps : UserControl
         _opsAnzeige = new DgvAnzeige(ucDgvOPS, _getDrgStammdaten)
         {
             Dgv = ucDgvOPS,
-            SpalteGueltig = (int)EnumDataGridViewColumns.Prozeduren.Ok,
+            SpalteGueltig = (int)EnumDataGridViewColumns.Prozeduren.Gueltig,
             SpalteRelevant = (int)EnumDataGridViewColumns.Prozeduren.Relevant,
             SpalteLokalisation = (int)EnumDataGridViewColumns.Prozeduren.Lokalisation,
             SpalteAktiv = (int)EnumDataGridViewColumns.Prozeduren.Aktiv,
-            SpalteOpTag = (int)EnumDataGridViewColumns.Prozeduren.OpTag
+            SpalteOpTag = (int)EnumDataGridViewColumns.Prozeduren.OPTag
         };
 
         FallAenderung = false;
@@ -92,7 +90,7 @@ public partial class DataGridViewOps : UserControl
 
     public void SetFachabteilungsnummerVisibility(bool aktivieren)
     {
-        ucDgvOPS.Columns[(int)EnumDataGridViewColumns.Prozeduren.Fachabteilungsnummer].Visible = aktivieren;
+        ucDgvOPS.Columns[(int)EnumDataGridViewColumns.Prozeduren.Fabnr].Visible = aktivieren;
     }
 
     public DataGridView GetDataGridView()
@@ -114,13 +112,13 @@ public partial class DataGridViewOps : UserControl
         // apply.
         if (Common.Funktionen.Funktionen.IsOsUnix())
         {
-            ((DataGridViewImageCell)ucDgvOPS[(int)EnumDataGridViewColumns.Prozeduren.Ok, row]).ImageLayout = DataGridViewImageCellLayout.Normal;
+            ((DataGridViewImageCell)ucDgvOPS[(int)EnumDataGridViewColumns.Prozeduren.Gueltig, row]).ImageLayout = DataGridViewImageCellLayout.Normal;
             ((DataGridViewImageCell)ucDgvOPS[(int)EnumDataGridViewColumns.Prozeduren.OR, row]).ImageLayout = DataGridViewImageCellLayout.Normal;
-            ((DataGridViewImageCell)ucDgvOPS[(int)EnumDataGridViewColumns.Prozeduren.DRG, row]).ImageLayout = DataGridViewImageCellLayout.Normal;
+            ((DataGridViewImageCell)ucDgvOPS[(int)EnumDataGridViewColumns.Prozeduren.Relevant, row]).ImageLayout = DataGridViewImageCellLayout.Normal;
 
-            ucDgvOPS[(int)EnumDataGridViewColumns.Prozeduren.Ok, row].Value = Resources.Empty;
+            ucDgvOPS[(int)EnumDataGridViewColumns.Prozeduren.Gueltig, row].Value = Resources.Empty;
             ucDgvOPS[(int)EnumDataGridViewColumns.Prozeduren.OR, row].Value = Resources.Empty;
-            ucDgvOPS[(int)EnumDataGridViewColumns.Prozeduren.DRG, row].Value = Resources.Empty;
+            ucDgvOPS[(int)EnumDataGridViewColumns.Prozeduren.Relevant, row].Value = Resources.Empty;
             ucDgvOPS[(int)EnumDataGridViewColumns.Prozeduren.Entfernen, row].Value = Resources.delete1;
             ucDgvOPS[(int)EnumDataGridViewColumns.Prozeduren.Aktiv, row].Value = Resources.checkbox_unchecked;
         }
@@ -128,7 +126,7 @@ public partial class DataGridViewOps : UserControl
 
     public void SichtbarkeitDerOpsColumnsSetzen(bool istGrouper)
     {
-        ucDgvOPS.Columns[(int)EnumDataGridViewColumns.Prozeduren.Ok].Visible = istGrouper;
+        ucDgvOPS.Columns[(int)EnumDataGridViewColumns.Prozeduren.Gueltig].Visible = istGrouper;
         ucDgvOPS.Columns[(int)EnumDataGridViewColumns.Prozeduren.Relevant].Visible = istGrouper;
         ucDgvOPS.Columns[(int)EnumDataGridViewColumns.Prozeduren.OR].Visible = istGrouper;
     }
@@ -165,7 +163,7 @@ public partial class DataGridViewOps : UserControl
 
             //Blockfarben setzen
             //Wochenblock
-            var datum = Converting.ConvertToString(row.Cells[(int)EnumDataGridViewColumns.Prozeduren.OpTag].Value);
+            var datum = Converting.ConvertToString(row.Cells[(int)EnumDataGridViewColumns.Prozeduren.OPTag].Value);
             var hervorgehoben = WochenblockSetzen(datum, row.Index, aktiv);
             //Wochenende oder Feiertag
             WochenendeOderFeiertagSetzen(datum, row.Index, hervorgehoben);
@@ -188,8 +186,8 @@ public partial class DataGridViewOps : UserControl
                 HintergrundWochenblockSetzen(row.Index, true);
 
                 //Textfarbe setzen
-                var datum = Converting.ConvertToString(row.Cells[(int)EnumDataGridViewColumns.Prozeduren.OpTag].Value);
-                WochenendeOderFeiertagSetzen(datum, row.Index, EnumWochenblock.Kein);
+                var datum = Converting.ConvertToString(row.Cells[(int)EnumDataGridViewColumns.Prozeduren.OPTag].Value);
+                WochenendeOderFeiertagSetzen(datum, row.Index, EnumWochenblock.NichtHervorheben);
             }
         }
     }
@@ -218,7 +216,7 @@ public partial class DataGridViewOps : UserControl
             var opsCode = ((StammdatenBase)_getDrgStammdaten).ClearSonderzeichen(Converting.ConvertToString(ucDgvOPS[(int)EnumDataGridViewColumns.Prozeduren.OPS, index].Value));
 
             // The catalogue versions are narrowed to short for MapOps.
-            var mapping = Mapping.Mapping.MapOps((short)grouperversionVorher, (short)grouperversionNachher, opsCode);
+            var mapping = Mapping.MapOps((short)grouperversionVorher, (short)grouperversionNachher, opsCode);
 
             if (mapping.Length != 0 && string.Compare(mapping[0], opsCode, StringComparison.OrdinalIgnoreCase) != 0)
             {
@@ -262,7 +260,7 @@ public partial class DataGridViewOps : UserControl
             return "1";
         }
 
-        return Converting.ConvertToString(ucDgvOPS[(int)EnumDataGridViewColumns.Prozeduren.Fachabteilungsnummer, index].Value);
+        return Converting.ConvertToString(ucDgvOPS[(int)EnumDataGridViewColumns.Prozeduren.Fabnr, index].Value);
     }
 
     /// <summary>
@@ -281,7 +279,7 @@ public partial class DataGridViewOps : UserControl
         AddRow();
         FillDataGridView(ops, opsKatalog, opTag, lokalisation, opsAktiv, index, fabNr);
 
-        var hervorgehoben = EnumWochenblock.Kein;
+        var hervorgehoben = EnumWochenblock.NichtHervorheben;
         if (_wochenblockVerwenden)
         {
             hervorgehoben = WochenblockSetzen(opTag, index, "A" == opsAktiv.ToUpper() || string.IsNullOrWhiteSpace(opsAktiv));
@@ -372,13 +370,13 @@ public partial class DataGridViewOps : UserControl
         }
 
         // An existing OP-Tag is never overwritten; only an empty one is filled.
-        if (string.IsNullOrEmpty(Converting.ConvertToString(ucDgvOPS[(int)EnumDataGridViewColumns.Prozeduren.OpTag, row].Value)))
+        if (string.IsNullOrEmpty(Converting.ConvertToString(ucDgvOPS[(int)EnumDataGridViewColumns.Prozeduren.OPTag, row].Value)))
         {
             // wir zeigen nur gültige Datums an zb 40.10.2007 wir nicht angezeigt
             var datetime = Converting.ConvertObjectToDateTime(datum);
             if (datetime != null)
             {
-                ucDgvOPS[(int)EnumDataGridViewColumns.Prozeduren.OpTag, row].Value = datetime.Value.ToString("dd.MM.yyyy");
+                ucDgvOPS[(int)EnumDataGridViewColumns.Prozeduren.OPTag, row].Value = datetime.Value.ToString("dd.MM.yyyy");
             }
         }
 
@@ -389,7 +387,7 @@ public partial class DataGridViewOps : UserControl
         // Fachabteilungsnummer is set only for the Plus variant of the Features form. Without a
         // given number, the row takes the previous row's number, or "1" if there is no previous
         // row or its number is empty.
-        if (_formen == EnumFormen.Features && ((MainForm) _form).IsPlus())
+        if (_formen == EnumFormen.Hauptanzeige && ((MainForm) _form).IsPlus())
         {
             if (string.IsNullOrEmpty(fabNr))
             {
@@ -397,19 +395,19 @@ public partial class DataGridViewOps : UserControl
                 if (row > 0)
                 {
                     //Wir lesen die Fachabteilung der letzten Prozedur aus um diese bei dem OPS SChlüssel einzutragen
-                    string fachabteilungsnummer = Converting.ConvertToString(ucDgvOPS[(int)EnumDataGridViewColumns.Prozeduren.Fachabteilungsnummer, row - 1].Value);
+                    string fachabteilungsnummer = Converting.ConvertToString(ucDgvOPS[(int)EnumDataGridViewColumns.Prozeduren.Fabnr, row - 1].Value);
 
-                    ucDgvOPS[(int)EnumDataGridViewColumns.Prozeduren.Fachabteilungsnummer, row].Value = string.IsNullOrEmpty(fachabteilungsnummer) ? "1" : fachabteilungsnummer;
+                    ucDgvOPS[(int)EnumDataGridViewColumns.Prozeduren.Fabnr, row].Value = string.IsNullOrEmpty(fachabteilungsnummer) ? "1" : fachabteilungsnummer;
                 }
                 else
                 {
-                    ucDgvOPS[(int)EnumDataGridViewColumns.Prozeduren.Fachabteilungsnummer, row].Value = "1";
+                    ucDgvOPS[(int)EnumDataGridViewColumns.Prozeduren.Fabnr, row].Value = "1";
                 }
             }
             else
             {
                 //Fab-Number in tabelle
-                ucDgvOPS[(int)EnumDataGridViewColumns.Prozeduren.Fachabteilungsnummer, row].Value = fabNr;
+                ucDgvOPS[(int)EnumDataGridViewColumns.Prozeduren.Fabnr, row].Value = fabNr;
             }
         }
     }
@@ -497,14 +495,14 @@ public partial class DataGridViewOps : UserControl
         //Letzte Zeile: Aktiv, Lokalisation und OP-Tag sperren
         ucDgvOPS[(int)EnumDataGridViewColumns.Prozeduren.Aktiv, index].ReadOnly = true;
         ucDgvOPS[(int)EnumDataGridViewColumns.Prozeduren.Lokalisation, index].ReadOnly = true;
-        ucDgvOPS[(int)EnumDataGridViewColumns.Prozeduren.OpTag, index].ReadOnly = true;
+        ucDgvOPS[(int)EnumDataGridViewColumns.Prozeduren.OPTag, index].ReadOnly = true;
 
         //letzte Zeile ist die leere Zeile => hier kann man neue Eingaben machen, alle anderen sind gesperrt
         if (ucDgvOPS.Rows.Count > 1)
         {
             ucDgvOPS[(int)EnumDataGridViewColumns.Prozeduren.Aktiv, ucDgvOPS.Rows.Count - 2].ReadOnly = false;
             ucDgvOPS[(int)EnumDataGridViewColumns.Prozeduren.Lokalisation, ucDgvOPS.Rows.Count - 2].ReadOnly = false;
-            ucDgvOPS[(int)EnumDataGridViewColumns.Prozeduren.OpTag, ucDgvOPS.Rows.Count - 2].ReadOnly = false;
+            ucDgvOPS[(int)EnumDataGridViewColumns.Prozeduren.OPTag, ucDgvOPS.Rows.Count - 2].ReadOnly = false;
         }
     }
 
@@ -520,7 +518,7 @@ public partial class DataGridViewOps : UserControl
     private bool ProzedurUmschalten(int rowIndex)
     {
         var cell = (DataGridViewImageCell)ucDgvOPS[(int)EnumDataGridViewColumns.Prozeduren.Aktiv, rowIndex];
-        var datum = Converting.ConvertToString(ucDgvOPS[(int)EnumDataGridViewColumns.Prozeduren.OpTag, rowIndex].Value);
+        var datum = Converting.ConvertToString(ucDgvOPS[(int)EnumDataGridViewColumns.Prozeduren.OPTag, rowIndex].Value);
 
         if (cell.Tag == null || !Convert.ToBoolean(cell.Tag))
         {
@@ -528,7 +526,7 @@ public partial class DataGridViewOps : UserControl
             HintergrundfarbeAendern(true, rowIndex);
 
             //Wochenblock setzen
-            var hervorgehoben = EnumWochenblock.Kein;
+            var hervorgehoben = EnumWochenblock.NichtHervorheben;
             if (_wochenblockVerwenden)
             {
                 hervorgehoben = WochenblockSetzen(datum, rowIndex, true);
@@ -544,7 +542,7 @@ public partial class DataGridViewOps : UserControl
             HintergrundfarbeAendern(false, rowIndex);
 
             //Wochenblock entfernen
-            WochenendeOderFeiertagSetzen(datum, rowIndex, EnumWochenblock.NichtErkannt);
+            WochenendeOderFeiertagSetzen(datum, rowIndex, EnumWochenblock.Inaktiv);
 
             return false;
         }
@@ -572,7 +570,7 @@ public partial class DataGridViewOps : UserControl
         }
         catch (Exception ex)
         {
-            Messaging.Messaging.HandleError(ex);
+            Messaging.HandleError(ex);
         }
     }
 
@@ -592,7 +590,7 @@ public partial class DataGridViewOps : UserControl
     {
         switch (_formen)
         {
-            case EnumFormen.Features:
+            case EnumFormen.Hauptanzeige:
                 switch (methode)
                 {
                     case EnumMethode.ProzedurEntfernen:
@@ -675,7 +673,7 @@ public partial class DataGridViewOps : UserControl
         {
             _busy = false;
 
-            Messaging.Messaging.Error(ex, "CellContentClickFunktion", true, Konfigurationen.GetDrgNameUndVersion);
+            Messaging.Error(ex, "CellContentClickFunktion", true, Konfigurationen.GetDrgNameUndVersion);
         }
     }
 
@@ -707,7 +705,7 @@ public partial class DataGridViewOps : UserControl
 
         // CellValidating only checks the date and keeps it in _neuesDatum. It is written into the
         // cell here, once the edit has ended.
-        if (columnIndex == (int)EnumDataGridViewColumns.Prozeduren.OpTag)
+        if (columnIndex == (int)EnumDataGridViewColumns.Prozeduren.OPTag)
         {
             NeuesDatumSetzen(rowIndex, columnIndex);
         }
@@ -763,7 +761,7 @@ public partial class DataGridViewOps : UserControl
         // nothing.
         switch (_formen)
         {
-            case EnumFormen.Features when ProzedurSucheAusfuehren(MainAnzeigeFunktionen.GetZellenWertOderStringEmtpy(ucDgvOPS[(int)EnumDataGridViewColumns.Prozeduren.OPS, rowIndex].EditedFormattedValue),
+            case EnumFormen.Hauptanzeige when ProzedurSucheAusfuehren(MainAnzeigeFunktionen.GetZellenWertOderStringEmtpy(ucDgvOPS[(int)EnumDataGridViewColumns.Prozeduren.OPS, rowIndex].EditedFormattedValue),
                     rowIndex, ((MainForm) _form).ProzedurHinzufuegen, ((MainForm) _form).GetOpsKatalog):
             case EnumFormen.Simulation when ProzedurSucheAusfuehren(MainAnzeigeFunktionen.GetZellenWertOderStringEmtpy(ucDgvOPS[(int)EnumDataGridViewColumns.Prozeduren.OPS, rowIndex].EditedFormattedValue),
                     rowIndex, ((Simulierung.Simulation)_form).ProzedurHinzufuegen, ((Simulierung.Simulation)_form).GetOpsKatalog):
@@ -795,7 +793,7 @@ public partial class DataGridViewOps : UserControl
             // row above.
             MainAnzeigeFunktionen.WertInViewUebernehmenOps(_form, gesuchteOps.OPSKode, rowIndex, opsKatalog, datum);
 
-            var fabNr = Converting.ConvertToString(ucDgvOPS[(int) EnumDataGridViewColumns.Prozeduren.Fachabteilungsnummer, rowIndex].Value);
+            var fabNr = Converting.ConvertToString(ucDgvOPS[(int) EnumDataGridViewColumns.Prozeduren.Fabnr, rowIndex].Value);
             prozedurHinzufuegen(gesuchteOps.OPSKode, ucDgvOPS[(int) EnumDataGridViewColumns.Prozeduren.Bezeichnung, rowIndex].Value.ToString(), rowIndex, datum, fabNr);
             AddRow();
 
@@ -823,7 +821,7 @@ public partial class DataGridViewOps : UserControl
         {
             switch (_formen)
             {
-                case EnumFormen.Features:
+                case EnumFormen.Hauptanzeige:
                     datum = Common.Funktionen.Funktionen.GetDatumFromKonfigHelper(Konfigurationen.Optionen.Einstellungen.OpTag.Vorbelegen,
                         Konfigurationen.Optionen.Einstellungen.OpTag.TagePlus, ((MainForm)_form).GetAufnahmedatum(),
                         ((MainForm)_form).GetEntlassungsdatum(), "dd.MM.yyyy");
@@ -837,9 +835,9 @@ public partial class DataGridViewOps : UserControl
         }
 
         //sind wir in einer Zeile > 0 => dann haben wir schon ein Datum eingetragen
-        if (rowIndex > 0 && ucDgvOPS.Rows[rowIndex - 1].Cells[(int)EnumDataGridViewColumns.Prozeduren.OpTag].Value != null && !ucDgvOPS.Rows[rowIndex - 1].Cells[(int)EnumDataGridViewColumns.Prozeduren.OpTag].Value.Equals(datum))
+        if (rowIndex > 0 && ucDgvOPS.Rows[rowIndex - 1].Cells[(int)EnumDataGridViewColumns.Prozeduren.OPTag].Value != null && !ucDgvOPS.Rows[rowIndex - 1].Cells[(int)EnumDataGridViewColumns.Prozeduren.OPTag].Value.Equals(datum))
         {
-            datum = Converting.ConvertToString(ucDgvOPS.Rows[rowIndex - 1].Cells[(int)EnumDataGridViewColumns.Prozeduren.OpTag].Value);
+            datum = Converting.ConvertToString(ucDgvOPS.Rows[rowIndex - 1].Cells[(int)EnumDataGridViewColumns.Prozeduren.OPTag].Value);
         }
 
         return datum;
@@ -863,7 +861,7 @@ public partial class DataGridViewOps : UserControl
         }
 
         //unter macOS wird der letzte Datumswert vorgehalten, um ihn bei ungültiger Eingabe wiederherzustellen
-        if (Common.Funktionen.Funktionen.IsOsUnix() && columnIndex == (int)EnumDataGridViewColumns.Prozeduren.OpTag)
+        if (Common.Funktionen.Funktionen.IsOsUnix() && columnIndex == (int)EnumDataGridViewColumns.Prozeduren.OPTag)
         {
             _letzterWertDatum = MainAnzeigeFunktionen.GetZellenWertOderStringEmtpy(ucDgvOPS[columnIndex, rowIndex].Value);
         }
@@ -872,7 +870,7 @@ public partial class DataGridViewOps : UserControl
         // commits. Fachabteilungsnummer is handled only for the Features form.
         switch (_formen)
         {
-            case EnumFormen.Features:
+            case EnumFormen.Hauptanzeige:
 
                 if (columnIndex == (int)EnumDataGridViewColumns.Prozeduren.Lokalisation)
                 {
@@ -880,13 +878,13 @@ public partial class DataGridViewOps : UserControl
                     return;
                 }
 
-                if (columnIndex == (int)EnumDataGridViewColumns.Prozeduren.OpTag)
+                if (columnIndex == (int)EnumDataGridViewColumns.Prozeduren.OPTag)
                 {
                     DatumAnpassen(ucDgvOPS[columnIndex, rowIndex].EditedFormattedValue.ToString(), rowIndex, columnIndex, ((MainForm)_form).OpDatumAnpassen);
                     return;
                 }
 
-                if (columnIndex == (int)EnumDataGridViewColumns.Prozeduren.Fachabteilungsnummer)
+                if (columnIndex == (int)EnumDataGridViewColumns.Prozeduren.Fabnr)
                 {
                     FachabteilungsnummerAnpassen(rowIndex, columnIndex, ((MainForm) _form).FachabteilungsnummerAnpassen);
                 }
@@ -899,7 +897,7 @@ public partial class DataGridViewOps : UserControl
                     return;
                 }
 
-                if (columnIndex == (int)EnumDataGridViewColumns.Prozeduren.OpTag)
+                if (columnIndex == (int)EnumDataGridViewColumns.Prozeduren.OPTag)
                 {
                     DatumAnpassen(ucDgvOPS[columnIndex, rowIndex].EditedFormattedValue.ToString(), rowIndex, columnIndex, ((Simulierung.Simulation)_form).OpDatumAnpassen);
                 }
@@ -962,7 +960,7 @@ public partial class DataGridViewOps : UserControl
         _neuesDatum = datetime.Value.ToString("dd.MM.yyyy");
 
         var aktiv = bool.TryParse(ucDgvOPS[(int) EnumDataGridViewColumns.Prozeduren.Aktiv, rowIndex].Tag?.ToString(), out var temp) && temp;
-        var hervorgehoben = EnumWochenblock.Kein;
+        var hervorgehoben = EnumWochenblock.NichtHervorheben;
         if (_wochenblockVerwenden)
         {
             hervorgehoben = WochenblockSetzen(_neuesDatum, rowIndex, aktiv);
@@ -1048,7 +1046,7 @@ public partial class DataGridViewOps : UserControl
     {
         feiertag = Datentypen.Feiertage.GetFeiertag(date);
 
-        return feiertag != EnumFeiertag.Kein;
+        return feiertag != EnumFeiertag.None;
     }
 
     /// <summary>
@@ -1062,10 +1060,10 @@ public partial class DataGridViewOps : UserControl
         // row colour. Any other result leaves the background as it is.
         switch (hervorgehoben)
         {
-            case EnumWochenblock.Erkannt:
+            case EnumWochenblock.Hervorheben:
                 HintergrundWochenblockSetzen(rowIndex,false);
                 break;            
-            case EnumWochenblock.Kein:
+            case EnumWochenblock.NichtHervorheben:
                 HintergrundWochenblockSetzen(rowIndex,true);
                 break;
         }
@@ -1080,7 +1078,7 @@ public partial class DataGridViewOps : UserControl
     {
         switch (_formen)
         {
-            case EnumFormen.Features:
+            case EnumFormen.Hauptanzeige:
                 return ((MainForm)_form).GetAufnahmedatum();
             case EnumFormen.Simulation:
                 return ((Simulierung.Simulation)_form).GetAufnahmedatum();
@@ -1129,17 +1127,17 @@ public partial class DataGridViewOps : UserControl
     {
         if (wochenendeFeiertag)
         {
-            ucDgvOPS.Rows[rowIndex].Cells[(int)EnumDataGridViewColumns.Prozeduren.OpTag].Style.ForeColor = Konstanten.FarbeWochenendeFeiertag;
+            ucDgvOPS.Rows[rowIndex].Cells[(int)EnumDataGridViewColumns.Prozeduren.OPTag].Style.ForeColor = Konstanten.FarbeWochenendeFeiertag;
         }
         else
         {
             Color backColor;
             switch (hervorgehoben)
             {
-                case EnumWochenblock.Erkannt:
+                case EnumWochenblock.Hervorheben:
                     backColor = ColorTranslator.FromHtml(Konfigurationen.Optionen.Einstellungen.WochenblockFarbe);
                     break;
-                case EnumWochenblock.NichtErkannt:
+                case EnumWochenblock.Inaktiv:
                     backColor = ColorTranslator.FromHtml(Konfigurationen.Farben.DataGridView.DatenzeileInaktiv);
                     break;
                 default:
@@ -1147,11 +1145,11 @@ public partial class DataGridViewOps : UserControl
                     break;
             }
 
-            ucDgvOPS.Rows[rowIndex].Cells[(int)EnumDataGridViewColumns.Prozeduren.OpTag].Style.ForeColor =
+            ucDgvOPS.Rows[rowIndex].Cells[(int)EnumDataGridViewColumns.Prozeduren.OPTag].Style.ForeColor =
                 FarbenFunktion.HellDunkelAusgleich(backColor) > 130 ? Color.Black : Color.White;
         }
 
-        ucDgvOPS.Rows[rowIndex].Cells[(int)EnumDataGridViewColumns.Prozeduren.OpTag].ToolTipText = tooltip;
+        ucDgvOPS.Rows[rowIndex].Cells[(int)EnumDataGridViewColumns.Prozeduren.OPTag].ToolTipText = tooltip;
     }
 
     /// <summary>
@@ -1195,7 +1193,7 @@ public partial class DataGridViewOps : UserControl
     {
         switch (_formen)
         {
-            case EnumFormen.Features:
+            case EnumFormen.Hauptanzeige:
 
                 var datum = GetDatumFromKonfig(rowIndex);
 
@@ -1207,18 +1205,18 @@ public partial class DataGridViewOps : UserControl
 
                 switch (result)
                 {
-                    case EnumIcdOpsSuche.Found:
-                        string fabNr = Converting.ConvertToString(ucDgvOPS.Rows[rowIndex].Cells[(int)EnumDataGridViewColumns.Prozeduren.Fachabteilungsnummer].Value);
+                    case EnumIcdOpsSuche.Ausgewaehlt:
+                        string fabNr = Converting.ConvertToString(ucDgvOPS.Rows[rowIndex].Cells[(int)EnumDataGridViewColumns.Prozeduren.Fabnr].Value);
                         ((MainForm)_form).ProzedurHinzufuegen(ops, ucDgvOPS[(int)EnumDataGridViewColumns.Prozeduren.Bezeichnung, rowIndex].Value.ToString(), rowIndex, datum, fabNr);
 
                         //überprüfen, ob ein Datum benötigt wird
-                        if (!string.IsNullOrEmpty(Converting.ConvertToString(ucDgvOPS[(int)EnumDataGridViewColumns.Prozeduren.OpTag, rowIndex].EditedFormattedValue)))
+                        if (!string.IsNullOrEmpty(Converting.ConvertToString(ucDgvOPS[(int)EnumDataGridViewColumns.Prozeduren.OPTag, rowIndex].EditedFormattedValue)))
                         {
-                            DatumAnpassen(ucDgvOPS[(int)EnumDataGridViewColumns.Prozeduren.OpTag, rowIndex].EditedFormattedValue.ToString(), rowIndex, (int)EnumDataGridViewColumns.Prozeduren.OpTag, ((MainForm) _form).OpDatumAnpassen, true);
+                            DatumAnpassen(ucDgvOPS[(int)EnumDataGridViewColumns.Prozeduren.OPTag, rowIndex].EditedFormattedValue.ToString(), rowIndex, (int)EnumDataGridViewColumns.Prozeduren.OPTag, ((MainForm) _form).OpDatumAnpassen, true);
                         }
                         break;
-                    case EnumIcdOpsSuche.Cancel:
-                    case EnumIcdOpsSuche.FoundWithOutHandling:
+                    case EnumIcdOpsSuche.Abbruch:
+                    case EnumIcdOpsSuche.Nichts:
                         return;
                     default: //EnumIcdOpsSuche.NotFound:
                         ucDgvOPS[columnIndex, rowIndex].Value = _letzterWert;
@@ -1235,17 +1233,17 @@ public partial class DataGridViewOps : UserControl
                 switch (result2)
                 {
                     // The Simulation form passes no Fachabteilungsnummer.
-                    case EnumIcdOpsSuche.Found:
+                    case EnumIcdOpsSuche.Ausgewaehlt:
                         ((Simulierung.Simulation)_form).ProzedurHinzufuegen(ops2, ucDgvOPS[(int)EnumDataGridViewColumns.Prozeduren.Bezeichnung, rowIndex].Value.ToString(), rowIndex, datum2, "");
 
                         //überprüfen, ob ein Datum benötigt wird
-                        if (!string.IsNullOrEmpty(Converting.ConvertToString(ucDgvOPS[(int)EnumDataGridViewColumns.Prozeduren.OpTag, rowIndex].EditedFormattedValue)))
+                        if (!string.IsNullOrEmpty(Converting.ConvertToString(ucDgvOPS[(int)EnumDataGridViewColumns.Prozeduren.OPTag, rowIndex].EditedFormattedValue)))
                         {
-                            DatumAnpassen(ucDgvOPS[(int)EnumDataGridViewColumns.Prozeduren.OpTag, rowIndex].EditedFormattedValue.ToString(), rowIndex, (int)EnumDataGridViewColumns.Prozeduren.OpTag, ((Simulierung.Simulation)_form).OpDatumAnpassen, true);
+                            DatumAnpassen(ucDgvOPS[(int)EnumDataGridViewColumns.Prozeduren.OPTag, rowIndex].EditedFormattedValue.ToString(), rowIndex, (int)EnumDataGridViewColumns.Prozeduren.OPTag, ((Simulierung.Simulation)_form).OpDatumAnpassen, true);
                         }
                         break;
-                    case EnumIcdOpsSuche.Cancel:
-                    case EnumIcdOpsSuche.FoundWithOutHandling:
+                    case EnumIcdOpsSuche.Abbruch:
+                    case EnumIcdOpsSuche.Nichts:
                         return;
                     default: //EnumIcdOpsSuche.NotFound:
                         ucDgvOPS[columnIndex, rowIndex].Value = _letzterWert;
@@ -1286,25 +1284,25 @@ public partial class DataGridViewOps : UserControl
         switch (flag)
         {
             case 0: 
-                found = _opsAnzeige.SetImageCell(ucDgvOPS[(int)EnumDataGridViewColumns.Prozeduren.Ok, row], Resources.Punkt_Gruen);
+                found = _opsAnzeige.SetImageCell(ucDgvOPS[(int)EnumDataGridViewColumns.Prozeduren.Gueltig, row], Resources.Punkt_Gruen);
                 break;
             case 1: 
-                found = _opsAnzeige.SetImageCell(ucDgvOPS[(int)EnumDataGridViewColumns.Prozeduren.Ok, row], Resources.Punkt_Rot);
+                found = _opsAnzeige.SetImageCell(ucDgvOPS[(int)EnumDataGridViewColumns.Prozeduren.Gueltig, row], Resources.Punkt_Rot);
                 break;
             case 3: 
-                found = _opsAnzeige.SetImageCell(ucDgvOPS[(int)EnumDataGridViewColumns.Prozeduren.Ok, row], Resources.Punkt_Blau);
+                found = _opsAnzeige.SetImageCell(ucDgvOPS[(int)EnumDataGridViewColumns.Prozeduren.Gueltig, row], Resources.Punkt_Blau);
                 break;
             case 4: 
-                found = _opsAnzeige.SetImageCell(ucDgvOPS[(int)EnumDataGridViewColumns.Prozeduren.Ok, row], Resources.Punkt_Violette);
+                found = _opsAnzeige.SetImageCell(ucDgvOPS[(int)EnumDataGridViewColumns.Prozeduren.Gueltig, row], Resources.Punkt_Violette);
                 break;
             default: 
-                found = _opsAnzeige.SetImageCell(ucDgvOPS[(int)EnumDataGridViewColumns.Prozeduren.Ok, row], Resources.Empty);
+                found = _opsAnzeige.SetImageCell(ucDgvOPS[(int)EnumDataGridViewColumns.Prozeduren.Gueltig, row], Resources.Empty);
                 break;
         }
 
         if (found)
         {
-            _opsAnzeige.SetTooltip(ucDgvOPS[(int)EnumDataGridViewColumns.Prozeduren.Ok, row], _getDrgStammdaten.SearchOPS_OK, flag);
+            _opsAnzeige.SetTooltip(ucDgvOPS[(int)EnumDataGridViewColumns.Prozeduren.Gueltig, row], _getDrgStammdaten.SearchOPS_OK, flag);
         }
     }
 
@@ -1457,7 +1455,7 @@ public partial class DataGridViewOps : UserControl
 
         switch (_formen)
         {
-            case EnumFormen.Features:
+            case EnumFormen.Hauptanzeige:
                 SortOps sortOps = new SortOps(_form, dgv, columnIndex, ((MainForm)_form).AktuellerFall,
                     ((MainForm)_form).AktuellerFallGrouperErg, this);
 
@@ -1492,7 +1490,7 @@ public partial class DataGridViewOps : UserControl
         }
         catch (Exception ex)
         {
-            Messaging.Messaging.Error(ex, "RowsRemoved", true, Konfigurationen.GetDrgNameUndVersion);
+            Messaging.Error(ex, "RowsRemoved", true, Konfigurationen.GetDrgNameUndVersion);
         }
     }
 
@@ -1504,7 +1502,7 @@ public partial class DataGridViewOps : UserControl
         }
         catch (Exception ex)
         {
-            Messaging.Messaging.Error(ex, "CellEndEdit", true, Konfigurationen.GetDrgNameUndVersion);
+            Messaging.Error(ex, "CellEndEdit", true, Konfigurationen.GetDrgNameUndVersion);
         }
     }
 
@@ -1520,7 +1518,7 @@ public partial class DataGridViewOps : UserControl
         }
         catch (Exception ex)
         {
-            Messaging.Messaging.Error(ex, "CellDoubleClick", true, Konfigurationen.GetDrgNameUndVersion);
+            Messaging.Error(ex, "CellDoubleClick", true, Konfigurationen.GetDrgNameUndVersion);
         }
     }
 
@@ -1532,7 +1530,7 @@ public partial class DataGridViewOps : UserControl
         }
         catch (Exception ex)
         {
-            Messaging.Messaging.Error(ex, "CellValidating", true, Konfigurationen.GetDrgNameUndVersion);
+            Messaging.Error(ex, "CellValidating", true, Konfigurationen.GetDrgNameUndVersion);
         }
     }
 
@@ -1545,7 +1543,7 @@ public partial class DataGridViewOps : UserControl
         }
         catch (Exception ex)
         {
-            Messaging.Messaging.Error(ex, "Load", true, Konfigurationen.GetDrgNameUndVersion);
+            Messaging.Error(ex, "Load", true, Konfigurationen.GetDrgNameUndVersion);
         }
     }
 
@@ -1578,7 +1576,7 @@ public partial class DataGridViewOps : UserControl
         }
         catch (Exception ex)
         {
-            Messaging.Messaging.Error(ex, "ColumnHeaderMouseClick", true, Konfigurationen.GetDrgNameUndVersion);
+            Messaging.Error(ex, "ColumnHeaderMouseClick", true, Konfigurationen.GetDrgNameUndVersion);
         }
     }
 

@@ -5,14 +5,11 @@ using System.Data.Sql;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using Common.Database;
 using Common.Funktionen;
 using Microsoft.Win32;
-using NORBEMEX.Lizenz.Datenbankerweiterung;
 using Norbemex.Grouper.Database;
 using Norbemex.Grouper.Enumerationen;
 using Norbemex.Grouper.ViewModels;
-using P21;
 using Funktionen = Common.Funktionen.Funktionen;
 
 namespace Norbemex.Grouper.UserControls
@@ -121,7 +118,7 @@ namespace Norbemex.Grouper.UserControls
         /// </summary>
         private void InitComboBox(EnumDatenbank datenbankEnum)
         {
-            if (datenbankEnum == EnumDatenbank.Customer)
+            if (datenbankEnum == EnumDatenbank.Falldaten)
             {
                 // The display text comes from the enum field's DescriptionAttribute. A field
                 // without that attribute yields a null Description.

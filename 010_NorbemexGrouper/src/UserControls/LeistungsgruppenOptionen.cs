@@ -1,6 +1,6 @@
 using System.Data;
 using System.Windows.Forms;
-using Norbemex.Grouper.Konfigurationen;
+using static Norbemex.Grouper.Konfigurationen;
 
 namespace Norbemex.Grouper.UserControls
 {
@@ -16,8 +16,8 @@ namespace Norbemex.Grouper.UserControls
             // Blocks the Systematik change handler while filling. SetSystematik must run before
             // SetSystemjahr because the years are read for the selected classification.
             doInit = true;
-            SetSystematik(Optionen.Einstellungen.LeistungsgruppenEigenschaften.Systematik);
-            SetSystemjahr(Optionen.Einstellungen.LeistungsgruppenEigenschaften.Sytemjahr);
+            SetSystematik(Konfigurationen.Optionen.Einstellungen.LeistungsgruppenEigenschaften.Systematik);
+            SetSystemjahr(Konfigurationen.Optionen.Einstellungen.LeistungsgruppenEigenschaften.Sytemjahr);
             SetFabEnt();
             doInit = false;
         }
@@ -68,7 +68,7 @@ namespace Norbemex.Grouper.UserControls
         {
             // The saved value is used as an index: 0 picks the longest-stay entry and 1 the
             // discharging one.
-            cbBestimmendeFab.SelectedIndex = Optionen.Einstellungen.LeistungsgruppenEigenschaften.FAB_ENT;
+            cbBestimmendeFab.SelectedIndex = Konfigurationen.Optionen.Einstellungen.LeistungsgruppenEigenschaften.FAB_ENT;
         }
 
         private void chkSystematik_SelectedIndexChanged(object sender, System.EventArgs e)

@@ -1,7 +1,7 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using Norbemex.Grouper.Konfigurationen;
+using static Norbemex.Grouper.Konfigurationen;
 
 namespace Norbemex.Grouper.UserControls
 {
@@ -16,7 +16,7 @@ namespace Norbemex.Grouper.UserControls
         private KeyEventHandler _keyDownEventHandler;
 
         private readonly Color _focusBorderColor = Color.Gray; // Farbe bei Fokus
-        private Color _normalBorderColor = ColorTranslator.FromHtml(Farben.TextBox.Hintergrund); // typische Farbe
+        private Color _normalBorderColor = ColorTranslator.FromHtml(Konfigurationen.Farben.TextBox.Hintergrund); // typische Farbe
 
         public MeineTextBox()
         {

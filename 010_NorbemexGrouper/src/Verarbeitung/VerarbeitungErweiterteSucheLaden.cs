@@ -1,8 +1,8 @@
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
-using Common.Messaging;
 using Norbemex.Grouper.Fallsuche;
+using Norbemex.Grouper.Enumerationen;
 
 namespace Norbemex.Grouper.Verarbeitung
 {
@@ -58,7 +58,7 @@ namespace Norbemex.Grouper.Verarbeitung
                 // Fehler löschen
                 Error = string.Empty;
 
-                if (_ladeForm.StarteLaden(Worker) == CallResult.Cancel)
+                if (_ladeForm.StarteLaden(Worker) == EnumWorkerReturnCodes.Unterbrochen)
                 {
                     // Marks the run as cancelled so the completed handler calls
                     // WorkerCancelledFunction.

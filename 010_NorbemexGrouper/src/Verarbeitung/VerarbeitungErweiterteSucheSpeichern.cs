@@ -3,10 +3,8 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
 using Common.Funktionen;
-using Norbemex.Grouper.Datentypen.FileWriteArguments;
+using static Norbemex.Grouper.Datentypen.FileWriteArguments;
 using Norbemex.Grouper.Fallsuche;
-using static Konfigurationen;
-using static Konfigurationen.Optionen;
 
 namespace Norbemex.Grouper.Verarbeitung
 {
@@ -85,9 +83,9 @@ namespace Norbemex.Grouper.Verarbeitung
                         _grouper,
                         Worker,
                         out meldungsliste,
-                        fallEditierungen: argumentGrp.FallEditierungen,
+                        fallEdit: argumentGrp.FallEditierungen,
                         grouperVersion: argumentGrp.GrouperVersion,
-                        vobelegen: argumentGrp.Vobelegen,
+                        vorbelegen: argumentGrp.Vobelegen,
                         tagePlus: argumentGrp.tagePlus);
                 }
                 else if (e.Argument is Datentypen.FileWriteArguments.P21 argumentP21)
@@ -96,7 +94,7 @@ namespace Norbemex.Grouper.Verarbeitung
                     _p21.VerwendeAuswahlbereich = argumentP21.GefilterteFaelle.Count > 0;
                     // This branch does not fill meldungsliste, so only an exception can produce an
                     // error here.
-                    _p21.DoWrite21(argumentP21.Dateipfad, argumentP21.P21Format, argumentP21.GefilterteFaelle, argumentP21.KrankenhausIk, Optionen.Krankenhausdaten.KhStandortNr, Worker, true, false, argumentP21.FallEditierungen, argumentP21.Vobelegen, argumentP21.tagePlus, _grouper, argumentP21.GrouperVersion);
+                    _p21.DoWrite21(argumentP21.Dateipfad, argumentP21.P21Format, argumentP21.GefilterteFaelle, argumentP21.KrankenhausIk, Konfigurationen.Optionen.Krankenhausdaten.KhStandortNr, Worker, true, false, argumentP21.FallEditierungen, argumentP21.Vobelegen, argumentP21.tagePlus, _grouper, argumentP21.GrouperVersion);
                 }
 
                 // Error Behandlung für Erweiterungsmeldungen
@@ -121,7 +119,7 @@ namespace Norbemex.Grouper.Verarbeitung
             {
                 if (Error != string.Empty)
                 {
-                    MessageBox.Show(Converting.ConvertToString(Error), GetDrgNameUndVersion, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    MessageBox.Show(Converting.ConvertToString(Error), Konfigurationen.GetDrgNameUndVersion, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 }
             }
             catch (Exception ex)

@@ -3,11 +3,9 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
 using Common.Funktionen;
-using Norbemex.Grouper.Datentypen.FileWriteArguments;
+using static Norbemex.Grouper.Datentypen.FileWriteArguments;
 using Norbemex.Grouper.Fallsuche;
 using Norbemex.Grouper.Stammdaten;
-using static Konfigurationen;
-using static Konfigurationen.Optionen;
 
 namespace Norbemex.Grouper.Verarbeitung
 {
@@ -164,7 +162,7 @@ namespace Norbemex.Grouper.Verarbeitung
             {
                 if (Error != string.Empty)
                 {
-                    MessageBox.Show(Converting.ConvertToString(Error), GetDrgNameUndVersion, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    MessageBox.Show(Converting.ConvertToString(Error), Konfigurationen.GetDrgNameUndVersion, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 }
             }
             catch (Exception ex)

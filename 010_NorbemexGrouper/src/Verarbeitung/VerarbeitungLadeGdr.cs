@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
-using Common.Messaging;
 using Norbemex.Grouper.Datentypen;
 
 namespace Norbemex.Grouper.Verarbeitung

@@ -49,7 +49,7 @@ namespace Norbemex.Grouper.Verarbeitung
 				Error = string.Empty;
 				// Load21 receives the worker so it can report progress and watch
 				// CancellationPending. A cancel seen after it returns marks the run as cancelled.
-				_p21.Load21(e.Argument.ToString(), Worker, _args.Filter, ref _information);
+				_p21.Load21(e.Argument.ToString(), Worker, _args.Filter, out _information);
 				if (Worker.CancellationPending)
 				{
 					e.Cancel = true;

@@ -120,7 +120,7 @@ namespace Norbemex.Grouper.Verarbeitung
                 }
                 else if (_args.OeffnenDb)
                 {
-                    _mainForm.OpenFromDbHelper();
+                    _mainForm.OpenFromDbHelper(false);
                 }
                 else if (_args.Schliessen)
                 {
@@ -150,7 +150,7 @@ namespace Norbemex.Grouper.Verarbeitung
                     }
                     else
                     {
-                        _mainForm.OpenFromDbHelper();
+                        _mainForm.OpenFromDbHelper(false);
                     }
                 }
             }

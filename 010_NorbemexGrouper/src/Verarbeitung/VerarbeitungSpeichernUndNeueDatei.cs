@@ -1,14 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
-using Norbemex.Grouper.Datentypen.FileWriteArguments;
-using Norbemex.Grouper.Frontend;
-using Norbemex.Grouper.Konfiguration;
+using static Norbemex.Grouper.Datentypen.FileWriteArguments;
 using Common.Funktionen;
 using Norbemex.Grouper.Datentypen;
 using System.Windows.Forms;
-using grouper;
-using Stammdaten.Datenzugriff;
 
 namespace Norbemex.Grouper.Verarbeitung
 {
@@ -21,11 +17,11 @@ namespace Norbemex.Grouper.Verarbeitung
         #region Private Felder
         private readonly MainForm _mainForm;
         private readonly P21 _p21;
-        private readonly grouper_lib.grouper _grouper;
+        private readonly grouper _grouper;
         #endregion
 
         #region Konstruktoren
-        public VerarbeitungSpeichernUndNeueDatei(MainForm mainForm, P21 p21, grouper_lib.grouper grouper, ProgressBar progress, Label label) : base(progress, label)
+        public VerarbeitungSpeichernUndNeueDatei(MainForm mainForm, P21 p21, grouper grouper, ProgressBar progress, Label label) : base(progress, label)
         {
             _mainForm = mainForm;
             _p21 = p21;

@@ -518,7 +518,7 @@ namespace Norbemex.Grouper.ViewModels
             // Provider must be set before Passwort. Its setter may clear the password and sets the
             // enabled fields, and the stored password is assigned afterwards so it survives.
             // Felddaten always maps to Keiner instead of converting the stored provider text.
-            Provider = _dbConnection?.DatabaseType == EnumDatenbankArt.Felddaten ? EnumProvider.Keiner : Converting.GetProviderAsEnum(_dbConnection?.Provider);
+            Provider = _dbConnection?.DatabaseType == EnumDatenbankArt.Felddaten ? EnumProvider.None : Converting.GetProviderAsEnum(_dbConnection?.Provider);
             Datenbank = _dbConnection?.Datenbankname ?? string.Empty;
             Server = _dbConnection?.Server ?? string.Empty;
             Driver = _dbConnection?.Driver ?? string.Empty;
@@ -601,7 +601,7 @@ namespace Norbemex.Grouper.ViewModels
             // editable.
             switch (datenbankArtTyp)
             {
-                case EnumDatenbankArt.Sqlite:
+                case EnumDatenbankArt.SqLite:
 
                     DatenbankAktiv = true;
                     ServerAktiv = false;

@@ -6,7 +6,7 @@ using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
 using Norbemex.Grouper.Datentypen;
-using Norbemex.Grouper.Konstanten;
+using static Norbemex.Grouper.Konstanten;
 
 namespace Norbemex.Grouper.Xml
 {
@@ -636,7 +636,7 @@ namespace Norbemex.Grouper.Xml
 
                         string errortext = null;
 
-                        if (grp.GetKatalogDatenFuerPepp(pepp, grpVersion, ref table, ref errortext) < 0)
+                        if (grp.GetKatalogDatenFuerPepp(pepp, grpVersion, out table, out errortext) < 0)
                         {
                             throw new Exception(errortext);
                         }

@@ -5,7 +5,6 @@ namespace Norbemex.Grouper.Zusammenführung {
     using System.IO;
     using System.Linq;
     using System.Data.SqlClient;
-    using System.Windows;
     using System.Windows.Forms;
     using System.Resources;
     using System.Globalization;

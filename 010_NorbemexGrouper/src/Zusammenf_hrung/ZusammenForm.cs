@@ -4,12 +4,10 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using Common.Datentypen;
 using Common.Funktionen;
 using Norbemex.Grouper.Enumerationen;
 using Norbemex.Grouper.Properties;
 using Norbemex.Grouper.Stammdaten;
-using Grouper2;
 
 #endregion
 
@@ -26,7 +24,7 @@ namespace Norbemex.Grouper.Zusammenführung
         /// The caller reads this after the form closes. It becomes AendernBestaetigt only after an
         /// import without error.
         /// </summary>
-        public EnumZusammen Ergebnis { get; private set; } = EnumZusammen.Keine;
+        public EnumZusammen Ergebnis { get; private set; } = EnumZusammen.Abgebrochen;
 
         public ZusammenForm()
         {
@@ -111,7 +109,7 @@ namespace Norbemex.Grouper.Zusammenführung
             if (!string.IsNullOrEmpty(fehler))
             {
                 MessageBox.Show(fehler, Konfigurationen.GetDrgNameUndVersion, MessageBoxButtons.OK, MessageBoxIcon.Error);
-                Ergebnis = EnumZusammen.Keine;
+                Ergebnis = EnumZusammen.Abgebrochen;
             }
             else
             {
@@ -130,7 +128,7 @@ namespace Norbemex.Grouper.Zusammenführung
 
                 MessageBox.Show(meldung, Konfigurationen.GetDrgNameUndVersion, MessageBoxButtons.OK, MessageBoxIcon.Information);
 
-                Ergebnis = EnumZusammen.AendernBestaetigt;
+                Ergebnis = EnumZusammen.Abgeschlossen;
             }
 
             Close();

@@ -47,7 +47,7 @@ namespace Norbemex.Grouper.Zusammenführung {
         /// </param>
         public static EnumZusammen StarteFallzusammenführung(DataSet aktuellerFall, P21 p21, grouper grouper, bool datenbankverbindung, Norbemex.Grouper.Stammdaten.FallStammdaten fallStammdaten, string param = "") {
             //fürs zurücksetzen der Meldung bei geschlossenen Fenster
-            EnumZusammen result =  EnumZusammen.Ablehnungsgrund;
+            EnumZusammen result =  EnumZusammen.Abgebrochen;
 
             //Versicherten-Nummer des aktuellen Falls
             string versichertennummer = aktuellerFall.Tables[@"Fall"].Rows[0][23].ToString();

@@ -125,7 +125,7 @@ namespace Norbemex.Grouper
 		/// </summary>
 		/// <param name="splittedField">Der String der konvertiert wird.</param>
 		/// <returns>Konvertierter Int-Wert.</returns>
-		public static int ConvertToInt32(string splittedField)
+		public static int ConvertToInt32(this string splittedField)
 		{
 			if (string.IsNullOrEmpty(splittedField))
 			{
@@ -142,7 +142,7 @@ namespace Norbemex.Grouper
 			return 0;
 		}
 
-		public static int ConvertToInt32(object value)
+		public static int ConvertToInt32(this object value)
 		{
 			try
 			{
@@ -262,7 +262,7 @@ namespace Norbemex.Grouper
 			return dateTime.ToString("dd.MM.yyyy");
 		}
 
-		public static string ConvertDatumInFormat(object datum, string format, string formatVorlage = "")
+		public static string ConvertDatumInFormat(this object datum, string format, string formatVorlage = "")
 		{
 			string result = string.Empty;
 			try
@@ -292,7 +292,7 @@ namespace Norbemex.Grouper
 			}
 		}
 
-		public static DateTime? ConvertObjectToDateTime(object datum)
+		public static DateTime? ConvertObjectToDateTime(this object datum)
 		{
 			DateTime? result = null;
 			try
@@ -355,7 +355,7 @@ namespace Norbemex.Grouper
 		/// </summary>
 		/// <param name="value">Der String der konvertiert wird.</param>
 		/// <returns>Konvertierter Double-Wert.</returns>
-		public static double ConvertToDouble(object value)
+		public static double ConvertToDouble(this object value)
 		{
 			if (value == null)
 			{
@@ -672,27 +672,27 @@ namespace Norbemex.Grouper
 				return n.ToString();
 			}
 
-			if (s.Equals(nameof(EnumGeschlecht.male), StringComparison.OrdinalIgnoreCase))
+			if (s.Equals(nameof(EnumGeschlecht.M), StringComparison.OrdinalIgnoreCase))
 			{
-				return ((int)EnumGeschlecht.male).ToString("D");
+				return ((int)EnumGeschlecht.M).ToString("D");
 			}
 
-			if (s.Equals(nameof(EnumGeschlecht.female), StringComparison.OrdinalIgnoreCase))
+			if (s.Equals(nameof(EnumGeschlecht.W), StringComparison.OrdinalIgnoreCase))
 			{
-				return ((int)EnumGeschlecht.female).ToString("D");
+				return ((int)EnumGeschlecht.W).ToString("D");
 			}
 
-			if (s.Equals(nameof(EnumGeschlecht.inderminate), StringComparison.OrdinalIgnoreCase))
+			if (s.Equals(nameof(EnumGeschlecht.I), StringComparison.OrdinalIgnoreCase))
 			{
-				return ((int)EnumGeschlecht.inderminate).ToString("D");
+				return ((int)EnumGeschlecht.I).ToString("D");
 			}
 
-			if (s.Equals(nameof(EnumGeschlecht.diverse), StringComparison.OrdinalIgnoreCase))
+			if (s.Equals(nameof(EnumGeschlecht.D), StringComparison.OrdinalIgnoreCase))
 			{
-				return ((int)EnumGeschlecht.diverse).ToString("D");
+				return ((int)EnumGeschlecht.D).ToString("D");
 			}
 
-			return ((int)EnumGeschlecht.unknown).ToString("D");
+			return ((int)EnumGeschlecht.U).ToString("D");
 		}
 
 		public static char ConvertToChar(object value)
@@ -704,12 +704,12 @@ namespace Norbemex.Grouper
 			return char.TryParse(value.ToString(), out char result) ? result : ' ';
 		}
 
-		public static string ConvertToString(object value)
+		public static string ConvertToString(this object value)
 		{
 			return value?.ToString() ?? string.Empty;
 		}
 
-		public static string ConvertToString(object value, int nMaxZeichen)
+		public static string ConvertToString(this object value, int nMaxZeichen)
 		{
 			if (value == null) return string.Empty;
 			// nMaxZeichen must not be negative, or Substring throws.
@@ -721,7 +721,7 @@ namespace Norbemex.Grouper
 		/// </summary>
 		/// <param name="value">Der string der konvertiert wird.</param>
 		/// <returns>Konvertierter Boolean-Wert.</returns>
-		public static bool ConvertToBoolean(object value, bool? defaultValue = null)
+		public static bool ConvertToBoolean(this object value, bool? defaultValue = null)
 		{
 			string sBool = ConvertToString(value);
 			// Empty input gives true only when defaultValue is true; null or false give false.
@@ -811,7 +811,7 @@ namespace Norbemex.Grouper
 			};
 		}
 
-		public static string GetGeschlechtFuerAnzeige(object geschlecht)
+		public static string GetGeschlechtFuerAnzeige(this object geschlecht)
 		{
 			// Indeterminate is coded "X" here but "I" in GetGeschlechtFuerDataSet. Anything
 			// unmatched shows as "unbekannt".
@@ -851,59 +851,59 @@ namespace Norbemex.Grouper
 
 		public static EnumProvider GetProviderAsEnum(string provider)
 		{
-			if (string.IsNullOrEmpty(provider)) return EnumProvider.undefined;
+			if (string.IsNullOrEmpty(provider)) return EnumProvider.None;
 
 			// The input is compared, ignoring case, with each member's description text, not with
 			// its name.
-			if (string.Compare(provider, EnumProvider.independer.GetDescription(), StringComparison.OrdinalIgnoreCase) == 0)
+			if (string.Compare(provider, EnumProvider.None.GetDescription(), StringComparison.OrdinalIgnoreCase) == 0)
 			{
-				return EnumProvider.independer;
+				return EnumProvider.None;
 			}
-			else if (string.Compare(provider, EnumProvider.orcale.GetDescription(), StringComparison.OrdinalIgnoreCase) == 0)
+			else if (string.Compare(provider, EnumProvider.Oracle.GetDescription(), StringComparison.OrdinalIgnoreCase) == 0)
 			{
-				return EnumProvider.orcale;
+				return EnumProvider.Oracle;
 			}
-			else if (string.Compare(provider, EnumProvider.microsoftSql.GetDescription(), StringComparison.OrdinalIgnoreCase) == 0)
+			else if (string.Compare(provider, EnumProvider.MicrosoftOleDbForSQL.GetDescription(), StringComparison.OrdinalIgnoreCase) == 0)
 			{
-				return EnumProvider.microsoftSql;
+				return EnumProvider.MicrosoftOleDbForSQL;
 			}
-			else if (string.Compare(provider, EnumProvider.excel.GetDescription(), StringComparison.OrdinalIgnoreCase) == 0)
+			else if (string.Compare(provider, EnumProvider.MicrosoftAceOleDb120.GetDescription(), StringComparison.OrdinalIgnoreCase) == 0)
 			{
-				return EnumProvider.excel;
+				return EnumProvider.MicrosoftAceOleDb120;
 			}
-			else if (string.Compare(provider, EnumProvider.access.GetDescription(), StringComparison.OrdinalIgnoreCase) == 0)
+			else if (string.Compare(provider, EnumProvider.MicrosoftJetOleDb40.GetDescription(), StringComparison.OrdinalIgnoreCase) == 0)
 			{
-				return EnumProvider.access;
+				return EnumProvider.MicrosoftJetOleDb40;
 			}
-			else if (string.Compare(provider, EnumProvider.odbc.GetDescription(), StringComparison.OrdinalIgnoreCase) == 0)
+			else if (string.Compare(provider, EnumProvider.MySql.GetDescription(), StringComparison.OrdinalIgnoreCase) == 0)
 			{
-				return EnumProvider.odbc;
+				return EnumProvider.MySql;
 			}
 
-			return EnumProvider.undefined;
+			return EnumProvider.None;
 		}
 
 		public static string GetDateTimeAsSqlString(DateTime date, EnumDatenbankArt datenbankArt)
 		{
 			switch (datenbankArt)
 			{
-				case EnumDatenbankArt.accessdb:
+				case EnumDatenbankArt.Access:
 					// The invariant culture keeps '/' and ':' literal. "tt" appends an AM/PM
 					// designator after the 24-hour time.
 					return "#" + date.ToString("MM/dd/yyyy HH:mm:ss tt", CultureInfo.InvariantCulture) + "#";
 
-				case EnumDatenbankArt.sqlServer:
-				case EnumDatenbankArt.excel:
+				case EnumDatenbankArt.SqlServer:
+				case EnumDatenbankArt.Excel:
 					// This branch formats in the current culture, so ':' becomes that culture's
 					// time separator.
 					return "Convert(datetime,'" + date.ToString("dd.MM.yyyy HH:mm:ss") + "')";
 
 				// This form and the Oracle form keep only the date; the Oracle form is bare digits
 				// with no quotes or conversion function.
-				case EnumDatenbankArt.mySql:
+				case EnumDatenbankArt.MySql:
 					return " STR_TO_DATE('" + date.ToString("yyyyMMdd") + "', '%Y%m%d') ";
 
-				case EnumDatenbankArt.oracle:
+				case EnumDatenbankArt.Oracle:
 					return date.ToString("yyyyMMdd");
 
 				default:
@@ -917,7 +917,7 @@ namespace Norbemex.Grouper
 			// MySQL gets an alias in single quotes with embedded quotes doubled; every other type
 			// gets a bracketed alias with ']' doubled. A null value gives empty quotes or
 			// brackets.
-			if (datenbankArt == EnumDatenbankArt.mySql) return " '" + value?.Replace("'", "''") + "' ";
+			if (datenbankArt == EnumDatenbankArt.MySql) return " '" + value?.Replace("'", "''") + "' ";
 
 			return " [" + value?.Replace("]", "]]") + "] ";
 		}

@@ -1,6 +1,6 @@
 using System;
 using System.Windows.Forms;
-using Norbemex.Grouper.Konfigurationen;
+using static Norbemex.Grouper.Konfigurationen;
 
 namespace Norbemex.Grouper.Farben.Controls
 {
