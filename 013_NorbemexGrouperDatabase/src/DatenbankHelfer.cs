@@ -44,9 +44,11 @@ namespace Norbemex.Grouper.Database
             }
             catch (NotImplementedException)
             {
-                // Mono has no OLE DB: no source is installed, only providers without one count.
+                // Mono has no OLE DB: no source is installed, only providers without one count,
+                // and SQLite, which runs here through System.Data.SQLite.
                 oleDbQuellen = new DataTable();
                 oleDbQuellen.Columns.Add("SOURCES_NAME");
+                oleDbQuellen.Rows.Add(EnumProvider.Sqlite.GetDescription());
             }
             EnumerableRowCollection<DataRow> oleDbCollection = oleDbQuellen.AsEnumerable();
 

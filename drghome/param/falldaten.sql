@@ -1,6 +1,6 @@
 -- Case database (Falldatenbank) of FallStammdaten (004), e.g. falldaten.db3 on SQLite.
--- Build: sqlite3 falldaten.db3 < falldaten.sql  (plain SQLite; on MariaDB the column Partition
--- needs backticks, as FallStammdaten writes it there).
+-- Build: sqlite3 falldaten.db3 < falldaten.sql. The same script serves MariaDB/MySQL (ODBC path;
+-- Partition in backticks, as FallStammdaten writes it there).
 -- Tables and columns are the ones FallStammdaten's SQL names. The program reads the rows back by
 -- column position (010 DbFalldaten/FalldatenDbZuDs.cs), so the column order here is part of the
 -- schema: tFall follows the positions that FalldatenDbZuDs reads; every other table has its
@@ -89,7 +89,7 @@ CREATE TABLE tFALLErg (Fallnr INTEGER, DRG TEXT, MDC TEXT, PCCL TEXT, GsStatus T
     GsAufGrund TEXT, GsAlter TEXT, GsGeschl TEXT, GsVWD TEXT, GsEntlassGrund TEXT,
     GsAufgewichtRelevanz TEXT, GsAufgewichtGueltig TEXT, GsBeatmung TEXT, GsHauptdiagnose TEXT,
     UVWD TEXT, MVWD TEXT, OGVD TEXT, VerlegungsPauschale TEXT, VWDG TEXT, AlterJG TEXT, AlterTG TEXT,
-    Partition TEXT, KGWFall TEXT, GsTOB TEXT, KGWKurz TEXT, KGWLang TEXT, KGWVerlegung TEXT,
+    `Partition` TEXT, KGWFall TEXT, GsTOB TEXT, KGWKurz TEXT, KGWLang TEXT, KGWVerlegung TEXT,
     VWDBerechnung TEXT, AnzahlKurz TEXT, AnzahlLang TEXT, AnzahlVerlegung TEXT, KGWPflege TEXT);
 CREATE TABLE tFABErg (Fallnr INTEGER, Lfdnr INTEGER, GsFABGueltig TEXT, GsFABRelevanz TEXT);
 CREATE TABLE tICDErg (Fallnr INTEGER, Lfdnr INTEGER, GsICDGueltig TEXT, GsICDRelevanz TEXT, ICDCCL TEXT);

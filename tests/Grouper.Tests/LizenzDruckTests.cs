@@ -75,9 +75,10 @@ namespace Grouper.Tests
             Assert.True(Task.Run(() => Aufruf(dokument, "druckenDokument_PrintPage", druck, args)).Wait(60000));
 
             Assert.False(args.HasMorePages);
-            // Kopfzeile: Doppellinie (schwarz); je Bereich eine Linie (blau) über die Seitenbreite.
+            // Kopfzeile: Doppellinie (schwarz). Blaue Linien über die Seitenbreite: Versichertendaten,
+            // Falldaten, Diagnosen und Prozeduren, vor den Prozeduren, Entgelte, Fachabteilungen.
             Assert.Equal(2, Linien(seite, Color.Black, 727));
-            Assert.Equal(5, Linien(seite, Color.DodgerBlue, 727));
+            Assert.Equal(6, Linien(seite, Color.DodgerBlue, 727));
          }
       }
 

@@ -903,6 +903,8 @@ namespace Norbemex.Grouper
 				case EnumDatenbankArt.MySql:
 					return " STR_TO_DATE('" + date.ToString("yyyyMMdd") + "', '%Y%m%d') ";
 
+				// SQLite keeps its dates as yyyyMMdd text; the bare digits compare with them as text.
+				case EnumDatenbankArt.SqLite:
 				case EnumDatenbankArt.Oracle:
 					return date.ToString("yyyyMMdd");
 
