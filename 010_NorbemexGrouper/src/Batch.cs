@@ -338,7 +338,7 @@ namespace Norbemex.Grouper
 
         private void InitializeComponent()
         {
-            ComponentResourceManager resources = new ComponentResourceManager(typeof(Batch));
+            ComponentResourceManager resources = new Norbemex.Grouper.Properties.FormRessourcen(typeof(Batch));
             this.pBackground = new Panel();
             this.SuspendLayout();
             // 

@@ -600,7 +600,7 @@ namespace Norbemex.Grouper
             DataGridViewCellStyle dataGridViewCellStyle18 = new DataGridViewCellStyle();
             DataGridViewCellStyle dataGridViewCellStyle19 = new DataGridViewCellStyle();
             DataGridViewCellStyle dataGridViewCellStyle20 = new DataGridViewCellStyle();
-            ComponentResourceManager resources = new ComponentResourceManager(typeof(ICDSuche));
+            ComponentResourceManager resources = new Norbemex.Grouper.Properties.FormRessourcen(typeof(ICDSuche));
             this.label1 = new Label();
             this.cbSuche = new ComboBox();
             this.gbICDZusatz = new GroupBox();

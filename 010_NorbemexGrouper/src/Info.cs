@@ -570,7 +570,7 @@ namespace Norbemex.Grouper
 
 		private void InitializeComponent()
 		{
-			ComponentResourceManager resources = new ComponentResourceManager(typeof(Info));
+			ComponentResourceManager resources = new Norbemex.Grouper.Properties.FormRessourcen(typeof(Info));
 			panel1 = new Panel();
 			gbVariablen = new GroupBox();
 			linkUpdatepfad = new LinkLabel();

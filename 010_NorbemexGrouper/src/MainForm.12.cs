@@ -14,7 +14,7 @@ namespace Norbemex.Grouper
         /// </summary>
         private void InitializeComponentPart2()
         {
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(MainForm));
+            System.ComponentModel.ComponentResourceManager resources = new Norbemex.Grouper.Properties.FormRessourcen(typeof(MainForm));
             //
             // tbAnzahlDialysen
             //

@@ -12,7 +12,7 @@ namespace Norbemex.Grouper
         private void InitializeComponentPart5()
         {
             // Einlesen des Formen Ressourcen für den Formerstellungpart.cs
-            ComponentResourceManager ressources = new ComponentResourceManager(typeof(MainForm));
+            ComponentResourceManager ressources = new Norbemex.Grouper.Properties.FormRessourcen(typeof(MainForm));
             DataGridViewCellStyle dataGridViewCellStyle1 = new DataGridViewCellStyle();
             DataGridViewCellStyle dataGridViewCellStyle2 = new DataGridViewCellStyle();
             DataGridViewCellStyle dataGridViewCellStyle3 = new DataGridViewCellStyle();

@@ -1002,7 +1002,7 @@ namespace Norbemex.Grouper
 
     private void InitializeComponent()
     {
-      var resources = new ComponentResourceManager(typeof(Optionen));
+      var resources = new Norbemex.Grouper.Properties.FormRessourcen(typeof(Optionen));
       this.OptionenTabControl = new TabControl();
       this.OptionenTab1 = new TabPage();
       this.groupBox1 = new GroupBox();

@@ -28,7 +28,7 @@ namespace Norbemex.Grouper
       /// </summary>
       private void InitializeComponent()
       {
-			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(SpeichernDialog));
+			System.ComponentModel.ComponentResourceManager resources = new Norbemex.Grouper.Properties.FormRessourcen(typeof(SpeichernDialog));
 			this.label1 = new System.Windows.Forms.Label();
 			this.groupBox1 = new System.Windows.Forms.GroupBox();
 			this.dtpSDAufnahmeBis = new System.Windows.Forms.DateTimePicker();

@@ -13,7 +13,6 @@ namespace Norbemex.Grouper.Enumerationen
         SqLite = 5, //Mobiler Client
         PostgreSql = 6,
         Oracle = 7,
-        Odbc = 8,
         Hsqldb = 9,
         Excel = 10,
         SqlServer2000 = 11,

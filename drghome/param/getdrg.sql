@@ -45,9 +45,10 @@ INSERT INTO tblEntlGrund VALUES ('049', 'Behandlung gegen ärztlichen Rat beende
 INSERT INTO tblEntlGrund VALUES ('069', 'Verlegung in ein anderes Krankenhaus');
 INSERT INTO tblEntlGrund VALUES ('079', 'Tod');
 
+-- Key = Fachabteilungstyp of Fall_gen (Int32): 1 (also 2, 11) Hauptabteilung, 3 Belegabteilung (P21Funktionen, MainAnzeigeFunktionen).
 CREATE TABLE tblAbteilungTyp (sTypNr TEXT PRIMARY KEY, sBez TEXT);
-INSERT INTO tblAbteilungTyp VALUES ('BA', 'Belegabteilung');
-INSERT INTO tblAbteilungTyp VALUES ('HA', 'Hauptabteilung');
+INSERT INTO tblAbteilungTyp VALUES ('3', 'Belegabteilung');
+INSERT INTO tblAbteilungTyp VALUES ('1', 'Hauptabteilung');
 
 CREATE TABLE tblAbteilung (sAbtNr TEXT PRIMARY KEY, sAbtBez TEXT);
 INSERT INTO tblAbteilung VALUES ('0100', 'Innere Medizin');

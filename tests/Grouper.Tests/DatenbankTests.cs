@@ -1,18 +1,23 @@
 using System;
+using System.ComponentModel;
 using System.Data;
 using System.Data.SQLite;
 using System.IO;
+using System.Linq;
 using Norbemex.GetLG;
 using Norbemex.Grouper;
 using Norbemex.Grouper.Database;
+using Norbemex.Grouper.Datentypen;
+using Norbemex.Grouper.DbFalldaten;
 using Norbemex.Grouper.Enumerationen;
+using Norbemex.Grouper.Stammdaten;
 using Xunit;
 
 namespace Grouper.Tests
 {
    /// <summary>
    /// Databases and master data: Datenbank (013) on SQLite, look-ups of 004 on the shipped schema
-   /// scripts, service groups (011) on a case the test builds.
+   /// scripts, the case database, service groups (011) on a case the test builds.
    /// </summary>
    [Collection("Umgebungsvariablen")]
    public class DatenbankTests
@@ -153,6 +158,90 @@ namespace Grouper.Tests
          Assert.Single(krankenhaus.Rows);
          Assert.Equal("Musterkrankenhaus", krankenhaus.Rows[0]["Name"]);
          Assert.Equal(4350.0, Convert.ToDouble(krankenhaus.Rows[0]["Basisfallwert"]));
+      }
+
+      /// <summary>
+      /// Writing the hospital master data (base rates, hospital-individual fees, new hospital) and
+      /// reading it back; on SQLite the dates go in and out as yyyyMMdd text.
+      /// </summary>
+      [Fact]
+      public void Stammdaten_Krankenhaus_schreiben_und_lesen()
+      {
+         var stamm = new StammStammdaten(Oeffne("stamm.sql", EnumDatenbank.Stammdaten));
+         const string ik = "260100023";
+
+         stamm.InsertBasisfallwerte(new BindingList<Basisfallwert>
+         {
+            new Basisfallwert { Ik = ik, BasisfallWert = 4100, GueltigAb = "01.01.2023", GueltigBis = "31.12.2023", BasisfallWertPflege = 200 },
+            new Basisfallwert { Ik = ik, BasisfallWert = 4600, GueltigAb = "01.01.2027", GueltigBis = "31.12.2027", BasisfallWertPflege = 270 },
+            new Basisfallwert { Ik = ik, BasisfallWert = 1, GueltigAb = "kein Datum", GueltigBis = "31.12.2027" },   // skipped
+         }, "tblbaserate", ik, true);
+         var basisfallwerte = stamm.GetBasisfallwerte("tblbaserate", ik, true);
+         Assert.Equal(new[] { "01.01.2027", "01.01.2023" }, basisfallwerte.Select(b => b.GueltigAb));   // replaced, newest first
+         Assert.Equal(270.0, basisfallwerte[0].BasisfallWertPflege);
+         Assert.Equal(0.0, stamm.GetBasisfallwert("tblbaserate", ik, new DateTime(2025, 6, 1)).BasisfallWert);
+
+         stamm.InsertKhIndiv(new BindingList<KhIndivEntgelte>
+         {
+            new KhIndivEntgelte { Ik = ik, Entgelt = "80000002", Bezeichnung = "Neues Entgelt", GueltigAb = "01.01.2025", GueltigBis = "31.12.2025", Betrag = 99.5 },
+         }, ik);
+         Assert.Equal("80000002", stamm.GetKhIndiv(ik, "01.06.2025").Rows[0]["Schluessel"]);
+         Assert.Empty(stamm.GetKhIndiv(ik, "01.06.2026").Rows);
+         Assert.Equal("Neues Entgelt", stamm.GetBezeichnungVonKhindiv("80000002", new DateTime(2025, 6, 1)));
+
+         // A second period of the same IK may not overlap the first one (both ends count).
+         var neu = new KrankenhausInfo { Ik = "261100011", Name = "Neues Haus", Bundesland = "5", Ab = new DateTime(2024, 1, 1), Bis = new DateTime(2024, 12, 31) };
+         Assert.False(stamm.KrankenhausExists(neu, out _));
+         stamm.KrankenhausHinzufuegen(neu);
+         Assert.True(stamm.KrankenhausExists(new KrankenhausInfo { Ik = "261100011", Ab = new DateTime(2024, 12, 31), Bis = new DateTime(2025, 12, 31) }, out string meldung));
+         Assert.Contains("261100011", meldung);
+         Assert.False(stamm.KrankenhausExists(new KrankenhausInfo { Ik = "261100011", Ab = new DateTime(2025, 1, 1), Bis = new DateTime(2025, 12, 31) }, out _));
+      }
+
+      /// <summary>Fall and Fall_gen rows at the positions the program's §21 tables have.</summary>
+      private static DataTable Tabelle(string name, int spalten)
+      {
+         var tabelle = new DataTable(name);
+         for (var i = 0; i < spalten; i++)
+            tabelle.Columns.Add("Feld" + i);
+         return tabelle;
+      }
+
+      /// <summary>
+      /// Saves a case with FallStammdaten and opens it again the way the main window does
+      /// (position, then FalldatenDbZuDs): the fields come back at their places.
+      /// </summary>
+      internal static void Fall_speichern_und_wieder_oeffnen(Datenbank db)
+      {
+         var fallStammdaten = new FallStammdaten(db);
+         var fall = Tabelle("Fall", 50);
+         var fallGen = Tabelle("Fall_gen", 30);
+         var f = fall.Rows.Add();
+         var g = fallGen.Rows.Add();
+         f[0] = "260100023"; f[1] = "770000000"; f[3] = "F-1"; f[4] = "A123456789"; f[9] = "w"; f[10] = "12345";
+         f[12] = "202403010800"; f[13] = "E"; f[14] = "0101"; f[17] = "0"; f[18] = "202403081000"; f[19] = "019"; f[21] = "54"; f[25] = "24";
+         g[5] = "-23"; g[6] = "-24"; g[8] = "HA"; g[12] = "4200.5"; g[15] = "01.02.1970"; g[17] = "Erika"; g[18] = "Muster"; g[19] = "1";
+
+         var fallnummer = fallStammdaten.GetFallNrFuerNeuenFall();
+         fallStammdaten.InsertIntoFall(fall, fallGen, fallnummer, 2024);
+         fallStammdaten.UpdateFallnummerId(fallnummer);
+         Assert.Equal(fallnummer + 1, fallStammdaten.GetFallNrFuerNeuenFall());
+         var position = Convert.ToInt32(fallStammdaten.SelectPositionVonFallnummerLike("F-", true).Rows[0][0]);
+
+         var geladen = Tabelle("Fall", 50);
+         var geladenGen = Tabelle("Fall_gen", 30);
+         FalldatenDbZuDs.AddFallZuDataSet(geladen, geladenGen, fallStammdaten.SelectFallVonPosition(position).Rows[0], out _);
+         foreach (var i in new[] { 0, 1, 3, 4, 9, 10, 12, 13, 14, 18, 19, 21, 25 })
+            Assert.Equal(f[i], geladen.Rows[0][i]);
+         foreach (var i in new[] { 5, 6, 8, 12, 15, 17, 18, 19 })
+            Assert.Equal(g[i], Convert.ToString(geladenGen.Rows[0][i]));
+         Assert.Equal("1970", Convert.ToString(geladen.Rows[0][7]));   // birth year from the stored birth date
+      }
+
+      [Fact]
+      public void Falldatenbank_SQLite_speichert_und_oeffnet_einen_Fall()
+      {
+         Fall_speichern_und_wieder_oeffnen(Oeffne("falldaten.sql", EnumDatenbank.Falldaten));
       }
 
       /// <summary>A case in the layout GetLG reads (tables Fall, Fall_gen, Icd, Ops, Fab, Lg).</summary>

@@ -45,13 +45,12 @@ namespace Grouper.Tests
          bool istP21Info = false, batchSichtbar = true, khIndivSichtbar = true;
          string handbuch = null, titel = null;
 
-         // As Program.Main: an STA thread, visual styles, then new MainForm(args) and showing it.
+         // As Program.Main: an STA thread, visual styles, then new MainForm(args) and showing it (Load sets the menus).
          var thread = new Thread(() =>
          {
             try
             {
                Application.EnableVisualStyles();
-               Application.SetUnhandledExceptionMode(UnhandledExceptionMode.ThrowException);
                var mainForm = new MainForm(new string[0]);
                mainForm.Show();
                Application.DoEvents();

@@ -357,11 +357,11 @@ namespace Norbemex.Grouper.Stammdaten
 
             if (like)
             {
-                this.DbVerbindung.AddCommandParameterWithLike(cmd, "@khIk", suche);
+                this.DbVerbindung.AddCommandParameterWithLike(cmd, "@khik", suche);
             }
             else
             {
-                this.DbVerbindung.AddCommandParameter(cmd, "@khIk", suche);
+                this.DbVerbindung.AddCommandParameter(cmd, "@khik", suche);
             }
             return this.DbVerbindung.ExecuteSql(cmd, string.Empty);
         }
@@ -446,7 +446,8 @@ namespace Norbemex.Grouper.Stammdaten
             if (nummer.Rows.Count == 0)
             {
                 // With no row yet, the row is created with 10000 and 10000 itself is returned, not
-                // 10001.
+                // 10001. ExecuteSql has disposed the first command, so the insert gets a new one.
+                cmd = this.DbVerbindung.GetDbCommand();
                 cmd.CommandText =
                  string.Format(" INSERT INTO tNummer (lfallid) VALUES ({0}) ", 10000);
 

@@ -4371,7 +4371,7 @@ namespace Norbemex.Grouper.Drucken
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources =
-                new System.ComponentModel.ComponentResourceManager(typeof (DruckDokument));
+                new Norbemex.Grouper.Properties.FormRessourcen(typeof (DruckDokument));
 
             #region PrintPreviewDialog Einstellungen
             this.druckenPreviewDialog = new PrintPreviewDialog();

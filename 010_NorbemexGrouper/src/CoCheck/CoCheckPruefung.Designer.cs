@@ -40,7 +40,7 @@ namespace Norbemex.Grouper.CoCheck
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle21 = new System.Windows.Forms.DataGridViewCellStyle();
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle22 = new System.Windows.Forms.DataGridViewCellStyle();
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle23 = new System.Windows.Forms.DataGridViewCellStyle();
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(CoCheckPruefung));
+            System.ComponentModel.ComponentResourceManager resources = new Norbemex.Grouper.Properties.FormRessourcen(typeof(CoCheckPruefung));
             this.pBackground = new System.Windows.Forms.Panel();
             this.btnFilterUebernehmen = new System.Windows.Forms.Button();
             this.pbProgress = new System.Windows.Forms.ProgressBar();

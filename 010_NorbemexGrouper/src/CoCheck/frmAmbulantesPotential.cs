@@ -203,7 +203,7 @@ namespace Norbemex.Grouper.CoCheck
             DataGridViewCellStyle dataGridViewCellStyle7 = new DataGridViewCellStyle();
             DataGridViewCellStyle dataGridViewCellStyle8 = new DataGridViewCellStyle();
             DataGridViewCellStyle dataGridViewCellStyle9 = new DataGridViewCellStyle();
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmAmbulantesPotential));
+            System.ComponentModel.ComponentResourceManager resources = new Norbemex.Grouper.Properties.FormRessourcen(typeof(frmAmbulantesPotential));
             this.dgvAmbPotential = new System.Windows.Forms.DataGridView();
             this.colArt = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.colFaelle = new System.Windows.Forms.DataGridViewTextBoxColumn();

@@ -17,7 +17,7 @@ namespace Norbemex.Grouper.DbFalldaten
 
         private void InitializeComponent()
         {
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(GruppierenMeldung));
+            System.ComponentModel.ComponentResourceManager resources = new Norbemex.Grouper.Properties.FormRessourcen(typeof(GruppierenMeldung));
             this.cbSDDialog = new System.Windows.Forms.CheckBox();
             this.btnJa = new System.Windows.Forms.Button();
             this.btnNein = new System.Windows.Forms.Button();

@@ -21,7 +21,7 @@ namespace Norbemex.Grouper.ErweiterteOptionen
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle2 = new System.Windows.Forms.DataGridViewCellStyle();
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle3 = new System.Windows.Forms.DataGridViewCellStyle();
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle4 = new System.Windows.Forms.DataGridViewCellStyle();
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Basisfallwerte));
+            System.ComponentModel.ComponentResourceManager resources = new Norbemex.Grouper.Properties.FormRessourcen(typeof(Basisfallwerte));
             this.btnAbbrechen = new System.Windows.Forms.Button();
             this.btnOk = new System.Windows.Forms.Button();
             this.btnNeu = new System.Windows.Forms.Button();

@@ -29,7 +29,7 @@ namespace Norbemex.Grouper.ErweiterteOptionen
         private void InitializeComponent()
         {
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle1 = new System.Windows.Forms.DataGridViewCellStyle();
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(DrgFallzahlenAnzeige));
+            System.ComponentModel.ComponentResourceManager resources = new Norbemex.Grouper.Properties.FormRessourcen(typeof(DrgFallzahlenAnzeige));
             this.lbInfoText = new System.Windows.Forms.Label();
             this.tlpBackground = new System.Windows.Forms.TableLayoutPanel();
             this.dgv = new System.Windows.Forms.DataGridView();

@@ -75,7 +75,7 @@ namespace Norbemex.Grouper.ErweiterteOptionen
 
         private void InitializeComponent()
         {
-            var resources = new ComponentResourceManager(typeof(DruckInfoAnzeige));
+            var resources = new Norbemex.Grouper.Properties.FormRessourcen(typeof(DruckInfoAnzeige));
             pbInfo = new PictureBox();
             lbInfo = new Label();
             pBackground = new Panel();

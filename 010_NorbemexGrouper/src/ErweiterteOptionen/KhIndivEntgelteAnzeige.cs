@@ -2079,7 +2079,7 @@ namespace Norbemex.Grouper.ErweiterteOptionen
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle14 = new System.Windows.Forms.DataGridViewCellStyle();
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle15 = new System.Windows.Forms.DataGridViewCellStyle();
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle16 = new System.Windows.Forms.DataGridViewCellStyle();
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(KhIndivEntgelteAnzeige));
+            System.ComponentModel.ComponentResourceManager resources = new Norbemex.Grouper.Properties.FormRessourcen(typeof(KhIndivEntgelteAnzeige));
             this.dgv = new System.Windows.Forms.DataGridView();
             this.colIk = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.colBezugsentgelt = new System.Windows.Forms.DataGridViewTextBoxColumn();

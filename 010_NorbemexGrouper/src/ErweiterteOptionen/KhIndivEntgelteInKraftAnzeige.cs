@@ -371,7 +371,7 @@ namespace Norbemex.Grouper.ErweiterteOptionen {
 
         private void InitializeComponent() {
             var headerStyle = new DataGridViewCellStyle();
-            var resources = new ComponentResourceManager(typeof(KhIndivEntgelteInKraftAnzeige));
+            var resources = new Norbemex.Grouper.Properties.FormRessourcen(typeof(KhIndivEntgelteInKraftAnzeige));
             btnAbbrechen = new Button();
             btnSpeichern = new Button();
             btnNeu = new Button();

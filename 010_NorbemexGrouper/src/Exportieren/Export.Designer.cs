@@ -28,7 +28,7 @@ namespace Norbemex.Grouper.Exportieren
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Export));
+            System.ComponentModel.ComponentResourceManager resources = new Norbemex.Grouper.Properties.FormRessourcen(typeof(Export));
             this.pHintergrund = new System.Windows.Forms.Panel();
             this.tlpMenuLeiste = new System.Windows.Forms.TableLayoutPanel();
             this.btnAbbrechen = new System.Windows.Forms.Button();

@@ -30,7 +30,7 @@ namespace Norbemex.Grouper.Fallsuche
 
         private void InitializeComponent()
         {
-            var resources = new ComponentResourceManager(typeof(DatumVonBis));
+            var resources = new Norbemex.Grouper.Properties.FormRessourcen(typeof(DatumVonBis));
             lbInfoText = new Label();
             btnAbbrechen = new Button();
             btnOk = new Button();

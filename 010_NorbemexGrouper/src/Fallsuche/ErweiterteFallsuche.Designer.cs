@@ -19,7 +19,7 @@ namespace Norbemex.Grouper.Fallsuche
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle1 = new System.Windows.Forms.DataGridViewCellStyle();
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle2 = new System.Windows.Forms.DataGridViewCellStyle();
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle3 = new System.Windows.Forms.DataGridViewCellStyle();
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(ErweiterteFallsuche));
+            System.ComponentModel.ComponentResourceManager resources = new Norbemex.Grouper.Properties.FormRessourcen(typeof(ErweiterteFallsuche));
             this.dgvDaten = new System.Windows.Forms.DataGridView();
             this.tsFilterRows = new System.Windows.Forms.Label();
             this.tsZeigeAlle = new System.Windows.Forms.LinkLabel();

@@ -901,7 +901,7 @@ namespace Norbemex.Grouper.Fallsuche
         {
             DataGridViewCellStyle dataGridViewCellStyle1 = new DataGridViewCellStyle();
             DataGridViewCellStyle dataGridViewCellStyle2 = new DataGridViewCellStyle();
-            ComponentResourceManager resources = new ComponentResourceManager(typeof(FallsucheDb));
+            ComponentResourceManager resources = new Norbemex.Grouper.Properties.FormRessourcen(typeof(FallsucheDb));
             pBackground = new Panel();
             btnClose = new Button();
             lbInfotext = new Label();

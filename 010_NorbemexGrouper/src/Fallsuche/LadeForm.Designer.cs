@@ -35,7 +35,7 @@ namespace Norbemex.Grouper.Fallsuche
         /// </summary>
         private void InitializeComponent()
         {
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(LadeForm));
+            System.ComponentModel.ComponentResourceManager resources = new Norbemex.Grouper.Properties.FormRessourcen(typeof(LadeForm));
             this.pbAnzahl = new System.Windows.Forms.ProgressBar();
             this.lbAnzahl = new System.Windows.Forms.Label();
             this.btnAbbrechen = new System.Windows.Forms.Button();

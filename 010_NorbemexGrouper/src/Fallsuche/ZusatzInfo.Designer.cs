@@ -36,7 +36,7 @@ namespace Norbemex.Grouper.Fallsuche
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle1 = new System.Windows.Forms.DataGridViewCellStyle();
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle2 = new System.Windows.Forms.DataGridViewCellStyle();
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle3 = new System.Windows.Forms.DataGridViewCellStyle();
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(ZusatzInfo));
+            System.ComponentModel.ComponentResourceManager resources = new Norbemex.Grouper.Properties.FormRessourcen(typeof(ZusatzInfo));
             this.btnCancel = new System.Windows.Forms.Button();
             this.ZusatzInfo_DGV = new System.Windows.Forms.DataGridView();
             this.colIcdKode = new System.Windows.Forms.DataGridViewTextBoxColumn();

@@ -36,7 +36,7 @@ namespace Norbemex.Grouper.Farben
             System.Windows.Forms.TreeNode treeNode5 = new System.Windows.Forms.TreeNode("DataGridView");
             System.Windows.Forms.TreeNode treeNode6 = new System.Windows.Forms.TreeNode("Besonderheiten");
             System.Windows.Forms.TreeNode treeNode7 = new System.Windows.Forms.TreeNode("Hintergrund");
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FarbenDialog));
+            System.ComponentModel.ComponentResourceManager resources = new Norbemex.Grouper.Properties.FormRessourcen(typeof(FarbenDialog));
             this.scBearbeiten = new System.Windows.Forms.SplitContainer();
             this.treeView = new System.Windows.Forms.TreeView();
             this.pBearbeiten = new System.Windows.Forms.Panel();

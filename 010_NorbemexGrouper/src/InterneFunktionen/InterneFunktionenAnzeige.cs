@@ -203,7 +203,7 @@ namespace Norbemex.Grouper.InterneFunktionen
         private void InitializeComponent()
         {
             DataGridViewCellStyle headerStyle = new DataGridViewCellStyle();
-            ComponentResourceManager resources = new ComponentResourceManager(typeof(InterneFunktionenAnzeige));
+            ComponentResourceManager resources = new Norbemex.Grouper.Properties.FormRessourcen(typeof(InterneFunktionenAnzeige));
             dgv = new DataGridView();
             dgvErgebnisFunktion = new DataGridViewTextBoxColumn();
             dgvErfuellt = new DataGridViewCheckBoxColumn();

@@ -27,7 +27,7 @@ namespace Norbemex.Grouper.Krankenhaussuche
             this.components = new System.ComponentModel.Container();
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle1 = new System.Windows.Forms.DataGridViewCellStyle();
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle2 = new System.Windows.Forms.DataGridViewCellStyle();
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(KrankenhaussucheAnzeige));
+            System.ComponentModel.ComponentResourceManager resources = new Norbemex.Grouper.Properties.FormRessourcen(typeof(KrankenhaussucheAnzeige));
             this.dgvFilterEingabe = new System.Windows.Forms.DataGridView();
             this.dgvKrankenhaus = new System.Windows.Forms.DataGridView();
             this.btnAbbrechen = new System.Windows.Forms.Button();

@@ -17,7 +17,7 @@ namespace Norbemex.Grouper.Krankenhaussuche
 
         private void InitializeComponent()
         {
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(NeuesKrankenhaus));
+            System.ComponentModel.ComponentResourceManager resources = new Norbemex.Grouper.Properties.FormRessourcen(typeof(NeuesKrankenhaus));
             this.pBackground = new System.Windows.Forms.Panel();
             this.cbClose = new System.Windows.Forms.CheckBox();
             this.gbKh = new System.Windows.Forms.GroupBox();

@@ -29,7 +29,7 @@ namespace Norbemex.Grouper.P21Filtern
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(P21Filteranzeige));
+            System.ComponentModel.ComponentResourceManager resources = new Norbemex.Grouper.Properties.FormRessourcen(typeof(P21Filteranzeige));
             this.pHintergrund = new System.Windows.Forms.Panel();
             this.cbNotShowDialog = new System.Windows.Forms.CheckBox();
             this.cbFilterVerwenden = new System.Windows.Forms.CheckBox();

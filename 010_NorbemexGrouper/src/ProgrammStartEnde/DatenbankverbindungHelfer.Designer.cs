@@ -15,7 +15,7 @@ namespace Norbemex.Grouper.ProgrammStartEnde
 
         private void InitializeComponent()
         {
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(DatenbankverbindungHelfer));
+            System.ComponentModel.ComponentResourceManager resources = new Norbemex.Grouper.Properties.FormRessourcen(typeof(DatenbankverbindungHelfer));
             this.panelDbVerbindung = new System.Windows.Forms.Panel();
             this.btnAbbrechen = new System.Windows.Forms.Button();
             this.btnSpeichern = new System.Windows.Forms.Button();

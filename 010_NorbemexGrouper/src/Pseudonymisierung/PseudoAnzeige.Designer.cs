@@ -25,7 +25,7 @@ namespace Norbemex.Grouper.Pseudonymisierung
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(PseudoAnzeige));
+            System.ComponentModel.ComponentResourceManager resources = new Norbemex.Grouper.Properties.FormRessourcen(typeof(PseudoAnzeige));
             this.pBackground = new System.Windows.Forms.Panel();
             this.lbPlzError = new System.Windows.Forms.Label();
             this.lbIkkError = new System.Windows.Forms.Label();

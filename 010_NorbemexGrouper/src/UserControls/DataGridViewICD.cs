@@ -1434,7 +1434,7 @@ namespace Norbemex.Grouper.UserControls
             var dataGridViewCellStyle17 = new DataGridViewCellStyle();
             var dataGridViewCellStyle2 = new DataGridViewCellStyle();
             var dataGridViewCellStyle3 = new DataGridViewCellStyle();
-            var resources = new System.ComponentModel.ComponentResourceManager(typeof(DataGridViewICD));
+            var resources = new Norbemex.Grouper.Properties.FormRessourcen(typeof(DataGridViewICD));
             var dataGridViewCellStyle4 = new DataGridViewCellStyle();
             var dataGridViewCellStyle5 = new DataGridViewCellStyle();
             var dataGridViewCellStyle6 = new DataGridViewCellStyle();

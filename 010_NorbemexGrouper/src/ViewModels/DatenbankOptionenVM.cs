@@ -615,7 +615,7 @@ namespace Norbemex.Grouper.ViewModels
                     DateiAuswahl = false;
                     DriverAktiv = false;
                     break;
-                case EnumDatenbankArt.Odbc:
+                case EnumDatenbankArt.MySql:
 
                     DatenbankAktiv = true;
                     ServerAktiv = true;

@@ -37,7 +37,7 @@ namespace Norbemex.Grouper.Zusammenführung {
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle10 = new System.Windows.Forms.DataGridViewCellStyle();
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle11 = new System.Windows.Forms.DataGridViewCellStyle();
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle12 = new System.Windows.Forms.DataGridViewCellStyle();
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(ZusammenForm));
+            System.ComponentModel.ComponentResourceManager resources = new Norbemex.Grouper.Properties.FormRessourcen(typeof(ZusammenForm));
             this.splitContainer1 = new System.Windows.Forms.SplitContainer();
             this.grpVorhanden = new System.Windows.Forms.GroupBox();
             this.panelVorhandene = new System.Windows.Forms.Panel();
