@@ -994,6 +994,7 @@ namespace Norbemex.Grouper
                     return;
                 case EnumSpeichernDialog.Nein:
                 case EnumSpeichernDialog.ObwohlAbgefragtTrotzdemNichtSpeichern:
+                case EnumSpeichernDialog.NichtNotwendig:
                     NichtGespeicherteFallaenderungInDatei = false;
                     NeueDateiAnlegen();
                     // Wenn geladen lade diese wieder nach dem löschen des Aktuellen Falls
@@ -1045,6 +1046,7 @@ namespace Norbemex.Grouper
                         return;
                     case EnumSpeichernDialog.Nein:
                     case EnumSpeichernDialog.ObwohlAbgefragtTrotzdemNichtSpeichern:
+                    case EnumSpeichernDialog.NichtNotwendig:
                         NichtGespeicherteFallaenderungInDatei = false;
                         DateiOffnen();
                         // Parameter nach start öffnen
@@ -1091,6 +1093,7 @@ namespace Norbemex.Grouper
                     break;
                 case EnumSpeichernDialog.Nein:
                 case EnumSpeichernDialog.ObwohlAbgefragtTrotzdemNichtSpeichern:
+                case EnumSpeichernDialog.NichtNotwendig:
                     FilterFallnummerListe.Clear();
                     NichtGespeicherteFallaenderungInDatei = false;
                     OpenFromDbHelper(false);

@@ -394,9 +394,13 @@ namespace Norbemex.Grouper.Structures
             {
                 int anzahl = pepp ? berechnungstage : 1;
                 double einzel = Math.Round((pepp ? kgwTag : kgwEff) * basis * faktor, 2);
+                // 8-character fee key as the program reads it: DRG "70" + department type + "0" +
+                // DRG (characters 4-7), PEPP "A1" + PEPP (characters 2-6) + Vergütungsstufe 1.
+                int ftyp = Zahl(e.Wert("FTYP"));
+                string typ = ftyp == 11 ? "A" : ftyp == 13 ? "C" : ftyp == 14 ? "D" : ftyp == 3 ? "3" : "1";
                 ent.Add(new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase)
                 {
-                    ["ESCHL"] = code,
+                    ["ESCHL"] = pepp ? "A1" + code + "1" : "70" + typ + "0" + code,
                     ["ENV"] = von,
                     ["ENB"] = bis,
                     ["ENA"] = anzahl.ToString(),

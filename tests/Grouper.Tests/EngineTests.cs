@@ -95,7 +95,7 @@ namespace Grouper.Tests
             Assert.Equal("5-470.11", ds.Tables["Ops_grp"].Rows[0][4]);
             Assert.Equal("0100", ds.Tables["Fab_grp"].Rows[0][4]);
             var drgEntgelt = ds.Tables["Ent_grp"].Rows[0];
-            Assert.Equal(ergebnis[5], drgEntgelt[4]);
+            Assert.Equal("7010" + ergebnis[5], drgEntgelt[4]);
             // The cost weight of the first fee goes to Fall_grp column 46.
             Assert.Equal(Converting.ConvertToDouble(drgEntgelt[10]), (double)ergebnis[46], 4);
             Assert.NotEmpty(ds.Tables["Erfb_grp"].Rows);

@@ -27,7 +27,8 @@ namespace Grouper.Tests
       /// lizenziert, the program's own test switch (Konfigurationen.Tests.IsUnitTestAktiv) is on,
       /// as for every licensed feature in tests.
       /// </summary>
-      public static void Mit(string[] args, Action<MainForm> aktion, bool lizenziert = false, string drgHome = null)
+      /// <param name="vorDemZeigen">Runs after new MainForm(args), before the window is shown and loaded.</param>
+      public static void Mit(string[] args, Action<MainForm> aktion, bool lizenziert = false, string drgHome = null, Action<MainForm> vorDemZeigen = null)
       {
          drgHome = drgHome ?? NeuesDrgHome();
          var drgHomeAlt = Environment.GetEnvironmentVariable("DRGHOME");
@@ -46,6 +47,7 @@ namespace Grouper.Tests
                   Application.EnableVisualStyles();
                   Application.SetUnhandledExceptionMode(UnhandledExceptionMode.ThrowException);
                   mainForm = new MainForm(args ?? new string[0]);
+                  vorDemZeigen?.Invoke(mainForm);
                   mainForm.Show();
                   Application.DoEvents();
                   aktion(mainForm);

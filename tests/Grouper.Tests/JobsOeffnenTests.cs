@@ -41,20 +41,20 @@ namespace Grouper.Tests
          var faelle = new[] { "F1", "F2", "F10" };
          var dateien = new Dictionary<string, IEnumerable<string>>
          {
-            ["Fall.csv"] = new[] { Kopf + "Versicherten-ID;Vertragskennzeichen-64b-Modellvorhaben;IK-der-Krankenkasse;Geburtsjahr;Geburtsmonat;Geschlecht;PLZ;Wohnort;Aufnahmedatum;Aufnahmeanlass;Aufnahmegrund;Fallzusammenfuehrung;Fallzusammenfuehrungsgrund;Aufnahmegewicht;Entlassungsdatum;Entlassungsgrund;Alter-in-Tagen-am-Aufnahmetag;Alter-in-Jahren-am-Aufnahmetag;Patientennummer;interkurrente-Dialysen;Beatmungsstunden;Behandlungsbeginn-vorstationaer;Behandlungstage-vorstationaer;Behandlungsende-nachstationaer;Behandlungstage-nachstationaer;IK-Verlegungs-KH;Belegungstage-in-anderem-Entgeltbereich;Beurlaubungstage-PSY;Kennung-Besonderer-Fall-Modellvorhaben;Verweildauer-Intensiv" }
-               .Concat(faelle.Select((f, i) => $"260100023;771234000;DRG;{f};A12345678{i};;101575519;196{i};5;w;12345;Musterstadt;20190301080{i};E;0101;N;;;201903051000;019;;5{i};P{i};0;0;;;;;;0;0;;0")),
-            ["FAB.csv"] = new[] { Kopf + "Standortnummer-Behandlungsort;FAB;FAB-Aufnahmedatum;FAB-Entlassungsdatum;Kennung-Intensivbett" }
+            ["fall.csv"] = new[] { Kopf + "Versicherten-ID;Vertragskennzeichen-64b-Modellvorhaben;IK-der-Krankenkasse;Geburtsjahr;Geburtsmonat;Geschlecht;PLZ;Wohnort;Aufnahmedatum;Aufnahmeanlass;Aufnahmegrund;Fallzusammenfuehrung;Fallzusammenfuehrungsgrund;Aufnahmegewicht;Entlassungsdatum;Entlassungsgrund;Alter-in-Tagen-am-Aufnahmetag;Alter-in-Jahren-am-Aufnahmetag;Patientennummer;interkurrente-Dialysen;Beatmungsstunden;Behandlungsbeginn-vorstationaer;Behandlungstage-vorstationaer;Behandlungsende-nachstationaer;Behandlungstage-nachstationaer;IK-Verlegungs-KH;Belegungstage-in-anderem-Entgeltbereich;Beurlaubungstage-PSY;Kennung-Besonderer-Fall-Modellvorhaben;Verweildauer-Intensiv" }
+               .Concat(faelle.Select((f, i) => $"260100023;771234000;DRG;{f};A12345678{i};;101575519;196{i};5;w;12345;Musterstadt;2019030{i + 1}0800;E;0101;N;;;201903051000;019;;5{i};P{i};0;0;;;;;;0;0;;0")),
+            ["fab.csv"] = new[] { Kopf + "Standortnummer-Behandlungsort;FAB;FAB-Aufnahmedatum;FAB-Entlassungsdatum;Kennung-Intensivbett" }
                .Concat(faelle.Select(f => $"260100023;771234000;DRG;{f};771234000;HA0100;201903010800;201903051000;N")),
-            ["ICD.csv"] = new[] { Kopf + "Diagnoseart;ICD-Version;ICD-Kode;Lokalisation;Diagnosensicherheit;Sekundaer-Kode;Sekundaer-Lokalisation;Sekundaer-Diagnosensicherheit" }
+            ["icd.csv"] = new[] { Kopf + "Diagnoseart;ICD-Version;ICD-Kode;Lokalisation;Diagnosensicherheit;Sekundaer-Kode;Sekundaer-Lokalisation;Sekundaer-Diagnosensicherheit" }
                .Concat(faelle.Select(f => $"260100023;771234000;DRG;{f};HD;2019;I10.90;;;;;")),
-            ["OPS.csv"] = new[] { Kopf + "OPS-Version;OPS-Kode;Lokalisation;OPS-Datum;Belegoperateur;Beleganaesthesist;Beleghebamme" }
+            ["ops.csv"] = new[] { Kopf + "OPS-Version;OPS-Kode;Lokalisation;OPS-Datum;Belegoperateur;Beleganaesthesist;Beleghebamme" }
                .Concat(faelle.Select(f => $"260100023;771234000;DRG;{f};2019;5-900.04;;201903011000;;;")),
-            ["Entgelte.csv"] = new[] { Kopf + "IK-der-Krankenkasse;Entgeltart;Entgeltbetrag;Abrechnung-von;Abrechnung-bis;Entgeltanzahl;Tage-ohne-Berechnung-Behandlung;Tag-der-Behandlung" }
+            ["entgelte.csv"] = new[] { Kopf + "IK-der-Krankenkasse;Entgeltart;Entgeltbetrag;Abrechnung-von;Abrechnung-bis;Entgeltanzahl;Tage-ohne-Berechnung-Behandlung;Tag-der-Behandlung" }
                .Concat(faelle.Select(f => $"260100023;771234000;DRG;{f};101575519;70F62C00;3120,45;20190301;20190305;1;0;")),
          };
          foreach (var datei in dateien)
             File.WriteAllLines(Path.Combine(ordner, datei.Key), datei.Value);
-         return Path.Combine(ordner, "Fall.csv");
+         return Path.Combine(ordner, "fall.csv");
       }
 
       internal static T Feld<T>(MainForm mainForm, string name) where T : Control
@@ -76,19 +76,183 @@ namespace Grouper.Tests
 
       private static string Fallnummer(MainForm mainForm) => Feld<TextBox>(mainForm, "tbFallnummer").Text;
 
+      /// <summary>
+      /// Answers the modal dialogs of the main window's thread from a watcher thread (as a user
+      /// would): each new modal form goes once to the handler on its own thread; message boxes are
+      /// recorded in Meldungen and answered with No (OK boxes just close).
+      /// </summary>
+      internal sealed class Dialoge : IDisposable
+      {
+         private readonly Func<Form, bool> _behandeln;
+         private readonly HashSet<Form> _gesehen = new HashSet<Form>();
+         private readonly Thread _thread;
+         private volatile bool _ende;
+         public readonly List<string> Meldungen = new List<string>();
+
+         public Dialoge(Func<Form, bool> behandeln = null)
+         {
+            _behandeln = behandeln ?? (f => false);
+            _thread = new Thread(Beobachten) { IsBackground = true };
+            _thread.Start();
+         }
+
+         private void Beobachten()
+         {
+            while (!_ende)
+            {
+               Thread.Sleep(100);
+               Form[] formen;
+               try { formen = Application.OpenForms.Cast<Form>().ToArray(); }
+               catch (InvalidOperationException) { continue; }
+               foreach (var form in formen)
+               {
+                  if (form is MainForm || !form.IsHandleCreated || !form.Visible || _gesehen.Contains(form))
+                     continue;
+                  bool meldung = form.GetType().FullName.Contains("MessageBox");
+                  if (!meldung && !form.Modal)
+                     continue;
+                  _gesehen.Add(form);
+                  try
+                  {
+                     form.BeginInvoke((Action)(() =>
+                     {
+                        if (meldung)
+                        {
+                           var text = form.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(form);
+                           lock (Meldungen) Meldungen.Add(Convert.ToString(text));
+                           form.DialogResult = DialogResult.No;
+                        }
+                        else if (!_behandeln(form))
+                        {
+                           _gesehen.Remove(form);
+                        }
+                     }));
+                  }
+                  catch (Exception) { _gesehen.Remove(form); }
+               }
+            }
+         }
+
+         public void Dispose()
+         {
+            _ende = true;
+            _thread.Join();
+         }
+      }
+
+      /// <summary>The §21 filter dialog that opening a Fall.csv shows, confirmed as it stands.</summary>
+      internal static bool FilterBestaetigen(Form form)
+      {
+         if (form.GetType().Name != "P21Filteranzeige")
+            return false;
+         Element<Button>(form, "btnBestaetigen").PerformClick();
+         return true;
+      }
+
+      /// <summary>Answers the file dialog of "Öffnen aus Datei" with the path, as a user types it and presses Open.</summary>
+      internal static Func<Form, bool> DateiWaehlen(string pfad) => form =>
+      {
+         if (FilterBestaetigen(form))
+            return true;
+         if (!(form is FileDialog) && form.Text != "Open")
+            return false;
+         var alle = Alle(form).ToList();
+         alle.OfType<ComboBox>().Single(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = pfad;
+         alle.OfType<Button>().Single(b => b.Text == "Open").PerformClick();
+         return true;
+      };
+
+      private static IEnumerable<Control> Alle(Control c) => c.Controls.Cast<Control>().SelectMany(k => new[] { k }.Concat(Alle(k)));
+
+      /// <summary>Writes a GRP file with the cases of the §21 set, as the program saves one.</summary>
+      private static string SchreibeGrp()
+      {
+         var drgHomeAlt = Environment.GetEnvironmentVariable("DRGHOME");
+         Environment.SetEnvironmentVariable("DRGHOME", Path.Combine(TestUmgebung.RepoRoot, "drghome"));
+         try
+         {
+            var p21 = new P21(string.Empty);
+            p21.Load21(SchreibeP21(), null, null, out _);
+            string grp = Path.Combine(TestUmgebung.NeuerOrdner(), "faelle.grp");
+            p21.WriteGrp(p21.FallAnzahl(), grp, false, new List<Norbemex.Grouper.Datentypen.FallInDatumBereich>(), null, null, out _);
+            return grp;
+         }
+         finally
+         {
+            Environment.SetEnvironmentVariable("DRGHOME", drgHomeAlt);
+         }
+      }
+
+      /// <summary>Writes a GDR file with one case G1 (layout before 2013, 227 fields, as in P21Tests).</summary>
+      private static string SchreibeGdr()
+      {
+         var felder = Enumerable.Repeat("", 227).ToArray();
+         felder[0] = "201903010800"; felder[1] = "201903051000"; felder[2] = "15.05.1960"; felder[15] = "G1";
+         felder[19] = "019"; felder[20] = "2"; felder[21] = "I10.90"; felder[176] = "260100023";
+         felder[215] = "0100:201903010800:201903051000";
+         string gdr = Path.Combine(TestUmgebung.NeuerOrdner(), "fall.gdr");
+         File.WriteAllText(gdr, string.Join(";", felder) + Environment.NewLine);
+         return gdr;
+      }
+
+      private static string Schreibe(string art) => art == "p21" ? SchreibeP21() : art == "grp" ? SchreibeGrp() : SchreibeGdr();
+
+      private static void Klick(MainForm mainForm, string name)
+      {
+         Feld<Button>(mainForm, name).PerformClick();
+         Application.DoEvents();
+      }
+
+      private static ToolStripMenuItem Menue(MainForm mainForm, string name) => Element<ToolStripMenuItem>(mainForm, name);
+
+      [Theory]
+      [InlineData("p21", "F1", 3)]
+      [InlineData("grp", "F1", 3)]
+      [InlineData("gdr", "G1", 1)]
+      public void DateiAusDemMenueOeffnen(string art, string fallnummer, int anzahl)
+      {
+         var datei = Schreibe(art);
+         string gelesen = null, titel = null, zuletzt = null;
+         int max = 0;
+         using (var dialoge = new Dialoge(DateiWaehlen(datei)))
+         {
+            Hauptfenster.Mit(new string[0], mainForm =>
+            {
+               Menue(mainForm, "MenuLeisteOeffnenDatei").PerformClick();
+               Warten(() => Fallnummer(mainForm) != "");
+               gelesen = Fallnummer(mainForm);
+               max = mainForm.MaximaleFallPosition;
+               titel = mainForm.Text;
+               zuletzt = Menue(mainForm, "MenuLeisteOeffnen").DropDownItems[3].Text;
+            });
+            Assert.Empty(dialoge.Meldungen);
+         }
+         Assert.Equal(fallnummer, gelesen);
+         Assert.Equal(anzahl, max);
+         Assert.EndsWith(" - " + datei, titel);
+         Assert.Equal("1: " + datei, zuletzt);
+      }
+
       [Fact]
       public void Erkunden()
       {
-         var fall = SchreibeP21();
+         var fall = SchreibeGdr();
          string log = "";
-         Hauptfenster.Mit(new[] { fall }, mainForm =>
+         using (var dialoge = new Dialoge(f => { if (DateiWaehlen(fall)(f)) return true; if (f.GetType().Name == "SplashScreen") return true; log += Baum(f); f.DialogResult = DialogResult.Cancel; return true; }))
          {
-            Warten(() => mainForm.AktuellerFall != null);
-            Application.DoEvents();
-            log += $"fnr={Fallnummer(mainForm)} pos={mainForm.AktuelleFallPosition} max={mainForm.MaximaleFallPosition} titel={mainForm.Text}\n";
-         });
+            Hauptfenster.Mit(new string[0], mainForm =>
+            {
+               Menue(mainForm, "MenuLeisteOeffnenDatei").PerformClick();
+               Warten(() => Fallnummer(mainForm) != "", 10);
+               log += $"fnr={Fallnummer(mainForm)} pos={mainForm.AktuelleFallPosition} max={mainForm.MaximaleFallPosition} titel={mainForm.Text}\n";
+            });
+            log += string.Join("\n", dialoge.Meldungen);
+         }
          _out.WriteLine(log);
          Assert.Equal("x", log);
       }
+
+      private static string Baum(Control c, string e = "")
+         => e + c.GetType().Name + " " + c.Name + " '" + c.Text + "' " + c.Visible + "\n" + string.Concat(c.Controls.Cast<Control>().Select(k => Baum(k, e + "  ")));
    }
 }

@@ -3643,12 +3643,6 @@ namespace Norbemex.Grouper.Drucken
         {
             // Takes the first A4 entry the printer offers. If no entry is A4, the printer's
             // default paper stays, and the page height used for breaks follows it.
-            // Ohne installierten Drucker gibt es keine Papiergrößen (PaperSizes wirft dann).
-            if (!druckenDokument.PrinterSettings.IsValid)
-            {
-                return;
-            }
-
             for (int i = 0; i < druckenDokument.PrinterSettings.PaperSizes.Count; i++)
             {
                 var raw = druckenDokument.PrinterSettings.PaperSizes[i];
@@ -4387,7 +4381,7 @@ namespace Norbemex.Grouper.Drucken
             this.druckenPreviewDialog.ClientSize = new System.Drawing.Size(400, 300);
             this.druckenPreviewDialog.Document = this.druckenDokument;
             this.druckenPreviewDialog.Enabled = true;
-            // Icon aus DruckDokument.resx ("druckenPreviewDialog.Icon") fehlt: das Standardsymbol bleibt.
+            this.druckenPreviewDialog.Icon = ((System.Drawing.Icon)(resources.GetObject("druckenPreviewDialog.Icon")));
             this.druckenPreviewDialog.Name = "printPreviewDialog1";
             this.druckenPreviewDialog.ShowIcon = false;
             this.druckenPreviewDialog.Visible = false;
@@ -4411,7 +4405,7 @@ namespace Norbemex.Grouper.Drucken
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(225, 194);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
-            // Icon aus DruckDokument.resx ("$this.Icon") fehlt: das Standardsymbol bleibt.
+            this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.Name = "DruckDokument";
             this.Text = "Form1";
             this.ResumeLayout(false);
