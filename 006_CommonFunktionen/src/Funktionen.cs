@@ -1002,12 +1002,13 @@ namespace Common.Funktionen
             error = string.Empty;
             try
             {
+                // The names the §21 loader (P21CaseRepository) opens; on Unix letter case counts.
                 List<string> dateinamen = new List<string>();
-                dateinamen.Add("Fall.csv");
-                dateinamen.Add("Icd.csv");
-                dateinamen.Add("Ops.csv");
-                dateinamen.Add("Fab.csv");
-                dateinamen.Add("Ent.csv");
+                dateinamen.Add("fall.csv");
+                dateinamen.Add("icd.csv");
+                dateinamen.Add("ops.csv");
+                dateinamen.Add("fab.csv");
+                dateinamen.Add("ent.csv");
 
                 foreach (string dateiname in dateinamen)
                 { 
@@ -1017,9 +1018,9 @@ namespace Common.Funktionen
                     {
                         // Ent.csv may also be named Entgelte.csv. If both are missing, the error
                         // names Entgelte.csv. Checking stops at the first missing file.
-                        if (dateiname.Equals("Ent.csv"))
+                        if (dateiname.Equals("ent.csv"))
                         {
-                            dateipfad = Path.Combine(pfad, "Entgelte.csv");
+                            dateipfad = Path.Combine(pfad, "entgelte.csv");
                             if (File.Exists(dateipfad))
                             {
                                 continue;

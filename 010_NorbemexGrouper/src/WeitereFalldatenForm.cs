@@ -25,7 +25,9 @@ namespace Norbemex.Grouper
             new KeyValuePair<int, string>(1, "Entlassender Standort"),
             new KeyValuePair<int, string>(2, "Entgeltbereich"),
             new KeyValuePair<int, string>(5, "Vertragskennzeichen §64b Modellvorhaben"),
+            new KeyValuePair<int, string>(6, "IK der Krankenkasse"),
             new KeyValuePair<int, string>(8, "Geburtsmonat"),
+            new KeyValuePair<int, string>(15, "Fallzusammenführung"),
             new KeyValuePair<int, string>(22, "Beurlaubungstage"),
             new KeyValuePair<int, string>(24, "Interkurrente Dialysen"),
             new KeyValuePair<int, string>(31, "Belegungstage in anderem Entgeltbereich"),
@@ -152,8 +154,10 @@ namespace Norbemex.Grouper
         /// </summary>
         public void SaveChange(int fallPosition, ref DataRow fall, ref DataRow gen)
         {
+            // A column the main window already wrote (the Krankenkassen-IK in the Sektor variant) keeps its value.
             foreach (var box in _fallBoxen)
-                WertSetzen(fall, box.Key, box.Value.Text);
+                if (box.Key >= fall.Table.Columns.Count || fall[box.Key] == DBNull.Value)
+                    WertSetzen(fall, box.Key, box.Value.Text);
             WertSetzen(gen, 1, _fallBoxen[1].Text);
             WertSetzen(gen, 2, _fallBoxen[2].Text);
             foreach (var box in _genBoxen)

@@ -66,9 +66,11 @@ CREATE TABLE tFall (
 
 CREATE TABLE tFAB (Fallnr INTEGER, Lfdnr INTEGER, Code TEXT, AufDatum TEXT, EntDatum TEXT,
     Behandlungsort TEXT, IntensivBetten TEXT);
-CREATE TABLE tICD (Fallnr INTEGER, Lfdnr INTEGER, Code TEXT, Art TEXT, Lokalisation TEXT, Aktiv TEXT,
+-- tICD and tOPS are read back by column position (FalldatenDbZuDs: Aktiv is column 6, LfdNr_Fab column 7);
+-- Reserve1 only keeps that position; the program neither writes nor reads it.
+CREATE TABLE tICD (Fallnr INTEGER, Lfdnr INTEGER, Code TEXT, Art TEXT, Reserve1 TEXT, Lokalisation TEXT, Aktiv TEXT,
     LfdNr_Fab INTEGER);
-CREATE TABLE tOPS (Fallnr INTEGER, Lfdnr INTEGER, Code TEXT, Datum TEXT, Lokalisation TEXT, Aktiv TEXT,
+CREATE TABLE tOPS (Fallnr INTEGER, Lfdnr INTEGER, Code TEXT, Datum TEXT, Lokalisation TEXT, Reserve1 TEXT, Aktiv TEXT,
     LfdNr_Fab INTEGER);
 CREATE TABLE tENTGELT (Fallnr INTEGER, Lfdnr INTEGER, Code TEXT, Von TEXT, Bis TEXT, Betrag REAL,
     Anzahl INTEGER, TOB INTEGER, KGW REAL, RecNr INTEGER);

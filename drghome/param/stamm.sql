@@ -26,7 +26,7 @@ INSERT INTO tblpeppbaserate VALUES (260100023, 300.00, 0, '20240101', '20261231'
 -- DRG case counts.
 CREATE TABLE drgkhindiv (IK INTEGER, RefSchluessel TEXT, Schluessel TEXT, GueltigAb TEXT, GueltigBis TEXT,
     Betrag REAL, BetragZuOGVD REAL, OGVD INTEGER, BetragAbUGVD REAL, UGVD INTEGER, BetragAbVerl REAL,
-    MVWD REAL, VerlFP INTEGER, Berechnung TEXT, Bezeichnung TEXT);
+    MVWD REAL, VerlFP BOOLEAN, Berechnung TEXT, Bezeichnung TEXT);
 INSERT INTO drgkhindiv VALUES (260100023, '', '80000001', '20240101', '20261231', 350.00, 0, 0, 0, 0, 0, 0, 0, '', 'Krankenhausindividuelles Entgelt Beispiel');
 
 CREATE TABLE drgkhinkraft (IK INTEGER, Jahr INTEGER, InKraftAb TEXT);

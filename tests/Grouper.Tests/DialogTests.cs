@@ -139,9 +139,10 @@ namespace Grouper.Tests
 
          // The case found is loaded back from the database into the case tables.
          var ds = p21.DsFalldaten.Clone();
-         Assert.True(FalldatenDbFunktionen.LoadFallVonPosition(new List<string>(), fallStammdaten, ds, 2, out string fehler, out string fallNr), fehler);
-         Assert.Equal("F2", fallNr);
+         Assert.True(FalldatenDbFunktionen.LoadFallVonPosition(new List<string>(), fallStammdaten, ds, 2, out string fehler, out _), fehler);
+         Assert.Equal("F2", ds.Tables["Fall"].Rows[0]["KH-internes-Kennzeichen"]);
          Assert.Equal("S72.00", ds.Tables["Icd"].Rows[0]["ICD-Kode"]);
+         Assert.Equal("5-790.2f|L", ds.Tables["Ops"].Rows[0]["OPS-Kode"] + "|" + ds.Tables["Ops"].Rows[0]["Lokalisation"]);
       }
 
       // ---------------------------------------------------------------- extended case search
@@ -151,8 +152,8 @@ namespace Grouper.Tests
       [InlineData("Fallnummer", "F;-2", "F1")]
       [InlineData("Hauptdiagnose", "I10;S72", "F1 F2 X13")]
       [InlineData("Aufnahmedatum", "15.03.2019-31.03.2019", "F2")]
-      [InlineData("Verweildauer", ">3", "F1 F2")]
-      [InlineData("Verweildauer", "2", "X13")]
+      [InlineData("Alter in Jahren", ">50", "F1 X13")]
+      [InlineData("Alter in Jahren", "47", "F2")]
       public void ErweiterteFallsucheFiltertDieGeladenenFaelle(string spalte, string eingabe, string erwartet)
       {
          var p21 = Lade21();
@@ -230,6 +231,82 @@ namespace Grouper.Tests
          }
       }
 
+      // ---------------------------------------------------------------- pseudonymisation
+
+      /// <summary>Pumps the UI thread until a message box appears, answers it with OK and returns its text.</summary>
+      private static string WarteAufMeldung()
+      {
+         string text = null;
+         using (var uhr = new System.Windows.Forms.Timer { Interval = 50 })
+         {
+            uhr.Tick += (o, e) =>
+            {
+               var box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm" && f.Visible);
+               if (box == null) return;
+               text = box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(box) as string ?? box.Text;
+               box.DialogResult = DialogResult.OK;
+            };
+            uhr.Start();
+            var ende = DateTime.Now.AddSeconds(60);
+            while (text == null && DateTime.Now < ende)
+            {
+               Application.DoEvents();
+               Thread.Sleep(10);
+            }
+         }
+         return text;
+      }
+
+      [Fact]
+      public void PseudonymisierenSchreibtDieP21DateienMitNeuenFallnummern()
+      {
+         string falldatei = SchreibeDateien();
+         string ausgabe = TestUmgebung.NeuerOrdner();
+         // As in the program: the dialog lives on its own STA thread whose message loop gets the worker's result.
+         Exception fehler = null;
+         var ui = new Thread(() =>
+         {
+            try
+            {
+               // Mono posts the worker's completion through one static control; it must belong to this thread (see Hauptfenster).
+               var post = new Control();
+               post.CreateControl();
+               typeof(WindowsFormsSynchronizationContext).GetField("invoke_control", BindingFlags.Static | BindingFlags.NonPublic)?.SetValue(null, post);
+               using (var dialog = new Norbemex.Grouper.Pseudonymisierung.PseudoAnzeige(new P21(string.Empty), false, "", false, false, null, new List<string>(), false))
+               {
+                  Feld<TextBox>(dialog, "tbIn").Text = falldatei;
+                  Feld<TextBox>(dialog, "tbOut").Text = ausgabe;
+                  Feld<TextBox>(dialog, "tbIK").Text = "12345";
+                  Aufruf(dialog, "btnStart_Click", null, EventArgs.Empty);
+                  // An invalid IK is marked and nothing is written.
+                  Assert.NotEmpty(Feld<Label>(dialog, "lbIkError").Text);
+                  Assert.Empty(Directory.GetFiles(ausgabe));
+
+                  Feld<TextBox>(dialog, "tbIK").Text = "260100099";
+                  Aufruf(dialog, "btnStart_Click", null, EventArgs.Empty);
+                  Assert.Equal("Pseudonymisieren war erfolgreich.", WarteAufMeldung());
+               }
+            }
+            catch (Exception e)
+            {
+               fehler = e;
+            }
+         });
+         ui.SetApartmentState(ApartmentState.STA);
+         ui.CurrentCulture = Thread.CurrentThread.CurrentCulture;
+         ui.Start();
+         ui.Join();
+         if (fehler != null) throw new Exception(fehler.Message, fehler);
+
+         var p21 = new P21(string.Empty);
+         p21.Load21(Path.Combine(ausgabe, "fall.csv"), null, out _);
+         var faelle = p21.DsFalldaten.Tables["Fall"].Rows.Cast<DataRow>().ToList();
+         Assert.Equal(new[] { "10000000", "10000001", "10000002" }, faelle.Select(r => r["KH-internes-Kennzeichen"].ToString()));
+         Assert.All(faelle, r => Assert.Equal("260100099", r["IK"].ToString()));
+         Assert.DoesNotContain(faelle, r => r["Versicherten-ID"].ToString() == "A123456789");
+         Assert.Equal("S72.00", p21.GetCaseNr(2, out _).Tables["Icd"].Rows[0]["ICD-Kode"]);
+      }
+
       // ---------------------------------------------------------------- export
 
       [Fact]
@@ -239,7 +316,7 @@ namespace Grouper.Tests
          string datei = Path.Combine(_ordner, "export.csv");
          var export = new ExportWriteType
          {
-            Items = new List<string> { "Fall.Aufnahmedatum", "Icd.Alle", "Ops.1" },
+            Items = new List<string> { "Fall.Aufnahmedatum", "Icd.Diagnosen", "Ops.Prozedur.1" },
             Diagnosen = new ExportInnerClass { Standard = true, Alle = true },
             Prozeduren = new ExportInnerClass { Standard = true, Anzahl = 1 },
             Fachabteilungen = new ExportInnerClass(),
@@ -388,6 +465,28 @@ namespace Grouper.Tests
          Assert.Empty(KhIndivEntgelteFunktionen.DatenbankAuslesen(stamm, "261111111"));
       }
 
+      [Fact]
+      public void KhIndividuelleEntgelteInKraftDatenbankUndTextdatei()
+      {
+         var stamm = new StammStammdaten(Datenbankkopie("stamm.db3", EnumDatenbank.Stammdaten));
+         var liste = new BindingList<KhIndivEntgelteInKraft>
+         {
+            KhIndivEntgelteInKraftFunktionen.GetInKraft("260100023", "2019", "01.03.2019"),
+            KhIndivEntgelteInKraftFunktionen.GetInKraft("260100023", "2020", "15.02.2020")
+         };
+
+         Assert.True(KhIndivEntgelteInKraftFunktionen.DatenbankFuellen(stamm, liste, "260100023"));
+         Assert.Equal(new[] { "2019 01.03.2019", "2020 15.02.2020" }, KhIndivEntgelteInKraftFunktionen.DatenbankAuslesen(stamm, "260100023").Select(k => k.Jahr + " " + k.InKraftAb).OrderBy(k => k));
+
+         // The payer variant keeps other hospitals' lines and replaces its own.
+         string datei = Path.Combine(_ordner, "inkraft.txt");
+         File.WriteAllLines(datei, new[] { "261111111;2019;2019-01-01", "260100023;2018;2018-01-01" });
+         liste.Add(new KhIndivEntgelteInKraft { Ik = "260100023" });   // the grid's new row is not written
+         KhIndivEntgelteInKraftFunktionen.TextdateiSchreiben(liste, datei, EnumVariante.KiZ2_EntgelteInGetDRG_KT, "260100023");
+         Assert.Equal(new[] { "2019 01.03.2019", "2020 15.02.2020" }, KhIndivEntgelteInKraftFunktionen.TextdateiEinlesen(datei, "260100023", EnumVariante.KiZ2_EntgelteInGetDRG_KT).Select(k => k.Jahr + " " + k.InKraftAb));
+         Assert.Equal(3, KhIndivEntgelteInKraftFunktionen.TextdateiEinlesen(datei, "260100023", EnumVariante.KiZ1_EntgelteInGetDRG_KH).Count);
+      }
+
       // ---------------------------------------------------------------- DRG case counts
 
       [Fact]
@@ -403,13 +502,48 @@ namespace Grouper.Tests
 
          // Without a database the text file is read; invalid fields are emptied, lines of the wrong length dropped.
          string datei = Path.Combine(_ordner, "fallzahlen.txt");
-         File.WriteAllLines(datei, new[] { "260100023;I08F;2018;7", "12345;I08;2016;x", "260100023;A01A;2018;5;" });
+         File.WriteAllLines(datei, new[] { "260100023;I08F;2018;7", "12345;I08F;2016;3", "1;I08;2016;x", "260100023;A01A;2018;5;" });
          var ausDatei = DrgFallzahlenFunktionen.FallzahlenEinlesen(null, datei, out vonTextdatei);
          Assert.True(vonTextdatei);
-         Assert.Equal(new[] { "260100023 I08F 2018 7", "   " }, ausDatei.Select(f => $"{f.Ik} {f.Drg} {f.Jahr} {f.Anzahl}"));
+         Assert.Equal(new[] { "260100023 I08F 2018 7", " I08F  3" }, ausDatei.Select(f => $"{f.Ik} {f.Drg} {f.Jahr} {f.Anzahl}"));
 
          DrgFallzahlenFunktionen.FallzahlenSchreiben(null, ausDatei, datei, true);
-         Assert.Equal(new[] { "260100023;I08F;2018;7" }, File.ReadAllLines(datei));
+         Assert.Equal(new[] { "260100023;I08F;2018;7", ";I08F;;3" }, File.ReadAllLines(datei));
+      }
+
+      // ---------------------------------------------------------------- hospital search, fee search
+
+      [Theory]
+      [InlineData("Muster", 2025, false, "260100023")]
+      [InlineData("260100023", 2025, false, "260100023")]
+      [InlineData("Muster", 2019, true, null)]   // no hospital valid on admission: the dialog is shown
+      public void KrankenhaussucheUebernimmtDenEinzigenTreffer(string eingabe, int jahr, bool anzeigen, string ik)
+      {
+         var stamm = new StammStammdaten(Datenbankkopie("stamm.db3", EnumDatenbank.Stammdaten));
+         using (var suche = new Norbemex.Grouper.Krankenhaussuche.KrankenhaussucheAnzeige(stamm, EnumAbrechnungsart.Drg, new DateTime(jahr, 6, 1), eingabe))
+         {
+            Assert.Equal(anzeigen, suche.AnzeigenNotwendig);
+            Assert.Equal(ik, suche.GetKrankenhausIk());
+            if (ik != null)
+            {
+               Assert.Equal("Musterkrankenhaus", suche.GetKrankenhaus());
+               Assert.Equal(4350.0, Converting.ConvertToDouble(suche.GetBasisfallwert()));   // the base rate valid on admission
+            }
+         }
+      }
+
+      [Theory]
+      [InlineData("7500", 1, 0)]
+      [InlineData("entgelt", 2, 1)]
+      [InlineData("80000001", 0, 1)]
+      public void EntgeltsucheFindetAllgemeineUndKrankenhausindividuelleEntgelte(string suchbegriff, int allgemein, int khIndiv)
+      {
+         var stamm = new StammStammdaten(Datenbankkopie("stamm.db3", EnumDatenbank.Stammdaten));
+         using (var suche = new Norbemex.Grouper.Entgelte.Entgeltsuche(suchbegriff, new DateTime(2025, 6, 1), "260100023", "Musterkrankenhaus", EnumVariante.Krankenhaus, GetDrg(), stamm))
+         {
+            Assert.Equal(allgemein, Feld<DataGridView>(suche, "dgvAllgemein").Rows.Count);
+            Assert.Equal(khIndiv, Feld<DataGridView>(suche, "dgvKhIndiv").Rows.Count);
+         }
       }
 
       // ---------------------------------------------------------------- ICD / OPS search

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Norbemex.Grouper;
@@ -46,6 +47,17 @@ namespace Grouper.Tests
                {
                   Application.EnableVisualStyles();
                   Application.SetUnhandledExceptionMode(UnhandledExceptionMode.ThrowException);
+                  // Mono posts to the WinForms synchronization context (BackgroundWorker completion:
+                  // splash screen, loading, checks) through one static control made on the first
+                  // thread that used WinForms; a later window thread needs its own, or those posts
+                  // go to a thread that has ended.
+                  var postSteuerelement = typeof(WindowsFormsSynchronizationContext).GetField("invoke_control", BindingFlags.Static | BindingFlags.NonPublic);
+                  if (postSteuerelement != null)
+                  {
+                     var steuerelement = new Control();
+                     steuerelement.CreateControl();
+                     postSteuerelement.SetValue(null, steuerelement);
+                  }
                   mainForm = new MainForm(args ?? new string[0]);
                   vorDemZeigen?.Invoke(mainForm);
                   mainForm.Show();

@@ -205,54 +205,262 @@ namespace Grouper.Tests
 
       private static ToolStripMenuItem Menue(MainForm mainForm, string name) => Element<ToolStripMenuItem>(mainForm, name);
 
+      private static void Handler(MainForm mainForm, string name, EventArgs e)
+         => typeof(MainForm).GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(mainForm, new object[] { mainForm, e });
+
+      /// <summary>
+      /// Starts the main window with the arguments and, once its start-up loading is done, runs
+      /// the action; closes the windows the run left open (e.g. the P21 Info notice), since each
+      /// test has its own UI thread.
+      /// </summary>
+      private static void Starten(string[] args, Action<MainForm> aktion)
+      {
+         Hauptfenster.Mit(args, mainForm =>
+         {
+            try
+            {
+               if (args.Length > 0)
+                  Warten(() => Fallnummer(mainForm) != "");
+               aktion(mainForm);
+            }
+            finally
+            {
+               foreach (var form in Application.OpenForms.Cast<Form>().Where(f => !(f is MainForm)).ToArray())
+                  form.Close();
+            }
+         });
+      }
+
+      private static string Stand(MainForm mainForm) => $"{Fallnummer(mainForm)} {mainForm.AktuelleFallPosition}/{mainForm.MaximaleFallPosition}";
+
       [Theory]
-      [InlineData("p21", "F1", 3)]
-      [InlineData("grp", "F1", 3)]
-      [InlineData("gdr", "G1", 1)]
-      public void DateiAusDemMenueOeffnen(string art, string fallnummer, int anzahl)
+      [InlineData("p21", "F1 1/3")]
+      [InlineData("grp", "F1 1/3")]
+      [InlineData("gdr", "G1 1/1")]
+      public void DateiAusDemMenueOeffnen(string art, string stand)
       {
          var datei = Schreibe(art);
          string gelesen = null, titel = null, zuletzt = null;
-         int max = 0;
          using (var dialoge = new Dialoge(DateiWaehlen(datei)))
          {
-            Hauptfenster.Mit(new string[0], mainForm =>
+            Starten(new string[0], mainForm =>
             {
                Menue(mainForm, "MenuLeisteOeffnenDatei").PerformClick();
                Warten(() => Fallnummer(mainForm) != "");
-               gelesen = Fallnummer(mainForm);
-               max = mainForm.MaximaleFallPosition;
+               gelesen = Stand(mainForm);
                titel = mainForm.Text;
                zuletzt = Menue(mainForm, "MenuLeisteOeffnen").DropDownItems[3].Text;
             });
             Assert.Empty(dialoge.Meldungen);
          }
-         Assert.Equal(fallnummer, gelesen);
-         Assert.Equal(anzahl, max);
+         Assert.Equal(stand, gelesen);
          Assert.EndsWith(" - " + datei, titel);
          Assert.Equal("1: " + datei, zuletzt);
       }
 
-      [Fact]
-      public void Erkunden()
+      [Theory]
+      [InlineData("p21", new string[0], "F1 1/3")]
+      [InlineData("p21", new[] { "-L" }, "F10 3/3")]
+      [InlineData("p21", new[] { "-pos", "2" }, "F2 2/3")]
+      [InlineData("grp", new[] { "-l" }, "F10 3/3")]
+      [InlineData("gdr", new string[0], "G1 1/1")]
+      public void StartMitAufrufparametern(string art, string[] weitere, string stand)
       {
-         var fall = SchreibeGdr();
-         string log = "";
-         using (var dialoge = new Dialoge(f => { if (DateiWaehlen(fall)(f)) return true; if (f.GetType().Name == "SplashScreen") return true; log += Baum(f); f.DialogResult = DialogResult.Cancel; return true; }))
+         var datei = Schreibe(art);
+         string gelesen = null;
+         using (var dialoge = new Dialoge(FilterBestaetigen))
          {
-            Hauptfenster.Mit(new string[0], mainForm =>
-            {
-               Menue(mainForm, "MenuLeisteOeffnenDatei").PerformClick();
-               Warten(() => Fallnummer(mainForm) != "", 10);
-               log += $"fnr={Fallnummer(mainForm)} pos={mainForm.AktuelleFallPosition} max={mainForm.MaximaleFallPosition} titel={mainForm.Text}\n";
-            });
-            log += string.Join("\n", dialoge.Meldungen);
+            Starten(new[] { datei }.Concat(weitere).ToArray(), mainForm => gelesen = Stand(mainForm));
+            Assert.Empty(dialoge.Meldungen);
          }
-         _out.WriteLine(log);
-         Assert.Equal("x", log);
+         Assert.Equal(stand, gelesen);
       }
 
-      private static string Baum(Control c, string e = "")
-         => e + c.GetType().Name + " " + c.Name + " '" + c.Text + "' " + c.Visible + "\n" + string.Concat(c.Controls.Cast<Control>().Select(k => Baum(k, e + "  ")));
+      [Theory]
+      [InlineData("gibtesnicht.grp", "kann nicht geöffnet werden")]
+      [InlineData("icd.csv", "muss die Fall.csv angegeben werden")]
+      public void UngueltigesStartargumentWirdGemeldet(string datei, string meldung)
+      {
+         var pfad = Path.Combine(Path.GetDirectoryName(SchreibeP21()), datei);
+         string gelesen = null;
+         using (var dialoge = new Dialoge(FilterBestaetigen))
+         {
+            Hauptfenster.Mit(new[] { pfad }, mainForm => gelesen = Fallnummer(mainForm));
+            Assert.Contains(dialoge.Meldungen, m => m.Contains(meldung));
+         }
+         Assert.Equal("", gelesen);
+      }
+
+      [Fact]
+      public void DateiloeschenNachDemSchliessen()
+      {
+         var datei = SchreibeGrp();
+         using (new Dialoge())
+         {
+            Starten(new[] { datei, "-D" }, mainForm =>
+            {
+               Assert.True(File.Exists(datei));
+               mainForm.Close();
+            });
+         }
+         Assert.False(File.Exists(datei));
+      }
+
+      [Fact]
+      public void ZuletztGeoeffneteDateiWiederOeffnenUndListeLeeren()
+      {
+         var fall = SchreibeP21();
+         var grp = SchreibeGrp();
+         string nachGrp = null, nachFall = null, liste = null, nachLeeren = null;
+         var pfad = fall;
+         using (var dialoge = new Dialoge(f => DateiWaehlen(pfad)(f)))
+         {
+            Starten(new string[0], mainForm =>
+            {
+               var oeffnen = Menue(mainForm, "MenuLeisteOeffnen");
+               Func<string> eintraege = () => string.Join("|", oeffnen.DropDownItems.Cast<ToolStripItem>().Where(i => i.Tag is string).Select(i => i.Text));
+               Menue(mainForm, "MenuLeisteOeffnenDatei").PerformClick();
+               Warten(() => Fallnummer(mainForm) == "F1");
+               pfad = grp;
+               Menue(mainForm, "MenuLeisteOeffnenDatei").PerformClick();
+               Warten(() => mainForm.Text.EndsWith(grp));
+               nachGrp = eintraege();
+
+               // The entry of the §21 file, now second, opens it again and moves it to the top.
+               oeffnen.DropDownItems.Cast<ToolStripItem>().Single(i => (i.Tag as string) == fall).PerformClick();
+               Warten(() => mainForm.Text.EndsWith(fall));
+               nachFall = eintraege();
+               liste = string.Join("|", Konfigurationen.RecentOpenedItems.Take(2));
+
+               Menue(mainForm, "MenuLeisteLastOpenedClearList").PerformClick();
+               nachLeeren = eintraege();
+            });
+            Assert.Empty(dialoge.Meldungen);
+         }
+         Assert.StartsWith($"1: {grp}|2: {fall}", nachGrp);
+         Assert.StartsWith($"1: {fall}|2: {grp}", nachFall);
+         Assert.Equal($"{fall}|{grp}", liste);
+         Assert.Equal("", nachLeeren);
+      }
+
+      [Fact]
+      public void FaelleBlaettern()
+      {
+         var schritte = new List<string>();
+         using (var dialoge = new Dialoge(FilterBestaetigen))
+         {
+            Starten(new[] { SchreibeP21() }, mainForm =>
+            {
+               foreach (var knopf in new[] { "NavigationBtnFalldatenLetzterFall", "NavigationBtnFalldatenZurueck", "NavigationBtnFalldatenVor", "NavigationBtnFalldatenErsterFall" })
+               {
+                  Klick(mainForm, knopf);
+                  schritte.Add(Stand(mainForm));
+               }
+               Feld<TextBox>(mainForm, "NavigationTbFalldatenPosition").Text = "2";
+               Handler(mainForm, "NavigationTbFalldatenPosition_KeyDown", new KeyEventArgs(Keys.Return));
+               schritte.Add(Stand(mainForm));
+               schritte.Add(Feld<Button>(mainForm, "NavigationBtnFalldatenVor").Enabled + " " + Feld<Button>(mainForm, "NavigationBtnFalldatenLetzterFall").Enabled);
+            });
+            Assert.Empty(dialoge.Meldungen);
+         }
+         Assert.Equal(new[] { "F10 3/3", "F2 2/3", "F10 3/3", "F1 1/3", "F2 2/3", "True True" }, schritte);
+      }
+
+      [Fact]
+      public void FallsucheTeilweiseUndExakt()
+      {
+         var schritte = new List<string>();
+         List<string> meldungen;
+         using (var dialoge = new Dialoge(FilterBestaetigen))
+         {
+            Starten(new[] { SchreibeP21() }, mainForm =>
+            {
+               var suche = Feld<TextBox>(mainForm, "NavigationTbFallsuche");
+               Func<string> vor = () => Feld<Button>(mainForm, "NavigationBtnFallsucheVor").Enabled ? " vor" : "";
+               Klick(mainForm, "NavigationBtnFalldatenLetzterFall");
+               suche.Text = "F1";
+               Klick(mainForm, "NavigationBtnFallsucheSuchen");
+               schritte.Add(Stand(mainForm) + vor());
+               Klick(mainForm, "NavigationBtnFallsucheVor");
+               schritte.Add(Stand(mainForm) + vor());
+               suche.Text = "F1";
+               Klick(mainForm, "NavigationBtnFallsucheSuchenExakt");
+               schritte.Add(Stand(mainForm) + vor());
+               suche.Text = "F3";
+               Klick(mainForm, "NavigationBtnFallsucheSuchen");
+               schritte.Add(Stand(mainForm) + vor());
+            });
+            meldungen = dialoge.Meldungen;
+         }
+         Assert.Equal(new[] { "F1 1/3 vor", "F10 3/3", "F1 1/3", "F1 1/3" }, schritte);
+         Assert.Equal(new[] { "Es wurden keine Fälle gefunden." }, meldungen);
+      }
+
+      [Fact]
+      public void ErweiterteFallsucheFiltertDieHauptanzeige()
+      {
+         var schritte = new List<string>();
+         string anzeige = null;
+         Func<Form, bool> suchen = form =>
+         {
+            if (FilterBestaetigen(form))
+               return true;
+            if (!(form is Norbemex.Grouper.Fallsuche.ErweiterteFallsuche))
+               return false;
+            var tb = Element<TextBox>(form, "tbFallnummer");
+            tb.Text = "F1";
+            typeof(Control).GetMethod("OnValidated", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(tb, new object[] { EventArgs.Empty });
+            Element<Button>(form, "btnFilterUebernehmen").PerformClick();
+            return true;
+         };
+         using (var dialoge = new Dialoge(suchen))
+         {
+            Starten(new[] { SchreibeP21() }, mainForm =>
+            {
+               Klick(mainForm, "NavigationBtnFalldatenVor");
+               Klick(mainForm, "NavigationBtnErweiterteSuche");
+               Warten(() => Feld<LinkLabel>(mainForm, "NavigationLLResetFilter").Visible);
+               schritte.Add(Stand(mainForm));
+               anzeige = Feld<Label>(mainForm, "NavigationLbFalldatenVonGesamt").Text;
+               Klick(mainForm, "NavigationBtnFalldatenVor");
+               schritte.Add(Stand(mainForm));
+            });
+            Assert.Empty(dialoge.Meldungen.Where(m => !m.StartsWith("Sollen die Fälle gruppiert werden")));
+         }
+         Assert.Equal(new[] { "F1 1/2", "F10 2/2" }, schritte);
+         Assert.Equal("2 (gefiltert) von 3", anzeige);
+      }
+
+      [Fact]
+      public void P21FilterMitFallnummernDatei()
+      {
+         var fall = SchreibeP21();
+         var liste = Path.Combine(Path.GetDirectoryName(fall), "fallnummern.txt");
+         File.WriteAllLines(liste, new[] { "F2" });
+         Func<Form, bool> filtern = form =>
+         {
+            if (!(form is Norbemex.Grouper.P21Filtern.P21Filteranzeige))
+               return false;
+            Element<CheckBox>(form, "cbFilterVerwenden").Checked = true;
+            Element<TextBox>(form, "tbDatei").Text = liste;
+            Element<RadioButton>(form, "rbLaden").Checked = true;
+            Element<Button>(form, "btnBestaetigen").PerformClick();
+            return true;
+         };
+         string gelesen = null;
+         try
+         {
+            using (var dialoge = new Dialoge(filtern))
+            {
+               Starten(new[] { fall }, mainForm => gelesen = Stand(mainForm));
+               Assert.Empty(dialoge.Meldungen);
+            }
+         }
+         finally
+         {
+            Konfigurationen.P21FilterSettings.P21Filter = new Norbemex.Grouper.Datentypen.P21Filter();
+         }
+         Assert.Equal("F2 1/1", gelesen);
+      }
    }
 }

@@ -3686,6 +3686,9 @@ namespace Norbemex.Grouper.Drucken
                 // before the first page.
                 if (druckenDialog.ShowDialog() == DialogResult.OK)
                 {
+                    // A fresh controller, as a new document has by default: under Mono the one the
+                    // preview leaves behind sends nothing to the printer.
+                    druckenDialog.Document.PrintController = new PrintControllerWithStatusDialog(new StandardPrintController());
                     druckenDialog.Document.Print();
                 }
             }
@@ -3716,8 +3719,18 @@ namespace Norbemex.Grouper.Drucken
             };
             druckenButton.Click += DruckenKlick;
 
-            ((ToolStrip) druckenPreviewDialog.Controls[1]).Items.RemoveAt(0);
-            ((ToolStrip) druckenPreviewDialog.Controls[1]).Items.Insert(0, druckenButton);
+            // Under Mono the dialog's toolbar is a ToolBar, not a ToolStrip: the button then gets a
+            // ToolStrip of its own, so printing still goes through DruckenKlick.
+            if (druckenPreviewDialog.Controls[1] is ToolStrip toolStrip)
+            {
+                toolStrip.Items.RemoveAt(0);
+            }
+            else
+            {
+                toolStrip = new ToolStrip { Dock = DockStyle.Top };
+                druckenPreviewDialog.Controls.Add(toolStrip);
+            }
+            toolStrip.Items.Insert(0, druckenButton);
 
             druckenPreviewDialog.ShowDialog(); // Führt den designerseitig angelegten Dialog aus.
         }

@@ -386,7 +386,8 @@ namespace Norbemex.Grouper.Exportieren
             // 
             // imageList
             // 
-            this.imageList.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imageList.ImageStream")));
+            // The ImageStream of Export.resx did not come with the source: blank placeholders, one per key below.
+            this.imageList.Images.AddRange(new System.Drawing.Image[] { new System.Drawing.Bitmap(16, 16), new System.Drawing.Bitmap(16, 16), new System.Drawing.Bitmap(16, 16), new System.Drawing.Bitmap(16, 16) });
             this.imageList.TransparentColor = System.Drawing.Color.Transparent;
             this.imageList.Images.SetKeyName(0, "navigate_left.png");
             this.imageList.Images.SetKeyName(1, "navigate_left2.png");

@@ -399,7 +399,7 @@ namespace Norbemex.Grouper.Krankenhaussuche
             _dataTableFilter = KrankenhaussucheFunktionen.CreateDataTableAllString(krankenhausdaten);
             _dataTableKrankenhaus = KrankenhaussucheFunktionen.CreateDataTable(krankenhausdaten);
             KrankenhaussucheFunktionen.FillDataTable(krankenhausdaten, _dataTableKrankenhaus,
-                _stammdaten.DbVerbindung.DatabaseType.Equals(EnumDatenbankArt.MySql));
+                _stammdaten.DbVerbindung.DatabaseType.Equals(EnumDatenbankArt.MySql) || _stammdaten.DbVerbindung.DatabaseType.Equals(EnumDatenbankArt.SqLite));
             // Total row count before any filter, shown as the second number in "x von y Treffer
             // gefunden."
             _anzahlMax = _dataTableKrankenhaus.Rows.Count;

@@ -67,6 +67,18 @@ namespace Norbemex.Grouper.UserControls
             {
                 ViewModel = new DatenbankOptionenVM(this);
                 ViewModel.InitViewModelMono(datenbank, schreibrechte);
+                // Without bindings the entries reach the view model through the change events of the controls.
+                tbDatenbank.TextChanged += (s, e) => ViewModel.Datenbank = tbDatenbank.Text;
+                tbServer.TextChanged += (s, e) => ViewModel.Server = tbServer.Text;
+                tbPort.TextChanged += (s, e) => ViewModel.Port = tbPort.Text;
+                tbBenutzer.TextChanged += (s, e) => ViewModel.Benutzer = tbBenutzer.Text;
+                tbPasswort.TextChanged += (s, e) => ViewModel.Passwort = tbPasswort.Text;
+                tbTimeout.TextChanged += (s, e) => ViewModel.Timeout = tbTimeout.Text;
+                cbProvider.SelectedIndexChanged += (s, e) => { if (cbProvider.SelectedValue is EnumProvider provider) ViewModel.Provider = provider; };
+                cbDriver.SelectedIndexChanged += (s, e) => ViewModel.Driver = Convert.ToString(cbDriver.SelectedValue);
+                cbAuthentifizierung.CheckedChanged += (s, e) => ViewModel.Authentifizierung = cbAuthentifizierung.Checked;
+                cbVerschlüsseln.CheckedChanged += (s, e) => ViewModel.Encrypted = cbVerschlüsseln.Checked;
+                cbServerZertVertrauen.CheckedChanged += (s, e) => ViewModel.ServerZertifikatVertrauen = cbServerZertVertrauen.Checked;
             }
             else
             {

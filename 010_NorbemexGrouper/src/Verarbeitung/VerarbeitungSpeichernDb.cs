@@ -80,7 +80,7 @@ namespace Norbemex.Grouper.Verarbeitung
                 var args = (FileWriteArguments.Datenbank) e.Argument;
                 
                 FalldatenDbFunktionen.SaveAllInDb(_p21, _fallStammdaten, _beginnGroup, 
-                    Worker, args.IsGrouper, true, args.GefilterteFaelle, out var error, _isPlus);
+                    Worker, args.IsGrouper, args.Gruppierungsergebnisse, args.GefilterteFaelle, out var error, _isPlus);
                 Error = error;
             }
             catch (Exception ex)

@@ -15,7 +15,8 @@ namespace Norbemex.Grouper.Werbung
 
         public static void ShowWerbung()
         {
-            if (_fenster != null && !_fenster.IsDisposed)
+            // A window of another UI thread (an earlier main window) is left alone.
+            if (_fenster != null && !_fenster.IsDisposed && !_fenster.InvokeRequired)
             {
                 _fenster.BringToFront();
                 return;

@@ -3,7 +3,7 @@ namespace Norbemex.Grouper.Xml
     // Spaltenpositionen der Falldaten-Tabellen, wie XmlFunktionen sie anspricht ((int)Fall.IK ...).
     // Die Werte kommen aus DtColumns, damit sie zur Feldbeschreibung passen.
 
-    public enum Fall
+    internal enum Fall
     {
         IK = DtColumns.Fall.IK.POS,
         Psy = DtColumns.Fall.Entgeltbereich.POS,
@@ -21,22 +21,22 @@ namespace Norbemex.Grouper.Xml
         Berechnungsdauer = DtColumns.Fall.VerweildauerinTagen.POS
     }
 
-    public enum FallGen
+    internal enum FallGen
     {
         Grpv = DtColumns.Fall_gen.ICDVersion.POS,
         Grpv2 = DtColumns.Fall_gen.OPSVersion.POS,
         Tob = DtColumns.Fall_gen.ToBnachMDK.POS,
-        PsyType = DtColumns.Fall_gen.Entgeltbereich2.POS,
+        PsyType = DtColumns.Fall_gen.Abrechnungsart.POS,
         BasisfallWert = DtColumns.Fall_gen.BasisfallwertPEPP.POS
     }
 
-    public enum FallGrp
+    internal enum FallGrp
     {
         Pepp = DtColumns.Fall_grp.DRG.POS,
         Stichtag = DtColumns.Fall_grp.GrouperversionalsErgebnis.POS
     }
 
-    public enum EntGrp
+    internal enum EntGrp
     {
         Aufnahmedatum = DtColumns.Ent_grp.Abrechnungvon.POS,
         Entlassungsdatum = DtColumns.Ent_grp.Abrechnungbis.POS,
@@ -47,18 +47,18 @@ namespace Norbemex.Grouper.Xml
         Kostenmitbewrelation = DtColumns.Ent_grp.EntgeltGesamtbetrag.POS
     }
 
-    public enum Icd
+    internal enum Icd
     {
         IcdCode = DtColumns.Icd.ICDKode.POS
     }
 
-    public enum Ops
+    internal enum Ops
     {
         OpsCode = DtColumns.Ops.OPSKode.POS,
         OpsDatum = DtColumns.Ops.OPSDatum.POS
     }
 
-    public enum Fab
+    internal enum Fab
     {
         Faboption = DtColumns.Fab.FAB.POS,
         Fabwert = DtColumns.Fab.FABAufnahmedatum.POS,
