@@ -9,6 +9,7 @@ namespace Grouper.Tests
    /// server that .ci/run starts on 127.0.0.1 with the database faelle made from
    /// drghome/param/falldaten.sql (user grouper without password, unixODBC driver "MariaDB Unicode").
    /// </summary>
+   [Collection("Umgebungsvariablen")]   // not at the same time as JobsBearbeitenTests, which uses the same database
    public class DatenbankOdbcTests
    {
       [Fact]

@@ -47,17 +47,7 @@ namespace Grouper.Tests
                {
                   Application.EnableVisualStyles();
                   Application.SetUnhandledExceptionMode(UnhandledExceptionMode.ThrowException);
-                  // Mono posts to the WinForms synchronization context (BackgroundWorker completion:
-                  // splash screen, loading, checks) through one static control made on the first
-                  // thread that used WinForms; a later window thread needs its own, or those posts
-                  // go to a thread that has ended.
-                  var postSteuerelement = typeof(WindowsFormsSynchronizationContext).GetField("invoke_control", BindingFlags.Static | BindingFlags.NonPublic);
-                  if (postSteuerelement != null)
-                  {
-                     var steuerelement = new Control();
-                     steuerelement.CreateControl();
-                     postSteuerelement.SetValue(null, steuerelement);
-                  }
+                  FensterThreadVorbereiten();
                   mainForm = new MainForm(args ?? new string[0]);
                   vorDemZeigen?.Invoke(mainForm);
                   mainForm.Show();
@@ -86,6 +76,23 @@ namespace Grouper.Tests
          }
          if (fehler != null)
             throw new Exception("Fehler im Hauptfenster: " + fehler, fehler);
+      }
+
+      /// <summary>
+      /// Mono posts to the WinForms synchronization context (BackgroundWorker completion: splash
+      /// screen, loading, checks) through one static control made on the first thread that used
+      /// WinForms; every later window thread of the tests needs its own, or those posts go to a
+      /// thread that has ended and the window waits for ever. Call it first on a new UI thread.
+      /// </summary>
+      public static void FensterThreadVorbereiten()
+      {
+         var postSteuerelement = typeof(WindowsFormsSynchronizationContext).GetField("invoke_control", BindingFlags.Static | BindingFlags.NonPublic);
+         if (postSteuerelement != null)
+         {
+            var steuerelement = new Control();
+            steuerelement.CreateControl();
+            postSteuerelement.SetValue(null, steuerelement);
+         }
       }
 
       private static void Kopieren(string quelle, string ziel)

@@ -134,9 +134,14 @@ namespace Grouper.Tests
          Application.DoEvents();
       }
 
-      private static string Zeilen(string datei) => string.Join("\n", File.ReadAllLines(datei).Skip(1));
-
       private static string Stand(MainForm mainForm) => $"{Feld<TextBox>(mainForm, "tbFallnummer").Text} {mainForm.AktuelleFallPosition}/{mainForm.MaximaleFallPosition}";
+
+      /// <summary>Picks the entry of a combo box as a user does (select, commit).</summary>
+      private static void Waehlen(ComboBox auswahl, object wert)
+      {
+         auswahl.SelectedValue = wert;
+         typeof(ComboBox).GetMethod("OnSelectionChangeCommitted", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(auswahl, new object[] { EventArgs.Empty });
+      }
 
       /// <summary>Answers a file or folder dialog (Mono's dialog form) with the path, as a user picks it and presses OK.</summary>
       internal static Func<Form, bool> PfadWaehlen(string pfad) => form =>
@@ -196,7 +201,7 @@ namespace Grouper.Tests
             });
             Assert.Empty(dialoge.Meldungen);
          }
-         // The Krankenkassen-IK and the Fallzusammenführung, which the window has no field for, stay as they were.
+         // The Krankenkassen-IK and the Fallzusammenführung, which the window does not write back, stay as they were.
          Assert.Equal("260100023;771234000;DRG;F1;A123456780;;101575519;1960;5;w;99999;Musterstadt;202403010800;E;0101;N;;;202403051000;019;;60;P0;0;0;;;;;;0;0;;0", File.ReadAllLines(fall)[1]);
          Assert.Contains("260100023;771234000;DRG;F1;ND;2026;J189;;;;;", File.ReadAllLines(Datei(fall, "icd.csv")));
          Assert.Contains("260100023;771234000;DRG;F1;2024;547001;;202403010000;;;", File.ReadAllLines(Datei(fall, "ops.csv")));
@@ -281,7 +286,7 @@ namespace Grouper.Tests
       public void P21SpeichernMitZeitraum()
       {
          var ziel = TestUmgebung.NeuerOrdner();
-         string titel = null;
+         string pfad = null;
          using (var dialoge = new Dialoge())
          {
             // The period of SpeichernDialog: admitted on 1 March 2024 before 08:00:30 (only F1); no discharge period.
@@ -308,11 +313,11 @@ namespace Grouper.Tests
                {
                   Konfigurationen.Optionen.Einstellungen.DatumBereichAnzeigen = false;
                }
-               titel = mainForm.PfadOpenFile;
+               pfad = mainForm.PfadOpenFile;
             });
             Assert.Empty(dialoge.Meldungen);
          }
-         Assert.Equal(Path.Combine(ziel, "fall.csv"), titel);
+         Assert.Equal(Path.Combine(ziel, "fall.csv"), pfad);
          Assert.Equal(new[] { "F1" }, File.ReadAllLines(Path.Combine(ziel, "fall.csv")).Skip(1).Select(z => z.Split(';')[3]));
          Assert.Equal(new[] { "F1" }, File.ReadAllLines(Path.Combine(ziel, "icd.csv")).Skip(1).Select(z => z.Split(';')[3]));
       }
@@ -321,7 +326,7 @@ namespace Grouper.Tests
       public void SpeichernUnterAlsGrp()
       {
          var grp = Path.Combine(TestUmgebung.NeuerOrdner(), "neu.grp");
-         string titel = null;
+         string pfad = null;
          using (var dialoge = new Dialoge())
          {
             dialoge.Formular = PfadWaehlen(grp);
@@ -329,11 +334,11 @@ namespace Grouper.Tests
             {
                Feld<TextBox>(mainForm, "tbPLZ").Text = "99999";
                Speichern(mainForm, "MenuLeisteSpeichernUnter");
-               titel = mainForm.PfadOpenFile;
+               pfad = mainForm.PfadOpenFile;
             });
             Assert.Empty(dialoge.Meldungen);
          }
-         Assert.Equal(grp, titel);
+         Assert.Equal(grp, pfad);
          var zeilen = File.ReadAllLines(grp);
          Assert.Equal(2, zeilen.Length);
          Assert.StartsWith("260100023^771234000^DRG^F1^A123456780^^101575519^1960^5^2^99999^", zeilen[0]);
@@ -363,13 +368,28 @@ namespace Grouper.Tests
          Assert.Equal(plz, File.ReadAllLines(fall)[1].Split(';')[10]);
       }
 
-      [Fact]
-      public void FalldatenbankSpeichernUndOeffnen()
+      /// <summary>
+      /// The case database of the settings (FALL in config.ini): falldaten.db3 (built from falldaten.sql) in DRGPARAM,
+      /// and over ODBC the MariaDB database faelle that .ci/run starts (see DatenbankOdbcTests), emptied first.
+      /// </summary>
+      [Theory]
+      [InlineData("Data Source=%DRGPARAM%/falldaten.db3", "falldaten.db3")]
+      [InlineData("Provider=MSDASQL;DRIVER={MariaDB Unicode};SERVER=127.0.0.1;PORT=3306;DATABASE=faelle;UID=grouper", "faelle")]
+      public void FalldatenbankSpeichernUndOeffnen(string verbindung, string datenbank)
       {
-         // The case database of the settings (FALL in config.ini): falldaten.db3, built from falldaten.sql, in DRGPARAM.
+         if (verbindung.StartsWith("Provider=MSDASQL"))
+         {
+            var db = new Norbemex.Grouper.Database.Datenbank(verbindung, EnumDatenbank.Falldaten, true);
+            foreach (var tabelle in new[] { "tFall", "tNummer", "tFAB", "tICD", "tOPS", "tENTGELT", "tRechnung", "tFALLErg", "tFABErg", "tICDErg", "tOPSErg", "tENTGELTErg" })
+            {
+               var leeren = db.GetDbCommand();
+               leeren.CommandText = "DELETE FROM " + tabelle;
+               db.Execute(leeren);
+            }
+         }
          var drgHome = Hauptfenster.NeuesDrgHome();
          var config = Path.Combine(drgHome, "param", "config.ini");
-         File.WriteAllText(config, File.ReadAllText(config).Replace("[CONNECTION]", "[CONNECTION]\nFALL=Data Source=%DRGPARAM%/falldaten.db3"));
+         File.WriteAllText(config, File.ReadAllText(config).Replace("[CONNECTION]", "[CONNECTION]\nFALL=" + verbindung));
          var schritte = new List<string>();
          using (var dialoge = new Dialoge())
          {
@@ -380,7 +400,7 @@ namespace Grouper.Tests
                Speichern(mainForm, "MenuLeisteSpeichernDatenbank");
                Menue(mainForm, "MenuLeisteOeffnenDatenbank").PerformClick();
                JobsOeffnenTests.Warten(() => mainForm.DatenbankDatenGeladen);
-               schritte.Add(Stand(mainForm) + " " + Feld<TextBox>(mainForm, "tbPLZ").Text + " " + mainForm.Text.EndsWith("Datenbank: " + Path.Combine(drgHome, "param", "falldaten.db3")));
+               schritte.Add(Stand(mainForm) + " " + Feld<TextBox>(mainForm, "tbPLZ").Text + " " + mainForm.Text.EndsWith(datenbank));
                // A change of the database case saved back and read again after moving on and back.
                Feld<TextBox>(mainForm, "tbPLZ").Text = "99999";
                Speichern(mainForm, "MenuLeisteSpeichernDatenbank");
@@ -411,7 +431,7 @@ namespace Grouper.Tests
                if (!(form is Norbemex.Grouper.ProgrammStartEnde.DatenbankverbindungHelfer))
                   return false;
                var optionen = JobsOeffnenTests.Element<Norbemex.Grouper.UserControls.DatenbankOptionen>(form, "_dbVerbindung");
-               JobsOeffnenTests.Element<ComboBox>(optionen, "cbProvider").SelectedValue = EnumProvider.Sqlite;
+               Waehlen(JobsOeffnenTests.Element<ComboBox>(optionen, "cbProvider"), EnumProvider.Sqlite);
                JobsOeffnenTests.Element<TextBox>(optionen, "tbDatenbank").Text = db;
                verbindung = JobsOeffnenTests.Element<TextBox>(optionen, "tbVerbindung").Text;
                JobsOeffnenTests.Element<Button>(form, "btnSpeichern").PerformClick();
@@ -425,6 +445,35 @@ namespace Grouper.Tests
          }
          Assert.Equal("data source=" + db, verbindung);
          Assert.Contains("FALL=data source=" + db, File.ReadAllLines(config));
+      }
+
+      [Fact]
+      public void FalldatenbankInDenOptionenEinstellen()
+      {
+         var drgHome = Hauptfenster.NeuesDrgHome();
+         var db = Path.Combine(drgHome, "param", "falldaten.db3");
+         using (var dialoge = new Dialoge())
+         {
+            // Optionen, case database: provider SQLite and the database file, then OK.
+            dialoge.Formular = form =>
+            {
+               if (!(form is Optionen))
+                  return false;
+               var optionen = JobsOeffnenTests.Element<Norbemex.Grouper.UserControls.DatenbankOptionen>(form, "_verbindungFalldaten");
+               Waehlen(JobsOeffnenTests.Element<ComboBox>(optionen, "cbProvider"), EnumProvider.Sqlite);
+               JobsOeffnenTests.Element<TextBox>(optionen, "tbDatenbank").Text = db;
+               JobsOeffnenTests.Element<Button>(form, "btnOK").PerformClick();
+               return true;
+            };
+            Hauptfenster.Mit(new string[0], mainForm =>
+            {
+               Menue(mainForm, "MenuLeisteEinstellungen").PerformClick();
+               Menue(mainForm, "MenuLeisteOeffnenDatenbank").PerformClick();
+            }, drgHome: drgHome);
+            // The database is connected (and still empty).
+            Assert.Equal(new[] { "In der Datenbank sind keine Falldaten vorhanden." }, dialoge.Meldungen);
+         }
+         Assert.Contains("FALL=data source=" + db, File.ReadAllLines(Path.Combine(drgHome, "param", "config.ini")));
       }
 
       [Fact]

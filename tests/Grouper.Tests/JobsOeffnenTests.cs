@@ -9,7 +9,6 @@ using System.Threading;
 using System.Windows.Forms;
 using Norbemex.Grouper;
 using Xunit;
-using Xunit.Abstractions;
 
 namespace Grouper.Tests
 {
@@ -18,11 +17,9 @@ namespace Grouper.Tests
    public class JobsOeffnenTests : IDisposable
    {
       private readonly CultureInfo _kulturAlt = CultureInfo.DefaultThreadCurrentCulture;
-      private readonly ITestOutputHelper _out;
 
-      public JobsOeffnenTests(ITestOutputHelper o)
+      public JobsOeffnenTests()
       {
-         _out = o;
          // §21 amounts are read in the current culture, as on a German desktop.
          CultureInfo.DefaultThreadCurrentCulture = new CultureInfo("de-DE");
       }
@@ -106,31 +103,41 @@ namespace Grouper.Tests
                catch (InvalidOperationException) { continue; }
                foreach (var form in formen)
                {
-                  if (form is MainForm || !form.IsHandleCreated || !form.Visible || _gesehen.Contains(form))
-                     continue;
-                  bool meldung = form.GetType().FullName.Contains("MessageBox");
-                  if (!meldung && !form.Modal)
-                     continue;
-                  _gesehen.Add(form);
+                  lock (_gesehen)
+                  {
+                     if (form is MainForm || !form.IsHandleCreated || !_gesehen.Add(form))
+                        continue;
+                  }
                   try
                   {
-                     form.BeginInvoke((Action)(() =>
-                     {
-                        if (meldung)
-                        {
-                           var text = form.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(form);
-                           lock (Meldungen) Meldungen.Add(Convert.ToString(text));
-                           form.DialogResult = DialogResult.No;
-                        }
-                        else if (!_behandeln(form))
-                        {
-                           _gesehen.Remove(form);
-                        }
-                     }));
+                     // Everything about the form is looked at on its own thread.
+                     form.BeginInvoke((Action)(() => Behandeln(form)));
                   }
-                  catch (Exception) { _gesehen.Remove(form); }
+                  catch (Exception) { lock (_gesehen) _gesehen.Remove(form); }
                }
             }
+         }
+
+         private void Behandeln(Form form)
+         {
+            bool meldung = form.GetType().FullName.Contains("MessageBox");
+            bool erledigt = false;
+            if (form.Visible && !form.IsDisposed)
+            {
+               if (meldung)
+               {
+                  var text = form.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(form);
+                  lock (Meldungen) Meldungen.Add(Convert.ToString(text));
+                  form.DialogResult = DialogResult.No;
+                  erledigt = true;
+               }
+               else if (form.Modal)
+               {
+                  erledigt = _behandeln(form);
+               }
+            }
+            if (!erledigt)
+               lock (_gesehen) _gesehen.Remove(form);
          }
 
          public void Dispose()
@@ -188,7 +195,8 @@ namespace Grouper.Tests
       {
          var felder = Enumerable.Repeat("", 227).ToArray();
          felder[0] = "201903010800"; felder[1] = "201903051000"; felder[2] = "15.05.1960"; felder[15] = "G1";
-         felder[19] = "019"; felder[20] = "2"; felder[21] = "I10.90"; felder[176] = "260100023";
+         felder[19] = "019"; felder[20] = "2"; felder[21] = "I10.90"; felder[71] = "5-900.04:L:201903011000";
+         felder[176] = "260100023"; felder[184] = "1"; felder[185] = "70F62C00:20190301:20190305:1:0";
          felder[215] = "0100:201903010800:201903051000";
          string gdr = Path.Combine(TestUmgebung.NeuerOrdner(), "fall.gdr");
          File.WriteAllText(gdr, string.Join(";", felder) + Environment.NewLine);
@@ -234,13 +242,13 @@ namespace Grouper.Tests
       private static string Stand(MainForm mainForm) => $"{Fallnummer(mainForm)} {mainForm.AktuelleFallPosition}/{mainForm.MaximaleFallPosition}";
 
       [Theory]
-      [InlineData("p21", "F1 1/3")]
-      [InlineData("grp", "F1 1/3")]
-      [InlineData("gdr", "G1 1/1")]
-      public void DateiAusDemMenueOeffnen(string art, string stand)
+      [InlineData("p21", "F1 1/3", "Icd=I10.90 Ops=5-900.04 Fab=HA0100 Ent=70F62C00")]
+      [InlineData("grp", "F1 1/3", "Icd=I1090 Ops=590004 Fab=HA0100 Ent=70F62C00")]
+      [InlineData("gdr", "G1 1/1", "Icd=I10.90 Ops=5-900.04 Fab=0100 Ent=70F62C00")]
+      public void DateiAusDemMenueOeffnen(string art, string stand, string codes)
       {
          var datei = Schreibe(art);
-         string gelesen = null, titel = null, zuletzt = null;
+         string gelesen = null, titel = null, zuletzt = null, tabellen = null;
          using (var dialoge = new Dialoge(DateiWaehlen(datei)))
          {
             Starten(new string[0], mainForm =>
@@ -248,12 +256,14 @@ namespace Grouper.Tests
                Menue(mainForm, "MenuLeisteOeffnenDatei").PerformClick();
                Warten(() => Fallnummer(mainForm) != "");
                gelesen = Stand(mainForm);
+               tabellen = string.Join(" ", new[] { "Icd", "Ops", "Fab", "Ent" }.Select(t => t + "=" + mainForm.AktuellerFall.Tables[t].Rows[0][t == "Icd" ? "ICD-Kode" : t == "Ops" ? "OPS-Kode" : t == "Fab" ? "FAB" : "Entgeltart"]));
                titel = mainForm.Text;
                zuletzt = Menue(mainForm, "MenuLeisteOeffnen").DropDownItems[3].Text;
             });
             Assert.Empty(dialoge.Meldungen);
          }
          Assert.Equal(stand, gelesen);
+         Assert.Equal(codes, tabellen);
          Assert.EndsWith(" - " + datei, titel);
          Assert.Equal("1: " + datei, zuletzt);
       }

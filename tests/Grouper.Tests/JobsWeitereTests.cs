@@ -113,7 +113,7 @@ namespace Grouper.Tests
       /// Starts the main window with the §21 file set as start argument (filter dialog off, as a user sets it once),
       /// runs the action once the first case shows, with a Dialoge whose Formular handles the modal forms.
       /// </summary>
-      private static void MitFaellen(Func<Form, bool> formular, Action<MainForm, Dialoge> aktion, bool lizenziert = true, string fall = null)
+      private static void MitFaellen(Func<Form, bool> formular, Action<MainForm, Dialoge> aktion, bool lizenziert = true, string fall = null, string drgHome = null, Action<MainForm> vorDemZeigen = null)
       {
          fall = fall ?? SchreibeP21();
          Dialoge dialoge = null;
@@ -124,9 +124,10 @@ namespace Grouper.Tests
                Warten(() => mainForm.AktuellerFall != null);
                aktion(mainForm, dialoge);
             }
-         }, lizenziert: lizenziert, vorDemZeigen: mainForm =>
+         }, lizenziert: lizenziert, drgHome: drgHome, vorDemZeigen: mainForm =>
          {
             Konfigurationen.P21FilterSettings.P21Filter.FilterDialogAnzeigen = false;
+            vorDemZeigen?.Invoke(mainForm);
             dialoge = new Dialoge { Formular = formular };
          });
       }
@@ -172,14 +173,218 @@ namespace Grouper.Tests
       }
 
       [Fact]
-      public void ScratchExport()
+      public void ExportMitFreiemFormat()
       {
-         MitFaellen(f => { Protokoll(f); return false; }, (mainForm, dialoge) =>
+         var ziel = Path.Combine(TestUmgebung.NeuerOrdner(), "export.csv");
+         List<string> meldungen = null;
+         MitFaellen(f =>
          {
-            var p21 = mainForm.P21;
-            object Wert(string n) { var t = typeof(MainForm); const BindingFlags b = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public; return t.GetField(n, b)?.GetValue(mainForm) ?? t.GetProperty(n, b)?.GetValue(mainForm); }
-            try { File.WriteAllText("/tmp/jm/export.log", "anzahl " + p21.FallAnzahl() + "\n"); var ex = new Norbemex.Grouper.Exportieren.Export(p21, (grouper)Wert("Grouper"), false, (Norbemex.Grouper.Stammdaten.FallStammdaten)Wert("FallStammdaten"), mainForm.FilterFallnummerListe); ex.Show(); Application.DoEvents(); ex.Close(); }
-            catch (Exception ex) { File.AppendAllText("/tmp/jm/export.log", ex.ToString()); }
+            switch (f)
+            {
+               case Norbemex.Grouper.Exportieren.Export export:
+                  // All fields of the first list (case data), then start: file dialog, export in the background, message.
+                  Element<Button>(export, "btnAddRemoveAll").PerformClick();
+                  Element<Button>(export, "btnStarten").PerformClick();
+                  Warten(() => meldungen.Count > 0);
+                  export.Close();
+                  return true;
+               case Form speichern when speichern.Text == "Save As":
+                  speichern.Controls.OfType<ComboBox>().Single(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = ziel;
+                  speichern.Controls.OfType<Button>().Single(b => b.Text == "Save").PerformClick();
+                  return true;
+               default:
+                  Protokoll(f);
+                  return false;
+            }
+         }, (mainForm, dialoge) =>
+         {
+            meldungen = dialoge.Meldungen;
+            Menue(mainForm, "MenuLeisteSpeichernFreiesFormat").PerformClick();
+         });
+         Assert.Equal(new[] { "Die Datei wurde erfolgreich erstellt." }, meldungen);
+         var zeilen = File.ReadAllLines(ziel);
+         Assert.StartsWith("IK;Entlassender-Standort;Entgeltbereich;KH-internes-Kennzeichen;Versicherten-ID;", zeilen[0]);
+         Assert.Equal(new[] { "F1", "F2", "F3" }, zeilen.Skip(1).Select(z => z.Split(';')[3]));
+         Assert.StartsWith("260100023;771234000;DRG;F1;A123456789;;101575519;1960;5;w;12345;Musterstadt;202503010800;", zeilen[1]);
+      }
+
+      [Fact]
+      public void Pseudo21SchreibtDieGeladenenFaellePseudonymisiert()
+      {
+         var ziel = TestUmgebung.NeuerOrdner();
+         List<string> meldungen = null;
+         MitFaellen(f =>
+         {
+            if (!(f is Norbemex.Grouper.Pseudonymisierung.PseudoAnzeige pseudo))
+               return false;
+            // The loaded cases (checked as the dialog opens) into the target folder.
+            Assert.True(Element<CheckBox>(pseudo, "cbPseudoLoaded").Checked);
+            Element<TextBox>(pseudo, "tbOut").Text = ziel;
+            Element<Button>(pseudo, "btnStart").PerformClick();
+            Warten(() => meldungen.Count > 0);
+            pseudo.Close();
+            return true;
+         }, (mainForm, dialoge) =>
+         {
+            meldungen = dialoge.Meldungen;
+            Menue(mainForm, "MenuLeistePseudo21").PerformClick();
+         });
+         Assert.Equal(new[] { "Pseudonymisieren war erfolgreich." }, meldungen);
+         var faelle = File.ReadAllLines(Path.Combine(ziel, "fall.csv")).Skip(1).Select(z => z.Split(';')).ToList();
+         // New case numbers and hospital IK, the insured person's ID replaced by the same pseudonym for the same person.
+         Assert.Equal(new[] { "10000000", "10000001", "10000002" }, faelle.Select(f => f[3]));
+         Assert.All(faelle, f => Assert.NotEqual("260100023", f[0]));
+         Assert.Equal(faelle[0][4], faelle[1][4]);
+         Assert.NotEqual(faelle[0][4], faelle[2][4]);
+         Assert.DoesNotContain("A123456789", File.ReadAllText(Path.Combine(ziel, "fall.csv")));
+      }
+
+      /// <summary>
+      /// The manual, the update notes and (with a licence for case merging but without the merge program
+      /// zusammenfuehrung.exe beside the program) the description of case merging: each opens its PDF from
+      /// DRGHOME with the system's file association. Mono has none that works for documents (it answers
+      /// "Access denied" even with xdg-open present), so the program reports the failed opening of that
+      /// very file; a missing file would give "... ist nicht vorhanden" instead.
+      /// </summary>
+      [Theory]
+      [InlineData("MenuLeisteHandbuch", false, "P21Info_Handbuch.pdf")]
+      [InlineData("MenuLeisteHandbuch", true, "GetDRG_Handbuch.pdf")]
+      [InlineData("MenuLeisteUpdateInfo", false, "updatebeschreibung.pdf")]
+      [InlineData("MenuLeisteFaelleZusammenfuheren", true, "Fallzusammenführung.pdf")]
+      public void MenuepunktOeffnetDasPdfAusDrgHome(string menue, bool lizenziert, string pdf)
+      {
+         var drgHome = Hauptfenster.NeuesDrgHome();
+         List<string> meldungen = null;
+         bool ohneFpvSichtbar = true;
+         MitFaellen(f => false, (mainForm, dialoge) =>
+         {
+            Menue(mainForm, menue).PerformClick();
+            meldungen = dialoge.Meldungen;
+            ohneFpvSichtbar = Menue(mainForm, "MenuLeisteFaelleZusammenfuherenOhneFPV").Available;
+         }, lizenziert, drgHome: drgHome, vorDemZeigen: mainForm =>
+         {
+            if (lizenziert)
+               ((NORBEMEX.Lizenz.Produkt.GetDRG)mainForm.Produkt).Fallzusammenfuehrung = true;
+         });
+         var meldung = Assert.Single(meldungen);
+         Assert.Contains("\"" + Path.Combine(drgHome, pdf) + "\" aufgetreten.", meldung);
+         Assert.False(ohneFpvSichtbar);
+      }
+
+      [Fact]
+      public void InfoZeigtDieOrdnerUndDatenbanken()
+      {
+         var drgHome = Hauptfenster.NeuesDrgHome();
+         var werte = new List<string>();
+         MitFaellen(f =>
+         {
+            if (!(f is Info info))
+               return false;
+            foreach (var feld in new[] { "tbDrgHome", "tbDrgParam", "tbGetDRGDaten", "tbStammDaten" })
+               werte.Add(Element<TextBox>(info, feld).Text);
+            Element<Button>(info, "btnClose").PerformClick();
+            return true;
+         }, (mainForm, dialoge) =>
+         {
+            Menue(mainForm, "MenuLeisteInfo").PerformClick();
+            KeineMeldung(dialoge);
+         }, lizenziert: false, drgHome: drgHome);
+         var param = Path.Combine(drgHome, "param");
+         Assert.Equal(new[] { drgHome, param, Path.Combine(param, "getdrg.db3"), Path.Combine(param, "stamm.db3") }, werte);
+      }
+
+      /// <summary>
+      /// The licence dialog is a WPF window (008 LizenzDialogView): Mono has no WPF, so the program reports
+      /// that it could not show it, and goes on running.
+      /// </summary>
+      [Fact]
+      public void LizenzdialogBrauchtWpf()
+      {
+         List<string> meldungen = null;
+         bool offen = false;
+         MitFaellen(f => false, (mainForm, dialoge) =>
+         {
+            Menue(mainForm, "MenuLeisteLizenz").PerformClick();
+            meldungen = dialoge.Meldungen;
+            offen = mainForm.Visible;
+         }, lizenziert: false);
+         var meldung = Assert.Single(meldungen);
+         Assert.StartsWith("Beim Anzeigen des Lizenzdialog ist ein Fehler aufgetreten.", meldung);
+         Assert.Contains("PresentationFramework", meldung);
+         Assert.True(offen);
+      }
+
+      [Fact]
+      public void BeendenSchliesstDasFensterUndSchreibtDieEinstellungen()
+      {
+         var drgHome = Hauptfenster.NeuesDrgHome();
+         var configIni = Path.Combine(drgHome, "param", "config.ini");
+         var vorher = File.GetLastWriteTimeUtc(configIni);
+         bool geschlossen = false;
+         MitFaellen(f => false, (mainForm, dialoge) =>
+         {
+            Thread.Sleep(1100);
+            Menue(mainForm, "MenuLeisteBeenden").PerformClick();
+            Application.DoEvents();
+            // The question about unsaved changes (if any) is answered with No.
+            geschlossen = mainForm.IsDisposed || !mainForm.Visible;
+         }, lizenziert: false, drgHome: drgHome);
+         Assert.True(geschlossen);
+         Assert.True(File.GetLastWriteTimeUtc(configIni) > vorher);
+      }
+
+      [Fact]
+      public void ScratchOptionen()
+      {
+         var log = "/tmp/jm/optionen.log";
+         File.WriteAllText(log, "");
+         MitFaellen(f =>
+         {
+            if (!(f is Optionen optionen))
+            {
+               Protokoll(f);
+               return false;
+            }
+            Element<CheckBox>(optionen, "cbMorbi").Checked = true;
+            var tabs = Element<TabControl>(optionen, "OptionenTabControl");
+            File.AppendAllText(log, "tabs " + string.Join(",", tabs.TabPages.Cast<TabPage>().Select(t => t.Name)) + "\n");
+            var lg = Element<CheckBox>(optionen, "cbLG");
+            lg.Checked = true;
+            Element<Button>(optionen, "btnOK").PerformClick();
+            return true;
+         }, (mainForm, dialoge) =>
+         {
+            Menue(mainForm, "MenuLeisteEinstellungen").PerformClick();
+            File.AppendAllText(log, "msg " + string.Join("|", dialoge.Meldungen) + "\n");
+            var tc = (TabControl)mainForm.Controls.Find("GroupErgtabControl", true).Single();
+            File.AppendAllText(log, "ergtabs " + string.Join(",", tc.TabPages.Cast<TabPage>().Select(t => t.Name + "/" + t.Text)) + "\n");
+            File.AppendAllText(log, "morbi=" + Konfigurationen.Optionen.Einstellungen.MorbiVerwenden + " lg=" + Konfigurationen.Optionen.Einstellungen.LGVerwenden + " lgakt=" + Konfigurationen.Optionen.Einstellungen.LGAktiviert + "\n");
+            Warten(() => mainForm.Controls.Find("tbGruppeDRG", true).Single().Text != "", 10);
+            foreach (TabPage t in tc.TabPages.Cast<TabPage>().ToList())
+            {
+               tc.SelectedTab = t;
+               for (int i = 0; i < 50; i++) { Application.DoEvents(); Thread.Sleep(20); }
+               File.AppendAllText(log, "=== " + t.Name + "\n" + Baum(t) + "\n");
+            }
+            File.AppendAllText(log, "msg " + string.Join("|", dialoge.Meldungen) + Norbemex.Grouper.Messaging.ErrorMessage + "\n");
+         });
+         File.AppendAllText(log, File.ReadAllText(Path.Combine(Environment.GetEnvironmentVariable("TMPDIR") ?? "/tmp", "x")));
+      }
+
+      [Fact]
+      public void ScratchBaeume()
+      {
+         File.Delete("/tmp/jm/formen.log");
+         MitFaellen(f => { Protokoll(f); f.Close(); return true; }, (mainForm, dialoge) =>
+         {
+            foreach (var m in new[] { "MenuLeisteEinstellungen", "MenuLeisteFarben", "MenuLeisteInfo", "MenuLeisteFallzahlenDrg", "MenuLeisteBasisfallwertDrg", "MenuLeisteKhIndivEntgelte" })
+            {
+               File.AppendAllText("/tmp/jm/formen.log", "=== " + m + "\n");
+               Menue(mainForm, m).PerformClick();
+               File.AppendAllText("/tmp/jm/formen.log", string.Join("\n", dialoge.Meldungen) + Norbemex.Grouper.Messaging.ErrorMessage + "\n");
+               dialoge.Meldungen.Clear();
+            }
+            File.AppendAllText("/tmp/jm/formen.log", "=== MAIN\n" + Baum(mainForm));
          });
       }
 

@@ -153,7 +153,8 @@ namespace Grouper.Tests
       }
    }
 
-   /// <summary>Start arguments: the parser of the start and the switches it sets.</summary>
+   /// <summary>Start arguments: the parser of the start and the switches it sets (global settings).</summary>
+   [Collection("Umgebungsvariablen")]
    public class AufrufparameterTests
    {
       [Fact]

@@ -74,8 +74,8 @@ namespace Norbemex.Grouper.UserControls
                 tbBenutzer.TextChanged += (s, e) => ViewModel.Benutzer = tbBenutzer.Text;
                 tbPasswort.TextChanged += (s, e) => ViewModel.Passwort = tbPasswort.Text;
                 tbTimeout.TextChanged += (s, e) => ViewModel.Timeout = tbTimeout.Text;
-                cbProvider.SelectedIndexChanged += (s, e) => { if (cbProvider.SelectedValue is EnumProvider provider) ViewModel.Provider = provider; };
-                cbDriver.SelectedIndexChanged += (s, e) => ViewModel.Driver = Convert.ToString(cbDriver.SelectedValue);
+                cbProvider.SelectionChangeCommitted += (s, e) => ViewModel.Provider = (EnumProvider)cbProvider.SelectedValue;
+                cbDriver.SelectionChangeCommitted += (s, e) => ViewModel.Driver = Convert.ToString(cbDriver.SelectedValue);
                 cbAuthentifizierung.CheckedChanged += (s, e) => ViewModel.Authentifizierung = cbAuthentifizierung.Checked;
                 cbVerschlüsseln.CheckedChanged += (s, e) => ViewModel.Encrypted = cbVerschlüsseln.Checked;
                 cbServerZertVertrauen.CheckedChanged += (s, e) => ViewModel.ServerZertifikatVertrauen = cbServerZertVertrauen.Checked;

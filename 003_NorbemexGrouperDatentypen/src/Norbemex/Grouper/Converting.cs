@@ -879,6 +879,10 @@ namespace Norbemex.Grouper
 			{
 				return EnumProvider.MySql;
 			}
+			else if (string.Compare(provider, EnumProvider.Sqlite.GetDescription(), StringComparison.OrdinalIgnoreCase) == 0)
+			{
+				return EnumProvider.Sqlite;
+			}
 
 			return EnumProvider.None;
 		}
