@@ -334,6 +334,18 @@ namespace Grouper.Tests
       }
 
       [Fact]
+      public void ScratchDb()
+      {
+         MitFaellen(f => false, (mainForm, dialoge) =>
+         {
+            var alt = Konfigurationen.Optionen.Datenbanken.GetDrgDaten;
+            var d = new Norbemex.Grouper.Database.Datenbank(alt.ConnectionString, Norbemex.Grouper.Enumerationen.EnumDatenbank.GetDrg, true);
+            var ok = d.TestOpenDataBase(out var err);
+            File.WriteAllText("/tmp/jm/db.log", "cs=" + alt.ConnectionString + "\nprov=" + alt.Provider + " name=" + alt.Datenbankname + " typ=" + alt.DatabaseType + "\nneu typ=" + d.DatabaseType + " prov=" + d.Provider + " name=" + d.Datenbankname + " ok=" + ok + " err=" + err + "\n");
+         });
+      }
+
+      [Fact]
       public void ScratchOptionen()
       {
          var log = "/tmp/jm/optionen.log";
@@ -350,6 +362,8 @@ namespace Grouper.Tests
             File.AppendAllText(log, "tabs " + string.Join(",", tabs.TabPages.Cast<TabPage>().Select(t => t.Name)) + "\n");
             var lg = Element<CheckBox>(optionen, "cbLG");
             lg.Checked = true;
+            var d = Element<Norbemex.Grouper.Database.Datenbank>(optionen, "_dbGetDrgTmp");
+            File.AppendAllText(log, "cs=" + d.ConnectionString + " typ=" + d.DatabaseType + " prov=" + d.Provider + " ok=" + d.TestOpenDataBase(out var fehler) + " " + fehler + "\n");
             Element<Button>(optionen, "btnOK").PerformClick();
             return true;
          }, (mainForm, dialoge) =>
@@ -368,7 +382,6 @@ namespace Grouper.Tests
             }
             File.AppendAllText(log, "msg " + string.Join("|", dialoge.Meldungen) + Norbemex.Grouper.Messaging.ErrorMessage + "\n");
          });
-         File.AppendAllText(log, File.ReadAllText(Path.Combine(Environment.GetEnvironmentVariable("TMPDIR") ?? "/tmp", "x")));
       }
 
       [Fact]
