@@ -339,7 +339,7 @@ namespace Norbemex.Grouper
             this.ClientSize = new Size(1248, 856);
             this.Controls.Add(panelBackground);
             this.Font = new Font("Arial", 9F);
-            // Icon aus MainForm.resx ("$this.Icon") fehlt: das Standardsymbol bleibt.
+            this.Icon = ((Icon)(ressources.GetObject("$this.Icon")));
             this.KeyPreview = true;
             this.MainMenuStrip = MenuLeiste;
             this.MinimumSize = new Size(300, 240);

@@ -161,7 +161,8 @@ namespace Grouper.Tests
       {
          if (FilterBestaetigen(form))
             return true;
-         if (!(form is FileDialog) && form.Text != "Open")
+         // Mono's OpenFileDialog form: file name box and Open button.
+         if (form.Text != "Open")
             return false;
          var alle = Alle(form).ToList();
          alle.OfType<ComboBox>().Single(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = pfad;
@@ -458,6 +459,8 @@ namespace Grouper.Tests
             return true;
          };
          string gelesen = null;
+         // The filter settings are static; other tests may have switched the dialog off.
+         Konfigurationen.P21FilterSettings.P21Filter = new Norbemex.Grouper.Datentypen.P21Filter();
          try
          {
             using (var dialoge = new Dialoge(filtern))

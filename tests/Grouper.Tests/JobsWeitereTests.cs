@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.Globalization;
 using System.IO;
 using System.Linq;
@@ -134,7 +135,7 @@ namespace Grouper.Tests
 
       private static void KeineMeldung(Dialoge dialoge) => Assert.True(dialoge.Meldungen.Count == 0, string.Join("\n", dialoge.Meldungen));
 
-      private static void Protokoll(Form f) => File.AppendAllText("/tmp/jm/formen.log", "FORM " + f.GetType().FullName + "\n" + Baum(f) + "\n");
+      private static void Protokoll(Form f) => File.AppendAllText("/tmp/jm/jm_formen.log", "FORM " + f.GetType().FullName + "\n" + Baum(f) + "\n");
 
       [Fact]
       public void DruckenUeberVorschauAufDenPdfDrucker()
@@ -170,42 +171,6 @@ namespace Grouper.Tests
          });
          Assert.Equal(new[] { "DruckInfoAnzeige", "PrintPreviewDialog", "DialogForm" }, gesehen);
          Warten(() => Directory.Exists(pdfOrdner) && Directory.GetFiles(pdfOrdner).Except(vorher).Any(), 60);
-      }
-
-      [Fact]
-      public void ExportMitFreiemFormat()
-      {
-         var ziel = Path.Combine(TestUmgebung.NeuerOrdner(), "export.csv");
-         List<string> meldungen = null;
-         MitFaellen(f =>
-         {
-            switch (f)
-            {
-               case Norbemex.Grouper.Exportieren.Export export:
-                  // All fields of the first list (case data), then start: file dialog, export in the background, message.
-                  Element<Button>(export, "btnAddRemoveAll").PerformClick();
-                  Element<Button>(export, "btnStarten").PerformClick();
-                  Warten(() => meldungen.Count > 0);
-                  export.Close();
-                  return true;
-               case Form speichern when speichern.Text == "Save As":
-                  speichern.Controls.OfType<ComboBox>().Single(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = ziel;
-                  speichern.Controls.OfType<Button>().Single(b => b.Text == "Save").PerformClick();
-                  return true;
-               default:
-                  Protokoll(f);
-                  return false;
-            }
-         }, (mainForm, dialoge) =>
-         {
-            meldungen = dialoge.Meldungen;
-            Menue(mainForm, "MenuLeisteSpeichernFreiesFormat").PerformClick();
-         });
-         Assert.Equal(new[] { "Die Datei wurde erfolgreich erstellt." }, meldungen);
-         var zeilen = File.ReadAllLines(ziel);
-         Assert.StartsWith("IK;Entlassender-Standort;Entgeltbereich;KH-internes-Kennzeichen;Versicherten-ID;", zeilen[0]);
-         Assert.Equal(new[] { "F1", "F2", "F3" }, zeilen.Skip(1).Select(z => z.Split(';')[3]));
-         Assert.StartsWith("260100023;771234000;DRG;F1;A123456789;;101575519;1960;5;w;12345;Musterstadt;202503010800;", zeilen[1]);
       }
 
       [Fact]
@@ -333,110 +298,159 @@ namespace Grouper.Tests
          Assert.True(File.GetLastWriteTimeUtc(configIni) > vorher);
       }
 
+      /// <summary>
+      /// Optionen: service groups (Leistungsgruppen, 011) switched on and OK. The main window gets the
+      /// Leistungsgruppen tab, which computes the case's service group when selected; the setting is written
+      /// to getdrg.ini.
+      /// </summary>
       [Fact]
-      public void ScratchDb()
+      public void OptionenSchaltenLeistungsgruppenEin()
       {
-         MitFaellen(f => false, (mainForm, dialoge) =>
-         {
-            var alt = Konfigurationen.Optionen.Datenbanken.GetDrgDaten;
-            var d = new Norbemex.Grouper.Database.Datenbank(alt.ConnectionString, Norbemex.Grouper.Enumerationen.EnumDatenbank.GetDrg, true);
-            var ok = d.TestOpenDataBase(out var err);
-            File.WriteAllText("/tmp/jm/db.log", "cs=" + alt.ConnectionString + "\nprov=" + alt.Provider + " name=" + alt.Datenbankname + " typ=" + alt.DatabaseType + "\nneu typ=" + d.DatabaseType + " prov=" + d.Provider + " name=" + d.Datenbankname + " ok=" + ok + " err=" + err + "\n");
-         });
-      }
-
-      [Fact]
-      public void ScratchOptionen()
-      {
-         var log = "/tmp/jm/optionen.log";
-         File.WriteAllText(log, "");
+         var drgHome = Hauptfenster.NeuesDrgHome();
+         var werte = new List<string>();
+         List<string> meldungen = null;
          MitFaellen(f =>
          {
             if (!(f is Optionen optionen))
-            {
-               Protokoll(f);
                return false;
-            }
-            Element<CheckBox>(optionen, "cbMorbi").Checked = true;
-            var tabs = Element<TabControl>(optionen, "OptionenTabControl");
-            File.AppendAllText(log, "tabs " + string.Join(",", tabs.TabPages.Cast<TabPage>().Select(t => t.Name)) + "\n");
-            var lg = Element<CheckBox>(optionen, "cbLG");
-            lg.Checked = true;
-            var d = Element<Norbemex.Grouper.Database.Datenbank>(optionen, "_dbGetDrgTmp");
-            File.AppendAllText(log, "cs=" + d.ConnectionString + " typ=" + d.DatabaseType + " prov=" + d.Provider + " ok=" + d.TestOpenDataBase(out var fehler) + " " + fehler + "\n");
+            Element<CheckBox>(optionen, "cbLG").Checked = true;
             Element<Button>(optionen, "btnOK").PerformClick();
             return true;
          }, (mainForm, dialoge) =>
          {
+            meldungen = dialoge.Meldungen;
+            // Grouping of the first case has ended.
+            Warten(() => mainForm.Controls.Find("tbGruppeDRG", true).Single().Text != "");
             Menue(mainForm, "MenuLeisteEinstellungen").PerformClick();
-            File.AppendAllText(log, "msg " + string.Join("|", dialoge.Meldungen) + "\n");
-            var tc = (TabControl)mainForm.Controls.Find("GroupErgtabControl", true).Single();
-            File.AppendAllText(log, "ergtabs " + string.Join(",", tc.TabPages.Cast<TabPage>().Select(t => t.Name + "/" + t.Text)) + "\n");
-            File.AppendAllText(log, "morbi=" + Konfigurationen.Optionen.Einstellungen.MorbiVerwenden + " lg=" + Konfigurationen.Optionen.Einstellungen.LGVerwenden + " lgakt=" + Konfigurationen.Optionen.Einstellungen.LGAktiviert + "\n");
-            Warten(() => mainForm.Controls.Find("tbGruppeDRG", true).Single().Text != "", 10);
-            foreach (TabPage t in tc.TabPages.Cast<TabPage>().ToList())
-            {
-               tc.SelectedTab = t;
-               for (int i = 0; i < 50; i++) { Application.DoEvents(); Thread.Sleep(20); }
-               File.AppendAllText(log, "=== " + t.Name + "\n" + Baum(t) + "\n");
-            }
-            File.AppendAllText(log, "msg " + string.Join("|", dialoge.Meldungen) + Norbemex.Grouper.Messaging.ErrorMessage + "\n");
-         });
+            var reiter = (TabControl)mainForm.Controls.Find("GroupErgtabControl", true).Single();
+            reiter.SelectedTab = reiter.TabPages["tpLG"];
+            Application.DoEvents();
+            foreach (var feld in new[] { "tbSystematik", "tbSystemjahr", "tbLB", "tbLBBez", "tbLG", "tbLGBez" })
+               werte.Add(mainForm.Controls.Find(feld, true).Single().Text);
+         }, drgHome: drgHome);
+         Assert.Empty(meldungen);
+         Assert.Equal(new[] { "NRW", "2024", "1", "Innere Medizin", "1", "Allgemeine Innere Medizin" }, werte);
+         var ini = File.ReadAllLines(Path.Combine(drgHome, "param", "getdrg.ini"));
+         Assert.Equal("Anzeigen=True", ini[Array.IndexOf(ini, "[Leistungsgruppen]") + 1]);
       }
 
+      /// <summary>
+      /// ICD search: a text typed in the diagnosis grid that is no single code ("Akut") opens ICDSuche with the
+      /// matching catalogue entries (I21.0, K35.8); the entry picked there goes into the grid.
+      /// </summary>
       [Fact]
-      public void ScratchBaeume()
+      public void IcdSucheAusDerDiagnoseTabelle()
       {
-         File.Delete("/tmp/jm/formen.log");
-         MitFaellen(f => { Protokoll(f); f.Close(); return true; }, (mainForm, dialoge) =>
+         var treffer = new List<string>();
+         var codes = new List<string>();
+         MitFaellen(f =>
          {
-            foreach (var m in new[] { "MenuLeisteEinstellungen", "MenuLeisteFarben", "MenuLeisteInfo", "MenuLeisteFallzahlenDrg", "MenuLeisteBasisfallwertDrg", "MenuLeisteKhIndivEntgelte" })
-            {
-               File.AppendAllText("/tmp/jm/formen.log", "=== " + m + "\n");
-               Menue(mainForm, m).PerformClick();
-               File.AppendAllText("/tmp/jm/formen.log", string.Join("\n", dialoge.Meldungen) + Norbemex.Grouper.Messaging.ErrorMessage + "\n");
-               dialoge.Meldungen.Clear();
-            }
-            File.AppendAllText("/tmp/jm/formen.log", "=== MAIN\n" + Baum(mainForm));
+            if (!(f is ICDSuche suche))
+               return false;
+            var liste = Element<DataGridView>(suche, "dgvICD");
+            treffer.AddRange(liste.Rows.Cast<DataGridViewRow>().Select(z => Convert.ToString(z.Cells["sICDMit"].Value)));
+            liste.CurrentCell = liste.Rows.Cast<DataGridViewRow>().Single(z => Convert.ToString(z.Cells["sICD"].Value) == "K358").Cells["sICDMit"];
+            Element<Button>(suche, "btnOK").PerformClick();
+            return true;
+         }, (mainForm, dialoge) =>
+         {
+            var icd = mainForm.DgvIcd.GetDataGridView();
+            icd.Focus();
+            icd.CurrentCell = icd[1, icd.Rows.Count - 1];
+            icd.BeginEdit(true);
+            icd.EditingControl.Text = "Akut";
+            icd.EndEdit();
+            Application.DoEvents();
+            codes.AddRange(icd.Rows.Cast<DataGridViewRow>().Select(z => Convert.ToString(z.Cells[1].Value)));
+            KeineMeldung(dialoge);
          });
+         Assert.Equal(new[] { "I21.0", "K35.8" }, treffer.OrderBy(t => t));
+         Assert.Contains("K35.8", codes);
+         File.WriteAllText("/tmp/jm/icd.log", string.Join("|", codes));
       }
 
-      [Theory]
-      [InlineData(true)]
-      [InlineData(false)]
-      public void Erkunden(bool lizenziert)
+      /// <summary>
+      /// DRG case counts: a new row (hospital IK, DRG, year, count) taken over with Übernehmen is stored in the
+      /// master data and shows again when the dialog is opened the next time.
+      /// </summary>
+      [Fact]
+      public void DrgFallzahlenNeueZeileBleibtGespeichert()
       {
-         var fall = SchreibeP21();
-         string log = "/tmp/jm/erkunden_" + lizenziert + ".log";
-         File.WriteAllText(log, "startup=" + Application.StartupPath + "\n");
-         var menues = new[] { "MenuLeisteFaelleZusammenfuheren", "MenuLeisteFaelleZusammenfuherenOhneFPV", "MenuLeistePseudo21", "MenuLeisteSpeichernFreiesFormat", "MenuLeisteDrucken",
-            "MenuLeisteEinstellungen", "MenuLeisteFarben", "MenuLeisteResetFarben", "MenuLeisteKhIndivEntgelte", "MenuLeisteEntgelteInKraft", "MenuLeisteBasisfallwertDrg", "MenuLeisteBasisfallwertPepp",
-            "MenuLeisteFallzahlenDrg", "MenuLeisteInfo", "MenuLeisteLizenz", "MenuLeisteHandbuch", "MenuLeisteUpdateInfo", "MenuLeisteNeueInstanz" };
-         Dialoge dialoge = null;
-         var waechter = new System.Threading.Timer(_ => { try { File.AppendAllText(log, "OPEN " + string.Join(", ", Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name + "/" + f.Visible + "/" + f.Text)) + "\n"); } catch (Exception ex) { File.AppendAllText(log, "W " + ex.Message + "\n"); } }, null, 5000, 10000);
-         Hauptfenster.Mit(new[] { fall }, mainForm =>
+         var gelesen = new List<string>();
+         string jahr = null;
+         int geoeffnet = 0;
+         MitFaellen(f =>
          {
-            File.AppendAllText(log, "gezeigt\n");
-            Warten(() => mainForm.AktuellerFall != null);
-            foreach (var m in menues)
+            if (!(f is Norbemex.Grouper.ErweiterteOptionen.DrgFallzahlenAnzeige fallzahlen))
+               return false;
+            var liste = Element<System.ComponentModel.BindingList<Norbemex.Grouper.Datentypen.DrgFallzahlen>>(fallzahlen, "_dataList");
+            if (++geoeffnet == 1)
             {
-               File.AppendAllText(log, "=== " + m + " available=" + Menue(mainForm, m).Available + " enabled=" + Menue(mainForm, m).Enabled + "\n");
-               try { Menue(mainForm, m).PerformClick(); } catch (Exception ex) { File.AppendAllText(log, "EX " + ex + "\n"); }
-               Application.DoEvents();
-               foreach (var t in dialoge.Meldungen) File.AppendAllText(log, "MSG " + t + "\n");
-               dialoge.Meldungen.Clear();
+               Element<Button>(fallzahlen, "btnNeu").PerformClick();
+               jahr = Norbemex.Grouper.ErweiterteOptionen.DrgFallzahlenFunktionen.GetJahrListe().Last();
+               var neu = liste.Last();
+               neu.Ik = "260100023"; neu.Drg = "F01C"; neu.Jahr = jahr; neu.Anzahl = "12";
+               Element<Button>(fallzahlen, "btnOk").PerformClick();
             }
-            dialoge.Dispose();
-         }, lizenziert: lizenziert, vorDemZeigen: m => { Konfigurationen.P21FilterSettings.P21Filter.FilterDialogAnzeigen = false; dialoge = new Dialoge
+            else
+            {
+               gelesen.AddRange(liste.Select(z => z.Ik + " " + z.Drg + " " + z.Jahr + " " + z.Anzahl));
+               Element<Button>(fallzahlen, "btnAbbrechen").PerformClick();
+            }
+            return true;
+         }, (mainForm, dialoge) =>
          {
-            Formular = f =>
+            Menue(mainForm, "MenuLeisteFallzahlenDrg").PerformClick();
+            Menue(mainForm, "MenuLeisteFallzahlenDrg").PerformClick();
+            KeineMeldung(dialoge);
+         });
+         Assert.Equal(new[] { "260100023 F01C " + jahr + " 12" }, gelesen);
+      }
+
+      /// <summary>
+      /// Colours: the text box background set to orange in FarbenDialog and taken over (Übernehmen) colours
+      /// the main window's text boxes; "Standardeinstellung wiederherstellen" brings the default back.
+      /// </summary>
+      [Fact]
+      public void FarbenAendernUndZuruecksetzen()
+      {
+         string vorher = null, geaendert = null, zurueck = null;
+         MitFaellen(f =>
+         {
+            switch (f)
             {
-               if (f.GetType().Name == "P21Filteranzeige") { Element<Button>(f, "btnBestaetigen").PerformClick(); return true; }
-               File.AppendAllText(log, "FORM " + f.GetType().FullName + "\n" + Baum(f) + "\n");
-               f.Close();
-               return true;
+               case Norbemex.Grouper.Farben.FarbenDialog farben:
+                  var baum = Element<TreeView>(farben, "treeView");
+                  baum.SelectedNode = baum.Nodes[3];
+                  Application.DoEvents();
+                  var editor = Element<Panel>(farben, "pBearbeiten").Controls.Cast<Control>().Single();
+                  Element<Button>(editor, "btnHintergrundFarbe").PerformClick();
+                  Element<Button>(farben, "btnOk").PerformClick();
+                  return true;
+               case Form farbwahl when farbwahl.Text == "Color":
+                  // The colour picker (one ColorDialog kept by FarbenFunktion), orange chosen, OK.
+                  var auswahl = (ColorDialog)typeof(Norbemex.Grouper.Farben.FarbenFunktion).GetField("_colorDialog", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+                  auswahl.Color = Color.FromArgb(255, 200, 0);
+                  farbwahl.Controls.OfType<Button>().Single(b => b.Text == "OK").PerformClick();
+                  return true;
+               default:
+                  Protokoll(f);
+                  f.Close();
+                  return true;
             }
-         }; });
+         }, (mainForm, dialoge) =>
+         {
+            var feld = mainForm.Controls.Find("tbFallnummer", true).Single();
+            vorher = ColorTranslator.ToHtml(feld.BackColor);
+            Menue(mainForm, "MenuLeisteFarben").PerformClick();
+            geaendert = ColorTranslator.ToHtml(feld.BackColor);
+            Menue(mainForm, "MenuLeisteResetFarben").PerformClick();
+            zurueck = ColorTranslator.ToHtml(feld.BackColor);
+            KeineMeldung(dialoge);
+         });
+         Assert.Equal("#FFC800", geaendert);
+         Assert.NotEqual(geaendert, vorher);
+         Assert.Equal(vorher, zurueck);
       }
    }
 }

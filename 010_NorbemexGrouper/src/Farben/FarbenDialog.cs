@@ -242,13 +242,14 @@ namespace Norbemex.Grouper.Farben
         /// </summary>
         private void AlleSpeichern()
         {
-            _buttonFarbControl?.AenderungenSpeichern();
-            _comboBoxFarbControl?.AenderungenSpeichern();
-            _checkBoxFarbControl?.AenderungenSpeichern();
-            _textBoxFarbControl?.AenderungenSpeichern();
-            _dgvFarbControl?.AenderungenSpeichern();
-            _hintergrundFarbControl?.AenderungenSpeichern();
-            _besonderheitenFarbControl?.AenderungenSpeichern();
+            // On OK no AenderungenVorhanden check has run, so the controls are told to write.
+            _buttonFarbControl?.AenderungenSpeichern(true);
+            _comboBoxFarbControl?.AenderungenSpeichern(true);
+            _checkBoxFarbControl?.AenderungenSpeichern(true);
+            _textBoxFarbControl?.AenderungenSpeichern(true);
+            _dgvFarbControl?.AenderungenSpeichern(true);
+            _hintergrundFarbControl?.AenderungenSpeichern(true);
+            _besonderheitenFarbControl?.AenderungenSpeichern(true);
             _speichern = EnumSpeichernDialog.Ja;
         }
 

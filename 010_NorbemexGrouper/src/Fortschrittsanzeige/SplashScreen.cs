@@ -49,13 +49,27 @@ namespace NORBEMEX.Fortschrittsanzeige
             _worker.ProgressChanged += (s, e) =>
             {
                 if (e.UserState is string schritt)
-                    _anzeige.AktuellerSchritt = schritt;
+                    AufOberflaeche(() => _anzeige.AktuellerSchritt = schritt);
             };
             _worker.RunWorkerCompleted += (s, e) =>
             {
                 _ergebnis = e;
-                _anzeige.Close();
+                AufOberflaeche(_anzeige.Close);
             };
+        }
+
+        /// <summary>
+        /// Die Ereignisse des Workers kommen nur über einen WinForms-SynchronizationContext auf
+        /// den Thread des Ladebildschirms; fehlt der (Mono, mehrere Oberflächen-Threads), wird
+        /// hier über das Fenster selbst umgeleitet.
+        /// </summary>
+        private void AufOberflaeche(Action aktion)
+        {
+            var control = _anzeige as Control;
+            if (control != null && control.IsHandleCreated && control.InvokeRequired)
+                control.BeginInvoke(aktion);
+            else
+                aktion();
         }
 
         public void SetDoWorkMethod(DoWorkEventHandler methode)
