@@ -107,8 +107,6 @@ namespace Grouper.Tests
 
       private static ToolStripMenuItem Menue(MainForm mainForm, string name) => Element<ToolStripMenuItem>(mainForm, name);
 
-      private static string Baum(Control c, string e = "")
-         => e + c.GetType().Name + " " + c.Name + " '" + c.Text + "' " + c.Visible + "\n" + string.Concat(c.Controls.Cast<Control>().Select(k => Baum(k, e + "  ")));
 
       /// <summary>
       /// Starts the main window with the §21 file set as start argument (filter dialog off, as a user sets it once),
@@ -135,7 +133,6 @@ namespace Grouper.Tests
 
       private static void KeineMeldung(Dialoge dialoge) => Assert.True(dialoge.Meldungen.Count == 0, string.Join("\n", dialoge.Meldungen));
 
-      private static void Protokoll(Form f) => File.AppendAllText("/tmp/jm/jm_formen.log", "FORM " + f.GetType().FullName + "\n" + Baum(f) + "\n");
 
       [Fact]
       public void DruckenUeberVorschauAufDenPdfDrucker()
@@ -161,7 +158,6 @@ namespace Grouper.Tests
                   druck.Controls.OfType<Button>().Single(b => b.Text == "OK").PerformClick();
                   return true;
                default:
-                  Protokoll(f);
                   return false;
             }
          }, (mainForm, dialoge) =>
@@ -366,7 +362,6 @@ namespace Grouper.Tests
          });
          Assert.Equal(new[] { "I21.0", "K35.8" }, treffer.OrderBy(t => t));
          Assert.Contains("K35.8", codes);
-         File.WriteAllText("/tmp/jm/icd.log", string.Join("|", codes));
       }
 
       /// <summary>
@@ -434,9 +429,7 @@ namespace Grouper.Tests
                   farbwahl.Controls.OfType<Button>().Single(b => b.Text == "OK").PerformClick();
                   return true;
                default:
-                  Protokoll(f);
-                  f.Close();
-                  return true;
+                  return false;
             }
          }, (mainForm, dialoge) =>
          {
