@@ -264,6 +264,8 @@ namespace Grouper.Tests
          string ausgabe = TestUmgebung.NeuerOrdner();
          // As in the program: the dialog lives on its own STA thread whose message loop gets the worker's result.
          Exception fehler = null;
+         var postFeld = typeof(WindowsFormsSynchronizationContext).GetField("invoke_control", BindingFlags.Static | BindingFlags.NonPublic);
+         var postAlt = postFeld?.GetValue(null);
          var ui = new Thread(() =>
          {
             try
@@ -271,7 +273,7 @@ namespace Grouper.Tests
                // Mono posts the worker's completion through one static control; it must belong to this thread (see Hauptfenster).
                var post = new Control();
                post.CreateControl();
-               typeof(WindowsFormsSynchronizationContext).GetField("invoke_control", BindingFlags.Static | BindingFlags.NonPublic)?.SetValue(null, post);
+               postFeld?.SetValue(null, post);
                using (var dialog = new Norbemex.Grouper.Pseudonymisierung.PseudoAnzeige(new P21(string.Empty), false, "", false, false, null, new List<string>(), false))
                {
                   Feld<TextBox>(dialog, "tbIn").Text = falldatei;
@@ -296,6 +298,7 @@ namespace Grouper.Tests
          ui.CurrentCulture = Thread.CurrentThread.CurrentCulture;
          ui.Start();
          ui.Join();
+         postFeld?.SetValue(null, postAlt);
          if (fehler != null) throw new Exception(fehler.Message, fehler);
 
          var p21 = new P21(string.Empty);

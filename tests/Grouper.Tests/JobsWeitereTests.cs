@@ -12,7 +12,11 @@ using Xunit;
 
 namespace Grouper.Tests
 {
-   /// <summary>Jobs of issue 10, items 8 to 10: merge, pseudonymise, export, print; options, master data dialogs; help.</summary>
+   /// <summary>
+   /// Jobs of issue 10, items 8 to 10, through the main window: merge (without the merge program), pseudonymise,
+   /// print; options, colours, DRG case counts, ICD/OPS/fee search, Leistungsgruppen; help (manual, update notes, info,
+   /// licence dialog), exit. Export with free format is JobsBearbeitenTests.FreiesFormatSpeichern.
+   /// </summary>
    [Collection("Umgebungsvariablen")]
    public class JobsWeitereTests : IDisposable
    {
@@ -28,14 +32,13 @@ namespace Grouper.Tests
          CultureInfo.DefaultThreadCurrentCulture = _kulturAlt;
       }
 
-      /// <summary>Answers modal forms and message boxes from a timer on the UI thread (runs inside their modal loop).</summary>
+      /// <summary>Answers modal forms (Formular) and message boxes (recorded, answered No) from a timer on the UI thread, which runs inside their modal loop.</summary>
       internal sealed class Dialoge : IDisposable
       {
          private readonly System.Windows.Forms.Timer _uhr = new System.Windows.Forms.Timer { Interval = 50 };
          private readonly HashSet<Form> _gesehen = new HashSet<Form>();
          public readonly List<string> Meldungen = new List<string>();
          public Func<Form, bool> Formular = f => false;
-         public DialogResult Antwort = DialogResult.No;
 
          public Dialoge()
          {
@@ -50,7 +53,7 @@ namespace Grouper.Tests
                      _gesehen.Add(form);
                      var text = form.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(form) as string;
                      Meldungen.Add(text ?? form.Text);
-                     form.DialogResult = Antwort;
+                     form.DialogResult = DialogResult.No;
                   }
                   else
                   {
@@ -68,7 +71,7 @@ namespace Grouper.Tests
 
       private const string Kopf = "IK;Entlassender-Standort;Entgeltbereich;KH-internes-Kennzeichen;";
 
-      /// <summary>Writes a §21 file set (2019 layout) with the cases F1 and F2 of one insured person (A123456789) and F3 of another; returns the path of its fall.csv.</summary>
+      /// <summary>Writes a §21 file set (2019 layout, cases of 2025) with the cases F1 and F2 of one insured person (A123456789) and F3 of another; returns the path of its fall.csv.</summary>
       internal static string SchreibeP21()
       {
          var ordner = TestUmgebung.NeuerOrdner();
@@ -107,7 +110,6 @@ namespace Grouper.Tests
 
       private static ToolStripMenuItem Menue(MainForm mainForm, string name) => Element<ToolStripMenuItem>(mainForm, name);
 
-
       /// <summary>
       /// Starts the main window with the §21 file set as start argument (filter dialog off, as a user sets it once),
       /// runs the action once the first case shows, with a Dialoge whose Formular handles the modal forms.
@@ -133,7 +135,10 @@ namespace Grouper.Tests
 
       private static void KeineMeldung(Dialoge dialoge) => Assert.True(dialoge.Meldungen.Count == 0, string.Join("\n", dialoge.Meldungen));
 
-
+      /// <summary>
+      /// Print: print information (Drucken), the print preview, its print button, the print dialog with the
+      /// default printer: a new PDF from the CUPS PDF printer in ~/PDF.
+      /// </summary>
       [Fact]
       public void DruckenUeberVorschauAufDenPdfDrucker()
       {
@@ -169,6 +174,7 @@ namespace Grouper.Tests
          Warten(() => Directory.Exists(pdfOrdner) && Directory.GetFiles(pdfOrdner).Except(vorher).Any(), 60);
       }
 
+      /// <summary>Pseudo 21: the loaded cases written pseudonymised as a §21 file set into a folder.</summary>
       [Fact]
       public void Pseudo21SchreibtDieGeladenenFaellePseudonymisiert()
       {
@@ -232,6 +238,7 @@ namespace Grouper.Tests
          Assert.False(ohneFpvSichtbar);
       }
 
+      /// <summary>Info shows DRGHOME, DRGPARAM and the master databases in use.</summary>
       [Fact]
       public void InfoZeigtDieOrdnerUndDatenbanken()
       {
@@ -275,6 +282,7 @@ namespace Grouper.Tests
          Assert.True(offen);
       }
 
+      /// <summary>Beenden closes the window and writes the settings (config.ini) on the way out.</summary>
       [Fact]
       public void BeendenSchliesstDasFensterUndSchreibtDieEinstellungen()
       {
@@ -331,37 +339,43 @@ namespace Grouper.Tests
       }
 
       /// <summary>
-      /// ICD search: a text typed in the diagnosis grid that is no single code ("Akut") opens ICDSuche with the
-      /// matching catalogue entries (I21.0, K35.8); the entry picked there goes into the grid.
+      /// ICD, OPS and fee search: a text typed in the diagnosis, procedure or recorded-fee grid that is no
+      /// single key opens the search dialog with the matching catalogue entries; the entry picked there goes
+      /// into the grid.
       /// </summary>
-      [Fact]
-      public void IcdSucheAusDerDiagnoseTabelle()
+      [Theory]
+      [InlineData("DgvIcd", 1, "Akut", "ICDSuche", "dgvICD", "sICD", "I210 K358", "K358", "K35.8")]
+      [InlineData("DgvOps", 0, "un", "OPSSuche", "dgvOPS", "sOPS", "547001 883752", "883752", "8-837.52")]
+      [InlineData("DgvErfEnt", 1, "entgelt", "Entgeltsuche", "dgvAllgemein", null, "70010001 76000001", "76000001", "76000001")]
+      public void SucheAusDerTabelle(string tabelle, int spalte, string text, string dialog, string liste, string schluessel, string treffer, string wahl, string erwartet)
       {
-         var treffer = new List<string>();
-         var codes = new List<string>();
+         var gefunden = new List<string>();
+         var werte = new List<string>();
+         string Schluessel(DataGridViewRow zeile) => Convert.ToString(schluessel == null ? zeile.Cells[0].Value : zeile.Cells[schluessel].Value);
          MitFaellen(f =>
          {
-            if (!(f is ICDSuche suche))
+            if (f.GetType().Name != dialog)
                return false;
-            var liste = Element<DataGridView>(suche, "dgvICD");
-            treffer.AddRange(liste.Rows.Cast<DataGridViewRow>().Select(z => Convert.ToString(z.Cells["sICDMit"].Value)));
-            liste.CurrentCell = liste.Rows.Cast<DataGridViewRow>().Single(z => Convert.ToString(z.Cells["sICD"].Value) == "K358").Cells["sICDMit"];
-            Element<Button>(suche, "btnOK").PerformClick();
+            var zeilen = Element<DataGridView>(f, liste).Rows.Cast<DataGridViewRow>().ToList();
+            gefunden.AddRange(zeilen.Select(Schluessel));
+            Element<DataGridView>(f, liste).CurrentCell = zeilen.Single(z => Schluessel(z) == wahl).Cells[0];
+            Element<Button>(f, "btnOK").PerformClick();
             return true;
          }, (mainForm, dialoge) =>
          {
-            var icd = mainForm.DgvIcd.GetDataGridView();
-            icd.Focus();
-            icd.CurrentCell = icd[1, icd.Rows.Count - 1];
-            icd.BeginEdit(true);
-            icd.EditingControl.Text = "Akut";
-            icd.EndEdit();
+            var steuerelement = typeof(MainForm).GetField(tabelle).GetValue(mainForm);
+            var grid = (DataGridView)steuerelement.GetType().GetMethod("GetDataGridView").Invoke(steuerelement, null);
+            grid.Focus();
+            grid.CurrentCell = grid[spalte, grid.Rows.Count - 1];
+            grid.BeginEdit(true);
+            grid.EditingControl.Text = text;
+            grid.EndEdit();
             Application.DoEvents();
-            codes.AddRange(icd.Rows.Cast<DataGridViewRow>().Select(z => Convert.ToString(z.Cells[1].Value)));
+            werte.AddRange(grid.Rows.Cast<DataGridViewRow>().Select(z => Convert.ToString(z.Cells[spalte].Value)));
             KeineMeldung(dialoge);
          });
-         Assert.Equal(new[] { "I21.0", "K35.8" }, treffer.OrderBy(t => t));
-         Assert.Contains("K35.8", codes);
+         Assert.Equal(treffer.Split(' '), gefunden.OrderBy(t => t));
+         Assert.Contains(erwartet, werte);
       }
 
       /// <summary>
