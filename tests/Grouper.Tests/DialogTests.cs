@@ -21,6 +21,7 @@ using Norbemex.Grouper.P21Filtern;
 using Norbemex.Grouper.Stammdaten;
 using Norbemex.Grouper.Zusammenführung;
 using Xunit;
+using static Grouper.Tests.Testhilfen;
 
 namespace Grouper.Tests
 {
@@ -41,21 +42,18 @@ namespace Grouper.Tests
       {
          ["fall.csv"] = new[]
          {
-            "IK;Entlassender-Standort;Entgeltbereich;KH-internes-Kennzeichen;Versicherten-ID;Vertragskennzeichen-64b-Modellvorhaben;IK-der-Krankenkasse;Geburtsjahr;Geburtsmonat;Geschlecht;PLZ;Wohnort;Aufnahmedatum;Aufnahmeanlass;Aufnahmegrund;Fallzusammenfuehrung;Fallzusammenfuehrungsgrund;Aufnahmegewicht;Entlassungsdatum;Entlassungsgrund;Alter-in-Tagen-am-Aufnahmetag;Alter-in-Jahren-am-Aufnahmetag;Patientennummer;interkurrente-Dialysen;Beatmungsstunden;Behandlungsbeginn-vorstationaer;Behandlungstage-vorstationaer;Behandlungsende-nachstationaer;Behandlungstage-nachstationaer;IK-Verlegungs-KH;Belegungstage-in-anderem-Entgeltbereich;Beurlaubungstage-PSY;Kennung-Besonderer-Fall-Modellvorhaben;Verweildauer-Intensiv",
             "260100023;771234000;DRG;F1;A123456789;;101575519;1960;5;w;12345;Musterstadt;201903010800;E;0101;N;;;201903051000;019;;58;P1;0;0;;;;;;0;0;;0",
             "260100023;771234000;DRG;F2;B987654321;;101575519;1971;11;m;54321;Beispielort;201903200900;N;0107;N;;;201903241100;019;;47;P2;0;12;;;;;;0;0;;1,5",
             "260100023;771234000;DRG;X13;A123456789;;101575519;1960;5;w;12345;Musterstadt;201904010800;E;0101;N;;;201904031000;019;;58;P1;0;0;;;;;;0;0;;0"
          },
          ["fab.csv"] = new[]
          {
-            "IK;Entlassender-Standort;Entgeltbereich;KH-internes-Kennzeichen;Standortnummer-Behandlungsort;FAB;FAB-Aufnahmedatum;FAB-Entlassungsdatum;Kennung-Intensivbett",
             "260100023;771234000;DRG;F1;771234000;HA0100;201903010800;201903051000;N",
             "260100023;771234000;DRG;F2;771234000;HA1500;201903200900;201903241100;J",
             "260100023;771234000;DRG;X13;771234000;HA0100;201904010800;201904031000;N"
          },
          ["icd.csv"] = new[]
          {
-            "IK;Entlassender-Standort;Entgeltbereich;KH-internes-Kennzeichen;Diagnoseart;ICD-Version;ICD-Kode;Lokalisation;Diagnosensicherheit;Sekundaer-Kode;Sekundaer-Lokalisation;Sekundaer-Diagnosensicherheit",
             "260100023;771234000;DRG;F1;HD;2019;I10.90;;;;;",
             "260100023;771234000;DRG;F1;ND;2019;E11.90;;;;;",
             "260100023;771234000;DRG;F2;HD;2019;S72.00;L;;;;",
@@ -63,13 +61,11 @@ namespace Grouper.Tests
          },
          ["ops.csv"] = new[]
          {
-            "IK;Entlassender-Standort;Entgeltbereich;KH-internes-Kennzeichen;OPS-Version;OPS-Kode;Lokalisation;OPS-Datum;Belegoperateur;Beleganaesthesist;Beleghebamme",
             "260100023;771234000;DRG;F1;2019;5-900.04;;201903011000;;;",
             "260100023;771234000;DRG;F2;2019;5-790.2f;L;201903201100;;;"
          },
          ["entgelte.csv"] = new[]
          {
-            "IK;Entlassender-Standort;Entgeltbereich;KH-internes-Kennzeichen;IK-der-Krankenkasse;Entgeltart;Entgeltbetrag;Abrechnung-von;Abrechnung-bis;Entgeltanzahl;Tage-ohne-Berechnung-Behandlung;Tag-der-Behandlung",
             "260100023;771234000;DRG;F1;101575519;70F62C00;3120,45;20190301;20190305;1;0;",
             "260100023;771234000;DRG;F2;101575519;70I08F00;7450,1;20190320;20190324;1;0;"
          }
@@ -90,19 +86,10 @@ namespace Grouper.Tests
          Konfigurationen.P21FilterSettings.P21Filter = new P21Filter();
       }
 
-      private string SchreibeDateien()
-      {
-         foreach (var datei in Dateien)
-         {
-            File.WriteAllLines(Path.Combine(_ordner, datei.Key), datei.Value);
-         }
-         return Path.Combine(_ordner, "fall.csv");
-      }
-
       private P21 Lade21(P21Filter filter = null)
       {
          var p21 = new P21(string.Empty);
-         p21.Load21(SchreibeDateien(), null, filter, out _);
+         p21.Load21(P21Schreiben(_ordner, Dateien), null, filter, out _);
          return p21;
       }
 
@@ -260,7 +247,7 @@ namespace Grouper.Tests
       [Fact]
       public void PseudonymisierenSchreibtDieP21DateienMitNeuenFallnummern()
       {
-         string falldatei = SchreibeDateien();
+         string falldatei = P21Schreiben(_ordner, Dateien);
          string ausgabe = TestUmgebung.NeuerOrdner();
          // As in the program: the dialog lives on its own STA thread whose message loop gets the worker's result.
          Exception fehler = null;
@@ -341,12 +328,11 @@ namespace Grouper.Tests
       [Fact]
       public void ExportOhneFaelleMeldetFehler()
       {
-         var p21 = new P21(string.Empty);
-         Lade21();
-         var leer = Lade21().DsFalldaten.Clone();
+         var p21 = Lade21();
+         var leer = p21.DsFalldaten.Clone();
          var export = new ExportWriteType { Items = new List<string>(), Diagnosen = new ExportInnerClass(), Prozeduren = new ExportInnerClass(), Fachabteilungen = new ExportInnerClass(), Entgelte = new ExportInnerClass() };
 
-         Assert.False(ExportFunktionen.WriteCsvFile(null, Path.Combine(_ordner, "leer.csv"), Lade21(), null, export, leer, new List<string>(), false, out string fehler, null, false, new List<string>()));
+         Assert.False(ExportFunktionen.WriteCsvFile(null, Path.Combine(_ordner, "leer.csv"), p21, null, export, leer, new List<string>(), false, out string fehler, null, false, new List<string>()));
          Assert.Equal("Es gibt keine Daten zum schreiben.", fehler);
       }
 

@@ -1,126 +1,33 @@
 using System;
 using System.Collections.Generic;
-using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
 using Norbemex.Grouper;
 using Norbemex.Grouper.Enumerationen;
 using Xunit;
+using static Grouper.Tests.Testhilfen;
 
 namespace Grouper.Tests
 {
    /// <summary>Jobs of issue 10, items 3 to 5: edit a case, save it, case database; through the main window.</summary>
    [Collection("Umgebungsvariablen")]
-   public class JobsBearbeitenTests : IDisposable
+   public class JobsBearbeitenTests : DeutscheKultur
    {
-      private readonly CultureInfo _kulturAlt = CultureInfo.DefaultThreadCurrentCulture;
-
-      public JobsBearbeitenTests()
-      {
-         // §21 amounts are read and written in the current culture, as on a German desktop.
-         CultureInfo.DefaultThreadCurrentCulture = new CultureInfo("de-DE");
-      }
-
-      public void Dispose()
-      {
-         CultureInfo.DefaultThreadCurrentCulture = _kulturAlt;
-      }
-
-      /// <summary>
-      /// Answers the modal dialogs of the main window's thread from a watcher thread, as a user would:
-      /// message boxes are recorded in Meldungen and answered by Antwort (default No; OK boxes just
-      /// close), every other new modal form goes once to Formular on its own thread (the §21 filter
-      /// dialog of opening a Fall.csv is confirmed as it stands).
-      /// </summary>
-      internal sealed class Dialoge : IDisposable
-      {
-         private readonly HashSet<Form> _gesehen = new HashSet<Form>();
-         private readonly Thread _thread;
-         private volatile bool _ende;
-         public readonly List<string> Meldungen = new List<string>();
-         public Func<string, DialogResult> Antwort = text => DialogResult.No;
-         public Func<Form, bool> Formular = form => false;
-
-         public Dialoge()
-         {
-            _thread = new Thread(Beobachten) { IsBackground = true };
-            _thread.Start();
-         }
-
-         private void Beobachten()
-         {
-            while (!_ende)
-            {
-               Thread.Sleep(100);
-               Form[] formen;
-               try { formen = Application.OpenForms.Cast<Form>().ToArray(); }
-               catch (InvalidOperationException) { continue; }
-               foreach (var form in formen)
-               {
-                  if (form is MainForm || !form.IsHandleCreated || !form.Visible || _gesehen.Contains(form))
-                     continue;
-                  bool meldung = form.GetType().FullName.Contains("MessageBox");
-                  if (!meldung && !form.Modal)
-                     continue;
-                  _gesehen.Add(form);
-                  try
-                  {
-                     form.BeginInvoke((Action)(() =>
-                     {
-                        if (meldung)
-                        {
-                           var text = Convert.ToString(form.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(form));
-                           lock (Meldungen) Meldungen.Add(text);
-                           form.DialogResult = Antwort(text);
-                        }
-                        else if (!JobsOeffnenTests.FilterBestaetigen(form) && !Formular(form))
-                        {
-                           _gesehen.Remove(form);
-                        }
-                     }));
-                  }
-                  catch (Exception) { _gesehen.Remove(form); }
-               }
-            }
-         }
-
-         public void Dispose()
-         {
-            _ende = true;
-            _thread.Join();
-         }
-      }
-
-      private static ToolStripMenuItem Menue(MainForm mainForm, string name) => JobsOeffnenTests.Element<ToolStripMenuItem>(mainForm, name);
-
-      private static T Feld<T>(MainForm mainForm, string name) where T : Control => JobsOeffnenTests.Feld<T>(mainForm, name);
-
-      private const string Kopf = "IK;Entlassender-Standort;Entgeltbereich;KH-internes-Kennzeichen;";
-
       /// <summary>Writes a §21 file set (2019 layout) with the cases F1 and F2 of 2024 (codes of the shipped master data) and returns its Fall.csv.</summary>
       internal static string SchreibeP21()
       {
          var ordner = TestUmgebung.NeuerOrdner();
          var faelle = new[] { "F1", "F2" };
-         var dateien = new Dictionary<string, IEnumerable<string>>
+         return P21Schreiben(ordner, new Dictionary<string, IEnumerable<string>>
          {
-            ["fall.csv"] = new[] { Kopf + "Versicherten-ID;Vertragskennzeichen-64b-Modellvorhaben;IK-der-Krankenkasse;Geburtsjahr;Geburtsmonat;Geschlecht;PLZ;Wohnort;Aufnahmedatum;Aufnahmeanlass;Aufnahmegrund;Fallzusammenfuehrung;Fallzusammenfuehrungsgrund;Aufnahmegewicht;Entlassungsdatum;Entlassungsgrund;Alter-in-Tagen-am-Aufnahmetag;Alter-in-Jahren-am-Aufnahmetag;Patientennummer;interkurrente-Dialysen;Beatmungsstunden;Behandlungsbeginn-vorstationaer;Behandlungstage-vorstationaer;Behandlungsende-nachstationaer;Behandlungstage-nachstationaer;IK-Verlegungs-KH;Belegungstage-in-anderem-Entgeltbereich;Beurlaubungstage-PSY;Kennung-Besonderer-Fall-Modellvorhaben;Verweildauer-Intensiv" }
-               .Concat(faelle.Select((f, i) => $"260100023;771234000;DRG;{f};A12345678{i};;101575519;196{i};5;w;12345;Musterstadt;20240301080{i};E;0101;N;;;202403051000;019;;6{i};P{i};0;0;;;;;;0;0;;0")),
-            ["fab.csv"] = new[] { Kopf + "Standortnummer-Behandlungsort;FAB;FAB-Aufnahmedatum;FAB-Entlassungsdatum;Kennung-Intensivbett" }
-               .Concat(faelle.Select(f => $"260100023;771234000;DRG;{f};771234000;HA0100;202403010800;202403051000;N")),
-            ["icd.csv"] = new[] { Kopf + "Diagnoseart;ICD-Version;ICD-Kode;Lokalisation;Diagnosensicherheit;Sekundaer-Kode;Sekundaer-Lokalisation;Sekundaer-Diagnosensicherheit" }
-               .Concat(faelle.Select(f => $"260100023;771234000;DRG;{f};HD;2024;I10;;;;;")),
-            ["ops.csv"] = new[] { Kopf + "OPS-Version;OPS-Kode;Lokalisation;OPS-Datum;Belegoperateur;Beleganaesthesist;Beleghebamme" }
-               .Concat(faelle.Select(f => $"260100023;771234000;DRG;{f};2024;1-632;;202403011000;;;")),
-            ["entgelte.csv"] = new[] { Kopf + "IK-der-Krankenkasse;Entgeltart;Entgeltbetrag;Abrechnung-von;Abrechnung-bis;Entgeltanzahl;Tage-ohne-Berechnung-Behandlung;Tag-der-Behandlung" }
-               .Concat(faelle.Select(f => $"260100023;771234000;DRG;{f};101575519;70010001;230,00;20240301;20240305;4;0;")),
-         };
-         foreach (var datei in dateien)
-            File.WriteAllLines(Path.Combine(ordner, datei.Key), datei.Value);
-         return Path.Combine(ordner, "fall.csv");
+            ["fall.csv"] = faelle.Select((f, i) => $"260100023;771234000;DRG;{f};A12345678{i};;101575519;196{i};5;w;12345;Musterstadt;20240301080{i};E;0101;N;;;202403051000;019;;6{i};P{i};0;0;;;;;;0;0;;0"),
+            ["fab.csv"] = faelle.Select(f => $"260100023;771234000;DRG;{f};771234000;HA0100;202403010800;202403051000;N"),
+            ["icd.csv"] = faelle.Select(f => $"260100023;771234000;DRG;{f};HD;2024;I10;;;;;"),
+            ["ops.csv"] = faelle.Select(f => $"260100023;771234000;DRG;{f};2024;1-632;;202403011000;;;"),
+            ["entgelte.csv"] = faelle.Select(f => $"260100023;771234000;DRG;{f};101575519;70010001;230,00;20240301;20240305;4;0;"),
+         });
       }
 
       /// <summary>Types the text into a cell of the grid as a user does (edit, type, leave the cell).</summary>
@@ -162,7 +69,7 @@ namespace Grouper.Tests
       {
          Menue(mainForm, menue).PerformClick();
          var beschaeftigt = typeof(MainForm).GetMethod("AnyBackgroundworkerBusy", BindingFlags.Instance | BindingFlags.NonPublic);
-         JobsOeffnenTests.Warten(() => !(bool)beschaeftigt.Invoke(mainForm, null));
+         Warten(() => !(bool)beschaeftigt.Invoke(mainForm, null));
          Application.DoEvents();
       }
 
@@ -171,7 +78,7 @@ namespace Grouper.Tests
       {
          Hauptfenster.Mit(new[] { fall }, mainForm =>
          {
-            JobsOeffnenTests.Warten(() => Feld<TextBox>(mainForm, "tbFallnummer").Text != "");
+            Warten(() => Feld<TextBox>(mainForm, "tbFallnummer").Text != "");
             aktion(mainForm);
          });
       }
@@ -294,11 +201,11 @@ namespace Grouper.Tests
             {
                if (!(form is SpeichernDialog))
                   return PfadWaehlen(ziel)(form);
-               JobsOeffnenTests.Element<DateTimePicker>(form, "dtpSDAufnahmeVon").Value = new DateTime(2024, 3, 1);
-               JobsOeffnenTests.Element<DateTimePicker>(form, "dtpSDAufnahmeBis").Value = new DateTime(2024, 3, 1, 8, 0, 30);
-               JobsOeffnenTests.Element<DateTimePicker>(form, "dtpSDEntlassungVon").Value = new DateTime(1900, 1, 1);
-               JobsOeffnenTests.Element<DateTimePicker>(form, "dtpSDEntlassungBis").Value = new DateTime(1900, 1, 2);
-               JobsOeffnenTests.Element<Button>(form, "btnOK").PerformClick();
+               Element<DateTimePicker>(form, "dtpSDAufnahmeVon").Value = new DateTime(2024, 3, 1);
+               Element<DateTimePicker>(form, "dtpSDAufnahmeBis").Value = new DateTime(2024, 3, 1, 8, 0, 30);
+               Element<DateTimePicker>(form, "dtpSDEntlassungVon").Value = new DateTime(1900, 1, 1);
+               Element<DateTimePicker>(form, "dtpSDEntlassungBis").Value = new DateTime(1900, 1, 2);
+               Element<Button>(form, "btnOK").PerformClick();
                return true;
             };
             Starten(SchreibeP21(), mainForm =>
@@ -359,7 +266,7 @@ namespace Grouper.Tests
             {
                Feld<TextBox>(mainForm, "tbPLZ").Text = "99999";
                mainForm.Close();
-               try { JobsOeffnenTests.Warten(() => mainForm.IsDisposed || !mainForm.Visible, 5); } catch (Exception) { }
+               try { Warten(() => mainForm.IsDisposed || !mainForm.Visible, 5); } catch (Exception) { }
                zu = mainForm.IsDisposed || !mainForm.Visible;
             });
             Assert.Equal(new[] { "Möchten Sie die Änderungen speichern?" }, dialoge.Meldungen);
@@ -395,11 +302,11 @@ namespace Grouper.Tests
          {
             Hauptfenster.Mit(new[] { SchreibeP21() }, mainForm =>
             {
-               JobsOeffnenTests.Warten(() => Feld<TextBox>(mainForm, "tbFallnummer").Text != "");
+               Warten(() => Feld<TextBox>(mainForm, "tbFallnummer").Text != "");
                // The §21 cases into the database, then the database opened in the window.
                Speichern(mainForm, "MenuLeisteSpeichernDatenbank");
                Menue(mainForm, "MenuLeisteOeffnenDatenbank").PerformClick();
-               JobsOeffnenTests.Warten(() => mainForm.DatenbankDatenGeladen);
+               Warten(() => mainForm.DatenbankDatenGeladen);
                schritte.Add(Stand(mainForm) + " " + Feld<TextBox>(mainForm, "tbPLZ").Text + " " + mainForm.Text.EndsWith(datenbank));
                // A change of the database case saved back and read again after moving on and back.
                Feld<TextBox>(mainForm, "tbPLZ").Text = "99999";
@@ -430,11 +337,11 @@ namespace Grouper.Tests
             {
                if (!(form is Norbemex.Grouper.ProgrammStartEnde.DatenbankverbindungHelfer))
                   return false;
-               var optionen = JobsOeffnenTests.Element<Norbemex.Grouper.UserControls.DatenbankOptionen>(form, "_dbVerbindung");
-               Waehlen(JobsOeffnenTests.Element<ComboBox>(optionen, "cbProvider"), EnumProvider.Sqlite);
-               JobsOeffnenTests.Element<TextBox>(optionen, "tbDatenbank").Text = db;
-               verbindung = JobsOeffnenTests.Element<TextBox>(optionen, "tbVerbindung").Text;
-               JobsOeffnenTests.Element<Button>(form, "btnSpeichern").PerformClick();
+               var optionen = Element<Norbemex.Grouper.UserControls.DatenbankOptionen>(form, "_dbVerbindung");
+               Waehlen(Element<ComboBox>(optionen, "cbProvider"), EnumProvider.Sqlite);
+               Element<TextBox>(optionen, "tbDatenbank").Text = db;
+               verbindung = Element<TextBox>(optionen, "tbVerbindung").Text;
+               Element<Button>(form, "btnSpeichern").PerformClick();
                return true;
             };
             // The new connection is the case database of the window: it opens (and is empty).
@@ -459,10 +366,10 @@ namespace Grouper.Tests
             {
                if (!(form is Optionen))
                   return false;
-               var optionen = JobsOeffnenTests.Element<Norbemex.Grouper.UserControls.DatenbankOptionen>(form, "_verbindungFalldaten");
-               Waehlen(JobsOeffnenTests.Element<ComboBox>(optionen, "cbProvider"), EnumProvider.Sqlite);
-               JobsOeffnenTests.Element<TextBox>(optionen, "tbDatenbank").Text = db;
-               JobsOeffnenTests.Element<Button>(form, "btnOK").PerformClick();
+               var optionen = Element<Norbemex.Grouper.UserControls.DatenbankOptionen>(form, "_verbindungFalldaten");
+               Waehlen(Element<ComboBox>(optionen, "cbProvider"), EnumProvider.Sqlite);
+               Element<TextBox>(optionen, "tbDatenbank").Text = db;
+               Element<Button>(form, "btnOK").PerformClick();
                return true;
             };
             Hauptfenster.Mit(new string[0], mainForm =>
@@ -487,9 +394,9 @@ namespace Grouper.Tests
             {
                if (!(form is Norbemex.Grouper.Exportieren.Export))
                   return PfadWaehlen(csv)(form);
-               JobsOeffnenTests.Element<Button>(form, "btnAddRemoveAll").PerformClick();
-               JobsOeffnenTests.Element<Button>(form, "btnStarten").PerformClick();
-               JobsOeffnenTests.Warten(() => dialoge.Meldungen.Count > 0);
+               Element<Button>(form, "btnAddRemoveAll").PerformClick();
+               Element<Button>(form, "btnStarten").PerformClick();
+               Warten(() => dialoge.Meldungen.Count > 0);
                form.Close();
                return true;
             };

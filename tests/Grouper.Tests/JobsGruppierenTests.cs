@@ -1,14 +1,15 @@
 using System;
 using System.CodeDom.Compiler;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
 using System.Xml.Linq;
 using Norbemex.Grouper;
 using Xunit;
+using static Grouper.Tests.Testhilfen;
 
 namespace Grouper.Tests
 {
@@ -20,46 +21,40 @@ namespace Grouper.Tests
    [Collection("Umgebungsvariablen")]
    public class JobsGruppierenTests
    {
-      private const string Kopf = "IK;Entlassender-Standort;Entgeltbereich;KH-internes-Kennzeichen;";
-
       /// <summary>
       /// Two cases of 2025: F1 appendicitis with a laparoscopic appendectomy dated after the
       /// discharge (a finding of the coding check), F2 myocardial infarction with a gastroscopy.
       /// </summary>
       private static string SchreibeP21()
       {
-         var ordner = TestUmgebung.NeuerOrdner();
-         File.WriteAllLines(Path.Combine(ordner, "fall.csv"), new[]
+         return P21Schreiben(TestUmgebung.NeuerOrdner(), new Dictionary<string, string[]>
          {
-            Kopf + "Versicherten-ID;Vertragskennzeichen-64b-Modellvorhaben;IK-der-Krankenkasse;Geburtsjahr;Geburtsmonat;Geschlecht;PLZ;Wohnort;Aufnahmedatum;Aufnahmeanlass;Aufnahmegrund;Fallzusammenfuehrung;Fallzusammenfuehrungsgrund;Aufnahmegewicht;Entlassungsdatum;Entlassungsgrund;Alter-in-Tagen-am-Aufnahmetag;Alter-in-Jahren-am-Aufnahmetag;Patientennummer;interkurrente-Dialysen;Beatmungsstunden;Behandlungsbeginn-vorstationaer;Behandlungstage-vorstationaer;Behandlungsende-nachstationaer;Behandlungstage-nachstationaer;IK-Verlegungs-KH;Belegungstage-in-anderem-Entgeltbereich;Beurlaubungstage-PSY;Kennung-Besonderer-Fall-Modellvorhaben;Verweildauer-Intensiv",
-            "260100023;771234000;DRG;F1;A123456789;;101575519;1960;5;w;12345;Musterstadt;202503010800;E;0101;N;;;202503051000;019;;64;P1;0;0;;;;;;0;0;;0",
-            "260100023;771234000;DRG;F2;B987654321;;101575519;1971;11;m;54321;Beispielort;202503020900;N;0107;N;;;202503041100;019;;53;P2;0;0;;;;;;0;0;;0"
+            ["fall.csv"] = new[]
+            {
+               "260100023;771234000;DRG;F1;A123456789;;101575519;1960;5;w;12345;Musterstadt;202503010800;E;0101;N;;;202503051000;019;;64;P1;0;0;;;;;;0;0;;0",
+               "260100023;771234000;DRG;F2;B987654321;;101575519;1971;11;m;54321;Beispielort;202503020900;N;0107;N;;;202503041100;019;;53;P2;0;0;;;;;;0;0;;0"
+            },
+            ["fab.csv"] = new[]
+            {
+               "260100023;771234000;DRG;F1;771234000;HA1500;202503010800;202503051000;N",
+               "260100023;771234000;DRG;F2;771234000;HA0100;202503020900;202503041100;N"
+            },
+            ["icd.csv"] = new[]
+            {
+               "260100023;771234000;DRG;F1;HD;2025;K35.8;;;;;",
+               "260100023;771234000;DRG;F1;ND;2025;E11.9;;;;;",
+               "260100023;771234000;DRG;F2;HD;2025;I21.0;;;;;"
+            },
+            ["ops.csv"] = new[]
+            {
+               "260100023;771234000;DRG;F1;2025;5-470.01;;202503201000;;;",
+               "260100023;771234000;DRG;F2;2025;1-632;;202503021100;;;"
+            },
+            ["entgelte.csv"] = new[]
+            {
+               "260100023;771234000;DRG;F2;101575519;75000001;1;20250302;20250304;1;0;"
+            },
          });
-         File.WriteAllLines(Path.Combine(ordner, "fab.csv"), new[]
-         {
-            Kopf + "Standortnummer-Behandlungsort;FAB;FAB-Aufnahmedatum;FAB-Entlassungsdatum;Kennung-Intensivbett",
-            "260100023;771234000;DRG;F1;771234000;HA1500;202503010800;202503051000;N",
-            "260100023;771234000;DRG;F2;771234000;HA0100;202503020900;202503041100;N"
-         });
-         File.WriteAllLines(Path.Combine(ordner, "icd.csv"), new[]
-         {
-            Kopf + "Diagnoseart;ICD-Version;ICD-Kode;Lokalisation;Diagnosensicherheit;Sekundaer-Kode;Sekundaer-Lokalisation;Sekundaer-Diagnosensicherheit",
-            "260100023;771234000;DRG;F1;HD;2025;K35.8;;;;;",
-            "260100023;771234000;DRG;F1;ND;2025;E11.9;;;;;",
-            "260100023;771234000;DRG;F2;HD;2025;I21.0;;;;;"
-         });
-         File.WriteAllLines(Path.Combine(ordner, "ops.csv"), new[]
-         {
-            Kopf + "OPS-Version;OPS-Kode;Lokalisation;OPS-Datum;Belegoperateur;Beleganaesthesist;Beleghebamme",
-            "260100023;771234000;DRG;F1;2025;5-470.01;;202503201000;;;",
-            "260100023;771234000;DRG;F2;2025;1-632;;202503021100;;;"
-         });
-         File.WriteAllLines(Path.Combine(ordner, "entgelte.csv"), new[]
-         {
-            Kopf + "IK-der-Krankenkasse;Entgeltart;Entgeltbetrag;Abrechnung-von;Abrechnung-bis;Entgeltanzahl;Tage-ohne-Berechnung-Behandlung;Tag-der-Behandlung",
-            "260100023;771234000;DRG;F2;101575519;75000001;1;20250302;20250304;1;0;"
-         });
-         return Path.Combine(ordner, "fall.csv");
       }
 
       /// <summary>
@@ -79,28 +74,6 @@ namespace Grouper.Tests
             // A licence with the coding check (DRG-Check) feature.
             ((NORBEMEX.Lizenz.Produkt.GetDRG)mainForm.Produkt).DrgCheck = coCheck;
          });
-      }
-
-      private static T Feld<T>(Control form, string name) where T : Control
-      {
-         return (T)form.Controls.Find(name, true).Single();
-      }
-
-      private static void Menue(MainForm mainForm, string name)
-      {
-         var menue = (ToolStripMenuItem)typeof(MainForm).GetField(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).GetValue(mainForm);
-         menue.PerformClick();
-      }
-
-      private static void Warten(Func<bool> bedingung, int sekunden = 30)
-      {
-         var uhr = Stopwatch.StartNew();
-         while (!bedingung() && uhr.Elapsed.TotalSeconds < sekunden)
-         {
-            Application.DoEvents();
-            Thread.Sleep(20);
-         }
-         Assert.True(bedingung(), "Die Bedingung trat nicht innerhalb von " + sekunden + " s ein.");
       }
 
       /// <summary>
@@ -185,7 +158,7 @@ namespace Grouper.Tests
          {
             string drgHauptfenster = Feld<TextBox>(mainForm, "tbGruppeDRG").Text;
             string drgErsterFall = null, drgZweiterFall = null;
-            MitDialog<Norbemex.Grouper.Simulierung.Simulation>(() => Menue(mainForm, "MenuLeisteSimulation"), simulation =>
+            MitDialog<Norbemex.Grouper.Simulierung.Simulation>(() => Menue(mainForm, "MenuLeisteSimulation").PerformClick(), simulation =>
             {
                drgErsterFall = Feld<TextBox>(simulation, "tbDRG").Text;
                Feld<Button>(simulation, "NavigationBtnFalldatenVor").PerformClick();

@@ -1,160 +1,35 @@
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
-using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
 using Norbemex.Grouper;
 using Xunit;
+using static Grouper.Tests.Testhilfen;
 
 namespace Grouper.Tests
 {
    /// <summary>Jobs of issue 10, items 1 and 2: open case files (menu, start arguments, recent files) and navigate/search cases, through the main window.</summary>
    [Collection("Umgebungsvariablen")]
-   public class JobsOeffnenTests : IDisposable
+   public class JobsOeffnenTests : DeutscheKultur
    {
-      private readonly CultureInfo _kulturAlt = CultureInfo.DefaultThreadCurrentCulture;
-
-      public JobsOeffnenTests()
-      {
-         // §21 amounts are read in the current culture, as on a German desktop.
-         CultureInfo.DefaultThreadCurrentCulture = new CultureInfo("de-DE");
-      }
-
-      public void Dispose()
-      {
-         CultureInfo.DefaultThreadCurrentCulture = _kulturAlt;
-      }
-
-      private const string Kopf = "IK;Entlassender-Standort;Entgeltbereich;KH-internes-Kennzeichen;";
-
       /// <summary>Writes a §21 file set (2019 layout, as in P21Tests) with the cases F1, F2, F10 and returns the path of its Fall.csv.</summary>
       internal static string SchreibeP21(string ordner = null)
       {
          ordner = ordner ?? TestUmgebung.NeuerOrdner();
          var faelle = new[] { "F1", "F2", "F10" };
-         var dateien = new Dictionary<string, IEnumerable<string>>
+         return P21Schreiben(ordner, new Dictionary<string, IEnumerable<string>>
          {
-            ["fall.csv"] = new[] { Kopf + "Versicherten-ID;Vertragskennzeichen-64b-Modellvorhaben;IK-der-Krankenkasse;Geburtsjahr;Geburtsmonat;Geschlecht;PLZ;Wohnort;Aufnahmedatum;Aufnahmeanlass;Aufnahmegrund;Fallzusammenfuehrung;Fallzusammenfuehrungsgrund;Aufnahmegewicht;Entlassungsdatum;Entlassungsgrund;Alter-in-Tagen-am-Aufnahmetag;Alter-in-Jahren-am-Aufnahmetag;Patientennummer;interkurrente-Dialysen;Beatmungsstunden;Behandlungsbeginn-vorstationaer;Behandlungstage-vorstationaer;Behandlungsende-nachstationaer;Behandlungstage-nachstationaer;IK-Verlegungs-KH;Belegungstage-in-anderem-Entgeltbereich;Beurlaubungstage-PSY;Kennung-Besonderer-Fall-Modellvorhaben;Verweildauer-Intensiv" }
-               .Concat(faelle.Select((f, i) => $"260100023;771234000;DRG;{f};A12345678{i};;101575519;196{i};5;w;12345;Musterstadt;2019030{i + 1}0800;E;0101;N;;;201903051000;019;;5{i};P{i};0;0;;;;;;0;0;;0")),
-            ["fab.csv"] = new[] { Kopf + "Standortnummer-Behandlungsort;FAB;FAB-Aufnahmedatum;FAB-Entlassungsdatum;Kennung-Intensivbett" }
-               .Concat(faelle.Select(f => $"260100023;771234000;DRG;{f};771234000;HA0100;201903010800;201903051000;N")),
-            ["icd.csv"] = new[] { Kopf + "Diagnoseart;ICD-Version;ICD-Kode;Lokalisation;Diagnosensicherheit;Sekundaer-Kode;Sekundaer-Lokalisation;Sekundaer-Diagnosensicherheit" }
-               .Concat(faelle.Select(f => $"260100023;771234000;DRG;{f};HD;2019;I10.90;;;;;")),
-            ["ops.csv"] = new[] { Kopf + "OPS-Version;OPS-Kode;Lokalisation;OPS-Datum;Belegoperateur;Beleganaesthesist;Beleghebamme" }
-               .Concat(faelle.Select(f => $"260100023;771234000;DRG;{f};2019;5-900.04;;201903011000;;;")),
-            ["entgelte.csv"] = new[] { Kopf + "IK-der-Krankenkasse;Entgeltart;Entgeltbetrag;Abrechnung-von;Abrechnung-bis;Entgeltanzahl;Tage-ohne-Berechnung-Behandlung;Tag-der-Behandlung" }
-               .Concat(faelle.Select(f => $"260100023;771234000;DRG;{f};101575519;70F62C00;3120,45;20190301;20190305;1;0;")),
-         };
-         foreach (var datei in dateien)
-            File.WriteAllLines(Path.Combine(ordner, datei.Key), datei.Value);
-         return Path.Combine(ordner, "fall.csv");
-      }
-
-      internal static T Feld<T>(MainForm mainForm, string name) where T : Control
-         => (T)mainForm.Controls.Find(name, true).Single();
-
-      internal static T Element<T>(object objekt, string name)
-         => (T)objekt.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(objekt);
-
-      internal static void Warten(Func<bool> bedingung, int sekunden = 30)
-      {
-         var uhr = Stopwatch.StartNew();
-         while (!bedingung() && uhr.Elapsed.TotalSeconds < sekunden)
-         {
-            Application.DoEvents();
-            Thread.Sleep(20);
-         }
-         Assert.True(bedingung(), "Zeit abgelaufen");
+            ["fall.csv"] = faelle.Select((f, i) => $"260100023;771234000;DRG;{f};A12345678{i};;101575519;196{i};5;w;12345;Musterstadt;2019030{i + 1}0800;E;0101;N;;;201903051000;019;;5{i};P{i};0;0;;;;;;0;0;;0"),
+            ["fab.csv"] = faelle.Select(f => $"260100023;771234000;DRG;{f};771234000;HA0100;201903010800;201903051000;N"),
+            ["icd.csv"] = faelle.Select(f => $"260100023;771234000;DRG;{f};HD;2019;I10.90;;;;;"),
+            ["ops.csv"] = faelle.Select(f => $"260100023;771234000;DRG;{f};2019;5-900.04;;201903011000;;;"),
+            ["entgelte.csv"] = faelle.Select(f => $"260100023;771234000;DRG;{f};101575519;70F62C00;3120,45;20190301;20190305;1;0;"),
+         });
       }
 
       private static string Fallnummer(MainForm mainForm) => Feld<TextBox>(mainForm, "tbFallnummer").Text;
-
-      /// <summary>
-      /// Answers the modal dialogs of the main window's thread from a watcher thread (as a user
-      /// would): each new modal form goes once to the handler on its own thread; message boxes are
-      /// recorded in Meldungen and answered with No (OK boxes just close).
-      /// </summary>
-      internal sealed class Dialoge : IDisposable
-      {
-         private readonly Func<Form, bool> _behandeln;
-         private readonly HashSet<Form> _gesehen = new HashSet<Form>();
-         private readonly Thread _thread;
-         private volatile bool _ende;
-         public readonly List<string> Meldungen = new List<string>();
-
-         public Dialoge(Func<Form, bool> behandeln = null)
-         {
-            _behandeln = behandeln ?? (f => false);
-            _thread = new Thread(Beobachten) { IsBackground = true };
-            _thread.Start();
-         }
-
-         private void Beobachten()
-         {
-            while (!_ende)
-            {
-               Thread.Sleep(100);
-               Form[] formen;
-               try { formen = Application.OpenForms.Cast<Form>().ToArray(); }
-               catch (InvalidOperationException) { continue; }
-               foreach (var form in formen)
-               {
-                  lock (_gesehen)
-                  {
-                     if (form is MainForm || !form.IsHandleCreated || !_gesehen.Add(form))
-                        continue;
-                  }
-                  try
-                  {
-                     // Everything about the form is looked at on its own thread.
-                     form.BeginInvoke((Action)(() => Behandeln(form)));
-                  }
-                  catch (Exception) { lock (_gesehen) _gesehen.Remove(form); }
-               }
-            }
-         }
-
-         private void Behandeln(Form form)
-         {
-            bool meldung = form.GetType().FullName.Contains("MessageBox");
-            bool erledigt = false;
-            if (form.Visible && !form.IsDisposed)
-            {
-               if (meldung)
-               {
-                  var text = form.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(form);
-                  lock (Meldungen) Meldungen.Add(Convert.ToString(text));
-                  form.DialogResult = DialogResult.No;
-                  erledigt = true;
-               }
-               else if (form.Modal)
-               {
-                  erledigt = _behandeln(form);
-               }
-            }
-            if (!erledigt)
-               lock (_gesehen) _gesehen.Remove(form);
-         }
-
-         public void Dispose()
-         {
-            _ende = true;
-            _thread.Join();
-         }
-      }
-
-      /// <summary>The §21 filter dialog that opening a Fall.csv shows, confirmed as it stands.</summary>
-      internal static bool FilterBestaetigen(Form form)
-      {
-         if (form.GetType().Name != "P21Filteranzeige")
-            return false;
-         Element<Button>(form, "btnBestaetigen").PerformClick();
-         return true;
-      }
 
       /// <summary>Answers the file dialog of "Öffnen aus Datei" with the path, as a user types it and presses Open.</summary>
       internal static Func<Form, bool> DateiWaehlen(string pfad) => form =>
@@ -211,8 +86,6 @@ namespace Grouper.Tests
          Feld<Button>(mainForm, name).PerformClick();
          Application.DoEvents();
       }
-
-      private static ToolStripMenuItem Menue(MainForm mainForm, string name) => Element<ToolStripMenuItem>(mainForm, name);
 
       private static void Handler(MainForm mainForm, string name, EventArgs e)
          => typeof(MainForm).GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(mainForm, new object[] { mainForm, e });

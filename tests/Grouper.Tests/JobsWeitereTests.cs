@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
-using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -9,6 +8,7 @@ using System.Threading;
 using System.Windows.Forms;
 using Norbemex.Grouper;
 using Xunit;
+using static Grouper.Tests.Testhilfen;
 
 namespace Grouper.Tests
 {
@@ -18,97 +18,22 @@ namespace Grouper.Tests
    /// licence dialog), exit. Export with free format is JobsBearbeitenTests.FreiesFormatSpeichern.
    /// </summary>
    [Collection("Umgebungsvariablen")]
-   public class JobsWeitereTests : IDisposable
+   public class JobsWeitereTests : DeutscheKultur
    {
-      private readonly CultureInfo _kulturAlt = CultureInfo.DefaultThreadCurrentCulture;
-
-      public JobsWeitereTests()
-      {
-         CultureInfo.DefaultThreadCurrentCulture = new CultureInfo("de-DE");
-      }
-
-      public void Dispose()
-      {
-         CultureInfo.DefaultThreadCurrentCulture = _kulturAlt;
-      }
-
-      /// <summary>Answers modal forms (Formular) and message boxes (recorded, answered No) from a timer on the UI thread, which runs inside their modal loop.</summary>
-      internal sealed class Dialoge : IDisposable
-      {
-         private readonly System.Windows.Forms.Timer _uhr = new System.Windows.Forms.Timer { Interval = 50 };
-         private readonly HashSet<Form> _gesehen = new HashSet<Form>();
-         public readonly List<string> Meldungen = new List<string>();
-         public Func<Form, bool> Formular = f => false;
-
-         public Dialoge()
-         {
-            _uhr.Tick += (s, e) =>
-            {
-               foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
-               {
-                  if (form is MainForm || form.IsDisposed || !form.Visible || _gesehen.Contains(form))
-                     continue;
-                  if (form.GetType().Name == "MessageBoxForm")
-                  {
-                     _gesehen.Add(form);
-                     var text = form.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(form) as string;
-                     Meldungen.Add(text ?? form.Text);
-                     form.DialogResult = DialogResult.No;
-                  }
-                  else
-                  {
-                     // Handled outside the tick: a form that opens another modal form would block the timer.
-                     _gesehen.Add(form);
-                     form.BeginInvoke((Action)(() => { if (!Formular(form)) _gesehen.Remove(form); }));
-                  }
-               }
-            };
-            _uhr.Start();
-         }
-
-         public void Dispose() => _uhr.Dispose();
-      }
-
-      private const string Kopf = "IK;Entlassender-Standort;Entgeltbereich;KH-internes-Kennzeichen;";
-
       /// <summary>Writes a §21 file set (2019 layout, cases of 2025) with the cases F1 and F2 of one insured person (A123456789) and F3 of another; returns the path of its fall.csv.</summary>
       internal static string SchreibeP21()
       {
          var ordner = TestUmgebung.NeuerOrdner();
          var faelle = new[] { ("F1", "A123456789", "202503010800", "202503051000"), ("F2", "A123456789", "202503100800", "202503121000"), ("F3", "B987654321", "202503020900", "202503041100") };
-         var dateien = new Dictionary<string, IEnumerable<string>>
+         return P21Schreiben(ordner, new Dictionary<string, IEnumerable<string>>
          {
-            ["fall.csv"] = new[] { Kopf + "Versicherten-ID;Vertragskennzeichen-64b-Modellvorhaben;IK-der-Krankenkasse;Geburtsjahr;Geburtsmonat;Geschlecht;PLZ;Wohnort;Aufnahmedatum;Aufnahmeanlass;Aufnahmegrund;Fallzusammenfuehrung;Fallzusammenfuehrungsgrund;Aufnahmegewicht;Entlassungsdatum;Entlassungsgrund;Alter-in-Tagen-am-Aufnahmetag;Alter-in-Jahren-am-Aufnahmetag;Patientennummer;interkurrente-Dialysen;Beatmungsstunden;Behandlungsbeginn-vorstationaer;Behandlungstage-vorstationaer;Behandlungsende-nachstationaer;Behandlungstage-nachstationaer;IK-Verlegungs-KH;Belegungstage-in-anderem-Entgeltbereich;Beurlaubungstage-PSY;Kennung-Besonderer-Fall-Modellvorhaben;Verweildauer-Intensiv" }
-               .Concat(faelle.Select(f => $"260100023;771234000;DRG;{f.Item1};{f.Item2};;101575519;1960;5;w;12345;Musterstadt;{f.Item3};E;0101;N;;;{f.Item4};019;;64;P1;0;0;;;;;;0;0;;0")),
-            ["fab.csv"] = new[] { Kopf + "Standortnummer-Behandlungsort;FAB;FAB-Aufnahmedatum;FAB-Entlassungsdatum;Kennung-Intensivbett" }
-               .Concat(faelle.Select(f => $"260100023;771234000;DRG;{f.Item1};771234000;HA0100;{f.Item3};{f.Item4};N")),
-            ["icd.csv"] = new[] { Kopf + "Diagnoseart;ICD-Version;ICD-Kode;Lokalisation;Diagnosensicherheit;Sekundaer-Kode;Sekundaer-Lokalisation;Sekundaer-Diagnosensicherheit" }
-               .Concat(faelle.Select(f => $"260100023;771234000;DRG;{f.Item1};HD;2025;I10.90;;;;;")),
-            ["ops.csv"] = new[] { Kopf + "OPS-Version;OPS-Kode;Lokalisation;OPS-Datum;Belegoperateur;Beleganaesthesist;Beleghebamme" }
-               .Concat(faelle.Select(f => $"260100023;771234000;DRG;{f.Item1};2025;5-900.04;;{f.Item3};;;")),
-            ["entgelte.csv"] = new[] { Kopf + "IK-der-Krankenkasse;Entgeltart;Entgeltbetrag;Abrechnung-von;Abrechnung-bis;Entgeltanzahl;Tage-ohne-Berechnung-Behandlung;Tag-der-Behandlung" }
-               .Concat(faelle.Select(f => $"260100023;771234000;DRG;{f.Item1};101575519;70F62C00;3120,45;{f.Item3.Substring(0, 8)};{f.Item4.Substring(0, 8)};1;0;")),
-         };
-         foreach (var datei in dateien)
-            File.WriteAllLines(Path.Combine(ordner, datei.Key), datei.Value);
-         return Path.Combine(ordner, "fall.csv");
+            ["fall.csv"] = faelle.Select(f => $"260100023;771234000;DRG;{f.Item1};{f.Item2};;101575519;1960;5;w;12345;Musterstadt;{f.Item3};E;0101;N;;;{f.Item4};019;;64;P1;0;0;;;;;;0;0;;0"),
+            ["fab.csv"] = faelle.Select(f => $"260100023;771234000;DRG;{f.Item1};771234000;HA0100;{f.Item3};{f.Item4};N"),
+            ["icd.csv"] = faelle.Select(f => $"260100023;771234000;DRG;{f.Item1};HD;2025;I10.90;;;;;"),
+            ["ops.csv"] = faelle.Select(f => $"260100023;771234000;DRG;{f.Item1};2025;5-900.04;;{f.Item3};;;"),
+            ["entgelte.csv"] = faelle.Select(f => $"260100023;771234000;DRG;{f.Item1};101575519;70F62C00;3120,45;{f.Item3.Substring(0, 8)};{f.Item4.Substring(0, 8)};1;0;"),
+         });
       }
-
-      internal static void Warten(Func<bool> bedingung, int sekunden = 30)
-      {
-         var uhr = System.Diagnostics.Stopwatch.StartNew();
-         while (!bedingung() && uhr.Elapsed.TotalSeconds < sekunden)
-         {
-            Application.DoEvents();
-            Thread.Sleep(20);
-         }
-         Assert.True(bedingung(), "Zeit abgelaufen");
-      }
-
-      internal static T Element<T>(object objekt, string name)
-         => (T)objekt.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(objekt);
-
-      private static ToolStripMenuItem Menue(MainForm mainForm, string name) => Element<ToolStripMenuItem>(mainForm, name);
 
       /// <summary>
       /// Starts the main window with the §21 file set as start argument (filter dialog off, as a user sets it once),
@@ -129,7 +54,7 @@ namespace Grouper.Tests
          {
             Konfigurationen.P21FilterSettings.P21Filter.FilterDialogAnzeigen = false;
             vorDemZeigen?.Invoke(mainForm);
-            dialoge = new Dialoge { Formular = formular };
+            dialoge = new Dialoge(formular);
          });
       }
 

@@ -8,6 +8,7 @@ using Norbemex.Grouper;
 using Norbemex.Grouper.Datentypen;
 using Norbemex.Grouper.Enumerationen;
 using Xunit;
+using static Grouper.Tests.Testhilfen;
 
 namespace Grouper.Tests
 {
@@ -23,32 +24,27 @@ namespace Grouper.Tests
       {
          ["fall.csv"] = new[]
          {
-            "IK;Entlassender-Standort;Entgeltbereich;KH-internes-Kennzeichen;Versicherten-ID;Vertragskennzeichen-64b-Modellvorhaben;IK-der-Krankenkasse;Geburtsjahr;Geburtsmonat;Geschlecht;PLZ;Wohnort;Aufnahmedatum;Aufnahmeanlass;Aufnahmegrund;Fallzusammenfuehrung;Fallzusammenfuehrungsgrund;Aufnahmegewicht;Entlassungsdatum;Entlassungsgrund;Alter-in-Tagen-am-Aufnahmetag;Alter-in-Jahren-am-Aufnahmetag;Patientennummer;interkurrente-Dialysen;Beatmungsstunden;Behandlungsbeginn-vorstationaer;Behandlungstage-vorstationaer;Behandlungsende-nachstationaer;Behandlungstage-nachstationaer;IK-Verlegungs-KH;Belegungstage-in-anderem-Entgeltbereich;Beurlaubungstage-PSY;Kennung-Besonderer-Fall-Modellvorhaben;Verweildauer-Intensiv",
             "260100023;771234000;DRG;F1;A123456789;;101575519;1960;5;w;12345;Musterstadt;201903010800;E;0101;N;;;201903051000;019;;58;P1;0;0;;;;;;0;0;;0",
             "260100023;771234000;DRG;F2;B987654321;;101575519;1971;11;m;54321;Beispielort;201903020900;N;0107;N;;;201903041100;019;;47;P2;0;12;;;;;;0;0;;1,5"
          },
          ["fab.csv"] = new[]
          {
-            "IK;Entlassender-Standort;Entgeltbereich;KH-internes-Kennzeichen;Standortnummer-Behandlungsort;FAB;FAB-Aufnahmedatum;FAB-Entlassungsdatum;Kennung-Intensivbett",
             "260100023;771234000;DRG;F1;771234000;HA0100;201903010800;201903051000;N",
             "260100023;771234000;DRG;F2;771234000;HA1500;201903020900;201903041100;J"
          },
          ["icd.csv"] = new[]
          {
-            "IK;Entlassender-Standort;Entgeltbereich;KH-internes-Kennzeichen;Diagnoseart;ICD-Version;ICD-Kode;Lokalisation;Diagnosensicherheit;Sekundaer-Kode;Sekundaer-Lokalisation;Sekundaer-Diagnosensicherheit",
             "260100023;771234000;DRG;F1;HD;2019;I10.90;;;;;",
             "260100023;771234000;DRG;F1;ND;2019;E11.90;;;;;",
             "260100023;771234000;DRG;F2;HD;2019;S72.00;L;;;;"
          },
          ["ops.csv"] = new[]
          {
-            "IK;Entlassender-Standort;Entgeltbereich;KH-internes-Kennzeichen;OPS-Version;OPS-Kode;Lokalisation;OPS-Datum;Belegoperateur;Beleganaesthesist;Beleghebamme",
             "260100023;771234000;DRG;F1;2019;5-900.04;;201903011000;;;",
             "260100023;771234000;DRG;F2;2019;5-790.2f;L;201903021100;;;"
          },
          ["entgelte.csv"] = new[]
          {
-            "IK;Entlassender-Standort;Entgeltbereich;KH-internes-Kennzeichen;IK-der-Krankenkasse;Entgeltart;Entgeltbetrag;Abrechnung-von;Abrechnung-bis;Entgeltanzahl;Tage-ohne-Berechnung-Behandlung;Tag-der-Behandlung",
             "260100023;771234000;DRG;F1;101575519;70F62C00;3120,45;20190301;20190305;1;0;",
             "260100023;771234000;DRG;F1;101575519;47100001;12,5;20190301;20190305;2;0;",
             "260100023;771234000;DRG;F2;101575519;70I08F00;7450,1;20190302;20190304;1;0;"
@@ -68,19 +64,10 @@ namespace Grouper.Tests
          Thread.CurrentThread.CurrentCulture = _kulturAlt;
       }
 
-      private string SchreibeDateien(string ordner)
-      {
-         foreach (var datei in Dateien)
-         {
-            File.WriteAllLines(Path.Combine(ordner, datei.Key), datei.Value);
-         }
-         return Path.Combine(ordner, "fall.csv");
-      }
-
       private P21 Lade21()
       {
          var p21 = new P21(string.Empty);
-         p21.Load21(SchreibeDateien(_ordner), null, out _);
+         p21.Load21(P21Schreiben(_ordner, Dateien), null, out _);
          return p21;
       }
 
@@ -115,12 +102,12 @@ namespace Grouper.Tests
 
          foreach (var datei in new[] { "fall.csv", "fab.csv", "icd.csv", "ops.csv" })
          {
-            Assert.Equal(Dateien[datei].Skip(1), File.ReadAllLines(Path.Combine(ausgabe, datei)).Skip(1));
+            Assert.Equal(Dateien[datei], File.ReadAllLines(Path.Combine(ausgabe, datei)).Skip(1));
          }
 
          // Saving adds the invoice total (00000000) and care total (00PFLEGE) rows of each case.
          var entgelte = File.ReadAllLines(Path.Combine(ausgabe, "entgelte.csv")).Skip(1).ToList();
-         Assert.Equal(Dateien["entgelte.csv"].Skip(1).OrderBy(z => z), entgelte.Where(z => !z.Contains(";00000000;") && !z.Contains(";00PFLEGE;")).OrderBy(z => z));
+         Assert.Equal(Dateien["entgelte.csv"].OrderBy(z => z), entgelte.Where(z => !z.Contains(";00000000;") && !z.Contains(";00PFLEGE;")).OrderBy(z => z));
          string summeF1 = entgelte.Single(z => z.Contains(";F1;") && z.Contains(";00000000;"));
          Assert.Equal("3145,45", summeF1.Split(';')[6]);
       }
@@ -130,7 +117,7 @@ namespace Grouper.Tests
       [InlineData("ops.csv", "260100023;771234000;DRG;F1;2019;5-900.04;;201903011000;;", "sollte 11 Felder haben, hat aber 10 Felder")]
       public void FehlendeDateiOderFalscheFeldanzahlWirdGemeldet(string datei, string inhalt, string meldung)
       {
-         string falldatei = SchreibeDateien(_ordner);
+         string falldatei = P21Schreiben(_ordner, Dateien);
          if (inhalt == null)
          {
             File.Delete(Path.Combine(_ordner, datei));
