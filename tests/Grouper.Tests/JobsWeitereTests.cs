@@ -132,8 +132,9 @@ namespace Grouper.Tests
       }
 
       /// <summary>
-      /// The manual, the update notes and (with a licence for case merging but without the merge program
-      /// zusammenfuehrung.exe beside the program) the description of case merging: each opens its PDF from
+      /// The manual, the update notes, (with a licence for case merging but without the merge program
+      /// zusammenfuehrung.exe beside the program) the description of case merging and (without the licence
+      /// feature Eingruppierung) the description of the DRG viewer: each opens its PDF from
       /// DRGHOME with the system's file association. Mono has none that works for documents (it answers
       /// "Access denied" even with xdg-open present), so the program reports the failed opening of that
       /// very file; a missing file would give "... ist nicht vorhanden" instead.
@@ -143,6 +144,7 @@ namespace Grouper.Tests
       [InlineData("MenuLeisteHandbuch", true, "GetDRG_Handbuch.pdf")]
       [InlineData("MenuLeisteUpdateInfo", false, "updatebeschreibung.pdf")]
       [InlineData("MenuLeisteFaelleZusammenfuheren", true, "Fallzusammenführung.pdf")]
+      [InlineData("MenuLeisteDrgEingruppierung", false, "DRG-Eingruppierungsanzeige.pdf")]
       public void MenuepunktOeffnetDasPdfAusDrgHome(string menue, bool lizenziert, string pdf)
       {
          var drgHome = Hauptfenster.NeuesDrgHome();
