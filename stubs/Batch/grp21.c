@@ -62,21 +62,8 @@ int main(int argc, char **argv)
       gruppieren(fall, &e);
 
       for (int j = 0; j < ausgabeAnzahl; j++) {
-         const char *w = "";
-         if (!strcasecmp(ausgabe[j], "IKKH")) w = fall->ik;
-         else if (!strcasecmp(ausgabe[j], "FL01")) w = fall->standort;
-         else if (!strcasecmp(ausgabe[j], "EBR")) w = fall->bereich;
-         else if (!strcasecmp(ausgabe[j], "FALL")) w = fall->fall;
-         else if (!strcasecmp(ausgabe[j], "MDC")) w = e.mdc;
-         else if (!strcasecmp(ausgabe[j], "DRG")) w = e.drg;
-         else if (!strcasecmp(ausgabe[j], "PART")) w = e.part;
-         else if (!strcasecmp(ausgabe[j], "GST")) w = e.status;
-         else if (!strcasecmp(ausgabe[j], "VWD")) w = e.vwd;
-         else if (!strcasecmp(ausgabe[j], "HDIAG")) w = fall->hd;
-         if (!strcasecmp(ausgabe[j], "PCCL"))
-            fprintf(ziel, "%s%d", j ? ";" : "", e.pccl);
-         else
-            fprintf(ziel, "%s%s", j ? ";" : "", w);
+         char zahl[16];
+         fprintf(ziel, "%s%s", j ? ";" : "", feldwert(ausgabe[j], fall, &e, zahl, sizeof zahl));
       }
       fputc('\n', ziel);
    }

@@ -98,4 +98,22 @@ static void gruppieren(const Fall *fall, Ergebnis *e)
    snprintf(e->vwd, sizeof e->vwd, "%ld", von >= 0 && bis >= 0 ? (bis - von > 1 ? bis - von : 1) : 1);
 }
 
+/* The value of a named output field of the batch grouper stand-ins (IKKH, FL01, EBR, FALL, MDC,
+   DRG, PCCL, PART, GST, VWD, HDIAG); empty for other names. */
+static const char *feldwert(const char *name, const Fall *fall, const Ergebnis *e, char *puffer, size_t n)
+{
+   if (!strcasecmp(name, "IKKH")) return fall->ik;
+   if (!strcasecmp(name, "FL01")) return fall->standort;
+   if (!strcasecmp(name, "EBR")) return fall->bereich;
+   if (!strcasecmp(name, "FALL")) return fall->fall;
+   if (!strcasecmp(name, "MDC")) return e->mdc;
+   if (!strcasecmp(name, "DRG")) return e->drg;
+   if (!strcasecmp(name, "PART")) return e->part;
+   if (!strcasecmp(name, "GST")) return e->status;
+   if (!strcasecmp(name, "VWD")) return e->vwd;
+   if (!strcasecmp(name, "HDIAG")) return fall->hd;
+   if (!strcasecmp(name, "PCCL")) { snprintf(puffer, n, "%d", e->pccl); return puffer; }
+   return "";
+}
+
 #endif
