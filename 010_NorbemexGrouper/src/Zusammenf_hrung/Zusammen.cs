@@ -59,7 +59,7 @@ namespace Norbemex.Grouper.Zusammenführung {
         {
             get
             {                
-                return System.IO.Path.Combine(Application.StartupPath, _ExeDatei);
+                return System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, _ExeDatei);
             }
         }
         #endregion Eigenschaften

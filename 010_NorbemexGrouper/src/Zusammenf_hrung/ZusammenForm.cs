@@ -100,7 +100,7 @@ namespace Norbemex.Grouper.Zusammenführung
 
             var ids = new List<string>();
             foreach (DataGridViewRow _ in dgvZusammen.Rows)
-                foreach (var i in dgvZusammen.Rows[0].Cells[12].Value.ToString().Split('~').ToList()) ids.Add(i);
+                foreach (var i in dgvZusammen.Rows[0].Cells[11].Value.ToString().Split('~').ToList()) ids.Add(i);
 
             _zusammen.ZusammengefuehrtenFallImportieren(_datenbankGeladen, _fallStammdaten, _p21, ids, out var fallnummnern, out var neueFallnummer, out var fehler);
 

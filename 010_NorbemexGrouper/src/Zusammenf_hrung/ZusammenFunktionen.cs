@@ -20,8 +20,8 @@ namespace Norbemex.Grouper.Zusammenführung {
         /// </summary>
         /// <returns>true, wenn das Programm gefunden worden ist</returns>
         public static bool ShowFallZusammen() {
-            // Creates an instance only to check that the merge tool exists in the application
-            // start folder.
+            // Creates an instance only to check that the merge tool exists in the program's
+            // folder.
             Zusammen zusammen = new Zusammen();
             return zusammen.KontrolleObFallZusVorhanden();
         }
@@ -224,9 +224,9 @@ namespace Norbemex.Grouper.Zusammenführung {
         /// <returns>treffer in 1. dgv</returns>
         private static bool ErmittleFallTreffer(DataGridViewRow zeileZusammen, DataGridView viewVorhanden, Color backColor) {
             bool treffer = false;
-            // Cells 12 and 7 hold "~"-joined case numbers and IKs in matching order, so iks needs
+            // Cells 11 and 7 hold "~"-joined case numbers and IKs in matching order, so iks needs
             // at least as many entries as fallnummern.
-            string[] fallnummern = zeileZusammen.Cells[12].Value.ToString().Split('~');
+            string[] fallnummern = zeileZusammen.Cells[11].Value.ToString().Split('~');
             string[] iks = zeileZusammen.Cells[7].Value.ToString().Split('~');
             foreach (DataGridViewRow zeileVorhanden in viewVorhanden.Rows) {
                 string ikZusammen = zeileVorhanden.Cells[7].Value.ToString();
