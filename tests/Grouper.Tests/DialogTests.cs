@@ -351,8 +351,8 @@ namespace Grouper.Tests
          fehler = Assert.Throws<FZSException>(() => ZusammenFunktionen.StarteFallzusammenführung(einzeln, p21, null, false, null));
          Assert.Contains("keine Versichertennummer", fehler.Message);
 
-         // The merge program is looked for beside the program; without it the menu entries stay hidden.
-         Assert.Equal(File.Exists(Path.Combine(Application.StartupPath, "zusammenfuehrung.exe")), ZusammenFunktionen.ShowFallZusammen());
+         // The merge program (the stand-in of stubs/Zusammenfuehrung) is built beside the program.
+         Assert.True(ZusammenFunktionen.ShowFallZusammen());
       }
 
       // ---------------------------------------------------------------- base rates

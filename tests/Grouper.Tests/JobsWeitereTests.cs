@@ -13,7 +13,7 @@ using static Grouper.Tests.Testhilfen;
 namespace Grouper.Tests
 {
    /// <summary>
-   /// Jobs of issue 10, items 8 to 10, through the main window: merge (without the merge program), pseudonymise,
+   /// Jobs of issue 10, items 8 to 10, through the main window: pseudonymise,
    /// print; options, colours, DRG case counts, ICD/OPS/fee search, Leistungsgruppen; help (manual, update notes, info,
    /// licence dialog), exit. Export with free format is JobsBearbeitenTests.FreiesFormatSpeichern.
    /// </summary>
@@ -132,17 +132,16 @@ namespace Grouper.Tests
       }
 
       /// <summary>
-      /// The manual, the update notes and (with a licence for case merging but without the merge program
-      /// zusammenfuehrung.exe beside the program) the description of case merging: each opens its PDF from
-      /// DRGHOME with the system's file association. Mono has none that works for documents (it answers
-      /// "Access denied" even with xdg-open present), so the program reports the failed opening of that
-      /// very file; a missing file would give "... ist nicht vorhanden" instead.
+      /// The manual, the update notes and (without a licence for case merging) the description of case
+      /// merging: each opens its PDF from DRGHOME with the system's file association. Mono has none that
+      /// works for documents (it answers "Access denied" even with xdg-open present), so the program
+      /// reports the failed opening of that very file; a missing file would give "... ist nicht vorhanden" instead.
       /// </summary>
       [Theory]
       [InlineData("MenuLeisteHandbuch", false, "P21Info_Handbuch.pdf")]
       [InlineData("MenuLeisteHandbuch", true, "GetDRG_Handbuch.pdf")]
       [InlineData("MenuLeisteUpdateInfo", false, "updatebeschreibung.pdf")]
-      [InlineData("MenuLeisteFaelleZusammenfuheren", true, "Fallzusammenführung.pdf")]
+      [InlineData("MenuLeisteFaelleZusammenfuheren", false, "Fallzusammenführung.pdf")]
       public void MenuepunktOeffnetDasPdfAusDrgHome(string menue, bool lizenziert, string pdf)
       {
          var drgHome = Hauptfenster.NeuesDrgHome();
@@ -153,11 +152,7 @@ namespace Grouper.Tests
             Menue(mainForm, menue).PerformClick();
             meldungen = dialoge.Meldungen;
             ohneFpvSichtbar = Menue(mainForm, "MenuLeisteFaelleZusammenfuherenOhneFPV").Available;
-         }, lizenziert, drgHome: drgHome, vorDemZeigen: mainForm =>
-         {
-            if (lizenziert)
-               ((NORBEMEX.Lizenz.Produkt.GetDRG)mainForm.Produkt).Fallzusammenfuehrung = true;
-         });
+         }, lizenziert, drgHome: drgHome);
          var meldung = Assert.Single(meldungen);
          Assert.Contains("\"" + Path.Combine(drgHome, pdf) + "\" aufgetreten.", meldung);
          Assert.False(ohneFpvSichtbar);
