@@ -39,7 +39,7 @@ namespace Grouper.Tests
       /// Starts the main window with the §21 file set as start argument (filter dialog off, as a user sets it once),
       /// runs the action once the first case shows, with a Dialoge whose Formular handles the modal forms.
       /// </summary>
-      private static void MitFaellen(Func<Form, bool> formular, Action<MainForm, Dialoge> aktion, bool lizenziert = true, string fall = null, string drgHome = null, Action<MainForm> vorDemZeigen = null)
+      internal static void MitFaellen(Func<Form, bool> formular, Action<MainForm, Dialoge> aktion, bool lizenziert = true, string fall = null, string drgHome = null, Action<MainForm> vorDemZeigen = null)
       {
          fall = fall ?? SchreibeP21();
          Dialoge dialoge = null;

@@ -33,35 +33,21 @@ namespace Grouper.Tests
       }
 
       /// <summary>
-      /// Starts the main window with the §21 set, licensed with the feature case merging; the
-      /// ZusammenForm is read (case numbers of the source cases; merged cases with their source
-      /// cases) and confirmed with OK.
+      /// Runs the action on the main window with the §21 set, licensed with the feature case merging;
+      /// the ZusammenForm is read (source cases' numbers | merged case: its source cases) and confirmed with OK.
       /// </summary>
       private static void MitFaellen(string fall, Action<MainForm, Dialoge> aktion, List<string[]> formulare)
       {
-         Dialoge dialoge = null;
-         Hauptfenster.Mit(new[] { fall }, mainForm =>
+         JobsWeitereTests.MitFaellen(f =>
          {
-            using (dialoge)
-            {
-               Warten(() => mainForm.AktuellerFall != null);
-               aktion(mainForm, dialoge);
-            }
-         }, lizenziert: true, vorDemZeigen: mainForm =>
-         {
-            Konfigurationen.P21FilterSettings.P21Filter.FilterDialogAnzeigen = false;
-            ((NORBEMEX.Lizenz.Produkt.GetDRG)mainForm.Produkt).Fallzusammenfuehrung = true;
-            dialoge = new Dialoge(f =>
-            {
-               if (!(f is ZusammenForm form))
-                  return false;
-               var vorhanden = ((DataTable)Feld<DataGridView>(form, "dgvVorhanden").DataSource).Rows.Cast<DataRow>().Select(z => z[0].ToString());
-               var zusammen = ((DataTable)Feld<DataGridView>(form, "dgvZusammen").DataSource).Rows.Cast<DataRow>().Select(z => z[0] + ":" + z[12]);
-               formulare.Add(vorhanden.Concat(new[] { "|" }).Concat(zusammen).ToArray());
-               Element<Button>(form, "btnOK").PerformClick();
-               return true;
-            });
-         });
+            if (!(f is ZusammenForm form))
+               return false;
+            var vorhanden = ((DataTable)Feld<DataGridView>(form, "dgvVorhanden").DataSource).Rows.Cast<DataRow>().Select(z => z[0].ToString());
+            var zusammen = ((DataTable)Feld<DataGridView>(form, "dgvZusammen").DataSource).Rows.Cast<DataRow>().Select(z => z[0] + ":" + z[12]);
+            formulare.Add(vorhanden.Concat(new[] { "|" }).Concat(zusammen).ToArray());
+            Element<Button>(form, "btnOK").PerformClick();
+            return true;
+         }, aktion, fall: fall, vorDemZeigen: mainForm => ((NORBEMEX.Lizenz.Produkt.GetDRG)mainForm.Produkt).Fallzusammenfuehrung = true);
       }
 
       private static string[] Diagnosen(DataSet fall) => fall.Tables["Icd"].Rows.Cast<DataRow>().Select(z => z[6].ToString()).ToArray();
@@ -83,7 +69,7 @@ namespace Grouper.Tests
             // The merged case is shown: admission of the first case, discharge of the last, both diagnoses.
             var zusammen = mainForm.AktuellerFall.Tables["Fall"].Rows[0];
             Assert.Equal(new[] { "F1", "J", "202503010800", "202503161000" }, new[] { 3, 15, 12, 18 }.Select(i => Convert.ToString(zusammen[i])));
-            Assert.Equal(new[] { "I1090", "E1190" }, Diagnosen(mainForm.AktuellerFall).Select(d => d.Replace(".", "")));
+            Assert.Equal(new[] { "I1090", "E1190" }, Diagnosen(mainForm.AktuellerFall));
          }, formulare);
       }
 
@@ -104,7 +90,7 @@ namespace Grouper.Tests
             Menue(mainForm, "MenuLeisteFaelleZusammenfuherenOhneFPV").PerformClick();
             Assert.Equal(new[] { "G1", "G2", "|", "G1:G1~G2" }, Assert.Single(formulare));
             Assert.Equal(1, mainForm.P21.FallAnzahl());
-            Assert.Equal(new[] { "I1090", "E1190" }, Diagnosen(mainForm.AktuellerFall).Select(d => d.Replace(".", "")));
+            Assert.Equal(new[] { "I1090", "E1190" }, Diagnosen(mainForm.AktuellerFall));
          }, formulare);
       }
    }
