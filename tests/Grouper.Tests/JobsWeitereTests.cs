@@ -13,7 +13,7 @@ using static Grouper.Tests.Testhilfen;
 namespace Grouper.Tests
 {
    /// <summary>
-   /// Jobs of issue 10, items 8 to 10, through the main window: merge (without the merge program), pseudonymise,
+   /// Jobs of issue 10, items 8 to 10, through the main window: pseudonymise,
    /// print; options, colours, DRG case counts, ICD/OPS/fee search, Leistungsgruppen; help (manual, update notes, info,
    /// licence dialog), exit. Export with free format is JobsBearbeitenTests.FreiesFormatSpeichern.
    /// </summary>
@@ -39,7 +39,7 @@ namespace Grouper.Tests
       /// Starts the main window with the §21 file set as start argument (filter dialog off, as a user sets it once),
       /// runs the action once the first case shows, with a Dialoge whose Formular handles the modal forms.
       /// </summary>
-      private static void MitFaellen(Func<Form, bool> formular, Action<MainForm, Dialoge> aktion, bool lizenziert = true, string fall = null, string drgHome = null, Action<MainForm> vorDemZeigen = null)
+      internal static void MitFaellen(Func<Form, bool> formular, Action<MainForm, Dialoge> aktion, bool lizenziert = true, string fall = null, string drgHome = null, Action<MainForm> vorDemZeigen = null)
       {
          fall = fall ?? SchreibeP21();
          Dialoge dialoge = null;
@@ -132,18 +132,17 @@ namespace Grouper.Tests
       }
 
       /// <summary>
-      /// The manual, the update notes, (with a licence for case merging but without the merge program
-      /// zusammenfuehrung.exe beside the program) the description of case merging and (without the licence
-      /// feature Eingruppierung) the description of the DRG viewer: each opens its PDF from
-      /// DRGHOME with the system's file association. Mono has none that works for documents (it answers
-      /// "Access denied" even with xdg-open present), so the program reports the failed opening of that
-      /// very file; a missing file would give "... ist nicht vorhanden" instead.
+      /// The manual, the update notes, the description of case merging (without a licence for it) and that
+      /// of the DRG viewer (without the licence feature Eingruppierung): each opens its PDF from DRGHOME
+      /// with the system's file association. Mono has none that works for documents (it answers "Access
+      /// denied" even with xdg-open present), so the program reports the failed opening of that very
+      /// file; a missing file would give "... ist nicht vorhanden" instead.
       /// </summary>
       [Theory]
       [InlineData("MenuLeisteHandbuch", false, "P21Info_Handbuch.pdf")]
       [InlineData("MenuLeisteHandbuch", true, "GetDRG_Handbuch.pdf")]
       [InlineData("MenuLeisteUpdateInfo", false, "updatebeschreibung.pdf")]
-      [InlineData("MenuLeisteFaelleZusammenfuheren", true, "Fallzusammenführung.pdf")]
+      [InlineData("MenuLeisteFaelleZusammenfuheren", false, "Fallzusammenführung.pdf")]
       [InlineData("MenuLeisteDrgEingruppierung", false, "DRG-Eingruppierungsanzeige.pdf")]
       public void MenuepunktOeffnetDasPdfAusDrgHome(string menue, bool lizenziert, string pdf)
       {
@@ -155,11 +154,7 @@ namespace Grouper.Tests
             Menue(mainForm, menue).PerformClick();
             meldungen = dialoge.Meldungen;
             ohneFpvSichtbar = Menue(mainForm, "MenuLeisteFaelleZusammenfuherenOhneFPV").Available;
-         }, lizenziert, drgHome: drgHome, vorDemZeigen: mainForm =>
-         {
-            if (lizenziert)
-               ((NORBEMEX.Lizenz.Produkt.GetDRG)mainForm.Produkt).Fallzusammenfuehrung = true;
-         });
+         }, lizenziert, drgHome: drgHome);
          var meldung = Assert.Single(meldungen);
          Assert.Contains("\"" + Path.Combine(drgHome, pdf) + "\" aufgetreten.", meldung);
          Assert.False(ohneFpvSichtbar);
