@@ -1,7 +1,8 @@
 /*
  * Shared by the C stand-ins that read a §21 file set (stubs/Batch/grp21.c and others): the case
  * table filled from Fall.csv and its siblings Icd.csv and Ops.csv (names in any letter case,
- * columns found by their header names). NOT the maker's code.
+ * columns found by their header names). NOT the maker's code. Includers with a tage() of their
+ * own rename this one: #define tage p21Tage before the #include, #undef after.
  */
 #ifndef P21_H
 #define P21_H
@@ -17,6 +18,10 @@
 #define MAX_FELDER 64
 
 typedef struct {
+   char kode[24], lok[4], datum[16];   /* as in Icd.csv / Ops.csv (datum: procedures only) */
+} Kode;
+
+typedef struct {
    char schluessel[160];   /* IK;Standort;Entgeltbereich;Fallnummer */
    char ik[16], standort[16], bereich[8], fall[40];
    char aufnahme[16], entlassung[16];
@@ -25,6 +30,10 @@ typedef struct {
    char nd[32][16];
    int ndAnzahl;
    int op, andere;         /* operating-room procedure / other procedure */
+   char geschlecht[4];
+   Kode icd[32];           /* every diagnosis, the main diagnosis first */
+   Kode ops[32];           /* every procedure */
+   int icdAnzahl, opsAnzahl;
 } Fall;
 
 static Fall *faelle = NULL;
@@ -127,7 +136,7 @@ static int p21Lesen(const char *fallCsv)
    if (!fgets(kopfzeile, sizeof kopfzeile, datei)) { fclose(datei); return 12; }
    n = teilen(kopfzeile, kopf);
    int sAuf = spalte(kopf, n, "Aufnahmedatum"), sEnt = spalte(kopf, n, "Entlassungsdatum");
-   int sAlter = spalte(kopf, n, "Alter-in-Jahren-am-Aufnahmetag");
+   int sAlter = spalte(kopf, n, "Alter-in-Jahren-am-Aufnahmetag"), sGes = spalte(kopf, n, "Geschlecht");
    while (fgets(zeile, sizeof zeile, datei)) {
       if ((k = teilen(zeile, f)) < 4)
          continue;
@@ -145,6 +154,7 @@ static int p21Lesen(const char *fallCsv)
       if (sAuf >= 0 && sAuf < k) kopieren(fall->aufnahme, f[sAuf], sizeof fall->aufnahme);
       if (sEnt >= 0 && sEnt < k) kopieren(fall->entlassung, f[sEnt], sizeof fall->entlassung);
       fall->alter = sAlter >= 0 && sAlter < k ? atoi(f[sAlter]) : 0;
+      if (sGes >= 0 && sGes < k) kopieren(fall->geschlecht, f[sGes], sizeof fall->geschlecht);
    }
    fclose(datei);
 
@@ -153,30 +163,45 @@ static int p21Lesen(const char *fallCsv)
       return 12;
    if (fgets(kopfzeile, sizeof kopfzeile, datei)) {
       n = teilen(kopfzeile, kopf);
-      int sArt = spalte(kopf, n, "Diagnoseart"), sKode = spalte(kopf, n, "ICD-Kode");
+      int sArt = spalte(kopf, n, "Diagnoseart"), sKode = spalte(kopf, n, "ICD-Kode"), sLok = spalte(kopf, n, "Lokalisation");
       while (fgets(zeile, sizeof zeile, datei)) {
          Fall *fall;
          if ((k = teilen(zeile, f)) < 4 || sKode < 0 || sKode >= k || (fall = suchen(f)) == NULL)
             continue;
-         if (sArt >= 0 && sArt < k && strcasecmp(f[sArt], "HD") == 0 && !fall->hd[0])
+         int istHd = sArt >= 0 && sArt < k && strcasecmp(f[sArt], "HD") == 0 && !fall->hd[0];
+         if (istHd)
             kode(f[sKode], fall->hd, sizeof fall->hd);
          else if (fall->ndAnzahl < 32)
             kode(f[sKode], fall->nd[fall->ndAnzahl++], sizeof fall->nd[0]);
+         if (fall->icdAnzahl < 32) {
+            Kode *c = &fall->icd[istHd ? 0 : fall->icdAnzahl];
+            if (istHd) memmove(&fall->icd[1], &fall->icd[0], fall->icdAnzahl * sizeof(Kode));
+            fall->icdAnzahl++;
+            memset(c, 0, sizeof *c);
+            kopieren(c->kode, f[sKode], sizeof c->kode);
+            if (sLok >= 0 && sLok < k) kopieren(c->lok, f[sLok], sizeof c->lok);
+         }
       }
    }
    fclose(datei);
 
-   /* Ops.csv: is there an operating-room procedure (chapter 5) or another one */
+   /* Ops.csv: every procedure; is there an operating-room procedure (chapter 5) or another one */
    if ((datei = oeffnen(ordner, "ops.csv")) == NULL)
       return 12;
    if (fgets(kopfzeile, sizeof kopfzeile, datei)) {
       n = teilen(kopfzeile, kopf);
-      int sKode = spalte(kopf, n, "OPS-Kode");
+      int sKode = spalte(kopf, n, "OPS-Kode"), sLok = spalte(kopf, n, "Lokalisation"), sDatum = spalte(kopf, n, "OPS-Datum");
       while (fgets(zeile, sizeof zeile, datei)) {
          Fall *fall;
          if ((k = teilen(zeile, f)) < 4 || sKode < 0 || sKode >= k || !f[sKode][0] || (fall = suchen(f)) == NULL)
             continue;
          if (f[sKode][0] == '5') fall->op = 1; else fall->andere = 1;
+         if (fall->opsAnzahl < 32) {
+            Kode *c = &fall->ops[fall->opsAnzahl++];
+            kopieren(c->kode, f[sKode], sizeof c->kode);
+            kopieren(c->lok, sLok >= 0 && sLok < k ? f[sLok] : "", sizeof c->lok);
+            kopieren(c->datum, sDatum >= 0 && sDatum < k ? f[sDatum] : "", sizeof c->datum);
+         }
       }
    }
    fclose(datei);

@@ -1,8 +1,11 @@
 /*
- * Stand-in for the native coding check (codecheck.dll / codecheck.so, and the batch program
- * codeb that the program starts on Unix): NOT the certified rule engine. It reads the case
- * string the program builds for the grouper (groups split by ';', records by '~', fields by '^',
- * laid out as in the IN section of the grouper configuration file) and checks it against a few
+ * Stand-in for the native coding check (codecheck.dll / codecheck.so, the batch program codeb
+ * that the program starts on Unix, and the §21 batch check code21 in DRGHOME): NOT the certified
+ * rule engine. It reads the case string the program builds for the grouper (groups split by ';',
+ * records by '~', fields by '^', laid out as in the IN section of the configuration file that
+ * Funktionen.GetInBereichKonfigurationsdatei writes; a configuration file given to check_init or
+ * codeb sets other separators (FT, WT, KT) and positions (IN lines "name group.field") of the
+ * fields read: IKKH, FALL, GES, ATAG, ETAG, DCODE, DLOK, OCODE, OPDAT) and checks it against a few
  * plain rules of its own:
  *   101 no main diagnosis                     102 code not allowed as main diagnosis (U-Y, '*')
  *   103 the same diagnosis twice              104 diagnosis does not fit the patient's sex
@@ -11,10 +14,13 @@
  * Each finding is one ';'-separated message in the CocheckMsg layout that CoCheckApi reads
  * (Meldungstext;Regeldatei;Seite;Regelnummer;Fehlercode;Meldungstext zusammengefasst;Kategorie;
  * DRG/PCCL/Kostengewicht/ZE/Morbi alt;dieselben neu;Kgw Pflege alt;neu). The batch program writes
- * the same findings in the 21-field layout of CoCheckKonfig.Outbereich.
+ * the same findings in the 21-field layout of CoCheckKonfig.Outbereich. code21 reads a §21 file
+ * set (stubs/Batch/p21.h), checks each DRG case (with -p each PSY/PIA case) and writes one line
+ * per finding: KH-internes-Kennzeichen;Fehlernummer;Fehlertext.
  *
  * Library: gcc -shared -fPIC -O2 -o libcodecheck.so codecheck.c
  * Batch:   gcc -O2 -DCODEB_MAIN -o codeb codecheck.c
+ * §21:     gcc -O2 -DCODE21_MAIN -o code21 codecheck.c
  */
 #include <stdio.h>
 #include <stdlib.h>
@@ -26,6 +32,7 @@ typedef struct { char sout[2000]; } CocheckMsg;     /* CoCheck CocheckMsg */
 #define MAX_MSG 64
 #define MAX_HIST 64
 #define MAX_REC 200
+#define MAX_GRUPPEN 10
 
 typedef struct {
    int code;
@@ -44,6 +51,14 @@ static int g_anzahl = 0;
 static int g_naechste = 0;
 static HistFall g_hist[MAX_HIST];
 static int g_histAnzahl = 0;
+
+/* Separators and field positions (0-based group and field) of the case string. */
+static char g_ft = ';', g_wt = '~', g_kt = '^';
+enum { P_IK, P_FALL, P_GES, P_ATAG, P_ETAG, P_DCODE, P_DLOK, P_OCODE, P_OPDAT, P_ANZAHL };
+static struct { const char *name; int gruppe, feld; } g_pos[P_ANZAHL] = {
+   { "IKKH", 0, 0 }, { "FALL", 0, 3 }, { "GES", 0, 9 }, { "ATAG", 0, 12 }, { "ETAG", 0, 18 },
+   { "DCODE", 3, 0 }, { "DLOK", 3, 1 }, { "OCODE", 4, 0 }, { "OPDAT", 4, 2 }
+};
 
 /* ---------- splitting the case string ---------- */
 
@@ -70,9 +85,40 @@ static void teil(const char *src, char sep, int idx, char *dst, size_t n)
 /* Group g (0 Fall, 1 Fall_gen, 2 FAB, 3 ICD, 4 OPS, 5 Entgelte) of the case string. */
 static char *gruppe(const char *fall, int g)
 {
-   static char puffer[6][16384];
-   teil(fall, ';', g, puffer[g], sizeof puffer[g]);
+   static char puffer[MAX_GRUPPEN][16384];
+   if (g < 0 || g >= MAX_GRUPPEN) return "";
+   teil(fall, g_ft, g, puffer[g], sizeof puffer[g]);
    return puffer[g];
+}
+
+/* Field p (P_...) of the case's own group, or of one record of a repeated group. */
+static void fallFeld(const char *fall, int p, char *dst, size_t n)
+{
+   teil(gruppe(fall, g_pos[p].gruppe), g_kt, g_pos[p].feld, dst, n);
+}
+
+static void satzFeld(const char *satz, int p, char *dst, size_t n)
+{
+   teil(satz, g_kt, g_pos[p].feld, dst, n);
+}
+
+/* Separators (FT, WT, KT) and positions of the IN section ("name group.field", 1-based). */
+static void konfigLesen(FILE *f)
+{
+   char zeile[1024], name[64], wert[64];
+   int imIn = 0, g, fe, i;
+   while (fgets(zeile, sizeof zeile, f) != NULL) {
+      wert[0] = 0;
+      if (zeile[0] == '\'' || sscanf(zeile, "%63s %63s", name, wert) < 1) continue;
+      if (strcmp(name, "IN") == 0) { imIn = 1; continue; }
+      if (strcmp(name, "OUT") == 0 || strcmp(name, "KONF") == 0) { imIn = 0; continue; }
+      if (strcmp(name, "FT") == 0 && wert[0]) g_ft = wert[0];
+      else if (strcmp(name, "WT") == 0 && wert[0]) g_wt = wert[0];
+      else if (strcmp(name, "KT") == 0 && wert[0]) g_kt = wert[0];
+      else if (imIn && sscanf(wert, "%d.%d", &g, &fe) == 2 && g > 0 && fe > 0)
+         for (i = 0; i < P_ANZAHL; i++)
+            if (strcmp(name, g_pos[i].name) == 0) { g_pos[i].gruppe = g - 1; g_pos[i].feld = fe - 1; }
+   }
 }
 
 static void ohnePunkt(const char *src, char *dst, size_t n)
@@ -88,7 +134,7 @@ static int anzahlSaetze(const char *g)
 {
    int n;
    if (g == NULL || g[0] == 0) return 0;
-   for (n = 1; *g; g++) if (*g == '~') n++;
+   for (n = 1; *g; g++) if (*g == g_wt) n++;
    return n;
 }
 
@@ -128,7 +174,7 @@ static int zwischen(const char *code, const char *von, const char *bis)
 
 static void pruefe(const char *fall)
 {
-   char *g0 = gruppe(fall, 0), *g3 = gruppe(fall, 3), *g4 = gruppe(fall, 4);
+   char *g3 = gruppe(fall, g_pos[P_DCODE].gruppe), *g4 = gruppe(fall, g_pos[P_OCODE].gruppe);
    char geschlecht[8], aufnahme[16], entlassung[16], satz[256], code[32], roh[32], datum[16];
    char text[400];
    char codes[MAX_REC][48];
@@ -138,9 +184,9 @@ static void pruefe(const char *fall)
    g_anzahl = 0;
    g_naechste = 0;
 
-   teil(g0, '^', 9, geschlecht, sizeof geschlecht);
-   teil(g0, '^', 12, aufnahme, sizeof aufnahme);
-   teil(g0, '^', 18, entlassung, sizeof entlassung);
+   fallFeld(fall, P_GES, geschlecht, sizeof geschlecht);
+   fallFeld(fall, P_ATAG, aufnahme, sizeof aufnahme);
+   fallFeld(fall, P_ETAG, entlassung, sizeof entlassung);
    tAuf = tage(aufnahme);
    tEnt = tage(entlassung);
 
@@ -148,8 +194,8 @@ static void pruefe(const char *fall)
    if (nIcd == 0) {
       neuerBefund(101, 1, "Es ist keine Hauptdiagnose angegeben.");
    } else {
-      teil(g3, '~', 0, satz, sizeof satz);
-      teil(satz, '^', 0, roh, sizeof roh);
+      teil(g3, g_wt, 0, satz, sizeof satz);
+      satzFeld(satz, P_DCODE, roh, sizeof roh);
       ohnePunkt(roh, code, sizeof code);
       if (code[0] == 0) {
          neuerBefund(101, 1, "Es ist keine Hauptdiagnose angegeben.");
@@ -162,9 +208,9 @@ static void pruefe(const char *fall)
    /* 103 / 104: every diagnosis */
    for (i = 0; i < nIcd && i < MAX_REC; i++) {
       char lok[8];
-      teil(g3, '~', i, satz, sizeof satz);
-      teil(satz, '^', 0, roh, sizeof roh);
-      teil(satz, '^', 1, lok, sizeof lok);
+      teil(g3, g_wt, i, satz, sizeof satz);
+      satzFeld(satz, P_DCODE, roh, sizeof roh);
+      satzFeld(satz, P_DLOK, lok, sizeof lok);
       ohnePunkt(roh, code, sizeof code);
       snprintf(codes[i], sizeof codes[i], "%s|%s", code, lok);
       if (code[0] == 0) continue;
@@ -187,9 +233,9 @@ static void pruefe(const char *fall)
    /* 105: procedures dated outside the stay */
    for (i = 0; i < nOps; i++) {
       long tOp;
-      teil(g4, '~', i, satz, sizeof satz);
-      teil(satz, '^', 0, roh, sizeof roh);
-      teil(satz, '^', 2, datum, sizeof datum);
+      teil(g4, g_wt, i, satz, sizeof satz);
+      satzFeld(satz, P_OCODE, roh, sizeof roh);
+      satzFeld(satz, P_OPDAT, datum, sizeof datum);
       tOp = tage(datum);
       if (tOp < 0 || roh[0] == 0) continue;
       if ((tAuf >= 0 && tOp < tAuf) || (tEnt >= 0 && tOp > tEnt)) {
@@ -204,8 +250,8 @@ static void pruefe(const char *fall)
 
    /* 107: readmission with the same main diagnosis group within 30 days */
    if (nIcd > 0 && tAuf >= 0) {
-      teil(g3, '~', 0, satz, sizeof satz);
-      teil(satz, '^', 0, roh, sizeof roh);
+      teil(g3, g_wt, 0, satz, sizeof satz);
+      satzFeld(satz, P_DCODE, roh, sizeof roh);
       ohnePunkt(roh, code, sizeof code);
       for (i = 0; i < g_histAnzahl; i++) {
          long tHist = tage(g_hist[i].entlassung);
@@ -243,6 +289,7 @@ int check_init(const char *confdat, ErrorMessage *msg)
          setzeFehler(msg, text);
          return -1;
       }
+      konfigLesen(f);
       fclose(f);
    }
    return codecheck_init(msg);
@@ -260,10 +307,10 @@ int check_add_hist(const char *infall, ErrorMessage *msg)
    if (!g_init) { setzeFehler(msg, "CoCheck ist nicht initialisiert."); return -1; }
    if (infall == NULL) { setzeFehler(msg, "Der Eingabestring ist leer."); return -1; }
    if (g_histAnzahl >= MAX_HIST) return 0;
-   teil(gruppe(infall, 3), '~', 0, satz, sizeof satz);
-   teil(satz, '^', 0, roh, sizeof roh);
+   teil(gruppe(infall, g_pos[P_DCODE].gruppe), g_wt, 0, satz, sizeof satz);
+   satzFeld(satz, P_DCODE, roh, sizeof roh);
    ohnePunkt(roh, g_hist[g_histAnzahl].hd, sizeof g_hist[g_histAnzahl].hd);
-   teil(gruppe(infall, 0), '^', 18, g_hist[g_histAnzahl].entlassung, sizeof g_hist[g_histAnzahl].entlassung);
+   fallFeld(infall, P_ETAG, g_hist[g_histAnzahl].entlassung, sizeof g_hist[g_histAnzahl].entlassung);
    g_histAnzahl++;
    return 0;
 }
@@ -295,8 +342,7 @@ int check_get_next_message(CocheckMsg *buffer, int buflen)
    return 1;
 }
 
-/* ---------- batch program (codeb EINGABEDATEI AUSGABEDATEI KONFIGURATIONSDATEI) ---------- */
-#ifdef CODEB_MAIN
+#if defined(CODEB_MAIN) || defined(CODE21_MAIN)
 /* The program reads the output as Windows-1252: UTF-8 umlauts are written as single bytes. */
 static void schreibeLatin1(FILE *f, const char *s)
 {
@@ -306,7 +352,10 @@ static void schreibeLatin1(FILE *f, const char *s)
       else fputc(c, f);
    }
 }
+#endif
 
+/* ---------- batch program (codeb EINGABEDATEI AUSGABEDATEI KONFIGURATIONSDATEI) ---------- */
+#ifdef CODEB_MAIN
 int main(int argc, char **argv)
 {
    FILE *in, *out;
@@ -329,8 +378,8 @@ int main(int argc, char **argv)
       int i;
       zeile[strcspn(zeile, "\r\n")] = 0;
       if (zeile[0] == 0) continue;
-      teil(gruppe(zeile, 0), '^', 0, ik, sizeof ik);
-      teil(gruppe(zeile, 0), '^', 3, fallnr, sizeof fallnr);
+      fallFeld(zeile, P_IK, ik, sizeof ik);
+      fallFeld(zeile, P_FALL, fallnr, sizeof fallnr);
       check_it(zeile, &em);
       for (i = 0; i < g_anzahl; i++) {
          char text[1200];
@@ -343,6 +392,67 @@ int main(int argc, char **argv)
    fclose(in);
    fclose(out);
    check_exit();
+   return 0;
+}
+#endif
+
+/* ---------- §21 batch check (code21 FALL.CSV ZIELDATEI [-p]) ---------- */
+#ifdef CODE21_MAIN
+#define tage p21Tage   /* the §21 reading has a tage() of its own */
+#include "../Batch/p21.h"
+#undef tage
+
+/* The case string of a §21 case in the layout above: the Fall group (IK, case, sex, admission,
+   discharge at their default positions), ICD records code^localisation with the main diagnosis
+   first (an empty one without main diagnosis), OPS records code^localisation^date. At most 64
+   records of < 60 bytes: the buffer of 8 KB always holds it. */
+static void fallString(const Fall *f, char *aus, size_t n)
+{
+   int i, l;
+   l = snprintf(aus, n, "%s^^^%s^^^^^^%s^^^%s^^^^^^%s;;;", f->ik, f->fall, f->geschlecht, f->aufnahme, f->entlassung);
+   if (!f->hd[0])
+      l += snprintf(aus + l, n - l, "^%s", f->icdAnzahl ? "~" : "");
+   for (i = 0; i < f->icdAnzahl; i++)
+      l += snprintf(aus + l, n - l, "%s%s^%s", i ? "~" : "", f->icd[i].kode, f->icd[i].lok);
+   l += snprintf(aus + l, n - l, ";");
+   for (i = 0; i < f->opsAnzahl; i++)
+      l += snprintf(aus + l, n - l, "%s%s^%s^%s", i ? "~" : "", f->ops[i].kode, f->ops[i].lok, f->ops[i].datum);
+}
+
+/* Exit codes as the batch dialog reads them: 0 ok, 1 wrong arguments, 2 input file missing or
+   target not writable, 12 a §21 file can't be opened. */
+int main(int argc, char **argv)
+{
+   const char *pfade[2];
+   char fall[8192], zeile[600];
+   int pepp = 0, n = 0, i, j, rc;
+   ErrorMessage em;
+   FILE *ziel;
+
+   for (i = 1; i < argc; i++) {
+      if (strcmp(argv[i], "-p") == 0) pepp = 1;
+      else if (n < 2) pfade[n++] = argv[i];
+      else return 1;
+   }
+   if (n < 2) return 1;
+   if ((rc = p21Lesen(pfade[0])) != 0) return rc;
+   if ((ziel = fopen(pfade[1], "w")) == NULL) return 2;
+   codecheck_init(&em);
+   fprintf(ziel, "KH-internes-Kennzeichen;Fehlernummer;Fehlertext\n");
+   for (i = 0; i < anzahl; i++) {
+      Fall *f = &faelle[i];
+      /* DRG cases, with -p the psychiatric ones (PSY, PIA) */
+      if ((strcasecmp(f->bereich, "PSY") == 0 || strcasecmp(f->bereich, "PIA") == 0) != pepp) continue;
+      fallString(f, fall, sizeof fall);
+      check_it(fall, &em);
+      for (j = 0; j < g_anzahl; j++) {
+         snprintf(zeile, sizeof zeile, "%s;%d;%s\n", f->fall, g_befunde[j].code, g_befunde[j].text);
+         schreibeLatin1(ziel, zeile);
+      }
+   }
+   fclose(ziel);
+   check_exit();
+   free(faelle);
    return 0;
 }
 #endif
