@@ -25,7 +25,7 @@ namespace Grouper.Tests
       /// Two cases of 2025: F1 appendicitis with a laparoscopic appendectomy dated after the
       /// discharge (a finding of the coding check), F2 myocardial infarction with a gastroscopy.
       /// </summary>
-      private static string SchreibeP21()
+      internal static string SchreibeP21()
       {
          return P21Schreiben(TestUmgebung.NeuerOrdner(), new Dictionary<string, string[]>
          {
@@ -80,7 +80,7 @@ namespace Grouper.Tests
       /// Runs klick, which opens a modal dialog of type T; when it shows, aktion runs on it (on
       /// the UI thread, from a timer), then the dialog is closed.
       /// </summary>
-      private static void MitDialog<T>(Action klick, Action<T> aktion) where T : Form
+      internal static void MitDialog<T>(Action klick, Action<T> aktion) where T : Form
       {
          Exception fehler = null;
          bool gezeigt = false;
