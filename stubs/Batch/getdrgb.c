@@ -16,7 +16,7 @@
  * Exit codes: 0 ok, 1 wrong arguments, 2 config, table or target can't be opened, 13 input can't
  * be opened (message on stderr).
  */
-#include <unistd.h>
+#include "../nebenProgramm.h"
 #include "regeln.h"
 
 #define MAX_POS 512
@@ -159,12 +159,9 @@ static void fallFuellen(const char *z, Fall *fall, char *geschlecht, Diagnosen *
 /* Morbirsaemg<year>.txt beside the program. */
 static int tabelleLesen(char *pfad, size_t n)
 {
-   char ordner[4096], zeile[512];
-   ssize_t l = readlink("/proc/self/exe", ordner, sizeof ordner - 1);
-   ordner[l > 0 ? l : 0] = 0;
-   char *schraeg = strrchr(ordner, '/');
-   if (schraeg) *schraeg = 0; else strcpy(ordner, ".");
-   snprintf(pfad, n, "%s/Morbirsaemg%d.txt", ordner, mrsv);
+   char name[64], zeile[512];
+   snprintf(name, sizeof name, "Morbirsaemg%d.txt", mrsv);
+   nebenProgramm("", name, pfad, n);
    FILE *f = fopen(pfad, "r");
    if (f == NULL)
       return 0;

@@ -21,25 +21,9 @@
 #include <stdlib.h>
 #include <string.h>
 #include <strings.h>
-#include <unistd.h>
+#include "../nebenProgramm.h"
 
 #define FELD 256
-
-/* Path of a file beside this program (its folder from /proc/self/exe, else from argv[0]). */
-static void nebenProgramm(const char *argv0, const char *name, char *ziel, size_t groesse)
-{
-   char pfad[4096];
-   ssize_t laenge = readlink("/proc/self/exe", pfad, sizeof pfad - 1);
-   if (laenge > 0)
-      pfad[laenge] = '\0';
-   else
-      snprintf(pfad, sizeof pfad, "%s", argv0);
-   char *schraegstrich = strrchr(pfad, '/');
-   if (schraegstrich != NULL)
-      snprintf(ziel, groesse, "%.*s/%s", (int)(schraegstrich - pfad), pfad, name);
-   else
-      snprintf(ziel, groesse, "%s", name);
-}
 
 /* Copies part nr of text (split by trenner, ending at ende or the end); "" if missing. */
 static const char *teil(const char *text, char trenner, char ende, int nr, char *ziel, size_t groesse)
