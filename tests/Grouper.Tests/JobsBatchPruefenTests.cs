@@ -31,7 +31,7 @@ namespace Grouper.Tests
          }
       }
 
-      private static void Starten(Panel maske, string variante, string quelle, string ziel, string konfiguration = null)
+      internal static void Starten(Panel maske, string variante, string quelle, string ziel, string konfiguration = null)
       {
          Feld<TextBox>(maske, "tbQuell").Text = quelle;
          Feld<RadioButton>(maske, variante).Checked = true;

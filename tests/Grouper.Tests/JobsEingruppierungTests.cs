@@ -52,18 +52,12 @@ namespace Grouper.Tests
       private static void MitFaellen(System.Action<MainForm, List<string>, string> aktion)
       {
          var drgHome = Hauptfenster.NeuesDrgHome();
-         using (var dialoge = new Dialoge())
+         JobsWeitereTests.MitFaellen(f => false, (mainForm, dialoge) =>
          {
-            Hauptfenster.Mit(new[] { SchreibeP21() }, mainForm =>
-            {
-               Warten(() => Feld<TextBox>(mainForm, "tbGruppeDRG").Text != "");
-               aktion(mainForm, dialoge.Meldungen, drgHome);
-            }, lizenziert: true, drgHome: drgHome, vorDemZeigen: mainForm =>
-            {
-               Konfigurationen.P21FilterSettings.P21Filter.FilterDialogAnzeigen = false;
-               ((NORBEMEX.Lizenz.Produkt.GetDRG)mainForm.Produkt).Eingruppierung = true;
-            });
-         }
+            Warten(() => Feld<TextBox>(mainForm, "tbGruppeDRG").Text != "");
+            aktion(mainForm, dialoge.Meldungen, drgHome);
+         }, fall: SchreibeP21(), drgHome: drgHome,
+            vorDemZeigen: mainForm => ((NORBEMEX.Lizenz.Produkt.GetDRG)mainForm.Produkt).Eingruppierung = true);
       }
 
       [Fact]

@@ -32,22 +32,12 @@ namespace Grouper.Tests
             Eingabezeile("F2", "I21.0^^^A", "1-632^^202503021100^A"),
          });
          string drgHome = Hauptfenster.NeuesDrgHome();
-         using (var dialoge = new Dialoge(form =>
+         using (var dialoge = new Dialoge())
          {
             // Batch, variant "Groupen" with the shipped configuration; Starten runs getdrgb.
-            if (!(form is Batch batch))
-               return false;
-            var standard = Feld<Panel>(batch, "pStandardPanel");
-            Feld<RadioButton>(standard, "rbGroup").Checked = true;
-            Feld<TextBox>(standard, "tbQuell").Text = quelle;
-            Feld<TextBox>(standard, "tbKonf").Text = Path.Combine(drgHome, "param", "getdrgb.ini");
-            Feld<TextBox>(standard, "tbZiel").Text = ziel;
-            Feld<Button>(standard, "btnOk").PerformClick();
-            batch.Close();
-            return true;
-         }))
-         {
-            Hauptfenster.Mit(null, mainForm => mainForm.MenuLeisteBatch.PerformClick(), lizenziert: true, drgHome: drgHome);
+            Hauptfenster.Mit(null, mainForm => JobsGruppierenTests.MitDialog<Batch>(() => mainForm.MenuLeisteBatch.PerformClick(),
+               batch => JobsBatchPruefenTests.Starten(Feld<Panel>(batch, "pStandardPanel"), "rbGroup", quelle, ziel, Path.Combine(drgHome, "param", "getdrgb.ini"))),
+               lizenziert: true, drgHome: drgHome);
             Assert.Empty(dialoge.Meldungen);
          }
 
@@ -75,23 +65,20 @@ namespace Grouper.Tests
          });
          try
          {
-            using (var dialoge = new Dialoge(form =>
+            JobsWeitereTests.MitFaellen(form =>
             {
                if (!(form is Optionen optionen))
                   return false;
                Element<CheckBox>(optionen, "cbMorbi").Checked = true;
                Element<Button>(optionen, "btnOK").PerformClick();
                return true;
-            }))
+            }, (mainForm, dialoge) =>
             {
-               Hauptfenster.Mit(new[] { fall }, mainForm =>
-               {
-                  Warten(() => Feld<TextBox>(mainForm, "tbGruppeDRG").Text != "");
-                  Menue(mainForm, "MenuLeisteEinstellungen").PerformClick();
-                  Feld<TabControl>(mainForm, "GroupErgtabControl").SelectedTab = Reiter(mainForm);
-                  aktion(mainForm, dialoge);
-               }, lizenziert: true, drgHome: drgHome, vorDemZeigen: mainForm => Konfigurationen.P21FilterSettings.P21Filter.FilterDialogAnzeigen = false);
-            }
+               Warten(() => Feld<TextBox>(mainForm, "tbGruppeDRG").Text != "");
+               Menue(mainForm, "MenuLeisteEinstellungen").PerformClick();
+               Feld<TabControl>(mainForm, "GroupErgtabControl").SelectedTab = Reiter(mainForm);
+               aktion(mainForm, dialoge);
+            }, fall: fall, drgHome: drgHome);
          }
          finally
          {
