@@ -1,8 +1,7 @@
 /*
  * Shared by the C stand-ins that read a §21 file set (stubs/Batch/grp21.c and others): the case
  * table filled from Fall.csv and its siblings Icd.csv and Ops.csv (names in any letter case,
- * columns found by their header names). NOT the maker's code. Includers with a tage() of their
- * own rename this one: #define tage p21Tage before the #include, #undef after.
+ * columns found by their header names). NOT the maker's code.
  */
 #ifndef P21_H
 #define P21_H
@@ -12,7 +11,7 @@
 #include <stdlib.h>
 #include <string.h>
 #include <strings.h>
-#include <time.h>
+#include "../tage.h"
 
 #define ZEILE 8192
 #define MAX_FELDER 64
@@ -103,18 +102,6 @@ static void kode(const char *icd, char *aus, size_t n)
 static void kopieren(char *ziel, const char *quelle, size_t n)
 {
    snprintf(ziel, n, "%s", quelle);
-}
-
-static long tage(const char *datum)
-{
-   struct tm t = { 0 };
-   if (strlen(datum) < 8)
-      return -1;
-   t.tm_year = atoi((char[]){ datum[0], datum[1], datum[2], datum[3], 0 }) - 1900;
-   t.tm_mon = atoi((char[]){ datum[4], datum[5], 0 }) - 1;
-   t.tm_mday = atoi((char[]){ datum[6], datum[7], 0 });
-   t.tm_hour = 12;
-   return (long)(mktime(&t) / 86400);
 }
 
 /* Reads Fall.csv (path) and the Icd.csv and Ops.csv beside it into faelle/anzahl.

@@ -24,6 +24,7 @@
 #include <stdio.h>
 #include <stdlib.h>
 #include <string.h>
+#include "../tage.h"
 
 #define MAX_FAELLE 512
 #define BEREICHE 12
@@ -62,16 +63,6 @@ static int teilen(char *text, char trenner, char **teile, int max)
 static const char *teil(char **teile, int anzahlTeile, int i)
 {
    return i < anzahlTeile ? teile[i] : "";
-}
-
-/* Day number of a date YYYYMMDD... (days since 1.3.0000), 0 without a date. */
-static long tag(const char *datum)
-{
-   int j, m, t;
-   if (strlen(datum) < 8 || sscanf(datum, "%4d%2d%2d", &j, &m, &t) != 3)
-      return 0;
-   if (m <= 2) { j--; m += 12; }
-   return 365L * j + j / 4 - j / 100 + j / 400 + (153 * (m - 3) + 2) / 5 + t;
 }
 
 /* A number as the program writes it (decimal comma or point). */
@@ -258,8 +249,8 @@ int main(int argc, char **argv)
       fall->fallAnzahl = teilen(strdup(fall->bereich[0]), '^', fall->fall, MAX_TEILE);
       fall->genAnzahl = teilen(strdup(fall->bereich[1]), '^', fall->gen, MAX_TEILE);
       fall->grpAnzahl = teilen(strdup(fall->bereich[6]), '^', fall->grp, MAX_TEILE);
-      fall->aufnahme = tag(teil(fall->fall, fall->fallAnzahl, 12));
-      fall->entlassung = tag(teil(fall->fall, fall->fallAnzahl, 18));
+      fall->aufnahme = tage(teil(fall->fall, fall->fallAnzahl, 12));
+      fall->entlassung = tage(teil(fall->fall, fall->fallAnzahl, 18));
       fall->kgw = zahl(teil(fall->grp, fall->grpAnzahl, 41));
    }
    free(zeile);

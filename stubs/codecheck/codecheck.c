@@ -25,6 +25,7 @@
 #include <stdio.h>
 #include <stdlib.h>
 #include <string.h>
+#include "../tage.h"
 
 typedef struct { char smsg[1024]; } ErrorMessage;   /* CoCheck ErrorMessage, Pack 4 */
 typedef struct { char sout[2000]; } CocheckMsg;     /* CoCheck CocheckMsg */
@@ -145,20 +146,6 @@ static void neuerBefund(int code, int kategorie, const char *text)
    g_befunde[g_anzahl].kategorie = kategorie;
    snprintf(g_befunde[g_anzahl].text, sizeof g_befunde[g_anzahl].text, "%s", text);
    g_anzahl++;
-}
-
-/* Days since 1.1.0000 (proleptic) of a yyyyMMdd prefix, -1 when it is not a date. */
-static long tage(const char *d)
-{
-   int y, m, t, i;
-   if (d == NULL || strlen(d) < 8) return -1;
-   for (i = 0; i < 8; i++) if (d[i] < '0' || d[i] > '9') return -1;
-   y = (d[0]-'0')*1000 + (d[1]-'0')*100 + (d[2]-'0')*10 + (d[3]-'0');
-   m = (d[4]-'0')*10 + (d[5]-'0');
-   t = (d[6]-'0')*10 + (d[7]-'0');
-   if (m < 1 || m > 12 || t < 1 || t > 31) return -1;
-   if (m <= 2) { y--; m += 12; }
-   return 365L*y + y/4 - y/100 + y/400 + (153*(m-3)+2)/5 + t;
 }
 
 static int istWeiblich(const char *g) { return strcmp(g, "w") == 0 || strcmp(g, "W") == 0 || strcmp(g, "2") == 0; }
@@ -398,9 +385,7 @@ int main(int argc, char **argv)
 
 /* ---------- §21 batch check (code21 FALL.CSV ZIELDATEI [-p]) ---------- */
 #ifdef CODE21_MAIN
-#define tage p21Tage   /* the §21 reading has a tage() of its own */
 #include "../Batch/p21.h"
-#undef tage
 
 /* The case string of a §21 case in the layout above: the Fall group (IK, case, sex, admission,
    discharge at their default positions), ICD records code^localisation with the main diagnosis
