@@ -84,9 +84,9 @@ namespace Norbemex.Grouper.FileHandler
             {
                 try
                 {
-                    // This appends the text plus a line break. An existing file is extended, not
-                    // replaced, so writing twice to one path leaves two records.
-                    File.AppendAllLines(savePath, new string[] { data });
+                    // This writes the text plus a line break. An existing file is replaced, so
+                    // writing twice to one path leaves only the last record.
+                    File.WriteAllLines(savePath, new string[] { data });
                     return true;
                 }
                 catch (Exception ex)
@@ -478,7 +478,7 @@ namespace Norbemex.Grouper.FileHandler
                 sb.Append(@"^");
                 sb.Append(data.FallDaten.AlterinJahrenamAufnahmetag);
                 sb.Append(@"^");
-                sb.Append(data.FallDaten.VersichertenID);
+                sb.Append(data.FallDaten.Patientennummer);
                 sb.Append(@"^");
                 sb.Append(data.FallDaten.InterkurrenteDialysen);
                 sb.Append(@"^");
