@@ -1013,7 +1013,7 @@ namespace Norbemex.Grouper
             for (int i = 0; i < p21Dateien.Count; i++)
             {
                 // Output goes to the temp folder, or to a named subfolder of it that is created if
-                // needed. An existing output file is deleted first.
+                // needed. An existing output file is deleted first, unless it is the source file.
                 string tempPfad = string.IsNullOrEmpty(tmpFolder)
                     ? Path.GetTempPath().Trim()
                     : Path.Combine(Path.GetTempPath(), tmpFolder);
@@ -1025,7 +1025,7 @@ namespace Norbemex.Grouper
                     Directory.CreateDirectory(tempPfad);
                 }
 
-                if (File.Exists(destFile))
+                if (File.Exists(destFile) && !string.Equals(Path.GetFullPath(sourceFile), Path.GetFullPath(destFile), StringComparison.OrdinalIgnoreCase))
                 {
                     File.Delete(destFile);
                 }
@@ -1199,7 +1199,8 @@ namespace Norbemex.Grouper
                                 if (pfadDatei.EndsWith("icd.csv", StringComparison.OrdinalIgnoreCase)
                                     || pfadDatei.EndsWith("ops.csv", StringComparison.OrdinalIgnoreCase)
                                     || pfadDatei.EndsWith("fab.csv", StringComparison.OrdinalIgnoreCase)
-                                    || pfadDatei.EndsWith("ent.csv", StringComparison.OrdinalIgnoreCase))
+                                    || pfadDatei.EndsWith("ent.csv", StringComparison.OrdinalIgnoreCase)
+                                    || pfadDatei.EndsWith("entgelte.csv", StringComparison.OrdinalIgnoreCase))
                                 {
                                     foundFallnummer = true;
                                     newStringZaehler = 0;
@@ -1637,12 +1638,12 @@ namespace Norbemex.Grouper
         /// <returns></returns>
         private bool CheckDateienUmkopieren(ref string pfad)
         {
-            // Writability is tested by writing and then deleting a schema.ini in the folder. Only
+            // Writability is tested by writing and then deleting a test file in the folder. Only
             // UnauthorizedAccessException leads to copying; other I/O errors propagate to the
             // caller.
             try
             {
-                string readOnlyCopyPath = Path.Combine(pfad, "schema.ini");
+                string readOnlyCopyPath = Path.Combine(pfad, Path.GetRandomFileName());
                 File.WriteAllText(readOnlyCopyPath, "TEST");
                 if (File.Exists(readOnlyCopyPath))
                 {
@@ -3152,8 +3153,8 @@ namespace Norbemex.Grouper
                 for (int i = 0; i < fallAnzahl; i++)
                 {
                     string error = string.Empty;
-                    // Cases are read from DsFalldaten by one-based position.
-                    DataSet dataSet1 = GetCaseNr(i + 1, out _);
+                    // Cases are read from dataSet by one-based position.
+                    DataSet dataSet1 = GetCaseNr(dataSet, i + 1, out _);
 
                     #region In Auswahlbereich enthalten?
 
@@ -3960,7 +3961,7 @@ namespace Norbemex.Grouper
             Messaging.Info($"--> Das Schreiben der §21-Dateien wird gestartet. - {ausgabePfad}");
             // Sets P21FormatAktuell, which selects the field set and header of every file written.
             P21FormatAktuell = p21Format.GetDescription();
-            Write21(DsFalldaten, ausgabePfad, bereichCheck, null, krankenhausIk, kHStandortNr, worker, kopfzeile, appendOnFile, fallEdit, vorbelegen, tagePlus, grouper, "");
+            Write21(DsFalldaten, ausgabePfad, bereichCheck, null, krankenhausIk, kHStandortNr, worker, kopfzeile, appendOnFile, fallEdit, vorbelegen, tagePlus, grouper, grouperVersion);
 
             Messaging.Info("<-- Das Schreiben der §21-Dateien ist abgeschlossen.");
         }
@@ -4020,6 +4021,7 @@ namespace Norbemex.Grouper
                 // can still be read case by case.
                 DataSet backUpDataSet = dsFalldaten.Clone();
                 int anzahlFaelle = FallAnzahl(dsFalldaten);
+                DataTable entSicherung = dsFalldaten.Tables[P21Funktionen.P21Datei.Ent.ToString()].Copy();
                 if (anzahlFaelle > 0)
                 {
                     // clear Ent table fields
@@ -4035,6 +4037,7 @@ namespace Norbemex.Grouper
                     {
                         if (worker.CancellationPending)
                         {
+                            dsFalldaten.Tables[P21Funktionen.P21Datei.Ent.ToString()].Merge(entSicherung);
                             return;
                         }
                         else
@@ -4110,6 +4113,11 @@ namespace Norbemex.Grouper
                     // Cases skipped by the selection leave no row, so later positions may lie past
                     // the end, where InsertAt appends.
                     AddFallAt(aktuellerFall, backUpDataSet, counter);
+                }
+
+                if (anzahlFaelle > 0)
+                {
+                    dsFalldaten.Tables[P21Funktionen.P21Datei.Ent.ToString()].Merge(entSicherung);
                 }
 
                 FillFallGenUndGenGesamtentgelte(backUpDataSet, worker);
@@ -4210,8 +4218,9 @@ namespace Norbemex.Grouper
                                 {
                                     if (dbFilterBereich != null)
                                     {
-                                        DateTime? aufnahmedatum = Converting.ConvertObjectToDateTime(dtFall.Rows[0]["Aufnahmedatum"]);
-                                        DateTime? entlassungsdatum = Converting.ConvertObjectToDateTime(dtFall.Rows[0]["Entlassungsdatum"]);
+                                        DataRow drFallBereich = tablename == P21Funktionen.P21Datei.Fall ? dtWrite.Rows[i] : dtFall.Select(string.Format("[{0}]='{1}'", "KH-internes-Kennzeichen", fallnummer.Replace("'", "''"))).FirstOrDefault();
+                                        DateTime? aufnahmedatum = Converting.ConvertObjectToDateTime(drFallBereich != null ? drFallBereich["Aufnahmedatum"] : DBNull.Value);
+                                        DateTime? entlassungsdatum = Converting.ConvertObjectToDateTime(drFallBereich != null ? drFallBereich["Entlassungsdatum"] : DBNull.Value);
                                         if (!aufnahmedatum.HasValue || !entlassungsdatum.HasValue)
                                         {
                                             continue;
@@ -5697,7 +5706,7 @@ namespace Norbemex.Grouper
                 while ((zeile = reader.ReadLine()) != null)
                 {
                     lineCount++;
-                    if (lineCount == maxlineCount)
+                    if (lineCount > maxlineCount)
                         return;
 
                     var csvArray = zeile.Split(';');
