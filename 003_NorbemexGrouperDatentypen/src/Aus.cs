@@ -73,13 +73,13 @@ namespace Norbemex.Grouper.Datentypen
             for (int i = 0; i < dt.Rows.Count; i++)
             {
                 var dr = dt.Rows[i];
-                // Unboxing is by position. Cell 1 must be a string, cells 0 and 2 to 5 ints, and
-                // the rest doubles. DBNull or any other type in a cell throws
+                // Unboxing is by position. Cell 1 must be a string or DBNull, cells 0 and 2 to 5
+                // ints, and the rest doubles. Any other type, or DBNull outside cell 1, throws
                 // InvalidCastException.
                 types[i] = new Aus
                 {
                     IK = (int)dr[0],
-                    Ausbildungsstätte = (string)dr[1],
+                    Ausbildungsstätte = dr.IsNull(1) ? null : (string)dr[1],
                     AusbildungsstättenTyp = (int)dr[2],
                     Ausbildungsplätzeinsgesamt = (int)dr[3],
                     AusbildungsplätzedesKH = (int)dr[4],
