@@ -94,9 +94,9 @@ namespace Norbemex.Grouper.Datentypen
 
         /// <summary>
         /// Writes one record per non-null item, each followed by the outer separator, so the text
-        /// ends with one. Fields are written in this order: Entgeltart, Entgeltbetrag,
-        /// Abrechnungvon, Abrechnungbis, Entgeltanzahl, TageohneBerechnungBehandlung. KwPe is not
-        /// written. An empty list gives an empty string.
+        /// ends with one. Fields are written in the order the parser reads them: Entgeltart,
+        /// Abrechnungvon, Abrechnungbis, Entgeltanzahl, KwPe, Entgeltbetrag,
+        /// TageohneBerechnungBehandlung. An empty list gives an empty string.
         /// </summary>
         public static string ConvertEntgeltDataListToString(List<Ent> data,
                                                             string seperatorOutter,
@@ -117,14 +117,16 @@ namespace Norbemex.Grouper.Datentypen
                 {
                     entgelteData.Append(entgeltdaten.Entgeltart);
                     entgelteData.Append(seperatorInner);
-                    // Doubles are formatted with the current culture.
-                    entgelteData.Append(entgeltdaten.Entgeltbetrag);
-                    entgelteData.Append(seperatorInner);
                     entgelteData.Append(entgeltdaten.Abrechnungvon);
                     entgelteData.Append(seperatorInner);
                     entgelteData.Append(entgeltdaten.Abrechnungbis);
                     entgelteData.Append(seperatorInner);
+                    // Doubles are formatted with the current culture.
                     entgelteData.Append(entgeltdaten.Entgeltanzahl);
+                    entgelteData.Append(seperatorInner);
+                    entgelteData.Append(entgeltdaten.KwPe);
+                    entgelteData.Append(seperatorInner);
+                    entgelteData.Append(entgeltdaten.Entgeltbetrag);
                     entgelteData.Append(seperatorInner);
                     entgelteData.Append(entgeltdaten.TageohneBerechnungBehandlung);
                     entgelteData.Append(seperatorOutter);
