@@ -211,8 +211,8 @@ namespace Norbemex.Grouper.Datentypen
         }
         /// <summary>
         /// Returns an empty array when the column count, names or order differ from CreateTable.
-        /// Each cell must hold a value of its column type, and a DBNull cell makes the cast throw
-        /// InvalidCastException.
+        /// Each cell must hold a value of its column type. A DBNull cell gives null in a text
+        /// column and makes the cast throw InvalidCastException in any other.
         /// </summary>
         public static Ent[] ToType(DataTable dt)
         {
@@ -227,21 +227,21 @@ namespace Norbemex.Grouper.Datentypen
                 var row = dt.Rows[i];
                 types[i] = new Ent();
                 types[i].IK = (int)row["IK"];
-                types[i].EntlassenderStandort = (string)row["EntlassenderStandort"];
-                types[i].Entgeltbereich = (string)row["Entgeltbereich"];
-                types[i].KHinternesKennzeichen = (string)row["KHinternesKennzeichen"];
+                types[i].EntlassenderStandort = row["EntlassenderStandort"] as string;
+                types[i].Entgeltbereich = row["Entgeltbereich"] as string;
+                types[i].KHinternesKennzeichen = row["KHinternesKennzeichen"] as string;
                 types[i].IKderKrankenkasse = (int)row["IKderKrankenkasse"];
-                types[i].Entgeltart = (string)row["Entgeltart"];
+                types[i].Entgeltart = row["Entgeltart"] as string;
                 types[i].Entgeltbetrag = (double)row["Entgeltbetrag"];
-                types[i].Abrechnungvon = (string)row["Abrechnungvon"];
-                types[i].Abrechnungbis = (string)row["Abrechnungbis"];
+                types[i].Abrechnungvon = row["Abrechnungvon"] as string;
+                types[i].Abrechnungbis = row["Abrechnungbis"] as string;
                 types[i].Entgeltanzahl = (double)row["Entgeltanzahl"];
                 types[i].Fallzusammenführung = (char)row["Fallzusammenführung"];
-                types[i].Fallzusammenführungsgrund = (string)row["Fallzusammenführungsgrund"];
+                types[i].Fallzusammenführungsgrund = row["Fallzusammenführungsgrund"] as string;
                 types[i].TageohneBerechnungBehandlung = (int)row["TageohneBerechnungBehandlung"];
-                types[i].TagderBehandlung = (string)row["TagderBehandlung"];
+                types[i].TagderBehandlung = row["TagderBehandlung"] as string;
                 types[i].Kostengewicht = (double)row["Kostengewicht"];
-                types[i].EntgeltBezeichnung = (string)row["EntgeltBezeichnung"];
+                types[i].EntgeltBezeichnung = row["EntgeltBezeichnung"] as string;
                 types[i].EntgeltRechnungsnummer = (int)row["EntgeltRechnungsnummer"];
             }
 

@@ -63,8 +63,8 @@ namespace Norbemex.Grouper.Datentypen
         }
         /// <summary>
         /// Returns an empty array when the columns do not match by name and position. A valid table
-        /// with no rows also gives an empty array. Every cell must be non-DBNull and of the column
-        /// type, or the cast throws.
+        /// with no rows also gives an empty array. Every cell outside the text columns, where
+        /// DBNull gives null, must be non-DBNull and of the column type, or the cast throws.
         /// </summary>
         public static Ent_grp[] ToType(DataTable dt)
         {
@@ -79,20 +79,20 @@ namespace Norbemex.Grouper.Datentypen
                 var row = dt.Rows[i];
                 types[i] = new Ent_grp();
                 types[i].IK = (int)row["IK"];
-                types[i].EntlassenderStandort = (string)row["EntlassenderStandort"];
-                types[i].Entgeltbereich = (string)row["Entgeltbereich"];
-                types[i].KHinternesKennzeichen = (string)row["KHinternesKennzeichen"];
-                types[i].Entgeltart = (string)row["Entgeltart"];
-                types[i].Abrechnungvon = (string)row["Abrechnungvon"];
-                types[i].Abrechnungbis = (string)row["Abrechnungbis"];
+                types[i].EntlassenderStandort = row["EntlassenderStandort"] as string;
+                types[i].Entgeltbereich = row["Entgeltbereich"] as string;
+                types[i].KHinternesKennzeichen = row["KHinternesKennzeichen"] as string;
+                types[i].Entgeltart = row["Entgeltart"] as string;
+                types[i].Abrechnungvon = row["Abrechnungvon"] as string;
+                types[i].Abrechnungbis = row["Abrechnungbis"] as string;
                 types[i].Entgeltanzahl = (double)row["Entgeltanzahl"];
                 types[i].Entgeltbetrag = (double)row["Entgeltbetrag"];
                 types[i].KostengewichteproEntgelt = (double)row["KostengewichteproEntgelt"];
                 types[i].KostengewichtdesEntgelts = (double)row["KostengewichtdesEntgelts"];
                 types[i].TageohneBerechnungBehandlung = (int)row["TageohneBerechnungBehandlung"];
-                types[i].EntgeltGRPBezeichnung = (string)row["EntgeltGRPBezeichnung"];
-                types[i].NummerDesZusatzentgeltes = (string)row["NummerDesZusatzentgeltes"];
-                types[i].ZerelevanterOPSCodeohneSonderzeichen = (string)row["ZerelevanterOPSCodeohneSonderzeichen"];
+                types[i].EntgeltGRPBezeichnung = row["EntgeltGRPBezeichnung"] as string;
+                types[i].NummerDesZusatzentgeltes = row["NummerDesZusatzentgeltes"] as string;
+                types[i].ZerelevanterOPSCodeohneSonderzeichen = row["ZerelevanterOPSCodeohneSonderzeichen"] as string;
                 types[i].EntgeltGesamtbetrag = (double)row["EntgeltGesamtbetrag"];
                 types[i].EntgeltRechnungsnummer = (int)row["EntgeltRechnungsnummer"];
             }

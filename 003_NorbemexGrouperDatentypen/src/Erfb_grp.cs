@@ -35,7 +35,7 @@ namespace Norbemex.Grouper.Datentypen
         }
         /// <summary>
         /// Returns an empty array if the five columns do not match CreateTable by name and
-        /// position. A DBNull cell in any column throws on the cast.
+        /// position. A DBNull cell in IK throws on the cast; in the text columns it gives null.
         /// </summary>
         public static Erfb_grp[] ToType(DataTable dt)
         {
@@ -50,10 +50,10 @@ namespace Norbemex.Grouper.Datentypen
                 var row = dt.Rows[i];
                 types[i] = new Erfb_grp();
                 types[i].IK = (int)row["IK"];
-                types[i].EntlassenderStandort = (string)row["EntlassenderStandort"];
-                types[i].Entgeltbereich = (string)row["Entgeltbereich"];
-                types[i].KHinternesKennzeichen = (string)row["KHinternesKennzeichen"];
-                types[i].getroffeneBedingungen = (string)row["getroffeneBedingungen"];
+                types[i].EntlassenderStandort = row["EntlassenderStandort"] as string;
+                types[i].Entgeltbereich = row["Entgeltbereich"] as string;
+                types[i].KHinternesKennzeichen = row["KHinternesKennzeichen"] as string;
+                types[i].getroffeneBedingungen = row["getroffeneBedingungen"] as string;
             }
 
             return types;

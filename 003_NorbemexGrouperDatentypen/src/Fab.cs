@@ -52,8 +52,8 @@ namespace Norbemex.Grouper.Datentypen
             return dt;
         }
         /// <summary>
-        /// Returns an empty array on a column name or order mismatch. A DBNull cell throws on the
-        /// cast.
+        /// Returns an empty array on a column name or order mismatch. A DBNull cell gives null in
+        /// a text column and throws on the cast in any other.
         /// </summary>
         public static Fab[] ToType(DataTable dt)
         {
@@ -68,18 +68,18 @@ namespace Norbemex.Grouper.Datentypen
                 var row = dt.Rows[i];
                 types[i] = new Fab();
                 types[i].IK = (int)row["IK"];
-                types[i].EntlassenderStandort = (string)row["EntlassenderStandort"];
-                types[i].Entgeltbereich = (string)row["Entgeltbereich"];
-                types[i].KHinternesKennzeichen = (string)row["KHinternesKennzeichen"];
+                types[i].EntlassenderStandort = row["EntlassenderStandort"] as string;
+                types[i].Entgeltbereich = row["Entgeltbereich"] as string;
+                types[i].KHinternesKennzeichen = row["KHinternesKennzeichen"] as string;
                 types[i].StandortnummerBehandlungsort = (int)row["StandortnummerBehandlungsort"];
-                types[i].FAB = (string)row["FAB"];
-                types[i].FABAufnahmedatum = (string)row["FABAufnahmedatum"];
-                types[i].FABEntlassungsdatum = (string)row["FABEntlassungsdatum"];
+                types[i].FAB = row["FAB"] as string;
+                types[i].FABAufnahmedatum = row["FABAufnahmedatum"] as string;
+                types[i].FABEntlassungsdatum = row["FABEntlassungsdatum"] as string;
                 types[i].KennungIntensivbett = (char)row["KennungIntensivbett"];
-                types[i].FABBezeichnung = (string)row["FABBezeichnung"];
+                types[i].FABBezeichnung = row["FABBezeichnung"] as string;
                 types[i].FABIndex = (int)row["FABIndex"];
                 types[i].Fachabteilungsnummer = (int)row["Fachabteilungsnummer"];
-                types[i].TypFachabteilung = (string)row["TypFachabteilung"];
+                types[i].TypFachabteilung = row["TypFachabteilung"] as string;
             }
 
             return types;

@@ -42,7 +42,7 @@ namespace Norbemex.Grouper.Datentypen
         /// <summary>
         /// Returns an empty array when the eight columns differ from CreateTable by name or
         /// position. A table with the right columns but no rows also gives an empty array. DBNull
-        /// cells throw on the cast.
+        /// cells throw on the cast, except in the text columns, where they give null.
         /// </summary>
         public static Fab_grp[] ToType(DataTable dt)
         {
@@ -57,10 +57,10 @@ namespace Norbemex.Grouper.Datentypen
                 var row = dt.Rows[i];
                 types[i] = new Fab_grp();
                 types[i].IK = (int)row["IK"];
-                types[i].EntlassenderStandort = (string)row["EntlassenderStandort"];
-                types[i].Entgeltbereich = (string)row["Entgeltbereich"];
-                types[i].KHinternesKennzeichen = (string)row["KHinternesKennzeichen"];
-                types[i].Fachabteilungsschlüssel = (string)row["Fachabteilungsschlüssel"];
+                types[i].EntlassenderStandort = row["EntlassenderStandort"] as string;
+                types[i].Entgeltbereich = row["Entgeltbereich"] as string;
+                types[i].KHinternesKennzeichen = row["KHinternesKennzeichen"] as string;
+                types[i].Fachabteilungsschlüssel = row["Fachabteilungsschlüssel"] as string;
                 types[i].Fachabteilunggruppierungsrelevant = (int)row["Fachabteilunggruppierungsrelevant"];
                 types[i].Fachabteilunggültig = (int)row["Fachabteilunggültig"];
                 types[i].FABGRPIndex = (int)row["FABGRPIndex"];

@@ -297,60 +297,60 @@ public class Fall
         {
             DataRow row = dt.Rows[i];
             types[i] = new Fall();
-            // Each cell is unboxed directly, so it must hold exactly the column's CLR type and
+            // Each non-string cell is unboxed, so it must hold exactly the column's CLR type and
             // must not be DBNull. IsTableValid checks names only: a column named "IK" typed long
             // passes that check but throws InvalidCastException here. A string property that was
-            // null when written is stored as DBNull and cannot be read back by these casts.
+            // null when written is stored as DBNull and is read back as null.
             types[i].IK =  (int)row["IK"];
-            types[i].EntlassenderStandort =  (string)row["EntlassenderStandort"];
-            types[i].Entgeltbereich =  (string)row["Entgeltbereich"];
-            types[i].KHinternesKennzeichen =  (string)row["KHinternesKennzeichen"];
-            types[i].VersichertenID =  (string)row["VersichertenID"];
-            types[i].VertragskennzeichenPar64bModellvorhaben =  (string)row["VertragskennzeichenPar64bModellvorhaben"];
+            types[i].EntlassenderStandort =  row["EntlassenderStandort"] as string;
+            types[i].Entgeltbereich =  row["Entgeltbereich"] as string;
+            types[i].KHinternesKennzeichen =  row["KHinternesKennzeichen"] as string;
+            types[i].VersichertenID =  row["VersichertenID"] as string;
+            types[i].VertragskennzeichenPar64bModellvorhaben =  row["VertragskennzeichenPar64bModellvorhaben"] as string;
             types[i].IKderKrankenkasse =  (int)row["IKderKrankenkasse"];
             types[i].Geburtsjahr =  (int)row["Geburtsjahr"];
             types[i].Geburtsmonat =  (int)row["Geburtsmonat"];
             // Geschlecht, Aufnahmeanlass and Fallzusammenführung need a boxed char. A one-letter
             // string in the cell fails the cast.
             types[i].Geschlecht =  (char)row["Geschlecht"];
-            types[i].PLZ =  (string)row["PLZ"];
-            types[i].Wohnort =  (string)row["Wohnort"];
-            types[i].Aufnahmedatum =  (string)row["Aufnahmedatum"];
+            types[i].PLZ =  row["PLZ"] as string;
+            types[i].Wohnort =  row["Wohnort"] as string;
+            types[i].Aufnahmedatum =  row["Aufnahmedatum"] as string;
             types[i].Aufnahmeanlass =  (char)row["Aufnahmeanlass"];
-            types[i].Aufnahmegrund =  (string)row["Aufnahmegrund"];
+            types[i].Aufnahmegrund =  row["Aufnahmegrund"] as string;
             types[i].Fallzusammenführung =  (char)row["Fallzusammenführung"];
-            types[i].Fallzusammenführungsgrund =  (string)row["Fallzusammenführungsgrund"];
+            types[i].Fallzusammenführungsgrund =  row["Fallzusammenführungsgrund"] as string;
             types[i].Aufnahmegewicht =  (int)row["Aufnahmegewicht"];
-            types[i].Entlassungsdatum =  (string)row["Entlassungsdatum"];
-            types[i].Entlassungsgrund =  (string)row["Entlassungsgrund"];
+            types[i].Entlassungsdatum =  row["Entlassungsdatum"] as string;
+            types[i].Entlassungsgrund =  row["Entlassungsgrund"] as string;
             types[i].AlterinTagenamAufnahmetag =  (int)row["AlterinTagenamAufnahmetag"];
             types[i].AlterinJahrenamAufnahmetag =  (int)row["AlterinJahrenamAufnahmetag"];
             types[i].Beurlaubungstage =  (int)row["Beurlaubungstage"];
-            types[i].Patientennummer =  (string)row["Patientennummer"];
+            types[i].Patientennummer =  row["Patientennummer"] as string;
             types[i].InterkurrenteDialysen =  (int)row["InterkurrenteDialysen"];
             types[i].Beatmungsstunden =  (int)row["Beatmungsstunden"];
-            types[i].Behandlungsbeginnvorstationär =  (string)row["Behandlungsbeginnvorstationär"];
+            types[i].Behandlungsbeginnvorstationär =  row["Behandlungsbeginnvorstationär"] as string;
             types[i].Behandlungstagevorstationär =  (int)row["Behandlungstagevorstationär"];
-            types[i].Behandlungsendenachstationär =  (string)row["Behandlungsendenachstationär"];
+            types[i].Behandlungsendenachstationär =  row["Behandlungsendenachstationär"] as string;
             types[i].Behandlungstagenachstationär =  (int)row["Behandlungstagenachstationär"];
             types[i].IKVerlegungsKH =  (int)row["IKVerlegungsKH"];
             types[i].BelegungstageinanderemEntgeltbereich =  (int)row["BelegungstageinanderemEntgeltbereich"];
             types[i].BeurlaubungstagePSY =  (int)row["BeurlaubungstagePSY"];
             types[i].KennzeichenModellvorhaben =  (int)row["KennzeichenModellvorhaben"];
-            types[i].Aufnahmeuhrzeit =  (string)row["Aufnahmeuhrzeit"];
-            types[i].Entlassungsuhrzeit =  (string)row["Entlassungsuhrzeit"];
+            types[i].Aufnahmeuhrzeit =  row["Aufnahmeuhrzeit"] as string;
+            types[i].Entlassungsuhrzeit =  row["Entlassungsuhrzeit"] as string;
             // VerweildauerIntensiv is the only double column. An int or decimal cell fails this
             // unboxing.
             types[i].VerweildauerIntensiv =  (double)row["VerweildauerIntensiv"];
             types[i].VerweildauerinTagen =  (int)row["VerweildauerinTagen"];
-            types[i].Krankenhausstandortnummer =  (string)row["Krankenhausstandortnummer"];
-            types[i].Bearbeiter =  (string)row["Bearbeiter"];
-            types[i].Zeitpunkt =  (string)row["Zeitpunkt"];
-            types[i].IKAufnahmeKH =  (string)row["IKAufnahmeKH"];
-            types[i].AnzahlDialysen =  (string)row["AnzahlDialysen"];
-            types[i].Entbindungstag1 =  (string)row["Entbindungstag1"];
-            types[i].Entbindungstag2 =  (string)row["Entbindungstag2"];
-            types[i].ArbeitsunfaehigAb =  (string)row["ArbeitsunfaehigAb"];
+            types[i].Krankenhausstandortnummer =  row["Krankenhausstandortnummer"] as string;
+            types[i].Bearbeiter =  row["Bearbeiter"] as string;
+            types[i].Zeitpunkt =  row["Zeitpunkt"] as string;
+            types[i].IKAufnahmeKH =  row["IKAufnahmeKH"] as string;
+            types[i].AnzahlDialysen =  row["AnzahlDialysen"] as string;
+            types[i].Entbindungstag1 =  row["Entbindungstag1"] as string;
+            types[i].Entbindungstag2 =  row["Entbindungstag2"] as string;
+            types[i].ArbeitsunfaehigAb =  row["ArbeitsunfaehigAb"] as string;
         }          
            
         return types;

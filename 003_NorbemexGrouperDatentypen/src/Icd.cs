@@ -168,24 +168,25 @@ namespace Norbemex.Grouper.Datentypen
             for (int i = 0; i < dt.Rows.Count; i++)
             {
                 var dr = dt.Rows[i];
-                // Cells 7, 8, 11 and 12 must hold char, and cells 0, 5, 14 and 15 int. The rest
-                // must hold string. DBNull or any other type throws InvalidCastException.
+                // Cells 7, 8, 11 and 12 must hold char, and cells 0, 5, 14 and 15 int; DBNull or
+                // any other type there throws InvalidCastException. The rest are read as string,
+                // and DBNull gives null.
                 types[i] = new Icd
                 {
                     IK = (int)dr[0],
-                    EntlassenderStandort = (string)dr[1],
-                    Entgeltbereich = (string)dr[2],
-                    KHinternesKennzeichen = (string)dr[3],
-                    Diagnoseart = (string)dr[4],
+                    EntlassenderStandort = dr[1] as string,
+                    Entgeltbereich = dr[2] as string,
+                    KHinternesKennzeichen = dr[3] as string,
+                    Diagnoseart = dr[4] as string,
                     ICDVersion = (int)dr[5],
-                    ICDKode = (string)dr[6],
+                    ICDKode = dr[6] as string,
                     Lokalisation = (char)dr[7],
                     ICDSicherheit = (char)dr[8],
-                    ICDAktiv = (string)dr[9],
-                    SekundaerKode = (string)dr[10],
+                    ICDAktiv = dr[9] as string,
+                    SekundaerKode = dr[10] as string,
                     SLokalisation = (char)dr[11],
                     SekundärSicherheit = (char)dr[12],
-                    ICDBezeichnung = (string)dr[13],
+                    ICDBezeichnung = dr[13] as string,
                     ICDIndex = (int)dr[14],
                     Fachabteilungsnummer = (int)dr[15],
                 };

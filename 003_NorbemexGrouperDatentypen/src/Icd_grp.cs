@@ -42,8 +42,9 @@ namespace Norbemex.Grouper.Datentypen
 
         /// <summary>
         /// A null table, or one whose column names or order differ from CreateTable, gives an empty
-        /// array, not null. Column types are not checked, so a wrong type or a DBNull cell throws
-        /// InvalidCastException at the unboxing casts below.
+        /// array, not null. Column types are not checked, so a wrong type or a DBNull cell outside
+        /// the text columns throws InvalidCastException at the unboxing casts below. DBNull in a
+        /// text column gives null.
         /// </summary>
         public static Icd_grp[] ToType(DataTable dt)
         {
@@ -57,17 +58,17 @@ namespace Norbemex.Grouper.Datentypen
                 var dr = dt.Rows[i];
                 types[i] = new Icd_grp();
                 types[i].IK = (System.Int32)dr["IK"];
-                types[i].EntlassenderStandort = (System.String)dr["EntlassenderStandort"];
-                types[i].Entgeltbereich = (System.String)dr["Entgeltbereich"];
-                types[i].KHinternesKennzeichen = (System.String)dr["KHinternesKennzeichen"];
-                types[i].ICDKode = (System.String)dr["ICDKode"];
+                types[i].EntlassenderStandort = dr["EntlassenderStandort"] as string;
+                types[i].Entgeltbereich = dr["Entgeltbereich"] as string;
+                types[i].KHinternesKennzeichen = dr["KHinternesKennzeichen"] as string;
+                types[i].ICDKode = dr["ICDKode"] as string;
                 types[i].Diagnosegruppierungsrelevant = (System.Int32)dr["Diagnosegruppierungsrelevant"];
                 types[i].Diagnosegültig = (System.Int32)dr["Diagnosegültig"];
                 types[i].CCLderDiagnose = (System.Int32)dr["CCLderDiagnose"];
                 types[i].CCLderDiagnosenachAusschluss = (System.Int32)dr["CCLderDiagnosenachAusschluss"];
                 types[i].Morbirelevant = (System.Int32)dr["Morbirelevant"];
                 types[i].ICDGRPIndex = (System.Int32)dr["ICDGRPIndex"];
-                types[i].AlternativeDRG = (System.String)dr["AlternativeDRG"];
+                types[i].AlternativeDRG = dr["AlternativeDRG"] as string;
                 types[i].EffektivesKGWADRG = (System.Double)dr["EffektivesKGWADRG"];
             }
 

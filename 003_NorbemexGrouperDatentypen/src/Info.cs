@@ -39,8 +39,8 @@ namespace Norbemex.Grouper.Datentypen
 
         /// <summary>
         /// An empty array is returned when dt is null or its column names or order differ from
-        /// CreateTable. Type mismatches and DBNull cells still throw InvalidCastException when
-        /// unboxed below.
+        /// CreateTable. Type mismatches and DBNull cells in the int columns still throw
+        /// InvalidCastException when unboxed below. DBNull in a text column gives null.
         /// </summary>
         public static Info[] ToType(DataTable dt)
         {
@@ -55,14 +55,14 @@ namespace Norbemex.Grouper.Datentypen
                 types[i] = new Info();
                 types[i].IK = (System.Int32)dr["IK"];
                 types[i].Datenerhebung = (System.Int32)dr["Datenerhebung"];
-                types[i].DatumderErstellung = (System.String)dr["DatumderErstellung"];
-                types[i].EMailAdresse = (System.String)dr["EMailAdresse"];
-                types[i].DRGGrouper = (System.String)dr["DRGGrouper"];
-                types[i].Kostendatenvon = (System.String)dr["Kostendatenvon"];
-                types[i].Kostendatenbis = (System.String)dr["Kostendatenbis"];
-                types[i].Softwarelösung = (System.String)dr["Softwarelösung"];
+                types[i].DatumderErstellung = dr["DatumderErstellung"] as string;
+                types[i].EMailAdresse = dr["EMailAdresse"] as string;
+                types[i].DRGGrouper = dr["DRGGrouper"] as string;
+                types[i].Kostendatenvon = dr["Kostendatenvon"] as string;
+                types[i].Kostendatenbis = dr["Kostendatenbis"] as string;
+                types[i].Softwarelösung = dr["Softwarelösung"] as string;
                 types[i].Versionskennung = (System.Int32)dr["Versionskennung"];
-                types[i].EMailAdresse2 = (System.String)dr["EMailAdresse2"];
+                types[i].EMailAdresse2 = dr["EMailAdresse2"] as string;
             }
 
             return types;

@@ -37,7 +37,8 @@ namespace Norbemex.Grouper.Datentypen
 
         /// <summary>
         /// A null table or a mismatched column layout gives an empty array, not null. A wrong cell
-        /// type, such as a string in the char column, or a DBNull cell throws InvalidCastException.
+        /// type, such as a string in the char column, or a DBNull cell outside the text columns
+        /// throws InvalidCastException. DBNull in a text column gives null.
         /// </summary>
         public static Kmodul[] ToType(DataTable dt)
         {
@@ -51,10 +52,10 @@ namespace Norbemex.Grouper.Datentypen
                 var dr = dt.Rows[i];
                 types[i] = new Kmodul();
                 types[i].IK = (System.Int32)dr["IK"];
-                types[i].Kostenstellengruppe = (System.String)dr["Kostenstellengruppe"];
-                types[i].Kostenartengruppe = (System.String)dr["Kostenartengruppe"];
+                types[i].Kostenstellengruppe = dr["Kostenstellengruppe"] as string;
+                types[i].Kostenartengruppe = dr["Kostenartengruppe"] as string;
                 types[i].Kalkulationsverfahren = (System.Char)dr["Kalkulationsverfahren"];
-                types[i].Leistungsart = (System.String)dr["Leistungsart"];
+                types[i].Leistungsart = dr["Leistungsart"] as string;
             }
 
             return types;

@@ -53,12 +53,12 @@ namespace Norbemex.Grouper.Datentypen
                 types[i] = new Kosten();
                 types[i].IK = (System.Int32)dr["IK"];
                 types[i].EntlassenderStandort = (System.Int32)dr["EntlassenderStandort"];
-                types[i].Entgeltbereich = (System.String)dr["Entgeltbereich"];
-                types[i].KHinternesKennzeichen = (System.String)dr["KHinternesKennzeichen"];
-                types[i].Kostenstellengruppe = (System.String)dr["Kostenstellengruppe"];
-                types[i].Kostenartengruppe = (System.String)dr["Kostenartengruppe"];
+                types[i].Entgeltbereich = dr["Entgeltbereich"] as string;
+                types[i].KHinternesKennzeichen = dr["KHinternesKennzeichen"] as string;
+                types[i].Kostenstellengruppe = dr["Kostenstellengruppe"] as string;
+                types[i].Kostenartengruppe = dr["Kostenartengruppe"] as string;
                 types[i].Kostenwert = (System.Double)dr["Kostenwert"];
-                types[i].Pflegetag = (System.String)dr["Pflegetag"];
+                types[i].Pflegetag = dr["Pflegetag"] as string;
             }
 
             return types;

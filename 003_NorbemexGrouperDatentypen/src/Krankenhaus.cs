@@ -42,8 +42,9 @@ namespace Norbemex.Grouper.Datentypen
 
         /// <summary>
         /// A null table, or a column layout that differs from CreateTable in names or order, yields
-        /// an empty array. Types are not validated, so a DBNull cell or a non-char value in KHArt
-        /// or KHTraeger throws InvalidCastException.
+        /// an empty array. Types are not validated, so a DBNull cell outside KHName and
+        /// MerkmalZuAbschläge, or a non-char value in KHArt or KHTraeger, throws
+        /// InvalidCastException. DBNull in KHName or MerkmalZuAbschläge gives null.
         /// </summary>
         public static Krankenhaus[] ToType(DataTable dt)
         {
@@ -57,7 +58,7 @@ namespace Norbemex.Grouper.Datentypen
                 var dr = dt.Rows[i];
                 types[i] = new Krankenhaus();
                 types[i].IK = (System.Int32)dr["IK"];
-                types[i].KHName = (System.String)dr["KHName"];
+                types[i].KHName = dr["KHName"] as string;
                 types[i].KHArt = (System.Char)dr["KHArt"];
                 types[i].KHTraeger = (System.Char)dr["KHTraeger"];
                 types[i].BettenDRG = (System.Int32)dr["BettenDRG"];
@@ -66,7 +67,7 @@ namespace Norbemex.Grouper.Datentypen
                 types[i].BettenPSY = (System.Int32)dr["BettenPSY"];
                 types[i].IntensivbettenPSY = (System.Int32)dr["IntensivbettenPSY"];
                 types[i].TeilstationäreBehandlungsplätzePEPP = (System.Int32)dr["TeilstationäreBehandlungsplätzePEPP"];
-                types[i].MerkmalZuAbschläge = (System.String)dr["MerkmalZuAbschläge"];
+                types[i].MerkmalZuAbschläge = dr["MerkmalZuAbschläge"] as string;
                 types[i].RegionaleVersorgungsverpflichtung = (System.Int32)dr["RegionaleVersorgungsverpflichtung"];
                 types[i].MerkmalBesondereEinrichtung = (System.Int32)dr["MerkmalBesondereEinrichtung"];
             }

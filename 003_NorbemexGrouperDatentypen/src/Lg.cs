@@ -39,8 +39,8 @@ namespace Norbemex.Grouper.Datentypen
 
         /// <summary>
         /// An empty array is returned, not null, when dt is null or its column names or order do
-        /// not match CreateTable. Every column is a string apart from IK, so a DBNull cell or a
-        /// numeric cell throws InvalidCastException at the casts.
+        /// not match CreateTable. Every column is a string apart from IK, and a DBNull or numeric
+        /// cell there gives null. A DBNull or non-int IK throws InvalidCastException.
         /// </summary>
         public static Lg[] ToType(DataTable dt)
         {
@@ -54,15 +54,15 @@ namespace Norbemex.Grouper.Datentypen
                 var dr = dt.Rows[i];
                 types[i] = new Lg();
                 types[i].IK = (System.Int32)dr["IK"];
-                types[i].EntlassenderStandort = (System.String)dr["EntlassenderStandort"];
-                types[i].Entgeltbereich = (System.String)dr["Entgeltbereich"];
-                types[i].KHinternesKennzeichen = (System.String)dr["KHinternesKennzeichen"];
-                types[i].Leistungsgruppennummer = (System.String)dr["Leistungsgruppennummer"];
-                types[i].Leistungsgruppenbezeichnung = (System.String)dr["Leistungsgruppenbezeichnung"];
-                types[i].Leistungsbereichnummer = (System.String)dr["Leistungsbereichnummer"];
-                types[i].Leistungsbereichbezeichnung = (System.String)dr["Leistungsbereichbezeichnung"];
-                types[i].LeistungsgruppenSystemjahr = (System.String)dr["LeistungsgruppenSystemjahr"];
-                types[i].LeistungsgruppenDefinition = (System.String)dr["LeistungsgruppenDefinition"];
+                types[i].EntlassenderStandort = dr["EntlassenderStandort"] as string;
+                types[i].Entgeltbereich = dr["Entgeltbereich"] as string;
+                types[i].KHinternesKennzeichen = dr["KHinternesKennzeichen"] as string;
+                types[i].Leistungsgruppennummer = dr["Leistungsgruppennummer"] as string;
+                types[i].Leistungsgruppenbezeichnung = dr["Leistungsgruppenbezeichnung"] as string;
+                types[i].Leistungsbereichnummer = dr["Leistungsbereichnummer"] as string;
+                types[i].Leistungsbereichbezeichnung = dr["Leistungsbereichbezeichnung"] as string;
+                types[i].LeistungsgruppenSystemjahr = dr["LeistungsgruppenSystemjahr"] as string;
+                types[i].LeistungsgruppenDefinition = dr["LeistungsgruppenDefinition"] as string;
             }
 
             return types;

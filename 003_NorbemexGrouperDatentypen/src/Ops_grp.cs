@@ -79,8 +79,9 @@ namespace Norbemex.Grouper.Datentypen
 
         /// <summary>
         /// Cells are read by name once IsTableValid has confirmed the names and their order. Each
-        /// cell must contain a non-null value of the exact column type, since DBNull or another
-        /// type throws InvalidCastException on the cast.
+        /// cell outside the text columns must contain a non-null value of the exact column type,
+        /// since DBNull or another type throws InvalidCastException on the cast. DBNull in a text
+        /// column gives null.
         /// </summary>
         public static Ops_grp[] ToType(DataTable dt)
         {
@@ -98,13 +99,13 @@ namespace Norbemex.Grouper.Datentypen
                 DataRow row = dt.Rows[i];
                 ops_grp[i] = new Ops_grp();
                 ops_grp[i].IK = (Int32)row[@"IK"];
-                ops_grp[i].EntlassenderStandort = (String)row[@"EntlassenderStandort"]; 
-                ops_grp[i].Entgeltbereich = (String)row[@"Entgeltbereich"]; 
-                ops_grp[i].KHinternesKennzeichen = (String)row[@"KHinternesKennzeichen"]; 
-                ops_grp[i].OPSKode = (String)row[@"OPSKode"]; 
-                ops_grp[i].GültigkeitproOPS = (String)row[@"GültigkeitproOPS"]; 
-                ops_grp[i].TypderProzedur = (String)row[@"TypderProzedur"]; 
-                ops_grp[i].GruppierungsrelevanzproOPS = (String)row[@"GruppierungsrelevanzproOPS"]; 
+                ops_grp[i].EntlassenderStandort = row[@"EntlassenderStandort"] as string; 
+                ops_grp[i].Entgeltbereich = row[@"Entgeltbereich"] as string; 
+                ops_grp[i].KHinternesKennzeichen = row[@"KHinternesKennzeichen"] as string; 
+                ops_grp[i].OPSKode = row[@"OPSKode"] as string; 
+                ops_grp[i].GültigkeitproOPS = row[@"GültigkeitproOPS"] as string; 
+                ops_grp[i].TypderProzedur = row[@"TypderProzedur"] as string; 
+                ops_grp[i].GruppierungsrelevanzproOPS = row[@"GruppierungsrelevanzproOPS"] as string; 
                 ops_grp[i].GültigkeitInTagenBeiPEPPMitPseudo = (Int32)row[@"GültigkeitInTagenBeiPEPPMitPseudo"]; 
                 ops_grp[i].OPSGRPIndex = (Int32)row[@"OPSGRPIndex"]; 
             }

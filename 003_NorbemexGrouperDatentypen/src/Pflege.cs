@@ -64,9 +64,9 @@ namespace Norbemex.Grouper.Datentypen
 
         /// <summary>
         /// Cells are read by name after IsTableValid has confirmed only names and order. Every cell
-        /// must be a non-null value of the column type, here Double for the staffing and bed
-        /// figures. An integer-typed column with the right name passes validation but throws
-        /// InvalidCastException on the unboxing cast.
+        /// outside the text columns, where DBNull gives null, must be a non-null value of the
+        /// column type, here Double for the staffing and bed figures. An integer-typed column with
+        /// the right name passes validation but throws InvalidCastException on the unboxing cast.
         /// </summary>
         public static Pflege[] ToType(DataTable dt)
         {
@@ -84,9 +84,9 @@ namespace Norbemex.Grouper.Datentypen
                 DataRow row = dt.Rows[i];
                 pflege[i] = new Pflege();
                 pflege[i].IK = (Int32)row[@"IK"]; 
-                pflege[i].Standort = (String)row[@"Standort"]; 
-                pflege[i].Fachabteilung = (String)row[@"Fachabteilung"]; 
-                pflege[i].PflegesensitiverBereich = (String)row[@"PflegesensitiverBereich"]; 
+                pflege[i].Standort = row[@"Standort"] as string; 
+                pflege[i].Fachabteilung = row[@"Fachabteilung"] as string; 
+                pflege[i].PflegesensitiverBereich = row[@"PflegesensitiverBereich"] as string; 
                 pflege[i].Pflegefachpersonal = (Double)row[@"Pflegefachpersonal"];
                 pflege[i].Pflegehilfspersonal = (Double)row[@"Pflegehilfspersonal"];
                 pflege[i].PflegepersonalGesamt = (Double)row[@"PflegepersonalGesamt"];

@@ -66,8 +66,9 @@ namespace Norbemex.Grouper.Datentypen
 
         /// <summary>
         /// Cells are read by name after IsTableValid has matched names and order only. Each cell
-        /// must hold a non-null value of the column type: DBNull in a text column, or an Int64 in
-        /// Aktion or Rechnungsnummer, throws InvalidCastException on the cast.
+        /// must hold a value of the column type: DBNull in a text column gives null, while DBNull
+        /// in a numeric column, or an Int64 in Aktion or Rechnungsnummer, throws
+        /// InvalidCastException on the cast.
         /// </summary>
         public static Pruefaktion[] ToType(DataTable dt)
         {
@@ -85,17 +86,17 @@ namespace Norbemex.Grouper.Datentypen
                 DataRow row = dt.Rows[i];
                 pruefaktion[i] = new Pruefaktion();
                 pruefaktion[i].IK = (Int32)row[@"IK"]; 
-                pruefaktion[i].EntlassenderStandort = (String)row[@"EntlassenderStandort"]; 
-                pruefaktion[i].Entgeltbereich = (String)row[@"Entgeltbereich"]; 
-                pruefaktion[i].KHinternesKennzeichen = (String)row[@"KHinternesKennzeichen"]; 
-                pruefaktion[i].Pruefdatum = (String)row[@"Pruefdatum"]; 
-                pruefaktion[i].Fehlercode = (String)row[@"Fehlercode"]; 
+                pruefaktion[i].EntlassenderStandort = row[@"EntlassenderStandort"] as string; 
+                pruefaktion[i].Entgeltbereich = row[@"Entgeltbereich"] as string; 
+                pruefaktion[i].KHinternesKennzeichen = row[@"KHinternesKennzeichen"] as string; 
+                pruefaktion[i].Pruefdatum = row[@"Pruefdatum"] as string; 
+                pruefaktion[i].Fehlercode = row[@"Fehlercode"] as string; 
                 pruefaktion[i].Aktion = (Int32)row[@"Aktion"]; 
-                pruefaktion[i].AblehnungsschreibenKH = (String)row[@"AblehnungsschreibenKH"]; 
-                pruefaktion[i].AblehnungsschreibenMDK = (String)row[@"AblehnungsschreibenMDK"]; 
+                pruefaktion[i].AblehnungsschreibenKH = row[@"AblehnungsschreibenKH"] as string; 
+                pruefaktion[i].AblehnungsschreibenMDK = row[@"AblehnungsschreibenMDK"] as string; 
                 pruefaktion[i].EntgeltsummePruefmodul = (Double)row[@"EntgeltsummePruefmodul"];
-                pruefaktion[i].Bearbeiter = (String)row[@"Bearbeiter"]; 
-                pruefaktion[i].Zeitpunkt = (String)row[@"Zeitpunkt"]; 
+                pruefaktion[i].Bearbeiter = row[@"Bearbeiter"] as string; 
+                pruefaktion[i].Zeitpunkt = row[@"Zeitpunkt"] as string; 
                 pruefaktion[i].Rechnungsnummer = (Int32)row[@"Rechnungsnummer"]; 
             }
 
