@@ -38,10 +38,10 @@ namespace Norbemex.Grouper.Datentypen
         /// </summary>
         public override int GetHashCode()
         {
-            return unchecked(17  * Ik.GetHashCode() + 
-                   Fallnummer.GetHashCode() + 
-                   EntlassenderStandort.GetHashCode() +
-                   Entgeltbereich.GetHashCode());
+            return unchecked(17  * (Ik?.GetHashCode() ?? 0) + 
+                   (Fallnummer?.GetHashCode() ?? 0) + 
+                   (EntlassenderStandort?.GetHashCode() ?? 0) +
+                   (Entgeltbereich?.GetHashCode() ?? 0));
         }
 
         /// <summary>
