@@ -136,7 +136,7 @@ public class Fall_gen
     public DataTable ToDataTable()
     {
         // Builds a new single-row table with 24 columns. Every property has a column, so all
-        // values come back through ToType provided no string property is null.
+        // values come back through ToType, with null string properties returned as null.
         DataTable dt = CreateTable();
         AddRow(dt, new[] { this });
 
@@ -176,31 +176,32 @@ public class Fall_gen
         {
             DataRow row = dt.Rows[i];
             types[i] = new Fall_gen();
-            // Cells are unboxed directly and must hold exactly the column's type, never DBNull.
+            // Cells are unboxed directly and must hold exactly the column's type; string cells
+            // holding DBNull become null, other cells must never be DBNull.
             // Basisfallwert, BasisfallwertPEPP, ProzentualerZuAbschlag and BasisentgeltwertPflege
             // reject int or decimal cells even though the name check passes.
             types[i].IK =  (int)row["IK"];
-            types[i].EntlassenderStandort =  (string)row["EntlassenderStandort"];
-            types[i].Entgeltbereich =  (string)row["Entgeltbereich"];
-            types[i].KHinternesKennzeichen =  (string)row["KHinternesKennzeichen"];
-            types[i].VersionderFormatbeschreibungGRP =  (string)row["VersionderFormatbeschreibungGRP"];
+            types[i].EntlassenderStandort =  row["EntlassenderStandort"] as string;
+            types[i].Entgeltbereich =  row["Entgeltbereich"] as string;
+            types[i].KHinternesKennzeichen =  row["KHinternesKennzeichen"] as string;
+            types[i].VersionderFormatbeschreibungGRP =  row["VersionderFormatbeschreibungGRP"] as string;
             types[i].ICDVersion =  (int)row["ICDVersion"];
             types[i].OPSVersion =  (int)row["OPSVersion"];
             types[i].ToBnachMDK =  (int)row["ToBnachMDK"];
             types[i].Fachabteilungstyp =  (int)row["Fachabteilungstyp"];
-            types[i].Entgeltbereich2 =  (string)row["Entgeltbereich2"];
-            types[i].Verlegefall =  (string)row["Verlegefall"];
-            types[i].Grouperversion =  (string)row["Grouperversion"];
+            types[i].Entgeltbereich2 =  row["Entgeltbereich2"] as string;
+            types[i].Verlegefall =  row["Verlegefall"] as string;
+            types[i].Grouperversion =  row["Grouperversion"] as string;
             types[i].Basisfallwert =  (double)row["Basisfallwert"];
             types[i].BasisfallwertPEPP =  (double)row["BasisfallwertPEPP"];
-            types[i].entlassendeFachabteilung =  (string)row["entlassendeFachabteilung"];
-            types[i].Geburtsdatum =  (string)row["Geburtsdatum"];
-            types[i].Freitext =  (string)row["Freitext"];
-            types[i].Vorname =  (string)row["Vorname"];
-            types[i].Nachname =  (string)row["Nachname"];
-            types[i].Abrechnungsart =  (string)row["Abrechnungsart"];
+            types[i].entlassendeFachabteilung =  row["entlassendeFachabteilung"] as string;
+            types[i].Geburtsdatum =  row["Geburtsdatum"] as string;
+            types[i].Freitext =  row["Freitext"] as string;
+            types[i].Vorname =  row["Vorname"] as string;
+            types[i].Nachname =  row["Nachname"] as string;
+            types[i].Abrechnungsart =  row["Abrechnungsart"] as string;
             types[i].ProzentualerZuAbschlag =  (double)row["ProzentualerZuAbschlag"];
-            types[i].KHinternesKennzeichenDuplikat =  (string)row["KHinternesKennzeichenDuplikat"];
+            types[i].KHinternesKennzeichenDuplikat =  row["KHinternesKennzeichenDuplikat"] as string;
             types[i].BasisentgeltwertPflege =  (double)row["BasisentgeltwertPflege"];
             types[i].ToBvorMDK =  (int)row["ToBvorMDK"];
         }          
