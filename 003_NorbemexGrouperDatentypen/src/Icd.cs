@@ -45,11 +45,15 @@ namespace Norbemex.Grouper.Datentypen
                             item.Lokalisation = lokalisation;
                         }
 
-                        // An entry with fewer than three fields keeps ICDAktiv null. An empty
-                        // third field becomes "A".
+                        // An entry with fewer than three fields keeps ICDAktiv null. The third
+                        // field is ICDSicherheit; an empty or missing fourth field becomes "A".
                         if (parts.Length > 2)
                         {
-                            item.ICDAktiv = !string.IsNullOrEmpty(parts[2]) ? parts[2] : "A";
+                            if (Char.TryParse(parts[2], out char sicherheit))
+                            {
+                                item.ICDSicherheit = sicherheit;
+                            }
+                            item.ICDAktiv = parts.Length > 3 && !string.IsNullOrEmpty(parts[3]) ? parts[3] : "A";
                         }
                         od.Add(item);
                     }
