@@ -399,11 +399,9 @@ namespace Norbemex.Grouper
 				return null;
 			}
 
-			// The point is swapped for a comma before parsing in the current culture, so the
-			// result depends on that culture. With a comma decimal separator "1.5" gives 1.5; with
-			// a point decimal separator "1,5" is read as having a thousands separator and gives
-			// 15.
-			if (!double.TryParse(inputString.Replace(".", ","), out double doubleVal))
+			// A comma is swapped for a point before parsing in the invariant culture, so "1.5"
+			// and "1,5" both give 1.5 whatever the current culture.
+			if (!double.TryParse(inputString.Replace(",", "."), NumberStyles.Float, CultureInfo.InvariantCulture, out double doubleVal))
 			{
 				if (double.TryParse(inputString, out doubleVal)) return doubleVal;
 			}
@@ -777,7 +775,7 @@ namespace Norbemex.Grouper
 				// "1400". Parsing a time alone gives today's date with that time.
 				if (sTime.Length == 1) sTime = "0" + sTime + "00";
 				else if (sTime.Length == 2) sTime += "00";
-				else if (sTime.Length == 3) sTime += "0";
+				else if (sTime.Length == 3) sTime = "0" + sTime;
 
 				if (DateTime.TryParseExact(sTime, new[] { "HH:mm", "HHmm" }, CultureInfo.CurrentCulture, DateTimeStyles.None, out var datum1))
 				{
