@@ -249,8 +249,9 @@ namespace Norbemex.Grouper.Datentypen
 
         /// <summary>
         /// Cells are read by name after IsTableValid has checked only column names and order. Every
-        /// cell must hold a non-null value of exactly the column type, because DBNull or a
-        /// differently typed value makes the cast throw InvalidCastException.
+        /// non-string cell must hold a non-null value of exactly the column type, because DBNull or
+        /// a differently typed value makes the cast throw InvalidCastException. DBNull in a string
+        /// cell becomes null.
         /// </summary>
         public static Ops[] ToType(DataTable dt)
         {
@@ -268,19 +269,19 @@ namespace Norbemex.Grouper.Datentypen
                 DataRow row = dt.Rows[i];
                 ops[i] = new Ops();
                 ops[i].IK = (Int32)row[@"IK"]; 
-                ops[i].EntlassenderStandort = (String)row[@"EntlassenderStandort"]; 
-                ops[i].Entgeltbereich = (String)row[@"Entgeltbereich"]; 
-                ops[i].KHinternesKennzeichen = (String)row[@"KHinternesKennzeichen"]; 
+                ops[i].EntlassenderStandort = row.IsNull(@"EntlassenderStandort") ? null : (String)row[@"EntlassenderStandort"]; 
+                ops[i].Entgeltbereich = row.IsNull(@"Entgeltbereich") ? null : (String)row[@"Entgeltbereich"]; 
+                ops[i].KHinternesKennzeichen = row.IsNull(@"KHinternesKennzeichen") ? null : (String)row[@"KHinternesKennzeichen"]; 
                 ops[i].OPSVersion = (Int32)row[@"OPSVersion"]; 
-                ops[i].OPSKode = (String)row[@"OPSKode"]; 
+                ops[i].OPSKode = row.IsNull(@"OPSKode") ? null : (String)row[@"OPSKode"]; 
                 ops[i].Lokalisation = (char)row[@"Lokalisation"]; 
-                ops[i].OPSDatum = (String)row[@"OPSDatum"]; 
+                ops[i].OPSDatum = row.IsNull(@"OPSDatum") ? null : (String)row[@"OPSDatum"]; 
                 ops[i].Beatmungsstunden = (Int32)row[@"Beatmungsstunden"]; 
                 ops[i].Belegoperateur = (char)row[@"Belegoperateur"];
                 ops[i].Beleganästhesist = (char)row[@"Beleganästhesist"];
                 ops[i].Beleghebamme = (char)row[@"Beleghebamme"];
-                ops[i].OPSAktiv = (String)row[@"OPSAktiv"]; 
-                ops[i].OPSBezeichnung = (String)row[@"OPSBezeichnung"]; 
+                ops[i].OPSAktiv = row.IsNull(@"OPSAktiv") ? null : (String)row[@"OPSAktiv"]; 
+                ops[i].OPSBezeichnung = row.IsNull(@"OPSBezeichnung") ? null : (String)row[@"OPSBezeichnung"]; 
                 ops[i].OPSIndex = (Int32)row[@"OPSIndex"]; 
                 ops[i].Fachabteilungsnummer = (Int32)row[@"Fachabteilungsnummer"]; 
             }
