@@ -82,9 +82,9 @@ namespace Norbemex.Grouper.Datentypen
 
         /// <summary>
         /// All 21 cells are read by name after IsTableValid has checked names and order only. Each
-        /// must be a non-null value of the exact column type. DBNull in any text column, or a
-        /// Decimal in Entgeltbetrag or EntgeltbetragPruefmodul, throws InvalidCastException on the
-        /// cast.
+        /// must be a value of the exact column type; DBNull in a text column is read as null.
+        /// DBNull in any numeric column, or a Decimal in Entgeltbetrag or EntgeltbetragPruefmodul,
+        /// throws InvalidCastException on the cast.
         /// </summary>
         public static Pruefentgelt[] ToType(DataTable dt)
         {
@@ -102,25 +102,25 @@ namespace Norbemex.Grouper.Datentypen
                 DataRow row = dt.Rows[i];
                 pruefentgelt[i] = new Pruefentgelt();
                 pruefentgelt[i].IK = (Int32)row[@"IK"]; 
-                pruefentgelt[i].EntlassenderStandort = (String)row[@"EntlassenderStandort"]; 
-                pruefentgelt[i].Entgeltbereich = (String)row[@"Entgeltbereich"]; 
-                pruefentgelt[i].KHinternesKennzeichen = (String)row[@"KHinternesKennzeichen"]; 
+                pruefentgelt[i].EntlassenderStandort = row.IsNull(@"EntlassenderStandort") ? null : (String)row[@"EntlassenderStandort"]; 
+                pruefentgelt[i].Entgeltbereich = row.IsNull(@"Entgeltbereich") ? null : (String)row[@"Entgeltbereich"]; 
+                pruefentgelt[i].KHinternesKennzeichen = row.IsNull(@"KHinternesKennzeichen") ? null : (String)row[@"KHinternesKennzeichen"]; 
                 pruefentgelt[i].LaufendeNummer = (Int32)row[@"LaufendeNummer"]; 
-                pruefentgelt[i].Pruefdatum = (String)row[@"Pruefdatum"]; 
-                pruefentgelt[i].Entgelt = (String)row[@"Entgelt"]; 
-                pruefentgelt[i].Abrechnungvon = (String)row[@"Abrechnungvon"]; 
-                pruefentgelt[i].Abrechnungbis = (String)row[@"Abrechnungbis"]; 
+                pruefentgelt[i].Pruefdatum = row.IsNull(@"Pruefdatum") ? null : (String)row[@"Pruefdatum"]; 
+                pruefentgelt[i].Entgelt = row.IsNull(@"Entgelt") ? null : (String)row[@"Entgelt"]; 
+                pruefentgelt[i].Abrechnungvon = row.IsNull(@"Abrechnungvon") ? null : (String)row[@"Abrechnungvon"]; 
+                pruefentgelt[i].Abrechnungbis = row.IsNull(@"Abrechnungbis") ? null : (String)row[@"Abrechnungbis"]; 
                 pruefentgelt[i].TageohneBerechnung = (Int32)row[@"TageohneBerechnung"]; 
                 pruefentgelt[i].Anzahl = (Int32)row[@"Anzahl"]; 
                 pruefentgelt[i].Entgeltbetrag = (Double)row[@"Entgeltbetrag"]; 
-                pruefentgelt[i].VonPruefmodul = (String)row[@"VonPruefmodul"]; 
-                pruefentgelt[i].BisPruefmodul = (String)row[@"BisPruefmodul"]; 
+                pruefentgelt[i].VonPruefmodul = row.IsNull(@"VonPruefmodul") ? null : (String)row[@"VonPruefmodul"]; 
+                pruefentgelt[i].BisPruefmodul = row.IsNull(@"BisPruefmodul") ? null : (String)row[@"BisPruefmodul"]; 
                 pruefentgelt[i].TageohneBerechnungPruefmodul = (Int32)row[@"TageohneBerechnungPruefmodul"]; 
                 pruefentgelt[i].AnzahlPruefmodul = (Int32)row[@"AnzahlPruefmodul"]; 
                 pruefentgelt[i].EntgeltbetragPruefmodul = (Double)row[@"EntgeltbetragPruefmodul"];
-                pruefentgelt[i].DatumWundheilung = (String)row[@"DatumWundheilung"]; 
-                pruefentgelt[i].Bearbeiter = (String)row[@"Bearbeiter"]; 
-                pruefentgelt[i].Zeitpunkt = (String)row[@"Zeitpunkt"]; 
+                pruefentgelt[i].DatumWundheilung = row.IsNull(@"DatumWundheilung") ? null : (String)row[@"DatumWundheilung"]; 
+                pruefentgelt[i].Bearbeiter = row.IsNull(@"Bearbeiter") ? null : (String)row[@"Bearbeiter"]; 
+                pruefentgelt[i].Zeitpunkt = row.IsNull(@"Zeitpunkt") ? null : (String)row[@"Zeitpunkt"]; 
                 pruefentgelt[i].Rechnungsnummer = (Int32)row[@"Rechnungsnummer"]; 
             }
 
