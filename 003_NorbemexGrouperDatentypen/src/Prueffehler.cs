@@ -130,37 +130,37 @@ namespace Norbemex.Grouper.Datentypen
             {
                 var dataRow = dt.Rows[i];
                 // The casts unbox directly, so each cell must hold exactly the CLR type from
-                // CreateTable, e.g. int and not long. A DBNull cell throws InvalidCastException,
-                // which this method does not catch.
+                // CreateTable, e.g. int and not long. A DBNull cell in a text column gives null;
+                // in a numeric column it throws InvalidCastException, which this method does not catch.
                 types[i] = new Prueffehler
                 {
                     IK = (int)dataRow["IK"],
-                    EntlassenderStandort = (string)dataRow["EntlassenderStandort"],
-                    Entgeltbereich = (string)dataRow["Entgeltbereich"],
-                    KHinternesKennzeichen = (string)dataRow["KHinternesKennzeichen"],
+                    EntlassenderStandort = dataRow["EntlassenderStandort"] as string,
+                    Entgeltbereich = dataRow["Entgeltbereich"] as string,
+                    KHinternesKennzeichen = dataRow["KHinternesKennzeichen"] as string,
                     LaufendeNummer = (int)dataRow["LaufendeNummer"],
-                    Pruefdatum = (string)dataRow["Pruefdatum"],
+                    Pruefdatum = dataRow["Pruefdatum"] as string,
                     LaufendeNummerEntgelt = (int)dataRow["LaufendeNummerEntgelt"],
-                    Fehlercode = (string)dataRow["Fehlercode"],
-                    Entgelt1 = (string)dataRow["Entgelt1"],
+                    Fehlercode = dataRow["Fehlercode"] as string,
+                    Entgelt1 = dataRow["Entgelt1"] as string,
                     Betrag1 = (double)dataRow["Betrag1"],
-                    Entgelt2 = (string)dataRow["Entgelt2"],
+                    Entgelt2 = dataRow["Entgelt2"] as string,
                     Betrag2 = (double)dataRow["Betrag2"],
-                    Fehlertext = (string)dataRow["Fehlertext"],
+                    Fehlertext = dataRow["Fehlertext"] as string,
                     Aktion = (int)dataRow["Aktion"],
-                    Zugelassen = (string)dataRow["Zugelassen"],
-                    NichtZugelassen = (string)dataRow["NichtZugelassen"],
+                    Zugelassen = dataRow["Zugelassen"] as string,
+                    NichtZugelassen = dataRow["NichtZugelassen"] as string,
                     Berechnet = (double)dataRow["Berechnet"],
                     KorrekturBetrag = (double)dataRow["KorrekturBetrag"],
-                    AblSchlKH = (string)dataRow["AblSchlKH"],
-                    AblSchlMDK = (string)dataRow["AblSchlMDK"],
+                    AblSchlKH = dataRow["AblSchlKH"] as string,
+                    AblSchlMDK = dataRow["AblSchlMDK"] as string,
                     Pruefnummer = (double)dataRow["Pruefnummer"],
                     AnzahlBerechnet = (double)dataRow["AnzahlBerechnet"],
                     Anzahlzulaessig = (double)dataRow["Anzahlzulaessig"],
-                    Entgeltneu = (string)dataRow["Entgeltneu"],
-                    Bearbeiter = (string)dataRow["Bearbeiter"],
+                    Entgeltneu = dataRow["Entgeltneu"] as string,
+                    Bearbeiter = dataRow["Bearbeiter"] as string,
                     LaufendeRechnungsnummer = (int)dataRow["LaufendeRechnungsnummer"],
-                    DokumentKodierRichtlinie = (string)dataRow["DokumentKodierRichtlinie"],
+                    DokumentKodierRichtlinie = dataRow["DokumentKodierRichtlinie"] as string,
                     DokumentSeite = (int)dataRow["DokumentSeite"]
                 };
             }
