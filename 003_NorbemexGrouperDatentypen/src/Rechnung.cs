@@ -71,25 +71,31 @@ namespace Norbemex.Grouper.Datentypen
             for (var i = 0; i < dt.Rows.Count; i++)
             {
                 var dataRow = dt.Rows[i];
-                // Direct unboxing casts: a DBNull cell or a cell of another type, e.g. decimal
-                // instead of double for Rechnungsbetrag, throws InvalidCastException.
+                // Direct unboxing casts: a DBNull cell in a numeric column or a cell of another
+                // type, e.g. decimal instead of double for Rechnungsbetrag, throws
+                // InvalidCastException. A DBNull cell in a string column reads as null.
                 types[i] = new Rechnung
                 {
                     IK = (int)dataRow["IK"],
-                    EntlassenderStandort = (string)dataRow["EntlassenderStandort"],
-                    Entgeltbereich = (string)dataRow["Entgeltbereich"],
-                    KHinternesKennzeichen = (string)dataRow["KHinternesKennzeichen"],
+                    EntlassenderStandort = GetString(dataRow, "EntlassenderStandort"),
+                    Entgeltbereich = GetString(dataRow, "Entgeltbereich"),
+                    KHinternesKennzeichen = GetString(dataRow, "KHinternesKennzeichen"),
                     LaufendeNummer = (int)dataRow["LaufendeNummer"],
-                    Rechnungsnummer = (string)dataRow["Rechnungsnummer"],
-                    Rechnungsdatum = (string)dataRow["Rechnungsdatum"],
-                    Rechnungsart = (string)dataRow["Rechnungsart"],
+                    Rechnungsnummer = GetString(dataRow, "Rechnungsnummer"),
+                    Rechnungsdatum = GetString(dataRow, "Rechnungsdatum"),
+                    Rechnungsart = GetString(dataRow, "Rechnungsart"),
                     Rechnungsbetrag = (double)dataRow["Rechnungsbetrag"],
-                    Rechnungsstatus = (string)dataRow["Rechnungsstatus"],
-                    Bearbeiter = (string)dataRow["Bearbeiter"],
-                    Zeitpunkt = (string)dataRow["Zeitpunkt"]
+                    Rechnungsstatus = GetString(dataRow, "Rechnungsstatus"),
+                    Bearbeiter = GetString(dataRow, "Bearbeiter"),
+                    Zeitpunkt = GetString(dataRow, "Zeitpunkt")
             };
             }
             return types;
+        }
+
+        private static string GetString(DataRow dataRow, string columnName)
+        {
+            return dataRow.IsNull(columnName) ? null : (string)dataRow[columnName];
         }
 
         /// <summary>
