@@ -575,17 +575,19 @@ namespace Norbemex.Grouper.Stammdaten
         public DataTable SelectFalldatenVonTabelleFuerFallnummerPlus(string tabelle, int fallnummer)
         {
             // TOP 1 with ORDER BY Pruefung DESC returns only the row with the highest Pruefung
-            // value. TOP is SQL Server syntax.
+            // value. TOP is SQL Server syntax; MySQL uses LIMIT 1 instead.
+            bool mySql = this.DbVerbindung.DatabaseType == EnumDatenbankArt.MySql;
             System.Data.Common.DbCommand cmd = this.DbVerbindung.GetDbCommand();
             cmd.CommandText =
                 "     SELECT "
-                + "     TOP 1 * "
+                + (mySql ? "     * " : "     TOP 1 * ")
                 + "     FROM "
                 + "     " + tabelle + " "
                 + "     WHERE "
                 + "     Fallnr = @fallnummer "
                 + "     ORDER BY "
-                + "     Pruefung DESC";
+                + "     Pruefung DESC"
+                + (mySql ? " LIMIT 1 " : string.Empty);
 
             this.DbVerbindung.AddCommandParameter(cmd, "@fallnummer", fallnummer);
             return this.DbVerbindung.ExecuteSql(cmd, string.Empty);
@@ -2750,23 +2752,19 @@ namespace Norbemex.Grouper.Stammdaten
             {
                 if (value.Contains(";"))
                 {
-                    // With several values the secondary-diagnosis filter works only through joins
-                    // on tICD limited to art other than 'H'. A single include value is tested on
-                    // the outer icd alias instead.
+                    // The secondary-diagnosis filter works only through joins on tICD limited to
+                    // art other than 'H'. A single value gets a trailing ';' and takes the same path.
                     subselectNebendiag = this.GetIncludeExlcudeSubSelectString(command, ref joins, value, "Code", TblIcd, "Nebendiagnose", "AND art <> 'H'");
                 }
                 else
                 {
-                    subselectNebendiag = this.GetIncludeExlcudeSubSelectStringOnce(command, ref joins, value, "Code", TblIcd, "icd", "Nebendiagnose", "AND art <> 'H'");
+                    subselectNebendiag = this.GetIncludeExlcudeSubSelectString(command, ref joins, value + ";", "Code", TblIcd, "Nebendiagnose", "AND art <> 'H'");
                 }
 
-                // When Hauptdiagnose is also set, select is replaced by the Hauptdiagnose clause
-                // alone, and the string returned for Nebendiagnosen is not added to it. The
-                // Nebendiagnose criteria then act only through what the helper appended to joins.
-                // When Hauptdiagnose is absent, the Nebendiagnose condition is added normally.
-                // Because this line overwrites select outright, this block and the Hauptdiagnose
-                // block must stay ahead of every other criterion, or their clauses would be lost.
-                select = string.IsNullOrEmpty(subselectHauptdiag) ? this.AddWeherePart(select, subselectNebendiag) : " WHERE (" + subselectHauptdiag + ")";
+                // When Hauptdiagnose is also set, its clause is added here, followed by the
+                // Nebendiagnose condition. Nebendiagnose include values act through the INNER
+                // JOINs appended to joins, and exclude values through the returned null test.
+                select = this.AddWeherePart(this.AddWeherePart(select, subselectHauptdiag), subselectNebendiag);
             }
 
             if (dictionary.TryGetValue("KHinternesKz", out value))
@@ -2817,10 +2815,21 @@ namespace Norbemex.Grouper.Stammdaten
             {
                 if (value.Contains(";"))
                 {
-                    // The caption is mapped to its Abrechnungsart number before filtering because
-                    // tFall stores the number. The display queries map 1, 2 and 3 back to DRG,
-                    // BesEinr and PSY.
-                    subselectAbrechnungsart = this.GetIncludeExlcudeString(Converting.ConvertToString((int)Funktionen.GetAbrechnungsartVonEntgeltbereich(value)), command, "Abrechnungsart", "fall.Abrechnungsart");
+                    // Each caption, keeping a leading '-', is mapped to its Abrechnungsart number
+                    // before filtering because tFall stores the number. The display queries map
+                    // 1, 2 and 3 back to DRG, BesEinr and PSY.
+                    string bereiche = string.Empty;
+                    foreach (string bereich in value.Split(';'))
+                    {
+                        string teil = bereich.Trim();
+                        if (!string.IsNullOrEmpty(teil))
+                        {
+                            string praefix = teil.StartsWith("-") ? "-" : string.Empty;
+                            bereiche += praefix + Converting.ConvertToString((int)Funktionen.GetAbrechnungsartVonEntgeltbereich(teil.Substring(praefix.Length))) + ";";
+                        }
+                    }
+
+                    subselectAbrechnungsart = this.GetIncludeExlcudeString(bereiche, command, "Abrechnungsart", "fall.Abrechnungsart");
                 }
                 else
                 {
