@@ -591,10 +591,10 @@ namespace Common.Funktionen {
         public static void ErzeugeFormatDatei(string pfad, string p21Format) {
             var text = "Format " + p21Format;
 
-            // The trailing backslash makes GetDirectoryName return pfad itself. The file is named
+            // The trailing separator makes GetDirectoryName return pfad itself. The file is named
             // after the format and contains "Format " plus the format.
-            if (!pfad.EndsWith("\\")) {
-                pfad += "\\";
+            if (!pfad.EndsWith(Path.DirectorySeparatorChar.ToString())) {
+                pfad += Path.DirectorySeparatorChar;
             }
 
             File.WriteAllText(Path.Combine(Path.GetDirectoryName(pfad), p21Format + ".txt"), text);
