@@ -425,7 +425,7 @@ namespace Norbemex.Grouper
 			map.Add("-10;-11;600494", new string[] { "6004e4" });
 			map.Add("-10;-11;600495", new string[] { "6004e5" });
 			map.Add("-10;-11;600496", new string[] { "6004e6" });
-			map.Add("-10;-11;600497", new string[] { "6004e6" });
+			map.Add("-10;-11;600497", new string[] { "6004e7" });
 			map.Add("-10;-11;600498", new string[] { "6004e8" });
 			map.Add("-10;-11;600499", new string[] { "6004e9" });
 			map.Add("-10;-11;60049a", new string[] { "6004ea" });
@@ -928,7 +928,7 @@ namespace Norbemex.Grouper
 			map.Add("-10;-9;538c06", new string[] { "5380x" });
 			map.Add("-10;-9;538c07", new string[] { "53809x" });
 			map.Add("-10;-9;538c08", new string[] { "53804x" });
-			map.Add("-10;-9;538c09", new string[] { "538051" });
+			map.Add("-10;-9;538c09", new string[] { "53805x" });
 			map.Add("-10;-9;538c0a", new string[] { "53806x" });
 			map.Add("-10;-9;538c0b", new string[] { "53807x" });
 			map.Add("-10;-9;538c0c", new string[] { "53808x" });
