@@ -130,7 +130,7 @@ namespace Norbemex.Grouper {
             map.Add("-12;-13;5458x5", new string[] {"5455x5"});
             map.Add("-12;-13;5458x6", new string[] {"5455x6"});
             map.Add("-12;-13;5458x7", new string[] {"5455x7"});
-            map.Add("-12;-13;5458xx", new string[] {"5455x5"});
+            map.Add("-12;-13;5458xx", new string[] {"5455xx"});
             map.Add("-12;-13;5458y", new string[] {"5455y"});
             map.Add("-12;-13;548441", new string[] {"548431"});
             map.Add("-12;-13;548442", new string[] {"548432"});
