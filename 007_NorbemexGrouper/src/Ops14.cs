@@ -199,7 +199,7 @@ namespace Norbemex.Grouper {
             map.Add("-14;-15;5793ff", new[] { "5793kf", "59311" });
             map.Add("-14;-15;5793fh", new[] { "5793kh", "59311" });
             map.Add("-14;-15;5793fj", new[] { "5793kj", "59311" });
-            map.Add("-14;-15;5793fk", new[] { "5793kc", "59311" });
+            map.Add("-14;-15;5793fk", new[] { "5793kk", "59311" });
             map.Add("-14;-15;5793fn", new[] { "5793kn", "59311" });
             map.Add("-14;-15;5793fp", new[] { "5793kp", "59311" });
             map.Add("-14;-15;5793fr", new[] { "5793kr", "59311" });
@@ -514,12 +514,12 @@ namespace Norbemex.Grouper {
             map.Add("-14;-15;8800bm", new[] { "8800gk" });
             map.Add("-14;-15;8800bn", new[] { "8800gn" });
             map.Add("-14;-15;8800bp", new[] { "8800gp" });
-            map.Add("-14;-15;8800bq", new[] { "8800qq" });
+            map.Add("-14;-15;8800bq", new[] { "8800gq" });
             map.Add("-14;-15;8800br", new[] { "8800gr" });
             map.Add("-14;-15;8800bs", new[] { "8800gs" });
             map.Add("-14;-15;8800bt", new[] { "8800gt" });
             map.Add("-14;-15;8800bu", new[] { "8800gu" });
-            map.Add("-14;-15;8800bv", new[] { "8800gu" });
+            map.Add("-14;-15;8800bv", new[] { "8800gv" });
             map.Add("-14;-15;8800bw", new[] { "8800gw" });
             // 8800e0 is also a key in the -14;-13 region below, where it yields 8800b0 instead of
             // the 8800h0 given here. Only the edition pair in the prefix keeps the two rows apart.
@@ -786,7 +786,7 @@ namespace Norbemex.Grouper {
             // record coded 540103 counts under both.
             map.Add("-14;-13;540103", new[] { "540101", "540102" });
             map.Add("-14;-13;540113", new[] { "540111", "540112" });
-            map.Add("-14;-13;540123", new[] { "540121", "540112" });
+            map.Add("-14;-13;540123", new[] { "540121", "540122" });
             map.Add("-14;-13;540133", new[] { "540131", "540132" });
             map.Add("-14;-13;540143", new[] { "540141", "540142" });
             map.Add("-14;-13;540153", new[] { "540151", "540152" });
