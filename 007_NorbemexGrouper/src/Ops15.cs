@@ -183,7 +183,7 @@ namespace Norbemex.Grouper
 			map.Add("-15;-16;88107m", new string[] { "88107n" });
 			// These keys end in "q" or "t" and move to the next letter, "r" or "u", in the
 			// successor.
-			map.Add("-15;-16;88108q", new string[] { "88198r" });
+			map.Add("-15;-16;88108q", new string[] { "88108r" });
 			map.Add("-15;-16;88109q", new string[] { "88109r" });
 			map.Add("-15;-16;8810aq", new string[] { "8810ar" });
 			map.Add("-15;-16;8810bq", new string[] { "8810br" });
