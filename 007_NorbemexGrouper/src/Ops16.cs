@@ -1320,7 +1320,7 @@ namespace Norbemex.Grouper
         map.Add("-16;-15;964013", new string[] { "964010" });
         map.Add("-16;-15;964014", new string[] { "964010" });
         map.Add("-16;-15;964015", new string[] { "964011" });
-        map.Add("-16;-15;964016", new string[] { "964112" });
+        map.Add("-16;-15;964016", new string[] { "964012" });
         map.Add("-16;-15;964017", new string[] { "964012" });
         // The five-character 96490 gives the four-character 9604.
         map.Add("-16;-15;96490", new string[] { "9604" });
@@ -1419,7 +1419,7 @@ namespace Norbemex.Grouper
         map.Add("-16;-15;96495j", new string[] { "96069" });
         map.Add("-16;-15;96495k", new string[] { "96069" });
         map.Add("-16;-15;96495m", new string[] { "9606a" });
-        map.Add("-16;-15;96495n", new string[] { "9606q" });
+        map.Add("-16;-15;96495n", new string[] { "9606a" });
         map.Add("-16;-15;96495p", new string[] { "9606b" });
         map.Add("-16;-15;96495q", new string[] { "9606b" });
         map.Add("-16;-15;96495r", new string[] { "9606c" });
