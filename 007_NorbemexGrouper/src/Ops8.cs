@@ -417,7 +417,7 @@ namespace Norbemex.Grouper
             map.Add("-8;-9;8836ea", new[]{"88421a"});
             map.Add("-8;-9;8836eb", new[]{"88421b"});
             map.Add("-8;-9;8836ec", new[]{"88421c"});
-            map.Add("-8;-9;8836ed", new[]{"88431d"});
+            map.Add("-8;-9;8836ed", new[]{"88421d"});
             map.Add("-8;-9;8836ee", new[]{"88421e"});
             map.Add("-8;-9;8836ef", new[]{"88421f"});
             map.Add("-8;-9;8836eg", new[]{"88421g"});
