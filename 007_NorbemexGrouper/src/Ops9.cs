@@ -1139,7 +1139,7 @@ namespace Norbemex.Grouper {
 			map.Add("-9;-8;8020c",new string[]{"8020x"});
 			map.Add("-9;-8;8128",new string[0]);
 			map.Add("-9;-8;813700",new string[]{"81370"});
-			map.Add("-9;-8;813701",new string[]{"55607"});
+			map.Add("-9;-8;813701",new string[]{"81370"});
 			map.Add("-9;-8;813702",new string[]{"81370"});
 			map.Add("-9;-8;813703",new string[]{"81370"});
 			map.Add("-9;-8;813710",new string[]{"81371"});
