@@ -807,6 +807,7 @@ namespace Norbemex.Grouper.Drucken
                         // same areas as the charge rows above it.
                         CoCheckPlusPos.SetBereichePruefentgelte(
                             tmpAbstandOben, 
+                            _daten.CoCheckPlus.Liste[_rechnungPosition].Pruefentgelte.Count == 0 ? "" :
                             _daten.CoCheckPlus.Liste[_rechnungPosition].Pruefentgelte[
                                 _daten.CoCheckPlus.Liste[_rechnungPosition].Pruefentgelte.Count - 1].Bezeichnung,
                             Tabelle.ReiheNormal.Schrift, 
@@ -3825,7 +3826,8 @@ namespace Norbemex.Grouper.Drucken
                                 // A block returns NeueSeite only after HatMehrereSeiten has set
                                 // HasMorePages. Leaving the loop here therefore ends this page,
                                 // and the next call continues inside the same block.
-                                EnumDrucken diagnosenText = DiagnosenZeichnen(e, ref tmpAbstandOben, _isGrouper, _isPlus);
+                                EnumDrucken diagnosenText = DiagnosenZeichnen(e, ref tmpAbstandOben,
+                                    _isGrouper && _daten.DrgErgebnisse.Anzeigen, _isPlus);
 
                                 if (diagnosenText == EnumDrucken.NeueSeite)
                                 {
@@ -3833,7 +3835,8 @@ namespace Norbemex.Grouper.Drucken
                                     break;
                                 }
 
-                                EnumDrucken text2 = ProzedurenZeichnen(e, ref tmpAbstandOben, _isGrouper, _isPlus);
+                                EnumDrucken text2 = ProzedurenZeichnen(e, ref tmpAbstandOben,
+                                    _isGrouper && _daten.DrgErgebnisse.Anzeigen, _isPlus);
 
                                 if (text2 == EnumDrucken.NeueSeite)
                                 {
@@ -3863,7 +3866,7 @@ namespace Norbemex.Grouper.Drucken
                                 if (_daten.Fachabteilungen.Anzeigen)
                                 {
                                     EnumDrucken text5 = FachabteilungenZeichnen(e, ref tmpAbstandOben,
-                                        _isGrouper, _isPlus);
+                                        _isGrouper && _daten.DrgErgebnisse.Anzeigen, _isPlus);
 
                                     if (text5 == EnumDrucken.NeueSeite)
                                     {
@@ -3946,7 +3949,8 @@ namespace Norbemex.Grouper.Drucken
                                     }
                                 }
 
-                                EnumDrucken text = DiagnosenZeichnen(null, ref tmpAbstandOben, _isGrouper, _isPlus);
+                                EnumDrucken text = DiagnosenZeichnen(null, ref tmpAbstandOben,
+                                    _isGrouper && _daten.DrgErgebnisse.Anzeigen, _isPlus);
 
                                 if (text == EnumDrucken.NeueSeite)
                                 {
@@ -3966,7 +3970,8 @@ namespace Norbemex.Grouper.Drucken
                                     }
                                 }
 
-                                EnumDrucken text2 = ProzedurenZeichnen(null, ref tmpAbstandOben, _isGrouper, _isPlus);
+                                EnumDrucken text2 = ProzedurenZeichnen(null, ref tmpAbstandOben,
+                                    _isGrouper && _daten.DrgErgebnisse.Anzeigen, _isPlus);
 
                                 if (text2 == EnumDrucken.NeueSeite)
                                 {
@@ -4019,7 +4024,7 @@ namespace Norbemex.Grouper.Drucken
                                 if (_daten.Fachabteilungen.Anzeigen)
                                 {
                                     EnumDrucken text5 = FachabteilungenZeichnen(null, ref tmpAbstandOben,
-                                        _isGrouper, _isPlus);
+                                        _isGrouper && _daten.DrgErgebnisse.Anzeigen, _isPlus);
 
                                     if (text5 == EnumDrucken.NeueSeite)
                                     {
@@ -4056,15 +4061,18 @@ namespace Norbemex.Grouper.Drucken
                                 {
                                     if (_daten.CoCheckPlus.Anzeigen)
                                     {
-                                        EnumDrucken text7 = CoCheckPlusZeichnen(e, ref tmpAbstandOben);
+                                        EnumDrucken text7 = CoCheckPlusZeichnen(null, ref tmpAbstandOben);
 
-                                        if (text7 != EnumDrucken.NeueSeite)
+                                        if (text7 == EnumDrucken.NeueSeite)
                                         {
+                                            if (_seitenAnzahl <= e.PageSettings.PrinterSettings.ToPage)
+                                            {
+                                                continue;
+                                            }
+
+                                            isActive = false;
                                             continue;
                                         }
-
-                                        isActive = false;
-                                        continue;
                                     }
                                 }
                                 else
@@ -4089,9 +4097,18 @@ namespace Norbemex.Grouper.Drucken
                                     }
                                 }
 
+                                // A pass that ends without any break has reached the end of the
+                                // document, so no later page exists to search for.
+                                int seiteVorher = _seitenAnzahl;
+
                                 if (_doMorbi && _isGrouper)
                                 {
                                     MorbiRsaZeichnen(null, ref tmpAbstandOben);
+                                }
+
+                                if (_seitenAnzahl == seiteVorher)
+                                {
+                                    isActive = false;
                                 }
                             }
 
@@ -4138,7 +4155,7 @@ namespace Norbemex.Grouper.Drucken
 
                         // In this branch the grouper columns of diagnoses, procedures and
                         // departments also need DrgErgebnisse.Anzeigen. The page-range branch
-                        // passes _isGrouper alone.
+                        // passes the same switches.
                         EnumDrucken text = DiagnosenZeichnen(e, ref tmpAbstandOben, 
                             _isGrouper && _daten.DrgErgebnisse.Anzeigen,
                             _isPlus);
@@ -4290,6 +4307,12 @@ namespace Norbemex.Grouper.Drucken
             _fabPosition = 0;
             _altDrgPosition = 0;
             _coCheckPosition = 0;
+            _rechnungsPosition = 0;
+            _rechnungPosition = 0;
+            _gezeichnetRechnungPosition = 0;
+            _prueffehlerPosition = 0;
+            _pruefentgeltPosition = 0;
+            _morbiHmgPosition = 0;
 
             // Heading and row flags are cleared so headings and detail rows are drawn again.
             _opsVersionGezeichnet = false;
@@ -4306,6 +4329,18 @@ namespace Norbemex.Grouper.Drucken
             _morbiGesamtsummeGezeichnet = false;
             _morbiMorbiditaetsgruppenGezeichnet = false;
             _morbiUeberschriftGezeichnet = false;
+            _morbiHmgsGezeichnet = false;
+            _rechnungenUeberschriftGezeichnet = false;
+            _coCheckPlusUeberschriftGezeichnet = false;
+            _rechnungsnummerGezeichnet = false;
+            _pruefdatumGezeichnet = false;
+            _prueffehlerGezeichnet = false;
+            _pruefentgeltGezeichnet = false;
+            _gesamtBetragRechnung = 0;
+            _gesamtBetragPruefmodul = 0;
+            _ikAufnahmeGezeichnet = false;
+            _entbindungstagGezeichnet = false;
+            _anzahlDialysen = false;
         }
         
         /// <summary>
