@@ -469,7 +469,7 @@ namespace Norbemex.Grouper
                             Converting.ConvertToDouble(pruefentgeltZeile.EBetragPruefmodul)).ToString("N2", CultureInfo.CurrentCulture.NumberFormat);
                         pruefentgeltZeile.Bezeichnung = getEntgeltbezeichnung(stammdaten, getDrgStammdaten,
                             pruefentgeltZeile.Entgeltart, pruefentgeltZeile.Von, 
-                            Converting.ConvertToString(_aktuellerFall.Tables[12]),
+                            Converting.ConvertToString(_aktuellerFall.Tables["Fall"].Rows[0][12]),
                             Converting.ConvertToString(_aktuellerFall.Tables["Fall"].Rows[0][18]),
                             Converting.ConvertToString(_aktuellerFall.Tables["Fall_gen"].Rows[0][11]),
                             Converting.ConvertToInt32(_aktuellerFall.Tables["Fall_gen"].Rows[0][19]),
