@@ -1086,7 +1086,7 @@ namespace Norbemex.Grouper.CoCheck
             try
             {
                 hinweis = string.Empty;
-                if (_coCheckWorker.IsBusy)
+                if (_coCheckWorker != null && _coCheckWorker.IsBusy)
                 {
                     hinweis = "Bitte brechen Sie vor der Fall Auswahl den Ladevorgang ab.";
                     return false;
@@ -1321,7 +1321,7 @@ namespace Norbemex.Grouper.CoCheck
             // Image columns hold bitmaps, which cannot be sorted. A click on one sorts by the flag
             // column just to its left, for example column 7 by column 6. The text columns and the
             // columns listed here sort by themselves.
-            if (e.ColumnIndex != 1 && e.ColumnIndex != 24 && e.ColumnIndex != 3 && e.ColumnIndex != 4 && e.ColumnIndex != 5 && e.ColumnIndex != 18 && e.ColumnIndex != 20 && e.ColumnIndex != 22)
+            if (e.ColumnIndex != 0 && e.ColumnIndex != 1 && e.ColumnIndex != 2 && e.ColumnIndex != 24 && e.ColumnIndex != 3 && e.ColumnIndex != 4 && e.ColumnIndex != 5 && e.ColumnIndex != 18 && e.ColumnIndex != 20 && e.ColumnIndex != 22)
             {
                 DataGridViewSortieren(e.ColumnIndex - 1);
             }
