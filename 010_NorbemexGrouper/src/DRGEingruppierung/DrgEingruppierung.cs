@@ -152,9 +152,9 @@ namespace Norbemex.Grouper.DRGEingruppierung
         /// <param name="fallSpeichern">Die zu speichernde Fall Infos</param>
         public static void ErzeugeGrpDatei4Extern(string zielDatei, P21 cP21, grouper grouper, System.Collections.Generic.List<Norbemex.Grouper.Datentypen.FallInDatumBereich> fallSpeichern = null)
         {
+            var auswahlBereich = cP21.VerwendeAuswahlbereich;
             try
             {
-                var auswahlBereich = cP21.VerwendeAuswahlbereich;
                 // VerwendeAuswahlbereich is forced on for the WriteGrp call. The previous value is
                 // saved first so it can be put back.
                 cP21.VerwendeAuswahlbereich = true;
@@ -164,11 +164,14 @@ namespace Norbemex.Grouper.DRGEingruppierung
                     throw new Exception(Common.Funktionen.Funktionen.GetErrorFromErrorList(error));
                 }
 
-                cP21.VerwendeAuswahlbereich = auswahlBereich;
             }
             catch (Exception e)
             {
                 throw new Exception($"Fehler in ErzeugeGRPDatei4Eingruppierung: {e.Message}", e);
+            }
+            finally
+            {
+                cP21.VerwendeAuswahlbereich = auswahlBereich;
             }
         }
 
