@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 
 namespace Norbemex.Grouper.Entgeltbezeichnung
 {
@@ -48,8 +49,12 @@ namespace Norbemex.Grouper.Entgeltbezeichnung
                     getDrgStammdaten.SearchEntgelteOnly(entgeltschluessel, grouperJahr, entgeltAb);
 
                 // A row matches only if its validity covers the whole span from entgeltVon to
-                // entgeltBis. The first match supplies the text.
-                var res = row.Select(string.Format("dGueltigAb <= '#{0}#' AND dGueltigBis >= '#{1}#'", entgeltVon, entgeltBis));
+                // entgeltBis. The first match supplies the text. SQLite gives the dates as text
+                // yyyyMMdd, which sorts like the dates; the other databases give dates.
+                var filter = row.Columns["dGueltigAb"].DataType == typeof(string)
+                    ? "dGueltigAb <= '{0:yyyyMMdd}' AND dGueltigBis >= '{1:yyyyMMdd}'"
+                    : "dGueltigAb <= #{0:MM/dd/yyyy HH:mm:ss}# AND dGueltigBis >= #{1:MM/dd/yyyy HH:mm:ss}#";
+                var res = row.Select(string.Format(CultureInfo.InvariantCulture, filter, entgeltVon, entgeltBis));
 
                 return res.Length == 0 ? "Kann nicht ermittelt werden" : res[0]["sBez"].ToString();
             }
