@@ -107,9 +107,14 @@ namespace Norbemex.Grouper.ErweiterteOptionen {
                   ds.Tables["Fall_gen"].Rows[0][(int)EnumFallGenerierung.Base_Rate_Percent] = prozent;
                   break;
               }
-              // ImportRow copies the edited row into the main data set. Edits to ds alone would
-              // not reach DsFalldaten.
-              p21.DsFalldaten.Tables["Fall_gen"].ImportRow(ds.Tables["Fall_gen"].Rows[0]);
+              // The edited row overwrites an existing Fall_gen row of this case, or ImportRow copies it
+              // into the main data set. Edits to ds alone would not reach DsFalldaten.
+              DataRow quelle = ds.Tables["Fall_gen"].Rows[0];
+              int vorhanden = dv.Find(new object[] { quelle["IK"], quelle["Entlassender-Standort"], quelle["Entgeltbereich"], quelle["KH-internes-Kennzeichen"] });
+              if (vorhanden >= 0)
+                dv[vorhanden].Row.ItemArray = quelle.ItemArray;
+              else
+                p21.DsFalldaten.Tables["Fall_gen"].ImportRow(quelle);
             }
             else {
               Messaging.Error("Für den Fall:" + Environment.NewLine +
