@@ -606,8 +606,9 @@ namespace Norbemex.Grouper.ErweiterteOptionen
                 // Alle Änderungen der Cell verwerfen
                 dgv.CancelEdit();
 
-                // The edit is discarded and the cell reset, not restored. Combo cells get the
-                // first year (this needs a non-empty item list), text cells get an empty string.
+                // The edit is discarded and the stored value kept. Only empty cells are reset:
+                // combo cells get the first year (this needs a non-empty item list), text cells
+                // get an empty string.
                 var cell = dgv.CurrentCell as DataGridViewComboBoxCell;
 
                 if (cell != null)
@@ -615,9 +616,12 @@ namespace Norbemex.Grouper.ErweiterteOptionen
                     DataGridViewComboBoxCell comboCell = cell;
 
                     // Ersten Eintrag der ComboBox setzen
-                    dgv.Rows[dgv.CurrentCell.RowIndex].Cells[dgv.CurrentCell.ColumnIndex].Value = comboCell.Items[0];
+                    if (string.IsNullOrEmpty(dgv.CurrentCell.Value.ConvertToString()))
+                    {
+                        dgv.Rows[dgv.CurrentCell.RowIndex].Cells[dgv.CurrentCell.ColumnIndex].Value = comboCell.Items[0];
+                    }
                 }
-                else
+                else if (string.IsNullOrEmpty(dgv.CurrentCell.Value.ConvertToString()))
                 {
                     dgv.Rows[dgv.CurrentCell.RowIndex].Cells[dgv.CurrentCell.ColumnIndex].Value = string.Empty;
                 }
