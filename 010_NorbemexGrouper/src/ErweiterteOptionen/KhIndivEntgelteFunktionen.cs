@@ -108,9 +108,8 @@ namespace Norbemex.Grouper.ErweiterteOptionen
             try
             {
                 // Lines of this hospital are removed before the list is appended, so its entries
-                // are not doubled. A missing file throws here and is handled below, so nothing is
-                // written.
-                IEnumerable<string> lines = File.ReadAllLines(dateipfad).Where(line => !line.StartsWith(krankenhausIk)); //IK Eintragungen des Krankenhaus entfernen
+                // are not doubled. A missing file counts as empty and is created.
+                IEnumerable<string> lines = (File.Exists(dateipfad) ? File.ReadAllLines(dateipfad) : new string[0]).Where(line => !line.StartsWith(krankenhausIk)); //IK Eintragungen des Krankenhaus entfernen
 
                 // Only lines that are exactly "0" are dropped. Entries of other hospitals and
                 // lines starting with "0;" stay.

@@ -110,9 +110,12 @@ namespace Norbemex.Grouper.ErweiterteOptionen
             {
                 // Removing this hospital's old lines before appending replaces its entries without
                 // duplicating them, and other hospitals' lines are kept. If the file does not
-                // exist, reading throws and nothing is written.
-                var remainingLines = File.ReadAllLines(dateipfad).Where(line => !line.StartsWith(krankenhausIk));
-                File.WriteAllLines(dateipfad, remainingLines);
+                // exist, appending creates it.
+                if (File.Exists(dateipfad))
+                {
+                    var remainingLines = File.ReadAllLines(dateipfad).Where(line => !line.StartsWith(krankenhausIk));
+                    File.WriteAllLines(dateipfad, remainingLines);
+                }
                 SchreibeListeInTextdatei(list, dateipfad, true);
             }
             catch (Exception ex)
