@@ -605,6 +605,7 @@ namespace Norbemex.Grouper.Exportieren
                     {
                         MessageBox.Show(args.Error.Message, Konfigurationen.GetDrgNameUndVersion, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                         Messaging.Error(args.Error.Message);
+                        return;
                     }
 
                     if (args.Cancelled)
@@ -880,10 +881,10 @@ namespace Norbemex.Grouper.Exportieren
         private void WiederholbaresFeldEntfernenVonAnzahl(string tabelle, int minusX)
         {
             var i = 0;
-            // Removes the last minusX matching entries in text order, not display order. minusX
+            // Removes the last minusX matching entries in number order, not display order. minusX
             // must not exceed the number of matching entries, or j drops below zero and indexing
             // throws.
-            var result = lwAuswahl.Items.Cast<ListViewItem>().Where(item => item.Text.StartsWith(tabelle)).OrderBy(x => x.Text).ToList();
+            var result = lwAuswahl.Items.Cast<ListViewItem>().Where(item => item.Text.StartsWith(tabelle)).OrderBy(x => x.Text.Length).ThenBy(x => x.Text).ToList();
             var j = result.Count - 1;
             for(; i < minusX; i++)
             {
