@@ -821,7 +821,7 @@ namespace Norbemex.Grouper.Exportieren
                     // condition skips a flush at f = 0.
                     if (f > 1 && f % 100 == 0)
                     {
-                        File.AppendAllText(pfad, text.ToString(), Encoding.Default);
+                        File.AppendAllText(pfad, text.ToString(), p21.Encoding);
                         text.Clear();
                     }
                     // Case positions are 1-based.
@@ -894,6 +894,10 @@ namespace Norbemex.Grouper.Exportieren
                             if (dataSet.Tables[split[0]].Rows.Count > 0)
                             {
                                 text.Append($"{Trennzeichen}{dataSet.Tables[split[0]].Rows[0][split[1]]}");
+                            }
+                            else
+                            {
+                                text.Append(Trennzeichen);
                             }
                         }
                         else if (split.Length >= 2)
