@@ -285,9 +285,10 @@ namespace Norbemex.Grouper.Fallsuche
                 InitDataSourceDb();
             }
 
-            // The case taken over last time is cleared so a reopened form does not return it
+            // The cases taken over last time are cleared so a reopened form does not return them
             // again.
             _fallnummer = string.Empty;
+            FallnummerListe = new List<string>();
             FarbenFunktion.FarbenSetzen(Funktionen.GetAllControls(this), null, false);
         }
 
@@ -2011,7 +2012,7 @@ namespace Norbemex.Grouper.Fallsuche
             // The number of panel rows is the field count divided by the panels per row, rounded
             // up, with a minimum of 1. Example: 912 px / 225 gives 4 panels per row. 14 fields
             // then need 4 rows, which the callers turn into 4 × 30 = 120 px.
-            int panelsNebeneinander = flpFilter.Width / _panelWidth;
+            int panelsNebeneinander = Math.Max(1, flpFilter.Width / _panelWidth);
             int rows = 1; //mindestens 1 wird benötigt
             while (_anzahlFilterfelder - (panelsNebeneinander * rows) > 0)
             {
@@ -2070,6 +2071,7 @@ namespace Norbemex.Grouper.Fallsuche
             tbFallnummer.Text = string.Empty;
             tbVersichertennummer.Text = string.Empty;
             tbIk.Text = string.Empty;
+            tbEntBereich.Text = string.Empty;
             tbDrg.Text = string.Empty;
             tbHauptdiagnose.Text = string.Empty;
             tbNebendiagnosen.Text = string.Empty;
