@@ -939,18 +939,18 @@ namespace Norbemex.Grouper.Fallsuche
         }
 
         /// <summary>
-        /// Moving the current cell to the first cell makes the grid validate and commit any edit in
-        /// progress on the visible tab.
+        /// Ending the edit makes the grid validate and commit any edit in progress on the visible
+        /// tab, also one in the first cell.
         /// </summary>
         private void CommitDataGridViewCell()
         {
             if (this.tcMain.SelectedIndex == 0 && this.dgvIcd.Rows.Count > 0)
             {
-                this.dgvIcd.CurrentCell = this.dgvIcd[0, 0];
+                this.dgvIcd.EndEdit();
             }
             else if (this.tcMain.SelectedIndex == 1 && this.dgvOps.Rows.Count > 0)
             {
-                this.dgvOps.CurrentCell = this.dgvOps[0, 0];
+                this.dgvOps.EndEdit();
             }
         }
 
@@ -963,6 +963,7 @@ namespace Norbemex.Grouper.Fallsuche
         {
             string error;
             string hinweis;
+            this.CommitDataGridViewCell();
             this.FallEdit = this.EditierenStarten(speichernMethode, out error, out hinweis);
 
             if (!string.IsNullOrEmpty(hinweis))
