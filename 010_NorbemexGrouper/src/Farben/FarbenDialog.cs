@@ -262,7 +262,7 @@ namespace Norbemex.Grouper.Farben
             if (DialogResult == DialogResult.OK) return true;
 
             // The question is asked for the first editor that reports changes. Later checks run
-            // only while _speichern is still Undefiniert, so one answer applies to all editors.
+            // only while _speichern is still NichtNotwendig, so one answer applies to all editors.
             if (_buttonFarbControl != null && _buttonFarbControl.AenderungenVorhanden())
             {
                 _speichern = Speichern();
@@ -300,7 +300,11 @@ namespace Norbemex.Grouper.Farben
 
             // Returning false makes FarbenDialog_FormClosing cancel the close, so the dialog stays
             // open.
-            if (_speichern == EnumSpeichernDialog.Abbrechen) return false;
+            if (_speichern == EnumSpeichernDialog.Abbrechen)
+            {
+                _speichern = EnumSpeichernDialog.NichtNotwendig;
+                return false;
+            }
 
             if (_speichern == EnumSpeichernDialog.Ja)
             {
