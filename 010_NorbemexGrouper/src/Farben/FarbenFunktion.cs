@@ -351,6 +351,8 @@ namespace Norbemex.Grouper.Farben
             // Defaults must be written to the configuration before repainting, because
             // FarbenSetzen and FarbenSetzenMenuStrip read the colours from there. The week block
             // colour belongs to the options and is not reset here.
+            string textBoxGueltigAlt = Norbemex.Grouper.Konfigurationen.Farben.TextBox.HintergrundGueltig;
+            string textBoxUngueltigAlt = Norbemex.Grouper.Konfigurationen.Farben.TextBox.HintergrundUngueltig;
             Norbemex.Grouper.Konfigurationen.Farben.Button.SetDefaultHintergrund();
             Norbemex.Grouper.Konfigurationen.Farben.Button.SetDefaultRahmen();
             Norbemex.Grouper.Konfigurationen.Farben.Button.SetDefaultMausPress();
@@ -370,7 +372,7 @@ namespace Norbemex.Grouper.Farben
             Norbemex.Grouper.Konfigurationen.Farben.Panel.SetDefaultHintergrund();
             Norbemex.Grouper.Konfigurationen.Farben.Besonderheiten.SetDefaultSplitter();
             Norbemex.Grouper.Konfigurationen.Farben.Besonderheiten.SetDefaultHideButton();
-            FarbenSetzen(controls, dgvOps, true);
+            FarbenSetzen(controls, dgvOps, true, textBoxGueltigAlt, textBoxUngueltigAlt);
             FarbenSetzenMenuStrip(toolStripMenuItem);
         }
         #endregion
