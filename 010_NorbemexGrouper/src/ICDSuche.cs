@@ -58,7 +58,7 @@ namespace Norbemex.Grouper
                 // The thesaurus cell is cleared and a diagnosis cell is set so that btnOK_Click
                 // takes the dgvICD branch.
                 dgvThe.CurrentCell = null;
-                dgvICD.CurrentCell = dgvICD[3, 0];
+                dgvICD.CurrentCell = dgvICD[2, 0];
                 btnOK_Click(null, null);
             }
 
