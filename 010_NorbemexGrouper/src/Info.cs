@@ -1007,6 +1007,7 @@ namespace Norbemex.Grouper
 			linkLabelMail.TabIndex = 15;
 			linkLabelMail.TabStop = true;
 			linkLabelMail.Text = "support@helpdesk.example";
+			linkLabelMail.LinkClicked += linkLabelMail_LinkClicked;
 			//
 			// linkLabelGetDRG
 			//
@@ -1019,6 +1020,7 @@ namespace Norbemex.Grouper
 			linkLabelGetDRG.TabIndex = 14;
 			linkLabelGetDRG.TabStop = true;
 			linkLabelGetDRG.Text = "www.vendor.example";
+			linkLabelGetDRG.LinkClicked += linkLabelGetDRG_LinkClicked;
 			//
 			// lbMail
 			//
