@@ -186,6 +186,8 @@ namespace Norbemex.Grouper.InterneFunktionen
             dgv.DataSource = _dataTableAnzeige;
             // Rows exist only after DataSource is set, so the images are set afterwards.
             SetImages();
+            // Sorting rebuilds the rows, so the images are set again after each sort.
+            dgv.Sorted += (s, args) => SetImages();
 
             FensterPositionHelper.SetPos(this, Konfigurationen.FensterInformationen.InterneFunktionen);
         }
