@@ -1288,6 +1288,13 @@ namespace Norbemex.Grouper
                     return false;
                 }
 
+                // Without a database connection the search closes at once and takes over no
+                // hospital, so the fields keep their values.
+                if (krankenhaussucheAnzeige.GetKrankenhausIk() == null)
+                {
+                    return false;
+                }
+
                 name.Text = krankenhaussucheAnzeige.GetKrankenhaus();
                 ik.Text = krankenhaussucheAnzeige.GetKrankenhausIk();
                 basisfallwert.Text = krankenhaussucheAnzeige.GetBasisfallwert();

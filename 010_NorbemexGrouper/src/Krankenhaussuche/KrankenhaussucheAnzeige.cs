@@ -59,8 +59,8 @@ namespace Norbemex.Grouper.Krankenhaussuche
             // replaced by dgvScrollBar.
             dgvKrankenhaus.MouseWheel += DgvDaten_MouseWheel;
             ShowNeededFilter();
-            // False when a single hospital matched. The getters then already hold its values and
-            // the dialog need not be shown.
+            // False when a single hospital matched, whose values the getters then hold, or when
+            // there is no database connection, where they stay null. The dialog need not be shown.
             AnzeigenNotwendig = AnzeigeLadenFunktion();
             // Runs after loading so that filter controls created during loading also get the
             // colors.
@@ -222,7 +222,7 @@ namespace Norbemex.Grouper.Krankenhaussuche
 
         private int GetHoehenMultiplikator()
         {
-            var felderPerZeile = flpFilter.Width / _panelWidth;
+            var felderPerZeile = Math.Max(1, flpFilter.Width / _panelWidth);
             var multiplikator = 1;
 
             // Integer ceiling of fields divided by fields per row, with at least 1. Example: width
@@ -252,6 +252,7 @@ namespace Norbemex.Grouper.Krankenhaussuche
 
         private void MenuItemsHinzufuegen(DataGridViewColumnCollection columnCollection)
         {
+            tsmiSpaltenAnzeigen.DropDownItems.Clear();
             foreach (DataGridViewColumn column in columnCollection)
             {
                 var menuItem = new ToolStripMenuItem
@@ -387,6 +388,7 @@ namespace Norbemex.Grouper.Krankenhaussuche
             {
                 MessageBox.Show("Das abrufen der Krankenhausdaten ist nicht möglich, da keine Verbindung zur Datenbank vorhanden ist.", Konfigurationen.GetDrgNameUndVersion, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 Close();
+                return false;
             }
 
             var krankenhausdaten = _stammdaten.GetKrankenhausdaten(_abrechnungsart, string.Empty, _aufnahmedatum, false);
@@ -408,6 +410,7 @@ namespace Norbemex.Grouper.Krankenhaussuche
 
             if (NorbemexFunktionen.Funktionen.IsOsUnix())
             {
+                flpFilter.Controls.Clear();
                 ErzeugeAlleFilterEingabefelder();
             }
             else
@@ -990,6 +993,7 @@ namespace Norbemex.Grouper.Krankenhaussuche
 
             if (frmNeuesKrankenhaus.KrankenhausInfo == null) return;
 
+            _eingabeText = string.Empty;
             AnzeigeLadenFunktion();
             // Filters to the IK of the new hospital so it is the row on display.
             _eingabeText = frmNeuesKrankenhaus.KrankenhausInfo.Ik;
