@@ -864,7 +864,7 @@ namespace Norbemex.Grouper
             var ergebnis = 0.0;
             foreach (DataRow row in entgelteGrp.Rows)
             {
-                if (!string.IsNullOrEmpty(Converting.ConvertToString(row[8])) ||
+                if (!string.IsNullOrEmpty(Converting.ConvertToString(row[8])) &&
                     !string.IsNullOrEmpty(Converting.ConvertToString(row[7])))
                     ergebnis += GesamtBetragGeneriertesEntgelt(Convert.ToDouble(row[8]), Convert.ToInt32(row[7]));
             }
