@@ -759,7 +759,7 @@ namespace Norbemex.Grouper
                 {
                     uhrzeit = "0000";
                 }
-                dt = tag + uhrzeit;
+                dt = tag + " " + uhrzeit;
             }
 
             // A blank tag gives null. The check comes after the time handling, so uhrzeit has no
@@ -769,7 +769,7 @@ namespace Norbemex.Grouper
 
             // If parsing fails, result stays DateTime.MinValue, which formats as 000101010000. The
             // output is always 12 digits: year, month, day, hour, minute.
-            DateTime.TryParseExact(dt, "dd.MM.yyyy HH:mm", CultureInfo.CurrentCulture, DateTimeStyles.None, out DateTime result);
+            DateTime.TryParseExact(dt, new[] { "dd.MM.yyyy HH:mm", "dd.MM.yyyy HHmm", "dd.MM.yyyy" }, CultureInfo.CurrentCulture, DateTimeStyles.None, out DateTime result);
             return result.ToString("yyyyMMddHHmm");
         }
 
