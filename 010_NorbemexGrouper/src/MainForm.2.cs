@@ -465,6 +465,7 @@ namespace Norbemex.Grouper
             // exists only without Plus, and DgvRechnung only with Plus.
             if (!IsPlus())
             {
+                DgvGenEnt.FallAenderung = false;
                 DgvErfEnt.FallAenderung = false;                
             }
             else
@@ -749,7 +750,8 @@ namespace Norbemex.Grouper
             cbEGR.SelectedIndex = 0;
             cbEinweisung.SelectedIndex = 0;
             cbGeschlecht.SelectedIndex = 2;
-            cbFallZusammen.SelectedIndex = 0;
+            if (cbFallZusammen.Items.Count > 0)
+                cbFallZusammen.SelectedIndex = 0;
             tbAlterTage.Text = "0";
             tbAlterTage.Tag = tbAlterTage.Text;
             tbVerweildauer.Text = "0";
