@@ -490,9 +490,13 @@ namespace Norbemex.Grouper
         {
             for (int i = 0; i < tableIcd.Rows.Count; i++)
             {
-                // Rows without a code are skipped, but the index passed to the grid is still the
-                // table row index.
-                if (string.IsNullOrEmpty(tableIcd.Rows[i][6]?.ToString())) continue;
+                // A row without a code gets an empty grid row, so the index passed to the grid
+                // stays the table row index.
+                if (string.IsNullOrEmpty(tableIcd.Rows[i][6]?.ToString()))
+                {
+                    DgvIcd.AddRow();
+                    continue;
+                }
 
                 string icd = tableIcd.Rows[i][6].ToString();
                 string lokalisation = tableIcd.Rows[i][9].ToString();

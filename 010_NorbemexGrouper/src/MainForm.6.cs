@@ -558,6 +558,12 @@ namespace Norbemex.Grouper
                 // Every diagnosis is moved to the selected catalog's year in the case data, not
                 // just in the grid.
                 AktuellerFall.Tables["Icd"].Rows[i][5] = icdKatalogJahr;
+                // A row without a code gets an empty grid row, so grid row i stays table row i.
+                if (string.IsNullOrEmpty(diagnoseIcd))
+                {
+                    DgvIcd.AddRow();
+                    continue;
+                }
                 DgvIcd.ZeileHinzufuegenUndDataGridViewWerteSetzen(diagnoseIcd, lokalisation, verschluesselung, i, icdKatalogJahr.ToString(), istHauptdiagnose);
 
                 // Rows whose column 9 is "N" get the changed background again after the rebuild.

@@ -506,6 +506,12 @@ namespace Norbemex.Grouper.Simulierung
             for (var i = 0; i < tableIcd.Rows.Count; i++)
             {
                 var icd = Converting.ConvertToString(tableIcd.Rows[i][6]);
+                // A row without a code gets an empty grid row, so grid row i stays table row i.
+                if (string.IsNullOrEmpty(icd))
+                {
+                    this.DgvIcd.AddRow();
+                    continue;
+                }
                 var lokalisation = MainAnzeigeFunktionen.ConvertToChar(tableIcd.Rows[i][7]);
                 var aktiv = Converting.ConvertToString(tableIcd.Rows[i][9]);
                 var hauptdiagnose = String.Equals(tableIcd.Rows[i][4].ToString(), "HD", StringComparison.CurrentCultureIgnoreCase);
