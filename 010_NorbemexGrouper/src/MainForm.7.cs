@@ -509,14 +509,13 @@ namespace Norbemex.Grouper
                 // rates.
                 this.GrouperErgebnisseUndAnzeigen(this.AktuellerFall, true);
             }
-            // The check looks at the IK field in the form, but the value returned is the
-            // configured IK.
+            // The check looks at the IK field in the form, and the value returned is that IK.
             if (String.IsNullOrEmpty(this.GetKrankenhausIk()))
             {
                 MessageBox.Show("Der Vorgang wird abgebrochen, weil noch kein Krankenhaus ausgewählt wurde", Konfigurationen.GetDrgNameUndVersion, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return string.Empty;
             }
-            return Konfigurationen.Optionen.Krankenhausdaten.Ik;
+            return this.GetKrankenhausIk();
         }
         #endregion
 
