@@ -562,7 +562,7 @@ namespace Norbemex.Grouper
                         return false;
                     }
 
-                    if (!MainAnzeigeFunktionen.AufnahmegewichtFuerBabyVorhanden(tbAlterTage.Text, tbAlterJ.Text, tbAufnahmedatum.Text))
+                    if (!MainAnzeigeFunktionen.AufnahmegewichtFuerBabyVorhanden(tbAlterTage.Text, tbAlterJ.Text, tbGewicht.Text))
                     {
                         MessageBox.Show(
                             "Bei Alter in Jahren = 0 muss das Aufnahmegewicht angegeben werden.",
