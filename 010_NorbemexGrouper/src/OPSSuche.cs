@@ -91,8 +91,8 @@ namespace Norbemex.Grouper
             // Clears the procedure cell so that btnOK_Click falls through to the thesaurus grid.
             dgvOPS.CurrentCell = null;
             dgvOPS.ClearSelection();
-            // Column 1 of dgvThe is sOPSMitThe, the code as displayed.
-            dgvInfo.DataSource = _getDrgStammdaten.SearchOpsInfoOnly(dgv[1, e.RowIndex].Value.ToString(), cbOPSKat.Text);
+            // Column sOPSThe of dgvThe holds the plain code.
+            dgvInfo.DataSource = _getDrgStammdaten.SearchOpsInfoOnly(dgv["sOPSThe", e.RowIndex].Value.ToString(), cbOPSKat.Text);
             ColorZusatzinfo();
         }
 
