@@ -93,6 +93,10 @@ namespace Norbemex.Grouper
     /// Selection of cbMerkmalBe before its list opened, restored if the list closes without a pick.
     /// </summary>
     private int _dropDownMerkmalBeIndex;
+    /// <summary>
+    /// Selection of each Items-filled box before its list opened, restored if the list closes without a pick.
+    /// </summary>
+    private readonly Dictionary<ComboBox, int> _dropDownIndex = new Dictionary<ComboBox, int>();
 
     #endregion Private Felder
 
@@ -322,7 +326,7 @@ namespace Norbemex.Grouper
       }
       else
       {
-        combobox = new[] { cbOGrouperVersion };
+        combobox = new[] { cbOGrouperVersion, cbOFTYP };
       }
 
       foreach (var item in combobox)
@@ -347,6 +351,7 @@ namespace Norbemex.Grouper
     private void comboBox_DropDownClosed(object sender, EventArgs e)
     {
       var combobox = (ComboBox)sender;
+      if (combobox.SelectedIndex == -1 && _dropDownIndex.TryGetValue(combobox, out var index)) combobox.SelectedIndex = index;
       combobox.FormattingEnabled = true;
     }
 
@@ -358,7 +363,11 @@ namespace Norbemex.Grouper
       var combobox = (ComboBox)sender;
       // The selection is cleared only for boxes filled through Items; a data-bound box keeps its
       // selection.
-      if (combobox.DataSource == null) combobox.SelectedIndex = -1;
+      if (combobox.DataSource == null)
+      {
+        _dropDownIndex[combobox] = combobox.SelectedIndex;
+        combobox.SelectedIndex = -1;
+      }
       combobox.FormattingEnabled = false;
     }
 
