@@ -99,9 +99,12 @@ namespace Norbemex.Grouper.P21Filtern
                 {
                     return false;
                 }
-                // This is set only after the list was read. With an empty path it is left as it
-                // was.
+                // This is set only after the list was read. Otherwise it is reset to false.
                 Konfigurationen.P21FilterSettings.P21Filter.FallnummernVerwenden = true;
+            }
+            else
+            {
+                Konfigurationen.P21FilterSettings.P21Filter.FallnummernVerwenden = false;
             }
 
             return true;
