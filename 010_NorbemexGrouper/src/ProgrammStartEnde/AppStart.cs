@@ -338,13 +338,13 @@ namespace Norbemex.Grouper.ProgrammStartEnde
             exitCode = ExitCodes.Ok;
 
             // The process PATH is extended before the folder's existence is checked, so even a
-            // missing folder gets appended. A null home value makes Contains throw.
+            // missing folder gets appended. A null home value is not appended.
             var drghome = Environment.GetEnvironmentVariable(Konstanten.DrgHomeEnviromentName);
 
             var path = Environment.GetEnvironmentVariable("PATH");
             // Contains is a substring test. A PATH entry such as C:\DRG\old already counts as
             // containing C:\DRG, so nothing is appended.
-            if (path != null && !path.Contains(drghome))
+            if (path != null && drghome != null && !path.Contains(drghome))
             {
                 var erg = Environment.GetEnvironmentVariable("PATH") + ";" + drghome;
                 // This changes only this process's environment and what child processes inherit.
