@@ -218,6 +218,7 @@ namespace Norbemex.Grouper.Pseudonymisierung
                 {
                     // A null falldaten means the input file is the source. It is loaded inside the
                     // worker so the read stays off the UI thread and reports through _worker.
+                    P21 quelle = _p21;
                     if (falldaten == null)
                     {
                         var p21 = new P21(String.Empty);
@@ -225,6 +226,7 @@ namespace Norbemex.Grouper.Pseudonymisierung
                         p21.Load21(eingabe.Eingabepfad, _worker, out strUnused, true);
 
                         falldaten = p21.DsFalldaten;
+                        quelle = p21;
                     }
 
                     // fallnummerListe must not be null. An empty list means all cases are
@@ -235,24 +237,26 @@ namespace Norbemex.Grouper.Pseudonymisierung
                         // every list position, found or not. So entry i always gets 10000000 + i;
                         // for example, the third entry gets 10000002.
                         int x = 10000000;
+                        bool ersteDatei = true;
                         for (int i=0; i<fallnummerListe.Count; i++ )
                         {
                             string fallnummer = fallnummerListe[i];
-                            // Cases are looked up in _p21 whatever source falldaten came from.
+                            // Cases are looked up in the P21 instance that falldaten came from.
                             // GetCaseNr receives the found position plus one; a position of 4
                             // becomes 5.
-                            int? caseNr = MainAnzeigeFunktionen.GetFallPosition(_p21, fallnummer);
+                            int? caseNr = MainAnzeigeFunktionen.GetFallPosition(quelle, fallnummer);
                             if (caseNr != null)
                             {
                                 int dummy1;
-                                DataSet dsFalldaten = _p21.GetCaseNr(caseNr.Value + 1, out dummy1, null, false, _isPlus);
+                                DataSet dsFalldaten = quelle.GetCaseNr(caseNr.Value + 1, out dummy1, null, false, _isPlus);
                                 PseudoFunktionen.Pseudonymisieren(dsFalldaten, eingabe, _worker, x);
 
-                                // Only list position 0 calls ErzeugeCsvDatei with the last two
-                                // flags false, true. Every later position uses true, false. If
-                                // position 0 is not found, no call with false, true is made.
-                                if (i == 0)
+                                // Only the first found list position calls ErzeugeCsvDatei with
+                                // the last two flags false, true. Every later position uses
+                                // true, false.
+                                if (ersteDatei)
                                 {
+                                    ersteDatei = false;
                                     foreach (var s in _p21FileList)
                                     {
                                         PseudoFunktionen.ErzeugeCsvDatei(dsFalldaten, _p21.DsFelddefinitionenFeldanzahlen, _p21.DrFelddefinitionen,
@@ -357,6 +361,7 @@ namespace Norbemex.Grouper.Pseudonymisierung
                     // Numbering works as in DoWork: position i gets 10000000 + i, even when the
                     // load at that position fails.
                     int x = 10000000;
+                    bool ersteDatei = true;
                     for (int i = 0; i < maxFaelle; i++)
                     {
                         string dummyKey;
@@ -371,8 +376,9 @@ namespace Norbemex.Grouper.Pseudonymisierung
                             PseudoFunktionen.Pseudonymisieren(falldaten, eingabe, null, x);
 
                             //Schreiben
-                            if (i == 0)
+                            if (ersteDatei)
                             {
+                                ersteDatei = false;
                                 foreach (var s in _p21FileList)
                                 {
                                     PseudoFunktionen.ErzeugeCsvDatei(falldaten, _p21.DsFelddefinitionenFeldanzahlen, _p21.DrFelddefinitionen,
@@ -391,7 +397,11 @@ namespace Norbemex.Grouper.Pseudonymisierung
                             // Cancellation is checked only after the current case is fully written
                             // to all six files. A stop therefore leaves the output complete up to
                             // that case.
-                            if (_worker.CancellationPending) return;
+                            if (_worker.CancellationPending)
+                            {
+                                args.Cancel = true;
+                                return;
+                            }
 
                             // Progress is reported at i = 0, 1 and every tenth position. With 250
                             // cases, that is 0, 1, 10, 20 … 240.
@@ -419,7 +429,7 @@ namespace Norbemex.Grouper.Pseudonymisierung
                                     MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     Messaging.Error(message);
                 }
-                else
+                else if (!args.Cancelled)
                 {
                     if (eingabe.PseudoGeladen) GeladeneFaellePseudonymisiert = true;
                     MessageBox.Show("Pseudonymisieren war erfolgreich.",
