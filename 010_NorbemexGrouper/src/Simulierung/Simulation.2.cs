@@ -52,8 +52,9 @@ namespace Norbemex.Grouper.Simulierung
                 bool allesEntgelte = AlleZusatzentgelteHinzufuegen(grpErgebnis.Tables["Ent_grp"], Converting.ConvertToString(aktuellerFall.Tables["Fall_gen"].Rows[0][2]));
                 if (!allesEntgelte)
                 {
-                    // Grid rows are matched to table rows by index only. Grid rows beyond the
-                    // table's row count are skipped.
+                    // Grid rows are matched to table rows by the table row index stored when the
+                    // grid row was added, otherwise by grid index. Grid rows beyond the table's
+                    // row count are skipped.
                     FuelleBezeichnungInTabelle(dgvEnt, "Ent_grp", 1, 12);
                 }
 
@@ -337,9 +338,10 @@ namespace Norbemex.Grouper.Simulierung
             {
                 // This guard keeps the loop from writing past the last table row when the grid
                 // holds more rows.
-                if (i < AktuellerFall.Tables[tableName].Rows.Count)
+                var tabellenIndex = dgv.Rows[i].Tag is int zeile ? zeile : i;
+                if (tabellenIndex < AktuellerFall.Tables[tableName].Rows.Count)
                 {
-                    AktuellerFall.Tables[tableName].Rows[i][columnIndexTable] = Converting.ConvertToString(dgv[columnIndexDgv, i].Value);
+                    AktuellerFall.Tables[tableName].Rows[tabellenIndex][columnIndexTable] = Converting.ConvertToString(dgv[columnIndexDgv, i].Value);
                 }
             }
         }
@@ -354,6 +356,7 @@ namespace Norbemex.Grouper.Simulierung
         {
             dgvEnt.Rows.Add();
             var index = dgvEnt.Rows.Count - 1;
+            dgvEnt.Rows[index].Tag = row.Table.Rows.IndexOf(row);
             var entDatumAb = MainAnzeigeFunktionen.EnglischesDatumZuDeutschesDatum(Converting.ConvertToString(row[5]));
             var entDatumBis = MainAnzeigeFunktionen.EnglischesDatumZuDeutschesDatum(Converting.ConvertToString(row[6]));
             var entgeltId = Converting.ConvertToString(row[4]);
