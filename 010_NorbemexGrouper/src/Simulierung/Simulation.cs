@@ -731,11 +731,13 @@ namespace Norbemex.Grouper.Simulierung
             // a new one is created only when the previous one is idle.
             if (this._grouperWorker != null && this._grouperWorker.IsBusy) return;
             this._grouperWorker = new BackgroundWorker();
+            var fallKopie = this.AktuellerFall.Copy();
+            var grouperversion = this.tbGrouperversion.Text;
             this._grouperWorker.DoWork += (_, args) =>
             {
-                // Grouping runs on the case data set itself, not on a copy. The edits made through
-                // this window are therefore what gets grouped.
-                args.Result = this.StartGroup.GetGrouperErgebnisse(this.AktuellerFall, this.tbGrouperversion.Text, this._p21);
+                // Grouping runs on a copy of the case data set taken when the run starts. The edits
+                // made through this window up to that point are therefore what gets grouped.
+                args.Result = this.StartGroup.GetGrouperErgebnisse(fallKopie, grouperversion, this._p21);
             };
 
             this._grouperWorker.RunWorkerCompleted += (_, args) =>
@@ -753,10 +755,18 @@ namespace Norbemex.Grouper.Simulierung
                     // stays in place.
                     if (args.Result != null)
                     {
+                        // The grouped tables of the copy are taken over into the case data set,
+                        // which is saved with them and serves as the result.
+                        foreach (var tabelle in new[] { "Fall_grp", "Icd_grp", "Ops_grp", "Ent_grp", "Fab_grp", "Erfb_grp" })
+                        {
+                            this.AktuellerFall.Tables[tabelle].Clear();
+                            this.AktuellerFall.Tables[tabelle].Merge(((DataSet)args.Result).Tables[tabelle]);
+                        }
+
                         // The display runs before the result is stored, so if displaying throws,
-                        // AktuellerFallGrouperErg keeps the previous result.
-                        this.ZeigeFallGruppierungsergebnisse(this.AktuellerFall, (DataSet)args.Result);
-                        this.AktuellerFallGrouperErg = (DataSet)args.Result;
+                        // AktuellerFallGrouperErg is not set.
+                        this.ZeigeFallGruppierungsergebnisse(this.AktuellerFall, this.AktuellerFall);
+                        this.AktuellerFallGrouperErg = this.AktuellerFall;
                     }
                 }
                 catch (Exception exception)
