@@ -94,7 +94,7 @@ namespace Norbemex.Grouper.Sortieren
                 // filled grid.
                 hauptdiagnoseSetzen();
                 if (DsFallGrp != null)
-                    flagsSetzen(DsFall.Tables["Icd_grp"], DsFall.Tables["Icd"], kgwAdrg);
+                    flagsSetzen(DsFallGrp.Tables["Icd_grp"], DsFall.Tables["Icd"], kgwAdrg);
             }
 
             SetGlyphDirection(sortOrder);
