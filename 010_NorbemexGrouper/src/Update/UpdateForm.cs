@@ -86,10 +86,10 @@ namespace Norbemex.Grouper.Update
         {
             try
             {
-                // The versions are compared as ordinal text, ignoring case. Any stored value equal
-                // to or after the current one in that order hides the dialog, and the grid and
-                // height stay untouched.
-                if (string.Compare(Konfigurationen.Optionen.Einstellungen.UpdateVersion, Konfigurationen.GetVersion, StringComparison.OrdinalIgnoreCase) >= 0)
+                // The versions are compared numerically by component when both parse, otherwise as
+                // ordinal text, ignoring case. Any stored value equal to or after the current one
+                // in that order hides the dialog, and the grid and height stay untouched.
+                if (VersionVergleichen(Konfigurationen.Optionen.Einstellungen.UpdateVersion, Konfigurationen.GetVersion) >= 0)
                 {
                     UpdateInformationenAnzeigen = false;
                     return;
@@ -139,6 +139,17 @@ namespace Norbemex.Grouper.Update
                 Messaging.Error(ex);
                 MessageBox.Show(meldung, Konfigurationen.GetDrgNameUndVersion, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             }
+        }
+
+        /// <summary>
+        /// Vergleicht zwei Versionsangaben
+        /// </summary>
+        private static int VersionVergleichen(string gespeichert, string aktuell)
+        {
+            Version vGespeichert, vAktuell;
+            if (Version.TryParse(gespeichert, out vGespeichert) && Version.TryParse(aktuell, out vAktuell))
+                return vGespeichert.CompareTo(vAktuell);
+            return string.Compare(gespeichert, aktuell, StringComparison.OrdinalIgnoreCase);
         }
 
         /// <summary>
