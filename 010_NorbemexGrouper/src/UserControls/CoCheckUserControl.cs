@@ -238,7 +238,7 @@ public partial class CoCheckUserControl : UserControl
             }
 
             err = string.Empty;
-            Process.Start(url);
+            Process.Start(new ProcessStartInfo(url) { UseShellExecute = true });
             return true;
         }
         catch (Exception ex)
