@@ -566,6 +566,7 @@ namespace Norbemex.Grouper.UserControls
             string datum;
             string uhrzeit;
             string dtUhrzeit;
+            string eingabe;
             // Each helper returns an empty string when the cell is unchanged or the input is
             // rejected, and an empty result means the main form is not updated. Rejected input is
             // reverted with CancelEdit rather than e.Cancel, so the user leaves the cell with the
@@ -591,7 +592,12 @@ namespace Norbemex.Grouper.UserControls
 
                     break;
                 case 6:
-                    uhrzeit = UhrzeitAnpassenDataGridView(Converting.ConvertToString(dgvFAB[columnIndex, rowIndex].EditedFormattedValue), rowIndex, columnIndex);
+                    eingabe = Converting.ConvertToString(dgvFAB[columnIndex, rowIndex].EditedFormattedValue);
+                    uhrzeit = UhrzeitAnpassenDataGridView(eingabe, rowIndex, columnIndex);
+                    if (String.IsNullOrEmpty(uhrzeit) && !String.IsNullOrEmpty(eingabe))
+                    {
+                        break;
+                    }
                     dtUhrzeit = GetDatumMitUhrzeit(Converting.ConvertToString(dgvFAB[5, rowIndex].Value), uhrzeit);
                     if (!string.IsNullOrEmpty(dtUhrzeit))
                     {
@@ -599,7 +605,12 @@ namespace Norbemex.Grouper.UserControls
                     }
                     break;
                 case 8:
-                    uhrzeit = UhrzeitAnpassenDataGridView(Converting.ConvertToString(dgvFAB[columnIndex, rowIndex].EditedFormattedValue), rowIndex, columnIndex);
+                    eingabe = Converting.ConvertToString(dgvFAB[columnIndex, rowIndex].EditedFormattedValue);
+                    uhrzeit = UhrzeitAnpassenDataGridView(eingabe, rowIndex, columnIndex);
+                    if (String.IsNullOrEmpty(uhrzeit) && !String.IsNullOrEmpty(eingabe))
+                    {
+                        break;
+                    }
                     dtUhrzeit = GetDatumMitUhrzeit(Converting.ConvertToString(dgvFAB[7, rowIndex].Value), uhrzeit);
                     if (!string.IsNullOrEmpty(dtUhrzeit))
                     {
@@ -727,6 +738,10 @@ namespace Norbemex.Grouper.UserControls
 
         private void NeuenTagSetzen(int columnIndex, int rowIndex)
         {
+            if (String.IsNullOrEmpty(_neuerTag))
+            {
+                return;
+            }
             dgvFAB[columnIndex, rowIndex].Value = _neuerTag;
             // Cleared after writing so the pending value is not applied to a later cell.
             _neuerTag = String.Empty;
@@ -764,6 +779,10 @@ namespace Norbemex.Grouper.UserControls
 
         private void NeueUhrzeitSetzen(int columnIndex, int rowIndex)
         {
+            if (String.IsNullOrEmpty(_neueUhrzeit))
+            {
+                return;
+            }
             dgvFAB[columnIndex, rowIndex].Value = _neueUhrzeit;
             _neueUhrzeit = String.Empty;
         }
