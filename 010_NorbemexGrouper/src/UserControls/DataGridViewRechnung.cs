@@ -130,6 +130,8 @@ namespace Norbemex.Grouper.UserControls
             // Column 5 is colDel, the delete image.
             if (columnIndex == 5)  // Column
             {
+                // The blank entry row holds no invoice and is not removed.
+                if (rowIndex == IndexLetzteZeile() && rowIndex != 0) return;
                 // The grid row goes first. RowsRemoved adds a fresh blank row if the grid becomes
                 // empty. MainForm then removes the entry at the same index, so grid row i and
                 // MainForm entry i must stay aligned.
