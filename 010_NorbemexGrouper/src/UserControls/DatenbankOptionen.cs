@@ -274,13 +274,12 @@ namespace Norbemex.Grouper.UserControls
                 case "DateiAuswahl":
                     splitContainerDatenbank.Panel2Collapsed = ViewModel.DateiAuswahl;
                     break;
-                // This case only ever shows the warning. It never hides it again, whatever the
-                // value of Warnhinweis.
+                // This case shows or hides the warning according to the value of Warnhinweis.
                 case "Warnhinweis":
                     Messaging.Info($@"Text: {ViewModel.WarnhinweisTooltip}");
                     Messaging.Info($@"Widt: {tbWarnhinweis.Width}");
-                    tbWarnhinweis.Visible = true;
-                    pbWarning.Visible = true;
+                    tbWarnhinweis.Visible = ViewModel.Warnhinweis;
+                    pbWarning.Visible = ViewModel.Warnhinweis;
                     break;
                 case "WarnhinweisTooltip":
                     tbWarnhinweis.Text = ViewModel.WarnhinweisTooltip;
