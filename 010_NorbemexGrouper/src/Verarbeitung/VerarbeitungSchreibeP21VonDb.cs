@@ -68,8 +68,10 @@ namespace Norbemex.Grouper.Verarbeitung
                 {
                     MessageBox.Show(Converting.ConvertToString(Error), Konfigurationen.GetDrgNameUndVersion, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 }
-
-                _mainForm.NichtGespeicherteFallaenderungInDatei = false;
+                else
+                {
+                    _mainForm.NichtGespeicherteFallaenderungInDatei = false;
+                }
             }
             catch (Exception ex)
             {

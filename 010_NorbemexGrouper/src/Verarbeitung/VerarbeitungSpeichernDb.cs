@@ -96,9 +96,10 @@ namespace Norbemex.Grouper.Verarbeitung
                 if (Error != string.Empty)
                 {
                     MessageBox.Show(Converting.ConvertToString(Error), Konfigurationen.GetDrgNameUndVersion, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    return;
                 }
                 // The return still runs the finally block, so the position and finish calls below
-                // also happen on cancel; only the follow-up action is skipped.
+                // also happen on error and cancel; only the follow-up action is skipped.
                 if (e.Cancelled)
                 {
                     return;//das wird mit dem Werker beim Aktuellen Fall wieder aufgerufen  
