@@ -125,7 +125,11 @@ namespace Norbemex.Grouper.Verarbeitung
                 _mainForm.ResetCoCheckSuche();
 
                 if (Error != string.Empty)
+                {
+                    MessageBox.Show(Error, Konfigurationen.GetDrgNameUndVersion, MessageBoxButtons.OK,
+                                       MessageBoxIcon.Warning);
                     return;
+                }
 
                 if (e.Cancelled)
                     return;

@@ -126,6 +126,8 @@ namespace Norbemex.Grouper.Verarbeitung
                 // form closes instead.
                 if (Error != string.Empty)
                 {
+                    MessageBox.Show(Error, Konfigurationen.GetDrgNameUndVersion, MessageBoxButtons.OK,
+                                       MessageBoxIcon.Warning);
                     _mainForm.WorkerFertigAllgemein();
                     return;
                 }
