@@ -869,10 +869,10 @@ namespace Norbemex.Grouper.Xml
                         return "59";
                     case "2021-2023":
                         text = "G210_ICD10_GM2021_OPS_2021";
-                        return "58";
+                        return "61";
                     case "2022-2023":
                         text = "G211_ICD10_GM2022_OPS_2022";
-                        return "59";
+                        return "62";
                     default:
                         return "-1";
                 }
