@@ -94,11 +94,15 @@ namespace Norbemex.GetLG
     /// </summary>
     private string ReplaceBetween(string sql)
     {
-      string left = sql.Substring(0, sql.IndexOf(cKriterienFelder.between));
-      return sql.Substring(0, sql.IndexOf(cKriterienFelder.and, sql.IndexOf(cKriterienFelder.between)) + 4)  //LEFT-Teil
+      int b = sql.IndexOf(cKriterienFelder.between);
+      int start = Math.Max(0, sql.LastIndexOf("Convert(", b));
+      string left = sql.Substring(start, b - start);
+      int a = sql.IndexOf(cKriterienFelder.and, b);
+      return sql.Substring(0, b)
+             + sql.Substring(b, a + 4 - b)  //LEFT-Teil
              .Replace(cKriterienFelder.between, ">=")
              .Replace(cKriterienFelder.and, "and " + left + " <= ")
-             + sql.Substring(sql.IndexOf(cKriterienFelder.and, sql.IndexOf(cKriterienFelder.between)) + 4); //RIGHT-Teil
+             + sql.Substring(a + 4); //RIGHT-Teil
     }
 
     #region Singletonmethoden
