@@ -125,7 +125,7 @@ namespace Norbemex.GetLG
     }
 
     /// <summary>
-    /// Used together with getInstance to get a fresh object for each definition row.
+    /// Drops the shared object, so the next getInstance creates a fresh one.
     /// </summary>
     public static void clearInstance()
     {

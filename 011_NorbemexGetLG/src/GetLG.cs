@@ -5,10 +5,10 @@ using Norbemex.Grouper;
 namespace Norbemex.GetLG {
     public class GetLG {
         /// <summary>
-        /// Static, so every instance shares the master data loaded by the most recent InitBatch
+        /// Held per instance, so each instance keeps the master data loaded by its own InitBatch
         /// call.
         /// </summary>
-        private static DatenbankStamm _stammDB;
+        private DatenbankStamm _stammDB;
         private string _systematik { get; set; }
         private string _systemjahr { get; set; }
         private bool _entlassendeFachabteilungAktiv { get; set; }

@@ -132,9 +132,9 @@ namespace Norbemex.GetLG
     #region Prüfungen Definitionslogik
     private void SetzeDefinitonsKriterien(DataRow definition)
     {
-      // Clearing first gives a fresh object, so no value from the previous row carries over.
-      cLG_Kriterien.clearInstance();
-      _LG_Kriterien = cLG_Kriterien.getInstance();
+      // A fresh object for each row, so no value from the previous row carries over and
+      // parallel lookups do not share one.
+      _LG_Kriterien = new cLG_Kriterien();
       _LG_Kriterien.ICD_IN = SetzeKriterium(definition, "ICD_IN");
       _LG_Kriterien.ICDArt_IN = SetzeKriterium(definition, "ICDART_IN");
       _LG_Kriterien.ICD_OUT = SetzeKriterium(definition, "ICD_OUT");
