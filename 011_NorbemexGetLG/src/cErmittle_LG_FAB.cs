@@ -215,8 +215,7 @@ namespace Norbemex.GetLG
 
     /// <summary>
     /// Expects yyyyMMdd, plus HHmm only when the string is exactly 12 characters. Strings shorter
-    /// than 8 make Substring throw, and an invalid month or day makes the DateTime constructor
-    /// throw.
+    /// than 8, or an invalid month or day, give the fallback date.
     /// </summary>
     private DateTime GetDatum(string sDatum)
     {
@@ -226,7 +225,7 @@ namespace Norbemex.GetLG
       int iStunde = 0;
       int iMinute = 0;
       DateTime dtDatum = new DateTime(1900, 01, 01);
-      if (!String.IsNullOrEmpty(sDatum))
+      if (!String.IsNullOrEmpty(sDatum) && sDatum.Length >= 8)
       {
         if (Int32.TryParse(sDatum.Substring(0, 4), out iJahr) &&
             Int32.TryParse(sDatum.Substring(4, 2), out iMonat) &&
@@ -238,7 +237,14 @@ namespace Norbemex.GetLG
             Int32.TryParse(sDatum.Substring(10, 2), out iMinute);
           }
 
-          dtDatum = new DateTime(iJahr, iMonat, iTag, iStunde, iMinute, 0);
+          try
+          {
+            dtDatum = new DateTime(iJahr, iMonat, iTag, iStunde, iMinute, 0);
+          }
+          catch (ArgumentOutOfRangeException)
+          {
+            dtDatum = new DateTime(1900, 01, 01);
+          }
         }
 
       }
