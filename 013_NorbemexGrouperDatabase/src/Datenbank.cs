@@ -778,7 +778,6 @@ namespace Norbemex.Grouper.Database
                     SqlCommand cmd = new SqlCommand(sqlStatement, _connectionMono, _sqlTransaction);
                     SqlDataAdapter adapter = new SqlDataAdapter(cmd);
 
-                    cmd.ExecuteNonQuery();
                     adapter.Fill(dataTable);
                 }
                 else if (DatabaseType == EnumDatenbankArt.MySql)
@@ -789,7 +788,6 @@ namespace Norbemex.Grouper.Database
 
                     OdbcDataAdapter adapter = new OdbcDataAdapter(cmd);
 
-                    cmd.ExecuteNonQuery();
                     adapter.Fill(dataTable);
                 }
                 else if (DatabaseType == EnumDatenbankArt.SqLite)
@@ -797,7 +795,6 @@ namespace Norbemex.Grouper.Database
                     SQLiteCommand cmd = new SQLiteCommand(sqlStatement, _sqLiteConnection, _sqLiteTransaction);
                     SQLiteDataAdapter adapter = new SQLiteDataAdapter(cmd);
 
-                    cmd.ExecuteNonQuery();
                     adapter.Fill(dataTable);
                 }
                 else
@@ -811,7 +808,6 @@ namespace Norbemex.Grouper.Database
 
                     OleDbDataAdapter adapter = new OleDbDataAdapter(cmd);
 
-                    cmd.ExecuteNonQuery();
                     adapter.Fill(dataTable);
                 }
 
