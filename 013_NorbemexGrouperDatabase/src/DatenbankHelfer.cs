@@ -365,9 +365,10 @@ namespace Norbemex.Grouper.Database
                 default:
                     {
                         string suchBegriff = "Integrated Security";
-                        // The comparison is ordinal and case-sensitive, so only the exact value
-                        // SSPI gives true. Values such as "true" or "sspi" give false.
-                        return ErmittleEintragAusConnectionstring(connectionstring, suchBegriff, datenbank).Equals("SSPI");
+                        // The comparison is ordinal and ignores case, so SSPI or true in any
+                        // casing gives true.
+                        string wert = ErmittleEintragAusConnectionstring(connectionstring, suchBegriff, datenbank);
+                        return wert.Equals("SSPI", StringComparison.OrdinalIgnoreCase) || wert.Equals("True", StringComparison.OrdinalIgnoreCase);
                     }
             }
         }
