@@ -69,6 +69,9 @@ namespace Norbemex.Grouper
                 }
 
                 List<CoCheckDatentypen.PrueffehlerAnzeige> prueffehlerAnzeigen = cc.DoCoCheck(_startGroup.GetInString, out errMsg);
+                // Each run has its own temp files, so they are removed whether or not a list came
+                // back.
+                cc.DoCleanUp();
                 if (prueffehlerAnzeigen == null)
                 {
                     if (worker == null)
@@ -81,8 +84,6 @@ namespace Norbemex.Grouper
                     }
                     return null;
                 }
-                // DoCleanUp is called only on this path, after a list came back.
-                cc.DoCleanUp();
                 return prueffehlerAnzeigen;
             }
             catch (Exception ex)

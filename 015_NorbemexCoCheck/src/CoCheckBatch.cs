@@ -10,7 +10,7 @@ namespace Norbemex.CoCheck
     /// <summary>
     /// Runs the checker program over a temporary input file and reads its result file. InitCocheck
     /// must succeed first, because _configFilename is passed as the third command-line argument.
-    /// Every run uses the same fixed file names in the temp directory.
+    /// Every run uses its own file names in the temp directory.
     /// </summary>
     public class CoCheckBatch
     {
@@ -54,8 +54,9 @@ namespace Norbemex.CoCheck
                 return null;
             }
 
-            _outFile = Path.Combine(Path.GetTempPath(), "GetDRG_CoCheck_Ausgabedatei");
-            _inFile = Path.Combine(Path.GetTempPath(), "GetDRG_CoCheck_Eingabedatei");
+            var runId = Guid.NewGuid().ToString("N");
+            _outFile = Path.Combine(Path.GetTempPath(), "GetDRG_CoCheck_Ausgabedatei_" + runId);
+            _inFile = Path.Combine(Path.GetTempPath(), "GetDRG_CoCheck_Eingabedatei_" + runId);
             try
             {
                 File.WriteAllText(_inFile, inString);
@@ -270,7 +271,7 @@ namespace Norbemex.CoCheck
                 return null;
             }
 
-            _outFile = Path.Combine(Path.GetTempPath(), "GetDRG_CoCheck_Ausgabedatei");
+            _outFile = Path.Combine(Path.GetTempPath(), "GetDRG_CoCheck_Ausgabedatei_" + Guid.NewGuid().ToString("N"));
             _inFile = inFile;
 
             try
