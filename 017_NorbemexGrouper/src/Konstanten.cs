@@ -256,8 +256,8 @@ namespace Norbemex.Grouper
 		/// <summary>Datumsformat für den Db2 ohne Uhrzeit (formatiert auf yyyy-MM-dd)</summary>
 		public const string DatumDb2FormatOhneUhrzeit = "yyyy-MM-dd";
 
-		/// <summary>Datumsformat für den Db2 mit Uhrzeit (formatiert auf yyyy-MM-dd-hh.mm.ss.000000)</summary>
-		public const string DatumDb2FormatMitUhrzeit = "yyyy-MM-dd-hh.mm.ss.000000";
+		/// <summary>Datumsformat für den Db2 mit Uhrzeit (formatiert auf yyyy-MM-dd-HH.mm.ss.000000)</summary>
+		public const string DatumDb2FormatMitUhrzeit = "yyyy-MM-dd-HH.mm.ss.000000";
 		#endregion Datum
 
 		#region Dateinamen, -endungen
