@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Globalization;
 using System.IO;
 using System.Linq;
@@ -7,6 +8,7 @@ using System.Threading;
 using Norbemex.Grouper;
 using Norbemex.Grouper.Datentypen;
 using Norbemex.Grouper.Enumerationen;
+using Norbemex.Grouper.FileHandler;
 using Xunit;
 using static Grouper.Tests.Testhilfen;
 
@@ -112,6 +114,19 @@ namespace Grouper.Tests
          Assert.Equal("3145,45", summeF1.Split(';')[6]);
       }
 
+      [Fact]
+      public void AbgebrochenesSpeichernMitFallaenderungBehaeltEntgelte()
+      {
+         var p21 = Lade21();
+         int entgelte = p21.DsFalldaten.Tables["Ent"].Rows.Count;
+         var worker = new BackgroundWorker { WorkerSupportsCancellation = true };
+         worker.CancelAsync();
+
+         p21.DoWrite21(TestUmgebung.NeuerOrdner(), p21.GetFormatByFormatString(p21.P21FormatAktuell), new List<FallInDatumBereich>(), "", "", worker, fallEdit: new FallEdit());
+
+         Assert.Equal(entgelte, p21.DsFalldaten.Tables["Ent"].Rows.Count);
+      }
+
       [Theory]
       [InlineData("fall.csv", null, "fall.csv ist nicht vorhanden")]
       [InlineData("ops.csv", "260100023;771234000;DRG;F1;2019;5-900.04;;201903011000;;", "sollte 11 Felder haben, hat aber 10 Felder")]
@@ -151,6 +166,26 @@ namespace Grouper.Tests
          Assert.Equal("57902f", fall.Tables["Ops"].Rows[0]["OPS-Kode"]);
          Assert.Equal("HA1500", fall.Tables["Fab"].Rows[0]["FAB"]);
          Assert.Equal(7450.1, (double)fall.Tables["Ent"].Rows[0]["Entgeltbetrag"]);
+      }
+
+      [Fact]
+      public void GrpDateiUeberschreibenUndLesen()
+      {
+         string grp = Path.Combine(_ordner, "fall.grp");
+         var handler = new GrpFileHandler();
+         foreach (string nr in new[] { "1", "2" })
+         {
+            handler.GenerateFile(grp, new GrpFile
+            {
+               FallDaten = new Fall { IK = 260100023, Entgeltbereich = "DRG", Krankenhaus_internes_Kennzeichen = "F" + nr, VersichertenID = "V" + nr, Patientennummer = "P" + nr, Geburtsdatum = "15.03.1980", Geschlecht = 'w', Aufnahmeanlass = 'E', Fallzusammenführung = 'N' },
+               FallGenDaten = new FallGenDaten { EBR = "DRG" }
+            });
+         }
+
+         var fall = ((GrpFile)handler.ReadFile(grp)).FallDaten;
+         Assert.Equal("F2", fall.Krankenhaus_internes_Kennzeichen);
+         Assert.Equal("V2", fall.VersichertenID);
+         Assert.Equal("P2", fall.Patientennummer);
       }
 
       [Fact]
