@@ -99,6 +99,30 @@ namespace Grouper.Tests
          Assert.Equal(erwartet, ergebnis);
       }
 
+      [Fact]
+      public void Kommazahl_mit_Punkt_unter_Kultur_mit_Dezimalpunkt()
+      {
+         var kultur = System.Threading.Thread.CurrentThread.CurrentCulture;
+         try
+         {
+            System.Threading.Thread.CurrentThread.CurrentCulture = System.Globalization.CultureInfo.InvariantCulture;
+            Assert.Equal(1.5, Converting.ConvertToNullableDouble("1.5"));
+         }
+         finally
+         {
+            System.Threading.Thread.CurrentThread.CurrentCulture = kultur;
+         }
+      }
+
+      [Fact]
+      public void Fall_mit_leeren_Textfeldern_kommt_aus_seiner_Tabelle_zurueck()
+      {
+         var fall = new Fall { KHinternesKennzeichen = "F-1" };   // the other text fields stay null
+         var zurueck = Fall.ToType(fall.ToDataTable()).Single();
+         Assert.Equal("F-1", zurueck.KHinternesKennzeichen);
+         Assert.Null(zurueck.Entlassungsdatum);
+      }
+
       [Theory]
       [InlineData(1, "DRG", EnumAbrechnungsart.Drg)]
       [InlineData(2, "BesEinr", EnumAbrechnungsart.BesEinr)]

@@ -72,6 +72,14 @@ namespace Grouper.Tests
          Assert.Equal(2, db.ExecuteSql("SELECT * FROM tFall").Rows.Count);
       }
 
+      [Fact]
+      public void Sql_Text_wird_einmal_ausgefuehrt()
+      {
+         var db = Oeffne("falldaten.sql", EnumDatenbank.Falldaten);
+         db.ExecuteSql("INSERT INTO tFall (Fallnr, KHinternesKz) VALUES (1, 'F-1')");
+         Assert.Single(db.ExecuteSql("SELECT * FROM tFall").Rows);
+      }
+
       [Theory]
       [InlineData("F-47", false, 1)]   // right side only: "F-47%"
       [InlineData("-47", true, 1)]
