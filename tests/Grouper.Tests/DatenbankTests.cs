@@ -252,6 +252,28 @@ namespace Grouper.Tests
          Fall_speichern_und_wieder_oeffnen(Oeffne("falldaten.sql", EnumDatenbank.Falldaten));
       }
 
+      /// <summary>
+      /// The extended case search counts the cases that the filtered save then writes: a secondary
+      /// diagnosis excluded beside a main diagnosis, and several billing areas at once.
+      /// </summary>
+      [Theory]
+      [InlineData("Hauptdiagnose", "I10", "Nebendiagnosen", "-E11", 1)]
+      [InlineData("Entgeltbereich", "BesEinr;PSY", null, null, 2)]
+      public void Erweiterte_Fallsuche_zaehlt_die_gefilterten_Faelle(string feld1, string wert1, string feld2, string wert2, int anzahl)
+      {
+         var db = Oeffne("falldaten.sql", EnumDatenbank.Falldaten);
+         var einfuegen = db.GetDbCommand();
+         einfuegen.CommandText = "INSERT INTO tFall (Fallnr, KHinternesKz, Abrechnungsart) VALUES (1, 'F-1', '1'), (2, 'F-2', '2'), (3, 'F-3', '3');"
+            + "INSERT INTO tICD (Fallnr, Lfdnr, Code, Art) VALUES (1, 1, 'I10', 'H'), (1, 2, 'E11', 'N'), (2, 1, 'I10', 'H'), (2, 2, 'J18', 'N'), (3, 1, 'K35', 'H'), (3, 2, 'E11', 'N')";
+         db.Execute(einfuegen);
+         var filter = new System.Collections.Generic.Dictionary<string, string> { [feld1] = wert1 };
+         if (feld2 != null)
+            filter[feld2] = wert2;
+
+         Assert.Equal(anzahl, new FallStammdaten(db).GetMaxAnzahlFaelleGefiltert(filter, out var fehler));
+         Assert.Equal(string.Empty, fehler);
+      }
+
       /// <summary>A case in the layout GetLG reads (tables Fall, Fall_gen, Icd, Ops, Fab, Lg).</summary>
       private static DataSet Fall(string hauptdiagnose, string ops, string fachabteilung)
       {
@@ -316,6 +338,29 @@ namespace Grouper.Tests
 
             fall.Tables["Fall"].Rows.Clear();
             Assert.Equal(-3, GetLG.Get(fall, systematik, "AUFDAT"));
+         }
+         finally
+         {
+            Environment.SetEnvironmentVariable("DRGPARAM", drgParamAlt);
+         }
+      }
+
+      /// <summary>A stay with an impossible date counts as no stay; the longest other stay decides.</summary>
+      [Fact]
+      public void Leistungsgruppe_nach_Fachabteilung_trotz_unmoeglichem_Datum()
+      {
+         var drgParamAlt = Environment.GetEnvironmentVariable("DRGPARAM");
+         var param = TestUmgebung.NeuerOrdner();
+         DbAusSkript("stamm.sql", param);
+         File.WriteAllText(Path.Combine(param, "config.ini"), "[CONNECTION]\nSTAMM=Data Source=%DRGPARAM%/stamm.db3\n");
+         Environment.SetEnvironmentVariable("DRGPARAM", param);
+         try
+         {
+            var fall = Fall("K35.8", "5-470.01", "1500");
+            fall.Tables["Fab"].Rows.Add(null, null, null, null, null, "HA0100", "20240230", "20240310");
+            Assert.Equal(0, GetLG.Get(fall, "NRW", "2024"));
+            Assert.Single(fall.Tables["Lg"].Rows);
+            Assert.Equal("FAB: 1500", fall.Tables["Lg"].Rows[0]["Leistungsgruppen-Definition"]);
          }
          finally
          {
