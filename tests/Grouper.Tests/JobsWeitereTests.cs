@@ -132,6 +132,42 @@ namespace Grouper.Tests
       }
 
       /// <summary>
+      /// Pseudo 21 of a chosen §21 file (not the loaded cases) under a case number filter whose first number
+      /// is not in the file: the filtered case comes from the chosen file, and the files start with their header.
+      /// </summary>
+      [Fact]
+      public void Pseudo21EinerGewaehltenDateiMitFallnummernfilter()
+      {
+         var ziel = TestUmgebung.NeuerOrdner();
+         var datei = SchreibeP21();
+         var icd = Path.Combine(Path.GetDirectoryName(datei), "icd.csv");
+         File.WriteAllText(icd, File.ReadAllText(icd).Replace("I10.90", "J18.0"));
+         List<string> meldungen = null;
+         MitFaellen(f =>
+         {
+            if (!(f is Norbemex.Grouper.Pseudonymisierung.PseudoAnzeige pseudo))
+               return false;
+            Element<CheckBox>(pseudo, "cbPseudoLoaded").Checked = false;
+            Element<TextBox>(pseudo, "tbIn").Text = datei;
+            Element<TextBox>(pseudo, "tbOut").Text = ziel;
+            Element<Button>(pseudo, "btnStart").PerformClick();
+            Warten(() => meldungen.Count > 0);
+            pseudo.Close();
+            return true;
+         }, (mainForm, dialoge) =>
+         {
+            meldungen = dialoge.Meldungen;
+            mainForm.FilterFallnummerListe.AddRange(new[] { "F9", "F2" });
+            Menue(mainForm, "MenuLeistePseudo21").PerformClick();
+         });
+         Assert.Equal(new[] { "Pseudonymisieren war erfolgreich." }, meldungen);
+         var zeilen = File.ReadAllLines(Path.Combine(ziel, "icd.csv"));
+         Assert.Equal(2, zeilen.Length);
+         Assert.StartsWith("IK;", zeilen[0]);
+         Assert.Contains(";J18.0;", zeilen[1]);
+      }
+
+      /// <summary>
       /// The manual, the update notes, the description of case merging (without a licence for it) and that
       /// of the DRG viewer (without the licence feature Eingruppierung): each opens its PDF from DRGHOME
       /// with the system's file association. Mono has none that works for documents (it answers "Access
