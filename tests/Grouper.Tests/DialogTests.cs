@@ -521,6 +521,19 @@ namespace Grouper.Tests
          }
       }
 
+      [Fact]
+      public void KrankenhaussucheOhneDatenbankLaesstDieFelderStehen()
+      {
+         var felder = new[] { "Muster", "260100023", "4350,00", "2000,00" }.Select(text => new TextBox { Text = text }).ToArray();
+         using (var dialoge = new Dialoge())
+         {
+            // No connection to the master data: only the warning, and no hospital is taken over.
+            Assert.False(MainAnzeigeFunktionen.KrankenhausdatenAnzeigen(EnumVariante.Krankenhaus, new StammStammdaten(null), EnumAbrechnungsart.Drg, "01.06.2025", felder[0], felder[1], felder[2], felder[3]));
+            Assert.Equal(new[] { "Das abrufen der Krankenhausdaten ist nicht möglich, da keine Verbindung zur Datenbank vorhanden ist." }, dialoge.Meldungen);
+         }
+         Assert.Equal(new[] { "Muster", "260100023", "4350,00", "2000,00" }, felder.Select(feld => feld.Text));
+      }
+
       [Theory]
       [InlineData("7500", 1, 0)]
       [InlineData("entgelt", 2, 1)]

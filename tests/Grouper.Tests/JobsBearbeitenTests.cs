@@ -117,6 +117,26 @@ namespace Grouper.Tests
       }
 
       [Fact]
+      public void DiagnoseOhneKodeBehaeltIhreZeile()
+      {
+         var fall = SchreibeP21();
+         // Case F1 holds a diagnosis row without a code before a further diagnosis.
+         var icdDatei = Datei(fall, "icd.csv");
+         File.WriteAllLines(icdDatei, File.ReadAllLines(icdDatei).Take(2).Concat(new[] { "260100023;771234000;DRG;F1;ND;2024;;;;;;", "260100023;771234000;DRG;F1;ND;2024;J189;;;;;" }).Concat(File.ReadAllLines(icdDatei).Skip(2)));
+         using (var dialoge = new Dialoge())
+         {
+            Starten(fall, mainForm =>
+            {
+               var icd = mainForm.DgvIcd.GetDataGridView();
+               Eingeben(icd, icd.Rows.Count - 1, 1, "I21.0");
+               Speichern(mainForm, "MenuLeisteSpeichernAktuellerFall");
+            });
+            Assert.Empty(dialoge.Meldungen);
+         }
+         Assert.Equal(new[] { "I10", "", "J189", "I210" }, File.ReadAllLines(icdDatei).Where(z => z.Split(';')[3] == "F1").Select(z => z.Split(';')[6]));
+      }
+
+      [Fact]
       public void FallHinzufuegenDuplizierenUndLoeschen()
       {
          var fall = SchreibeP21();
