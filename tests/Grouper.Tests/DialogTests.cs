@@ -476,6 +476,16 @@ namespace Grouper.Tests
          Assert.Equal(3, KhIndivEntgelteInKraftFunktionen.TextdateiEinlesen(datei, "260100023", EnumVariante.KiZ1_EntgelteInGetDRG_KH).Count);
       }
 
+      [Fact]
+      public void KhIndividuelleEntgelteInKraftLegtDieTextdateiAn()
+      {
+         string datei = Path.Combine(_ordner, "inkraft.txt");
+         var liste = new BindingList<KhIndivEntgelteInKraft> { KhIndivEntgelteInKraftFunktionen.GetInKraft("260100023", "2019", "01.03.2019") };
+
+         KhIndivEntgelteInKraftFunktionen.TextdateiSchreiben(liste, datei, EnumVariante.KiZ2_EntgelteInGetDRG_KT, "260100023");
+         Assert.Equal(new[] { "2019 01.03.2019" }, KhIndivEntgelteInKraftFunktionen.TextdateiEinlesen(datei, "260100023", EnumVariante.KiZ2_EntgelteInGetDRG_KT).Select(k => k.Jahr + " " + k.InKraftAb));
+      }
+
       // ---------------------------------------------------------------- DRG case counts
 
       [Fact]

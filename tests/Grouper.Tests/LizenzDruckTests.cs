@@ -82,6 +82,44 @@ namespace Grouper.Tests
          }
       }
 
+      [Fact]
+      public void SeitenbereichHinterDemDokumentEndetOhneSeite()
+      {
+         // Ein einseitiges .grpr+-Dokument mit CoCheckPlus, gedruckt werden soll nur Seite 2.
+         var daten = new DruckStruktur
+         {
+            ProgrammVersion = "GetDRG Test",
+            Versichertendaten = new Versichertendaten(),
+            Falldaten = new FalldatenPrint(),
+            DrgErgebnisse = new DrgErgebnisse { Anzeigen = false },
+            DrgStatus = new DrgStatus { Anzeigen = false },
+            Diagnosen = new DiagnosenPrint { Liste = new List<DiagnosePrint>() },
+            Prozeduren = new ProzedurenPrint { Liste = new List<ProzedurPrint>() },
+            Entgelte = new EntgeltePrint(),
+            Rechnungen = new RechnungenPrint(),
+            Fachabteilungen = new FachabteilungenPrint { Liste = new List<FachabteilungPrint>() },
+            AlternativeDrg = new AlternativeDrgErgebnisse { Anzeigen = false },
+            CoCheck = new CoCheckErgebnisse { Anzeigen = false },
+            CoCheckPlus = new CoCheckPlusErgebnisse { Liste = new List<CoCheckPlusErgebnis>() }
+         };
+
+         using (var dokument = new DruckDokument(daten, false, false, false, true, false))
+         using (var seite = new Bitmap(827, 1169))
+         using (var graphics = Graphics.FromImage(seite))
+         {
+            var druck = (PrintDocument) Feld(dokument, "druckenDokument");
+            druck.PrinterSettings.PrintRange = PrintRange.SomePages;
+            druck.PrinterSettings.FromPage = 2;
+            druck.PrinterSettings.ToPage = 2;
+            Aufruf(dokument, "druckenDokument_BeginPrint", druck, new PrintEventArgs());
+            var args = new PrintPageEventArgs(graphics, new Rectangle(50, 50, 727, 1069), new Rectangle(0, 0, 827, 1169), druck.DefaultPageSettings);
+            // Die Suche nach der ersten Seite im Bereich lief endlos: darum mit Zeitgrenze.
+            Assert.True(Task.Run(() => Aufruf(dokument, "druckenDokument_PrintPage", druck, args)).Wait(60000));
+
+            Assert.False(args.HasMorePages);
+         }
+      }
+
       private static object Feld(object objekt, string name) =>
          objekt.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(objekt);
 
