@@ -166,7 +166,7 @@ namespace Norbemex.Grouper
         {
             // A message is written only if its level is at or below the configured one, e.g. level
             // 3 writes Warnung and Info but not Alles.
-            if (!Initialisiert || (int)_TraceLevel < (int)levelMeldung || !Enabled)
+            if (!Initialisiert || _TraceLevel < levelMeldung || !Enabled)
             {
                 return;
             }
