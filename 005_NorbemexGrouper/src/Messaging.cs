@@ -227,7 +227,7 @@ namespace Norbemex.Grouper
         {
             // Same threshold as Info, so the description text is not built when it would be
             // filtered anyway.
-            if ((int)_TraceLevel < 3) return;
+            if (_TraceLevel < Tracelevel.Info) return;
             // Trace direkt - (keine Ausgabe muss verändert werden)
             if(string.IsNullOrEmpty(zusatz))
                 Info(traceInfo.GetDescription() + " " + method.Name);

@@ -366,14 +366,14 @@ namespace Norbemex.Grouper
                 {
                     string icdText = s[67];
                     var icdArray = GetArrayAusText(icdText);
-                    ArrayToDataTable(icdArray, "Icd_grp", ref aktuellerFall, 4);
+                    ArrayToDataTable(icdArray, "Icd_grp", ref aktuellerFall, Converting.AnzKeyFelder);
                 }
 
                 if (s[68] != string.Empty)
                 {
                     string opText = s[68];
                     var opArray = GetArrayAusText(opText);
-                    ArrayToDataTable(opArray, "Ops_grp", ref aktuellerFall, 4);
+                    ArrayToDataTable(opArray, "Ops_grp", ref aktuellerFall, Converting.AnzKeyFelder);
                 }
 
                 if (s[69] != string.Empty)
@@ -382,7 +382,7 @@ namespace Norbemex.Grouper
                     // For fees, the column count comes from the entry with the most parts. When
                     // any entry contains "ZE", only such entries are measured.
                     var entArray = GetArrayAusText(entText, entText.Contains("ZE"), true);
-                    ArrayToDataTable(entArray, "Ent_grp", ref aktuellerFall, 4);
+                    ArrayToDataTable(entArray, "Ent_grp", ref aktuellerFall, Converting.AnzKeyFelder);
                     // This runs only when fees are present. Without fees, Fall_grp column 46 keeps
                     // the value taken from the result string.
                     AddDrgPeppKgwToFallGrp(aktuellerFall);
@@ -392,7 +392,7 @@ namespace Norbemex.Grouper
                 {
                     string fabText = s[70];
                     var fabArray = GetArrayAusText(fabText);
-                    ArrayToDataTable(fabArray, "Fab_grp", ref aktuellerFall, 4);
+                    ArrayToDataTable(fabArray, "Fab_grp", ref aktuellerFall, Converting.AnzKeyFelder);
                 }
 
                 if (s[71] != string.Empty)
@@ -402,7 +402,7 @@ namespace Norbemex.Grouper
                     // e.g. "A^B" becomes two rows, "A" and "B".
                     erfbText = erfbText.Replace("^", "~");
                     var erfbArray = GetArrayAusText(erfbText);
-                    ArrayToDataTable(erfbArray, "Erfb_grp", ref aktuellerFall, 4);
+                    ArrayToDataTable(erfbArray, "Erfb_grp", ref aktuellerFall, Converting.AnzKeyFelder);
                 }
 
                 return aktuellerFall;
