@@ -581,10 +581,10 @@ namespace Norbemex.Grouper
                         return null;
                     }
 
-                    int mrsv;
+                    int morbiVersion;
 
                     // Init des Ausführungspfads und der Laufzeit-Ressource
-                    bool initOk = InitMorbi(aufnahmejahr.Value.Year, out error, out mrsv);
+                    bool initOk = InitMorbi(aufnahmejahr.Value.Year, out error, out morbiVersion);
 
                     // Aufruf der Batch
                     if (initOk)
@@ -601,8 +601,6 @@ namespace Norbemex.Grouper
                             // Descriptions are looked up for the clamped version from InitMorbi,
                             // not for the admission year. A 2019 case with AktuelleVersion 2015
                             // uses the 2015 master data.
-                            int morbiVersion = mrsv;
-
                             if (!string.IsNullOrEmpty(morbiErg.NummerAgg))
                             {
                                 morbiErg.BezeichnungAgg = getDrgStammdaten.SelectMorbiAggBezeichnung(morbiErg.NummerAgg, morbiVersion);

@@ -560,7 +560,6 @@ namespace Norbemex.Grouper
             try
             {
                 bool bInitRelease = false;
-                int intFabTyp = fabTyp;
 
                 if (string.IsNullOrEmpty(drgPepp))
                 {
@@ -605,7 +604,7 @@ namespace Norbemex.Grouper
                 {
                     case EnumKatalogart.DRG:
                         // msg is overwritten by the lookup's own message.
-                        rc = GetKatalogDatenFuerDrg(drgPepp, intFabTyp, grouperVersion, out datOut, out msg);
+                        rc = GetKatalogDatenFuerDrg(drgPepp, fabTyp, grouperVersion, out datOut, out msg);
                         break;
                     case EnumKatalogart.PEPP:
                         rc = GetKatalogDatenFuerPepp(drgPepp, grouperVersion, out datOut, out msg);
