@@ -493,13 +493,13 @@ namespace Norbemex.Grouper
 
                     if (!string.IsNullOrEmpty(morbiSplit[i]) && !string.IsNullOrEmpty(morbiSplit[i + 50]))
                     {
-                        MorbiDatentypen.MorbiDiags mb = new MorbiDatentypen.MorbiDiags
+                        MorbiDatentypen.MorbiDiags diagnose = new MorbiDatentypen.MorbiDiags
                         {
                             Diagnose = morbiSplit[i],
                             Flag = morbiSplit[i + 50]
                         };
 
-                        erg.ListeDiagnosen.Add(mb);
+                        erg.ListeDiagnosen.Add(diagnose);
                     }
                 }
             }

@@ -344,7 +344,7 @@ namespace Norbemex.Grouper
                 // The result must have at least 72 ';' fields. With fewer, an
                 // IndexOutOfRangeException is thrown, and the ArgumentException handler below does
                 // not wrap it.
-                string[] s = outfall.Split(';');
+                string[] felder = outfall.Split(';');
                 // All child tables are cleared even when their field is empty, so no rows from the
                 // previous case remain. Fall_grp gets one fresh row for the loop below.
                 aktuellerFall.Tables["Fall_grp"].Clear();
@@ -359,26 +359,26 @@ namespace Norbemex.Grouper
                 // 66 (DIAH) is skipped, and an empty field leaves its column DBNull.
                 for (int i = 0; i < 67; i++)
                 {
-                    if (s[i] != string.Empty && i != 66)
-                        aktuellerFall.Tables["Fall_grp"].Rows[0][i] = s[i];
+                    if (felder[i] != string.Empty && i != 66)
+                        aktuellerFall.Tables["Fall_grp"].Rows[0][i] = felder[i];
                 }
-                if (s[67] != string.Empty)
+                if (felder[67] != string.Empty)
                 {
-                    string icdText = s[67];
+                    string icdText = felder[67];
                     var icdArray = GetArrayAusText(icdText);
                     ArrayToDataTable(icdArray, "Icd_grp", ref aktuellerFall, Converting.AnzKeyFelder);
                 }
 
-                if (s[68] != string.Empty)
+                if (felder[68] != string.Empty)
                 {
-                    string opText = s[68];
+                    string opText = felder[68];
                     var opArray = GetArrayAusText(opText);
                     ArrayToDataTable(opArray, "Ops_grp", ref aktuellerFall, Converting.AnzKeyFelder);
                 }
 
-                if (s[69] != string.Empty)
+                if (felder[69] != string.Empty)
                 {
-                    string entText = s[69];
+                    string entText = felder[69];
                     // For fees, the column count comes from the entry with the most parts. When
                     // any entry contains "ZE", only such entries are measured.
                     var entArray = GetArrayAusText(entText, entText.Contains("ZE"), true);
@@ -388,16 +388,16 @@ namespace Norbemex.Grouper
                     AddDrgPeppKgwToFallGrp(aktuellerFall);
                 }
 
-                if (s[70] != string.Empty)
+                if (felder[70] != string.Empty)
                 {
-                    string fabText = s[70];
+                    string fabText = felder[70];
                     var fabArray = GetArrayAusText(fabText);
                     ArrayToDataTable(fabArray, "Fab_grp", ref aktuellerFall, Converting.AnzKeyFelder);
                 }
 
-                if (s[71] != string.Empty)
+                if (felder[71] != string.Empty)
                 {
-                    string erfbText = s[71];
+                    string erfbText = felder[71];
                     // Turning '^' into '~' makes every condition its own row with a single column,
                     // e.g. "A^B" becomes two rows, "A" and "B".
                     erfbText = erfbText.Replace("^", "~");
@@ -483,9 +483,9 @@ namespace Norbemex.Grouper
                 {
                     if (zeVorhanden == false || s.Contains("ZE"))
                     {
-                        var tmp = s.Split('^').Length;
-                        if (tmp > splitter)
-                            splitter = tmp;
+                        var anzahlTeile = s.Split('^').Length;
+                        if (anzahlTeile > splitter)
+                            splitter = anzahlTeile;
                     }
                 }
             }
