@@ -9,7 +9,7 @@ using static Grouper.Tests.Testhilfen;
 namespace Grouper.Tests
 {
    /// <summary>
-   /// The check variants of the batch dialog (issue 16) through the main window of the licensed
+   /// The check variants of the batch dialog through the main window of the licensed
    /// program with the coding check: "Prüfen § 21" (code21 of DRGHOME) and "Prüfen flexibles
    /// Format" (codeb with the shipped configuration file param/codeb.ini).
    /// </summary>

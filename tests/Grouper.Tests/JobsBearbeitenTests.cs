@@ -11,7 +11,7 @@ using static Grouper.Tests.Testhilfen;
 
 namespace Grouper.Tests
 {
-   /// <summary>Jobs of issue 10, items 3 to 5: edit a case, save it, case database; through the main window.</summary>
+   /// <summary>Edit a case, save it, case database; through the main window.</summary>
    [Collection("Umgebungsvariablen")]
    public class JobsBearbeitenTests : DeutscheKultur
    {

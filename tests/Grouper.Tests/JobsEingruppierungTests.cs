@@ -9,7 +9,7 @@ using static Grouper.Tests.Testhilfen;
 namespace Grouper.Tests
 {
    /// <summary>
-   /// Extras → "DRG - Eingruppierung" and "Regeleditor starten" of the licensed program (issue 14):
+   /// Extras → "DRG - Eingruppierung" and "Regeleditor starten" of the licensed program:
    /// both start their external program in DRGHOME (stand-ins of stubs/Eingruppierung and
    /// stubs/Regeleditor, which log beside themselves) and wait for it.
    /// </summary>

@@ -14,7 +14,7 @@ using static Grouper.Tests.Testhilfen;
 namespace Grouper.Tests
 {
    /// <summary>
-   /// Jobs of the licensed program (issue 10, items 6 and 7) through the main window: grouping
+   /// Jobs of the licensed program through the main window: grouping
    /// the current case, alternative DRGs, simulation, batch grouping of §21 files, the headless
    /// XML start and the coding check with its findings.
    /// </summary>

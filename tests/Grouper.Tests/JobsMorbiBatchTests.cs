@@ -11,7 +11,7 @@ using static Grouper.Tests.Testhilfen;
 namespace Grouper.Tests
 {
    /// <summary>
-   /// Jobs of the batch program getdrgb (issue 15) through the main window: the batch dialog's
+   /// Jobs of the batch program getdrgb through the main window: the batch dialog's
    /// variant "Groupen" and the Morbi-RSA tab, with the shipped table drghome/Morbirsaemg2025.txt.
    /// </summary>
    [Collection("Umgebungsvariablen")]

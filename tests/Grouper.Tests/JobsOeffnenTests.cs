@@ -10,7 +10,7 @@ using static Grouper.Tests.Testhilfen;
 
 namespace Grouper.Tests
 {
-   /// <summary>Jobs of issue 10, items 1 and 2: open case files (menu, start arguments, recent files) and navigate/search cases, through the main window.</summary>
+   /// <summary>Open case files (menu, start arguments, recent files) and navigate/search cases, through the main window.</summary>
    [Collection("Umgebungsvariablen")]
    public class JobsOeffnenTests : DeutscheKultur
    {

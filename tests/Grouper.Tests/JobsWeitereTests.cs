@@ -13,7 +13,7 @@ using static Grouper.Tests.Testhilfen;
 namespace Grouper.Tests
 {
    /// <summary>
-   /// Jobs of issue 10, items 8 to 10, through the main window: pseudonymise,
+   /// Jobs through the main window: pseudonymise,
    /// print; options, colours, DRG case counts, ICD/OPS/fee search, Leistungsgruppen; help (manual, update notes, info,
    /// licence dialog), exit. Export with free format is JobsBearbeitenTests.FreiesFormatSpeichern.
    /// </summary>
