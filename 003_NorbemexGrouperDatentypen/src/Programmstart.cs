@@ -14,7 +14,7 @@ namespace Norbemex.Grouper.Datentypen
         /// Example Grouper.exe DKG98
         /// In this situation ErstesArgument = DKG98
         /// </summary>
-        public EnumArgs1 ErstesArgument { get; set; }
+        public EnumArgsErstes ErstesArgument { get; set; }
 
         /// <summary>
         /// Gets or sets Arguments which are additionally given to the program start
@@ -22,6 +22,6 @@ namespace Norbemex.Grouper.Datentypen
         /// In this situation WeitereArgumente = -test
         /// For Contigents: -Initiieren and -Exportieren exists
         /// </summary>
-        public List<EnumArgs2> WeitereArgumente { get; set; } = new List<EnumArgs2>();
+        public List<EnumArgsWeitere> WeitereArgumente { get; set; } = new List<EnumArgsWeitere>();
     }
 }

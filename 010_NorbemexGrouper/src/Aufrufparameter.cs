@@ -31,19 +31,19 @@ namespace Norbemex.Grouper
             errMsg = string.Empty;
             switch (programmstart.ErstesArgument)
             {
-                case EnumArgs1.Grp:
+                case EnumArgsErstes.Grp:
                     {
                         MainAnzeigeFunktionen.OpenGrpDatei(mainForm, dateiname, letztenFallLaden, fallVonPositionLaden);
                         break;
                     }
 
-                case EnumArgs1.Gdr:
+                case EnumArgsErstes.Gdr:
                     {
                         MainAnzeigeFunktionen.OpenGdrDatei(mainForm, dateiname, letztenFallLaden, fallVonPositionLaden);
                         break;
                     }
 
-                case EnumArgs1.P21:
+                case EnumArgsErstes.P21:
                     {
                         MainAnzeigeFunktionen.OpenP21Datei(mainForm, dateiname, letztenFallLaden, fallVonPositionLaden);
                         break;
@@ -78,53 +78,53 @@ namespace Norbemex.Grouper
         /// </summary>
         public static void DoWeitereArgumente(Datentypen.Programmstart programmstart, ref bool letztenFallAnzeigen, ref bool paramDateiLoeschen, ref bool nachSpeichernFragen, ref bool isOle, ref bool fallVonPositionLaden)
         {
-            foreach (EnumArgs2 argument in programmstart.WeitereArgumente)
+            foreach (EnumArgsWeitere argument in programmstart.WeitereArgumente)
             {
                 switch (argument)
                 {
-                    case EnumArgs2.L:
+                    case EnumArgsWeitere.L:
                         {
                             letztenFallAnzeigen = true;
                             break;
                         }
 
-                    case EnumArgs2.D:
+                    case EnumArgsWeitere.D:
                         {
                             paramDateiLoeschen = true;
                             break;
                         }
 
-                    case EnumArgs2.F:
+                    case EnumArgsWeitere.F:
                         {
                             nachSpeichernFragen = false;
                             break;
                         }
 
-                    case EnumArgs2.OLE:
+                    case EnumArgsWeitere.OLE:
                         {
                             isOle = true;
                             break;
                         }
 
-                    case EnumArgs2.ERFASSER:
+                    case EnumArgsWeitere.ERFASSER:
                         {
                             Konfigurationen.Benutzerrolle = Konfigurationen.BenutzerRolle.ERFASSER;
                             break;
                         }
 
-                    case EnumArgs2.SADMIN:
+                    case EnumArgsWeitere.SADMIN:
                         {
                             Konfigurationen.Benutzerrolle = Konfigurationen.BenutzerRolle.SADMIN;
                             break;
                         }
 
-                    case EnumArgs2.ADMIN:
+                    case EnumArgsWeitere.ADMIN:
                         {
                             Konfigurationen.Benutzerrolle = Konfigurationen.BenutzerRolle.ADMIN;
                             break;
                         }
 
-                    case EnumArgs2.Position:
+                    case EnumArgsWeitere.Position:
                         {
                             fallVonPositionLaden = true;
                             break;

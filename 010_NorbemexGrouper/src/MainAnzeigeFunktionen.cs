@@ -1520,7 +1520,7 @@ namespace Norbemex.Grouper
             {
                 if (args[0].Equals("-db", StringComparison.OrdinalIgnoreCase))
                 {
-                    startParams.ErstesArgument = EnumArgs1.Db;
+                    startParams.ErstesArgument = EnumArgsErstes.Db;
                 }
                 else
                 {
@@ -1536,7 +1536,7 @@ namespace Norbemex.Grouper
                     }
                     // The kind of file is taken only from the extension. Anything other than .grp,
                     // .gdr or .csv is treated as a P21 file.
-                    startParams.ErstesArgument = GetEnumArgs1(args[0]);
+                    startParams.ErstesArgument = GetEnumArgsErstes(args[0]);
                 }
             }
 
@@ -1554,7 +1554,7 @@ namespace Norbemex.Grouper
                         var enumCount = startParams.WeitereArgumente.Count;
                         if (enumCount > 0)
                         {
-                            if (startParams.WeitereArgumente[enumCount - 1].Equals(EnumArgs2.Position))
+                            if (startParams.WeitereArgumente[enumCount - 1].Equals(EnumArgsWeitere.Position))
                             Konfigurationen.OeffneDateiAnPosition = fallnr;
                         }
                     } 
@@ -1570,52 +1570,52 @@ namespace Norbemex.Grouper
             return true;
         }
 
-        private static EnumArgs1 GetEnumArgs1(string arg)
+        private static EnumArgsErstes GetEnumArgsErstes(string arg)
         {
             var ext = Path.GetExtension(arg).ToLower();
             switch (ext)
             {
                 case ".grp":
-                    return EnumArgs1.Grp;
+                    return EnumArgsErstes.Grp;
                 case ".gdr":
-                    return EnumArgs1.Gdr;
+                    return EnumArgsErstes.Gdr;
                 case ".csv":
-                    return EnumArgs1.P21;
+                    return EnumArgsErstes.P21;
                 default:
-                    return EnumArgs1.P21;
+                    return EnumArgsErstes.P21;
             }
         }
 
-        private static EnumArgs2 GetEnumArgsWeitere(string arg)
+        private static EnumArgsWeitere GetEnumArgsWeitere(string arg)
         {
             switch (arg)
             {
                 case "-X":
                 case "-x":
-                    return EnumArgs2.X;
+                    return EnumArgsWeitere.X;
                 case "-L":
                 case "-l":
-                    return EnumArgs2.L;
+                    return EnumArgsWeitere.L;
                 case "-F":
                 case "-f":
-                    return EnumArgs2.F;
+                    return EnumArgsWeitere.F;
                 case "-D":
                 case "-d":
-                    return EnumArgs2.D;
+                    return EnumArgsWeitere.D;
                 case "-ole":
                 case "-OLE":
-                    return EnumArgs2.OLE;
+                    return EnumArgsWeitere.OLE;
                 case "-rolle=erfasser":
-                    return EnumArgs2.ERFASSER;
+                    return EnumArgsWeitere.ERFASSER;
                 case "-rolle=sadmin":
-                    return EnumArgs2.SADMIN;
+                    return EnumArgsWeitere.SADMIN;
                 case "-rolle=admin":
-                    return EnumArgs2.ADMIN;
+                    return EnumArgsWeitere.ADMIN;
                 case "-POS":
                 case "-pos":
-                    return EnumArgs2.Position;
+                    return EnumArgsWeitere.Position;
                 default:
-                    return EnumArgs2.Ungueltig;
+                    return EnumArgsWeitere.Ungueltig;
             }
         }
 

@@ -406,13 +406,13 @@ namespace Norbemex.Grouper {
             if (isArgsOk)
             {
                 // Database IDs return before any further arguments are handled.
-                if (programmstart.ErstesArgument == Norbemex.Grouper.Enumerationen.EnumArgs1.Db)
+                if (programmstart.ErstesArgument == Norbemex.Grouper.Enumerationen.EnumArgsErstes.Db)
                 {
                     OpenFromDbHelper(true);
                     return;
                 }
             
-                if (programmstart.ErstesArgument == Norbemex.Grouper.Enumerationen.EnumArgs1.Ungueltig)
+                if (programmstart.ErstesArgument == Norbemex.Grouper.Enumerationen.EnumArgsErstes.Ungueltig)
                 {
                     System.Windows.Forms.MessageBox.Show("Es wurde ein ungültiges erstes Argument übergeben." + System.Environment.NewLine + "Bitte übergeben Sie eine Datei mit der Dateiendung GRP, GDR oder geben Sie die Fall.csv der §21-Dateien an.", Konfigurationen.GetDrgNameUndVersion, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     return;
@@ -426,7 +426,7 @@ namespace Norbemex.Grouper {
                     Aufrufparameter.DoWeitereArgumente(programmstart, ref _letztenFallLaden, ref _paramDateiLoeschen, ref _nachSpeichernFragen, ref _isOle, ref _fallVonPositionLaden);
                 }
             
-                if (programmstart.ErstesArgument == Norbemex.Grouper.Enumerationen.EnumArgs1.Db)
+                if (programmstart.ErstesArgument == Norbemex.Grouper.Enumerationen.EnumArgsErstes.Db)
                 {
                     OpenFromDbHelper(true);
                 }
@@ -487,7 +487,7 @@ namespace Norbemex.Grouper {
 
                 // Only a Fall.csv argument is validated up front; GRP and GDR files go straight to
                 // DateiOeffnen.
-                if (programmstart.ErstesArgument == Norbemex.Grouper.Enumerationen.EnumArgs1.P21 && !Aufrufparameter.IsFallCsvOk(dateiname, out fallCsvFehler))
+                if (programmstart.ErstesArgument == Norbemex.Grouper.Enumerationen.EnumArgsErstes.P21 && !Aufrufparameter.IsFallCsvOk(dateiname, out fallCsvFehler))
                 {
                     System.Windows.Forms.MessageBox.Show(fallCsvFehler, Konfigurationen.GetDrgNameUndVersion, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     return false;

@@ -2,7 +2,7 @@ using System.ComponentModel;
 
 namespace Norbemex.Grouper.Enumerationen
 {
-    public enum EnumArgs1
+    public enum EnumArgsErstes
     {
         Keins = 0,
         Ungueltig,

@@ -3,7 +3,7 @@ namespace Norbemex.Grouper.Enumerationen
     /// <summary>
     /// Keins is 0, the default of an unset field, and Ungueltig follows as 1.
     /// </summary>
-    public enum EnumArgs2
+    public enum EnumArgsWeitere
     {
         Keins= 0,
         Ungueltig,

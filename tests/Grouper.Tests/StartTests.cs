@@ -166,7 +166,7 @@ namespace Grouper.Tests
          try
          {
             Assert.True(MainAnzeigeFunktionen.CheckArgs(new[] { fallCsv, "-L", "-d", "-pos", "7", "-rolle=erfasser" }, out var start));
-            Assert.Equal(EnumArgs1.P21, start.ErstesArgument);
+            Assert.Equal(EnumArgsErstes.P21, start.ErstesArgument);
             Assert.Equal(7, Konfigurationen.OeffneDateiAnPosition);
 
             bool letzterFall = false, dateiLoeschen = false, fragen = true, ole = false, vonPosition = false;
