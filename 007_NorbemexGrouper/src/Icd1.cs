@@ -3,6 +3,9 @@ using System.Collections.Generic;
 
 namespace Norbemex.Grouper
 {
+	/// <summary>
+	/// Use: "-1;-2;A012"
+	/// </summary>
 	public partial class Icd1
 	{
 
