@@ -38,23 +38,23 @@ namespace Norbemex.Grouper{
          try
          {
             System.Collections.Generic.List<string> ret = new System.Collections.Generic.List<string>();
-            System.Collections.Generic.List<string> lllast = new System.Collections.Generic.List<string>();
+            System.Collections.Generic.List<string> previous = new System.Collections.Generic.List<string>();
             ret.Add(icd);
-            int v = versionFrom;
+            int version = versionFrom;
             // The step is -1 or +1 toward versionTo, so the do-while always reaches it. Equal
             // versions skip the loop and return the input code.
-            int v1 = (versionTo < versionFrom) ? -1 : 1;
+            int step = (versionTo < versionFrom) ? -1 : 1;
             if (versionFrom != versionTo)
             {
                do
                {
                   // Each pass maps every code from the previous step, so one code can fan out into
                   // several over many steps.
-                  lllast = new System.Collections.Generic.List<string>(ret);
+                  previous = new System.Collections.Generic.List<string>(ret);
                   ret.Clear();
-                  foreach (string sx in lllast)
+                  foreach (string sx in previous)
                   {
-                     foreach (string s in MapOneDiag(v, v + v1, sx))
+                     foreach (string s in MapOneDiag(version, version + step, sx))
                      {
                         if (!ret.Contains(s))
                         {
@@ -62,9 +62,9 @@ namespace Norbemex.Grouper{
                         }
                      }
                   }
-                  v += v1;
+                  version += step;
                }
-               while (v != versionTo);
+               while (version != versionTo);
             }
 
             return ret.ToArray();
@@ -80,27 +80,27 @@ namespace Norbemex.Grouper{
          try
          {
             System.Collections.Generic.List<Ops> ret = new System.Collections.Generic.List<Ops>();
-            System.Collections.Generic.List<Ops> lllast = new System.Collections.Generic.List<Ops>();
+            System.Collections.Generic.List<Ops> previous = new System.Collections.Generic.List<Ops>();
             ret.Add(new Ops(ops));
-            // When versionFrom equals versionTo, v1 stays 0, so the loop still runs one pass with
-            // keys of the form "v;v;code".
-            int v1 = 0;
+            // When versionFrom equals versionTo, step stays 0, so the loop still runs one pass with
+            // keys of the form "version;version;code".
+            int step = 0;
             if (versionTo < versionFrom)
             {
-               v1 = -1;
+               step = -1;
             }
             if (versionTo > versionFrom)
             {
-               v1 = 1;
+               step = 1;
             }
-            int v = versionFrom;
+            int version = versionFrom;
             do
             {
-               lllast = new System.Collections.Generic.List<Ops>(ret);
+               previous = new System.Collections.Generic.List<Ops>(ret);
                ret.Clear();
-               foreach (Ops opx in lllast)
+               foreach (Ops opx in previous)
                {
-                  foreach (Ops op in MapOneProc(v, v + v1, opx))
+                  foreach (Ops op in MapOneProc(version, version + step, opx))
                   {
                      // Contains uses Ops.Equals, so entries count as duplicates only if code,
                      // marker and date all match.
@@ -110,9 +110,9 @@ namespace Norbemex.Grouper{
                      }
                   }
                }
-               v += v1;
+               version += step;
             }
-            while (v != versionTo);
+            while (version != versionTo);
             return System.Linq.Enumerable.ToArray(System.Linq.Enumerable.Select(ret, (x) => x.ToString()));
          }
          catch (System.Exception ex)

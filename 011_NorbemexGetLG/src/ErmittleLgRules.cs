@@ -94,15 +94,15 @@ namespace Norbemex.GetLG
     /// </summary>
     private string ReplaceBetween(string sql)
     {
-      int b = sql.IndexOf(cKriterienFelder.between);
-      int start = Math.Max(0, sql.LastIndexOf("Convert(", b));
-      string left = sql.Substring(start, b - start);
-      int a = sql.IndexOf(cKriterienFelder.and, b);
-      return sql.Substring(0, b)
-             + sql.Substring(b, a + 4 - b)  //LEFT-Teil
+      int posBetween = sql.IndexOf(cKriterienFelder.between);
+      int start = Math.Max(0, sql.LastIndexOf("Convert(", posBetween));
+      string left = sql.Substring(start, posBetween - start);
+      int posAnd = sql.IndexOf(cKriterienFelder.and, posBetween);
+      return sql.Substring(0, posBetween)
+             + sql.Substring(posBetween, posAnd + 4 - posBetween)  //LEFT-Teil
              .Replace(cKriterienFelder.between, ">=")
              .Replace(cKriterienFelder.and, "and " + left + " <= ")
-             + sql.Substring(a + 4); //RIGHT-Teil
+             + sql.Substring(posAnd + 4); //RIGHT-Teil
     }
 
     #region Singletonmethoden

@@ -113,11 +113,11 @@ namespace Norbemex.GetLG {
                 string version;
                 GetVersion(fallDaten, out version);
 
-                var obj = new cErmittle_LG(fallDaten, _systematik, systemjahr, version, _entlassendeFachabteilungAktiv, _stammDB);
+                var ermittlung = new cErmittle_LG(fallDaten, _systematik, systemjahr, version, _entlassendeFachabteilungAktiv, _stammDB);
                 cErgebnis_Fall Erg_Fall;
                 // When no group is found nothing is written to the case, yet the call still counts
                 // as a success.
-                if (obj.ErmittleLeistungsgruppeDesFalls(out Erg_Fall)) {
+                if (ermittlung.ErmittleLeistungsgruppeDesFalls(out Erg_Fall)) {
 
                     SchreibeLeistungsgruppenInformationenInFalldaten(Erg_Fall, ref fallDaten);
                 }
@@ -139,13 +139,13 @@ namespace Norbemex.GetLG {
         /// Initialises on every call, so the master tables are loaded again each time.
         /// </summary>
         public static int Get(DataSet fallDaten, string systematik, string systemjahr, int entlassendeFachabteilungAktiv = 0) {
-            var t = new GetLG();
-            var retcode = t.InitBatch(systematik, systemjahr, entlassendeFachabteilungAktiv);
+            var getLG = new GetLG();
+            var retcode = getLG.InitBatch(systematik, systemjahr, entlassendeFachabteilungAktiv);
             if (retcode != 0) {
                 return retcode;
             }
 
-            retcode = t.GetBatch(fallDaten);
+            retcode = getLG.GetBatch(fallDaten);
             return retcode;
         }
 

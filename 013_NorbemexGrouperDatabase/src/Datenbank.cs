@@ -250,13 +250,13 @@ namespace Norbemex.Grouper.Database
                     // A "host,port" value is split at the first comma, e.g. "db01, 1433" gives
                     // server "db01" and port "1433". The port set this way bypasses the numeric
                     // check in the Port setter, and parts after a second comma are ignored.
-                    int indexOf = value.IndexOf(',');
+                    int kommaIndex = value.IndexOf(',');
 
                     // A comma at position 0 does not count as a separator, so ",1433" is stored
                     // whole as the server.
-                    if (indexOf > 0)
+                    if (kommaIndex > 0)
                     {
-                        char i = value[indexOf];
+                        char i = value[kommaIndex];
 
                         string[] serverport = value.Split(i);
 
@@ -449,19 +449,19 @@ namespace Norbemex.Grouper.Database
         {
             // The wildcard is added around the converted text, e.g. "Mei" with both sides becomes
             // "%Mei%".
-            string test = Converting.ConvertToString(parameterValue);
+            string likeWert = Converting.ConvertToString(parameterValue);
 
             if (links)
             {
-                test = "%" + test;
+                likeWert = "%" + likeWert;
             }
 
             if (rechts)
             {
-                test += "%";
+                likeWert += "%";
             }
 
-            AddCommandParameter(command, parameterName, test);
+            AddCommandParameter(command, parameterName, likeWert);
         }
 
         /// <summary>

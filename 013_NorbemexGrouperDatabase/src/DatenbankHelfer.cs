@@ -450,21 +450,21 @@ namespace Norbemex.Grouper.Database
             CompareInfo compareInfo = CultureInfo.CurrentCulture.CompareInfo;
             // Values are not unquoted, and a ';' inside a quoted value splits that value into
             // separate segments.
-            string[] array = connectionString.Split(';');
-            foreach (string text in array)
+            string[] segmente = connectionString.Split(';');
+            foreach (string segment in segmente)
             {
                 // This is a case-insensitive substring test in the current culture, and the first
                 // segment that contains keyName wins. For example, "Password" also matches "Jet
                 // OLEDB:Database Password" and "Pwd=...;Password" segments, so segment order
                 // decides the result.
-                if (compareInfo.IndexOf(text, keyName, CompareOptions.IgnoreCase) >= 0)
+                if (compareInfo.IndexOf(segment, keyName, CompareOptions.IgnoreCase) >= 0)
                 {
                     // A segment counts only if it holds exactly one '='. A value that itself
                     // contains '=' is skipped, and the search goes on to later segments.
-                    string[] array2 = text.Split('=');
-                    if (array2.Length == 2)
+                    string[] schluesselUndWert = segment.Split('=');
+                    if (schluesselUndWert.Length == 2)
                     {
-                        return array2[1];
+                        return schluesselUndWert[1];
                     }
                 }
             }

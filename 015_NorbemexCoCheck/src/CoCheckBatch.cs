@@ -175,16 +175,16 @@ namespace Norbemex.CoCheck
                 lines = File.ReadLines(outFile, System.Text.Encoding.Default).ToList();
             }
 
-            foreach (var l in lines)
+            foreach (var zeile in lines)
             {
                 // The header is matched by content, so any later line identical to the first line
                 // is skipped as well.
-                if (l.Equals(lines[0]) || string.IsNullOrEmpty(l))
+                if (zeile.Equals(lines[0]) || string.IsNullOrEmpty(zeile))
                 {
                     continue;
                 }
 
-                var elements = l.Split(new[] {";"}, StringSplitOptions.None);
+                var elements = zeile.Split(new[] {";"}, StringSplitOptions.None);
                 // The highest Outbereich value is 20 (KgwPflegeNeu), so a valid line has 21
                 // fields, which is 20 semicolons.
                 var max = Enum.GetValues(typeof(CoCheckKonfig.Outbereich)).Cast<int>().Max();

@@ -16,16 +16,16 @@ namespace Norbemex.CoCheck
         public static string GetEntgeltHoehe(CoCheckDatentypen.PrueffehlerAnzeige meldung, double basisfallwert, double basisfallwertPflege)
         {
             //Unbewertet
-            var entgelt = meldung.EffektivesKostengewichtAlt * basisfallwert;
-            entgelt += meldung.BetragZusatzentgelteAlt;
-            entgelt += meldung.KostengewichtPflegeAlt * basisfallwertPflege;
+            var entgeltAlt = meldung.EffektivesKostengewichtAlt * basisfallwert;
+            entgeltAlt += meldung.BetragZusatzentgelteAlt;
+            entgeltAlt += meldung.KostengewichtPflegeAlt * basisfallwertPflege;
 
             //Bewertet
-            var entgelt2 = meldung.EffektivesKostengewichtNeu * basisfallwert;
-            entgelt2 += meldung.BetragZusatzentgelteNeu;
-            entgelt2 += meldung.KostengewichtPflegeNeu * basisfallwertPflege;
+            var entgeltNeu = meldung.EffektivesKostengewichtNeu * basisfallwert;
+            entgeltNeu += meldung.BetragZusatzentgelteNeu;
+            entgeltNeu += meldung.KostengewichtPflegeNeu * basisfallwertPflege;
 
-            return entgelt.ToString("N2", CultureInfo.CurrentCulture.NumberFormat) + Environment.NewLine + entgelt2.ToString("N2", CultureInfo.CurrentCulture.NumberFormat);
+            return entgeltAlt.ToString("N2", CultureInfo.CurrentCulture.NumberFormat) + Environment.NewLine + entgeltNeu.ToString("N2", CultureInfo.CurrentCulture.NumberFormat);
         }
 
         private static string GetCoCheckFilename()

@@ -681,11 +681,11 @@ namespace Norbemex.Grouper.Stammdaten
 
             // Date and time are stored as separate strings in yyyyMMdd and HHmm format; a time of
             // 14:07 becomes '1407'. When the value does not convert, both stay empty strings.
-            DateTime? test = Converting.ConvertObjectToDateTime(tableFall.Rows[0][12]);
-            if (test.HasValue)
+            DateTime? datum = Converting.ConvertObjectToDateTime(tableFall.Rows[0][12]);
+            if (datum.HasValue)
             {
-                aufnahmedatum = test.Value.ToString("yyyyMMdd");
-                aufnahmeuhrzeit = test.Value.ToString("HHmm");
+                aufnahmedatum = datum.Value.ToString("yyyyMMdd");
+                aufnahmeuhrzeit = datum.Value.ToString("HHmm");
             }
 
             this.DbVerbindung.AddCommandParameter(cmd, "@Aufnahmedatum", aufnahmedatum);
@@ -697,11 +697,11 @@ namespace Norbemex.Grouper.Stammdaten
             string entlassdatum = string.Empty;
             string entlassuhrzeit = string.Empty;
 
-            test = Converting.ConvertObjectToDateTime(tableFall.Rows[0][18]);
-            if (test.HasValue)
+            datum = Converting.ConvertObjectToDateTime(tableFall.Rows[0][18]);
+            if (datum.HasValue)
             {
-                entlassdatum = test.Value.ToString("yyyyMMdd");
-                entlassuhrzeit = test.Value.ToString("HHmm");
+                entlassdatum = datum.Value.ToString("yyyyMMdd");
+                entlassuhrzeit = datum.Value.ToString("HHmm");
             }
 
             this.DbVerbindung.AddCommandParameter(cmd, "@Entlassdatum", entlassdatum);
@@ -729,10 +729,10 @@ namespace Norbemex.Grouper.Stammdaten
                 : Converting.ConvertToString(tableFallGen.Rows[0][19]));
 
             string geburtsdatum = string.Empty;
-            test = Converting.ConvertObjectToDateTime(tableFallGen.Rows[0][15]);
-            if (test.HasValue)
+            datum = Converting.ConvertObjectToDateTime(tableFallGen.Rows[0][15]);
+            if (datum.HasValue)
             {
-                geburtsdatum = test.Value.ToString("yyyyMMdd");
+                geburtsdatum = datum.Value.ToString("yyyyMMdd");
             }
 
             this.DbVerbindung.AddCommandParameter(cmd, "@Geburtsdatum", geburtsdatum);
@@ -763,17 +763,17 @@ namespace Norbemex.Grouper.Stammdaten
             this.DbVerbindung.AddCommandParameter(cmd, "@AnzahlDialysen", tableFall.Rows[0][42]);
             // These dates are passed as nullable DateTime values. Unlike the admission, discharge
             // and birth dates, they are not turned into strings.
-            test = Converting.ConvertObjectToDateTime(tableFall.Rows[0][43]);
-            this.DbVerbindung.AddCommandParameter(cmd, "@Entbindungstag1", test);
-            test = Converting.ConvertObjectToDateTime(tableFall.Rows[0][44]);
-            this.DbVerbindung.AddCommandParameter(cmd, "@Entbindungstag2", test);
-            test = Converting.ConvertObjectToDateTime(tableFall.Rows[0][45]);
-            this.DbVerbindung.AddCommandParameter(cmd, "@ArbeitsunfaehigAb", test);
-            test = Converting.ConvertObjectToDateTime(tableFall.Rows[0][26]);
-            this.DbVerbindung.AddCommandParameter(cmd, "@VorstatBehandlungBeginn", test);
+            datum = Converting.ConvertObjectToDateTime(tableFall.Rows[0][43]);
+            this.DbVerbindung.AddCommandParameter(cmd, "@Entbindungstag1", datum);
+            datum = Converting.ConvertObjectToDateTime(tableFall.Rows[0][44]);
+            this.DbVerbindung.AddCommandParameter(cmd, "@Entbindungstag2", datum);
+            datum = Converting.ConvertObjectToDateTime(tableFall.Rows[0][45]);
+            this.DbVerbindung.AddCommandParameter(cmd, "@ArbeitsunfaehigAb", datum);
+            datum = Converting.ConvertObjectToDateTime(tableFall.Rows[0][26]);
+            this.DbVerbindung.AddCommandParameter(cmd, "@VorstatBehandlungBeginn", datum);
             this.DbVerbindung.AddCommandParameter(cmd, "@VorstatAnzahlTage", Converting.ConvertToInt32(tableFall.Rows[0][27]));
-            test = Converting.ConvertObjectToDateTime(tableFall.Rows[0][28]);
-            this.DbVerbindung.AddCommandParameter(cmd, "@NachstatBehandlungEnde", test);
+            datum = Converting.ConvertObjectToDateTime(tableFall.Rows[0][28]);
+            this.DbVerbindung.AddCommandParameter(cmd, "@NachstatBehandlungEnde", datum);
             this.DbVerbindung.AddCommandParameter(cmd, "@NachstatAnzahlTage", Converting.ConvertToInt32(tableFall.Rows[0][29]));
             this.DbVerbindung.AddCommandParameter(cmd, "@VerweildauerIntensiv", Converting.ConvertToInt32(tableFall.Rows[0][36]));
             this.DbVerbindung.AddCommandParameter(cmd, "@Zusammenfuehrungsgrund", Converting.ConvertToString(tableFall.Rows[0][16]));
@@ -818,9 +818,9 @@ namespace Norbemex.Grouper.Stammdaten
 
             foreach (DataRow row in table.Rows)
             {
-                var first = Converting.ConvertToString(row[11]);
-                var second = Converting.ConvertToString(row[12]);
-                var third = Converting.ConvertToString(row[5]);
+                var fachabteilungsnummer = Converting.ConvertToString(row[11]);
+                var typFachabteilung = Converting.ConvertToString(row[12]);
+                var fachabteilung = Converting.ConvertToString(row[5]);
 
                 // Each tuple ends with a comma; the last one is cut off before each Execute.
                 cmd.CommandText +=
@@ -834,10 +834,10 @@ namespace Norbemex.Grouper.Stammdaten
                 // With isPlus, Lfdnr comes from source column 11, or from the 1-based row index
                 // when that is empty. Otherwise it is the 0-based row index. Example: the third
                 // row gets 2 without isPlus and, with an empty column 11, 3 with it.
-                this.DbVerbindung.AddCommandParameter(cmd, string.Format("@lfdNr{0}", parameterIterator), isPlus ? (string.IsNullOrEmpty(first) ? parameterIterator + 1 : Converting.ConvertToInt32(first)) : parameterIterator);
+                this.DbVerbindung.AddCommandParameter(cmd, string.Format("@lfdNr{0}", parameterIterator), isPlus ? (string.IsNullOrEmpty(fachabteilungsnummer) ? parameterIterator + 1 : Converting.ConvertToInt32(fachabteilungsnummer)) : parameterIterator);
                 // Code puts column 12 in front of column 5 when column 12 is set. Example: 'X' and
                 // '12' store 'X12'.
-                this.DbVerbindung.AddCommandParameter(cmd, string.Format("@Code{0}", parameterIterator), string.IsNullOrEmpty(second) ? third : second + third);
+                this.DbVerbindung.AddCommandParameter(cmd, string.Format("@Code{0}", parameterIterator), string.IsNullOrEmpty(typFachabteilung) ? fachabteilung : typFachabteilung + fachabteilung);
                 this.DbVerbindung.AddCommandParameter(cmd, string.Format("@AufDatum{0}", parameterIterator), Converting.ConvertToString(row[6]));
                 this.DbVerbindung.AddCommandParameter(cmd, string.Format("@EntDatum{0}", parameterIterator), Converting.ConvertToString(row[7]));
                 this.DbVerbindung.AddCommandParameter(cmd, string.Format("@Behandlungsort{0}", parameterIterator), Converting.ConvertToString(row[4]));
@@ -884,7 +884,7 @@ namespace Norbemex.Grouper.Stammdaten
 
             foreach (DataRow row in table.Rows)
             {
-                var first = Converting.ConvertToString(row[15]);
+                var fachabteilungsnummer = Converting.ConvertToString(row[15]);
 
                 cmd.CommandText +=
                     string.Format(" (@fallnummer{0}, @lfdNr{1}, @Code{2}, @Art{3}, @Lokalisation{4}, @Aktiv{5}, @lfdNrFab{6}),", parameterIterator, parameterIterator, parameterIterator, parameterIterator, parameterIterator, parameterIterator, parameterIterator);
@@ -904,7 +904,7 @@ namespace Norbemex.Grouper.Stammdaten
                 this.DbVerbindung.AddCommandParameter(cmd, string.Format("@Aktiv{0}", parameterIterator), row[9]);
                 // With isPlus, the department link comes from column 15, or 1 when that is empty.
                 // Without isPlus, the link is the row's own 0-based index.
-                this.DbVerbindung.AddCommandParameter(cmd, string.Format("@lfdNrFab{0}", parameterIterator), isPlus ? (string.IsNullOrEmpty(first) ? 1 : Converting.ConvertToInt32(first)) : parameterIterator);
+                this.DbVerbindung.AddCommandParameter(cmd, string.Format("@lfdNrFab{0}", parameterIterator), isPlus ? (string.IsNullOrEmpty(fachabteilungsnummer) ? 1 : Converting.ConvertToInt32(fachabteilungsnummer)) : parameterIterator);
 
                 parameterIterator++;
                 iterator++;
@@ -944,7 +944,7 @@ namespace Norbemex.Grouper.Stammdaten
 
             foreach (DataRow row in table.Rows)
             {
-                string first = Converting.ConvertToString(row[15]);
+                string fachabteilungsnummer = Converting.ConvertToString(row[15]);
                 
                 cmd.CommandText +=
                     string.Format(" (@fallnummer{0}, @lfdNr{1}, @Code{2}, @Datum{3}, @Lokalisation{4}, @Aktiv{5}, @lfdNrFab{6}),", 
@@ -962,7 +962,7 @@ namespace Norbemex.Grouper.Stammdaten
                 this.DbVerbindung.AddCommandParameter(cmd, string.Format("@Datum{0}", parameterIterator), row[7]);
                 this.DbVerbindung.AddCommandParameter(cmd, string.Format("@Lokalisation{0}", parameterIterator), row[6]);
                 this.DbVerbindung.AddCommandParameter(cmd, string.Format("@Aktiv{0}", parameterIterator), row[12]);
-                this.DbVerbindung.AddCommandParameter(cmd, string.Format("@lfdNrFab{0}", parameterIterator), isPlus ? (string.IsNullOrEmpty(first) ? 1 : Converting.ConvertToInt32(first)) : parameterIterator);
+                this.DbVerbindung.AddCommandParameter(cmd, string.Format("@lfdNrFab{0}", parameterIterator), isPlus ? (string.IsNullOrEmpty(fachabteilungsnummer) ? 1 : Converting.ConvertToInt32(fachabteilungsnummer)) : parameterIterator);
 
                 parameterIterator++;
                 iterator++;
@@ -1268,17 +1268,17 @@ namespace Norbemex.Grouper.Stammdaten
             System.Data.Common.DbCommand cmd = this.DbVerbindung.GetDbCommand();
             // Partition is a reserved word in MySQL, so the column name is quoted with backticks
             // there; the SQL Server text uses it bare.
-            string tmp = " Partition ";
+            string partitionSpalte = " Partition ";
             if (this.DbVerbindung.DatabaseType == EnumDatenbankArt.MySql)
             {
-                tmp = " `Partition` ";
+                partitionSpalte = " `Partition` ";
             }
             cmd.CommandText =
                 "INSERT INTO tFALLErg "
                 + "     (Fallnr, DRG, MDC, PCCL, GsStatus, GsAufAnlass, GsAufGrund, GsAlter, GsGeschl, GsVWD, "
                 + "      GsEntlassGrund, GsAufgewichtRelevanz, GsAufgewichtGueltig, GsBeatmung, GsHauptdiagnose, "
                 + "      UVWD, MVWD, OGVD, VerlegungsPauschale, VWDG, AlterJG, AlterTG, "
-                + "      " + tmp + ", KGWFall, GsTOB, KGWKurz, KGWLang, KGWVerlegung, "
+                + "      " + partitionSpalte + ", KGWFall, GsTOB, KGWKurz, KGWLang, KGWVerlegung, "
                 + "      VWDBerechnung, AnzahlKurz, AnzahlLang, AnzahlVerlegung, KGWPflege)"
                 + "  VALUES"
                 + "      (@Fallnummer, @DRG, @MDC, @PCCL, @GsStatus, @GsAufAnlass, @GsAufGrund, @GsAlter, @GsGeschl, @GsVWD, "
