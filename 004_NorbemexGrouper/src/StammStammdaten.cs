@@ -100,17 +100,17 @@ namespace Norbemex.Grouper
                 DbVerbindung.AddCommandParameter(dbCommand, "@Aufnahmedatum", aufnahmedatum);
             }
 
-            var fehlerresultat = this.DbVerbindung.ExecuteSql(dbCommand);
+            var ergebnis = this.DbVerbindung.ExecuteSql(dbCommand);
 
-            if (fehlerresultat.Rows.Count > 0)
+            if (ergebnis.Rows.Count > 0)
             {
-                result.BasisfallWert = Converting.ConvertToDouble(fehlerresultat.Rows[0][0]);
-                result.Prozent = Converting.ConvertToDouble(fehlerresultat.Rows[0][1]);
+                result.BasisfallWert = Converting.ConvertToDouble(ergebnis.Rows[0][0]);
+                result.Prozent = Converting.ConvertToDouble(ergebnis.Rows[0][1]);
 
                 // Index 2 exists only when mitPflege added fPflegeentgeltwert to the SELECT.
                 if (mitPflege)
                 {
-                    result.BasisfallWertPflege = Converting.ConvertToDouble(fehlerresultat.Rows[0][2]);
+                    result.BasisfallWertPflege = Converting.ConvertToDouble(ergebnis.Rows[0][2]);
                 }
             }
 
@@ -824,9 +824,9 @@ namespace Norbemex.Grouper
         {
             string sBasisfallwert;
             string sBaseRateTableName;
-            string sKhTableximCommand;
-            string sKhTableximWhere = string.Empty;
-            string sKhTableximGroup = string.Empty;
+            string sKhTableJoin;
+            string sKhTableWhere = string.Empty;
+            string sKhTableGroup = string.Empty;
 
             // Without an admission date, a row matches when its period touches any day from
             // 1990-01-01 to 9999-12-31. With a date, both bounds collapse to that day.
@@ -861,11 +861,11 @@ namespace Norbemex.Grouper
                 maxDate = new DateTime(((DateTime)aufnahmedatum).Year, ((DateTime)aufnahmedatum).Month, ((DateTime)aufnahmedatum).Day);
             }
 
-            // The names are crossed: dateTimeString holds the upper bound (maxDate) and
-            // dateTimeStringBis the lower bound (minDate). Both are built as literal SQL text in
-            // the syntax of the current database type, not as parameters.
-            var dateTimeString = Converting.GetDateTimeAsSqlString(maxDate, DbVerbindung.DatabaseType);
-            var dateTimeStringBis = Converting.GetDateTimeAsSqlString(minDate, DbVerbindung.DatabaseType);
+            // maxDateSql holds the upper bound (maxDate) and minDateSql the lower bound
+            // (minDate). Both are built as literal SQL text in the syntax of the current database
+            // type, not as parameters.
+            var maxDateSql = Converting.GetDateTimeAsSqlString(maxDate, DbVerbindung.DatabaseType);
+            var minDateSql = Converting.GetDateTimeAsSqlString(minDate, DbVerbindung.DatabaseType);
 
             var sKhTableSelect = $"  SELECT      a.lIK as IK, " +
                               $"              a.sName as Name, " +
@@ -891,11 +891,11 @@ namespace Norbemex.Grouper
                 // the WHERE clause. The other branch writes the same join as an ANSI LEFT OUTER
                 // JOIN. In both, a hospital without a matching base rate is still returned, with
                 // null base-rate columns.
-                sKhTableximCommand = $"   (" +
+                sKhTableJoin = $"   (" +
                                   $"        SELECT      * " +
                                   $"      FROM        {sBaseRateTableName} c" +
-                                  $"      WHERE       c.dGueltigAb <= {dateTimeString}" +
-                                  $"        AND         c.dGueltigBis >= {dateTimeStringBis}" +
+                                  $"      WHERE       c.dGueltigAb <= {maxDateSql}" +
+                                  $"        AND         c.dGueltigBis >= {minDateSql}" +
                                   $"    ) b " +
                                   $"    WHERE       a.dGueltigAb <= b.dGueltigBis (+) " +
                                   $"    AND         a.dGueltigBis >= b.dGueltigAb (+) " +
@@ -905,12 +905,12 @@ namespace Norbemex.Grouper
             {
                 // A hospital period and a base-rate period join when they overlap, meaning each
                 // one starts on or before the other ends, and the IK matches.
-                sKhTableximCommand = $"   LEFT OUTER JOIN " +
+                sKhTableJoin = $"   LEFT OUTER JOIN " +
                                   $"    (" +
                                   $"        SELECT      * " +
                                   $"        FROM        {sBaseRateTableName} c" +
-                                  $"        WHERE       c.dGueltigAb <= {dateTimeString}" +
-                                  $"       AND         c.dGueltigBis >= {dateTimeStringBis}" +
+                                  $"        WHERE       c.dGueltigAb <= {maxDateSql}" +
+                                  $"       AND         c.dGueltigBis >= {minDateSql}" +
                                   $"    ) b " +
                                   $"    ON " +
                                   $"    (" +
@@ -920,7 +920,7 @@ namespace Norbemex.Grouper
                                   $"    ) ";
             }
 
-            var sKhTableGueltig = $" WHERE a.dGueltigAb <= {dateTimeString}  AND   a.dGueltigBis >= {dateTimeStringBis} ";
+            var sKhTableGueltig = $" WHERE a.dGueltigAb <= {maxDateSql}  AND   a.dGueltigBis >= {minDateSql} ";
 
             // An empty ik returns every hospital valid in the chosen range.
             if (!string.IsNullOrEmpty(ik))
@@ -935,7 +935,7 @@ namespace Norbemex.Grouper
                 string.Compare(DbVerbindung.Provider, "MySQL ODBC", StringComparison.OrdinalIgnoreCase) == 0 ||
                 string.Compare(DbVerbindung.Provider, EnumExtensions.GetDescription(EnumProvider.MySql), StringComparison.OrdinalIgnoreCase) == 0)
             {
-                sKhTableximGroup = $"     GROUP BY    a.lIK, " +
+                sKhTableGroup = $"     GROUP BY    a.lIK, " +
                                    $"                 a.sName, " +
                                    $"                 a.sStrasse, " +
                                    $"                 a.sPLZ, " +
@@ -947,18 +947,18 @@ namespace Norbemex.Grouper
 
             // fProzent is only selected for Drg and InEb. Pepp selects no fProzent, so the column
             // is left out of the GROUP BY there.
-            if (!abrechnungsart.Equals(EnumAbrechnungsart.Pepp) && !string.IsNullOrEmpty(sKhTableximGroup))
+            if (!abrechnungsart.Equals(EnumAbrechnungsart.Pepp) && !string.IsNullOrEmpty(sKhTableGroup))
             {
-                sKhTableximGroup += " , b.fProzent ";
+                sKhTableGroup += " , b.fProzent ";
             }
 
-            // sKhTableximWhere is always empty here. Rows are sorted by IK, and within one IK the
+            // sKhTableWhere is always empty here. Rows are sorted by IK, and within one IK the
             // latest base-rate period comes first.
             dbCommand.CommandText = sKhTableSelect
-                + sKhTableximCommand
-                + sKhTableximWhere
+                + sKhTableJoin
+                + sKhTableWhere
                 + sKhTableGueltig
-                + sKhTableximGroup 
+                + sKhTableGroup 
                 + $"     ORDER BY    a.lIK,"
                 + $"                 b.dGueltigAb DESC ";
 
@@ -1102,13 +1102,13 @@ namespace Norbemex.Grouper
 
                 dbCommand.CommandText = sString;
 
-                DataTable fehlerresultat = DbVerbindung.ExecuteSql(dbCommand);
+                DataTable ergebnis = DbVerbindung.ExecuteSql(dbCommand);
 
                 // There is no ORDER BY, so if tblVersion has several rows, the database decides
                 // which one comes first. An empty string is returned both for an empty table and
                 // after a logged error.
-                if (fehlerresultat?.Rows.Count > 0)
-                    return Converting.ConvertToString(fehlerresultat.Rows[0][0]);
+                if (ergebnis?.Rows.Count > 0)
+                    return Converting.ConvertToString(ergebnis.Rows[0][0]);
 
                 return string.Empty;
             }
@@ -1150,10 +1150,10 @@ namespace Norbemex.Grouper
                     DbVerbindung.AddCommandParameter(dbCommand, "@datumAb", von);
                 }
 
-                DataTable fehlerresultat = DbVerbindung.ExecuteSql(dbCommand);
+                DataTable ergebnis = DbVerbindung.ExecuteSql(dbCommand);
 
-                if (fehlerresultat?.Rows.Count > 0)
-                    return Converting.ConvertToString(fehlerresultat.Rows[0][0]);
+                if (ergebnis?.Rows.Count > 0)
+                    return Converting.ConvertToString(ergebnis.Rows[0][0]);
 
                 return "Kann nicht ermittelt werden";
             }

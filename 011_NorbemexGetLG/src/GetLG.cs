@@ -167,12 +167,12 @@ namespace Norbemex.GetLG {
         private static bool ErmittleVersionAusFallGen(DataSet fallDaten, out string version) {
             version = string.Empty;
             if (fallDaten.Tables.Contains("Fall_gen") && fallDaten.Tables["Fall_gen"].Rows.Count > 0) {
-                var aufnahmegrundString = fallDaten.Tables["Fall_gen"].Rows[0][5].ToString();
+                var icdVersionString = fallDaten.Tables["Fall_gen"].Rows[0][5].ToString();
 
-                int aufnahmegrund;
-                if (!string.IsNullOrEmpty(aufnahmegrundString) && int.TryParse(aufnahmegrundString, out aufnahmegrund)) {
+                int icdVersion;
+                if (!string.IsNullOrEmpty(icdVersionString) && int.TryParse(icdVersionString, out icdVersion)) {
                     // Reversed against 2001, e.g. 1 gives "2000" and -24 gives "2025".
-                    version = ((aufnahmegrund * -1) + 2001).ToString();
+                    version = ((icdVersion * -1) + 2001).ToString();
                     return true;
                 }
             }

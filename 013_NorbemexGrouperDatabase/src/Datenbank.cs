@@ -41,7 +41,7 @@ namespace Norbemex.Grouper.Database
         /// <summary>
         /// Connectionobjekt SQL Server
         /// </summary>
-        private SqlConnection _connectionMono;
+        private SqlConnection _sqlConnection;
 
         /// <summary>
         /// Connectionobjekt ODBC
@@ -525,7 +525,7 @@ namespace Norbemex.Grouper.Database
                             return result;
                         }
 
-                        cmd.Connection = _connectionMono;
+                        cmd.Connection = _sqlConnection;
                         cmd.Transaction = _sqlTransaction;
 
                         foreach (IDataParameter param in cmd.Parameters)
@@ -670,7 +670,7 @@ namespace Norbemex.Grouper.Database
                             return null;
                         }
 
-                        cmd.Connection = _connectionMono;
+                        cmd.Connection = _sqlConnection;
                         cmd.Transaction = _sqlTransaction;
 
                         SqlDataAdapter adapter = new SqlDataAdapter(cmd);
@@ -775,7 +775,7 @@ namespace Norbemex.Grouper.Database
 
                 if (DatabaseType == EnumDatenbankArt.SqlServer)
                 {
-                    SqlCommand cmd = new SqlCommand(sqlStatement, _connectionMono, _sqlTransaction);
+                    SqlCommand cmd = new SqlCommand(sqlStatement, _sqlConnection, _sqlTransaction);
                     SqlDataAdapter adapter = new SqlDataAdapter(cmd);
 
                     adapter.Fill(dataTable);
@@ -847,7 +847,7 @@ namespace Norbemex.Grouper.Database
             // connection fields are ignored.
             if (DatabaseType == EnumDatenbankArt.SqlServer)
             {
-                return (_connectionMono != null && _connectionMono.State == ConnectionState.Open);
+                return (_sqlConnection != null && _sqlConnection.State == ConnectionState.Open);
             }
             else if (DatabaseType == EnumDatenbankArt.MySql)
             {
@@ -872,8 +872,8 @@ namespace Norbemex.Grouper.Database
             {
                 // Each open creates a new connection object from the rebuilt ConnectionString and
                 // replaces the field.
-                _connectionMono = new SqlConnection(ConnectionString);
-                _connectionMono.Open();
+                _sqlConnection = new SqlConnection(ConnectionString);
+                _sqlConnection.Open();
             }
             else if (DatabaseType == EnumDatenbankArt.MySql)
             {
@@ -912,8 +912,8 @@ namespace Norbemex.Grouper.Database
                     // after Commit or Rollback has cleared the field.
                     if (_sqlTransaction == null)
                     {
-                        _connectionMono.Close();
-                        _connectionMono.Dispose();
+                        _sqlConnection.Close();
+                        _sqlConnection.Dispose();
                     }
                 }
                 else if (DatabaseType == EnumDatenbankArt.MySql)
@@ -973,7 +973,7 @@ namespace Norbemex.Grouper.Database
             {
                 if (DatabaseType == EnumDatenbankArt.SqlServer)
                 {
-                    _sqlTransaction = _connectionMono.BeginTransaction();
+                    _sqlTransaction = _sqlConnection.BeginTransaction();
                 }
                 else if (DatabaseType == EnumDatenbankArt.MySql)
                 {

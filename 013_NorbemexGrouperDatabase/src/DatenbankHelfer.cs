@@ -540,7 +540,7 @@ namespace Norbemex.Grouper.Database
         {
             // Only Access, OleDb and SqlServer produce a literal. Every other type returns an
             // empty string.
-            string empty = string.Empty;
+            string literal = string.Empty;
             switch (datenbank.DatabaseType)
             {
                 case EnumDatenbankArt.Access:
@@ -548,15 +548,15 @@ namespace Norbemex.Grouper.Database
                 case EnumDatenbankArt.SqlServer:
                     // The result is a quoted SQL literal, not a full WHERE clause. For example,
                     // O'Brien with both wildcards gives '%O''Brien%'.
-                    empty = wildCardLinks ? "'%" : "'";
+                    literal = wildCardLinks ? "'%" : "'";
                     // Single quotes are doubled so the term cannot end the literal early. A null
                     // term yields '' or '%%', depending on the wildcard flags.
-                    empty += suchbegriff?.Replace("'", "''");
-                    empty += (wildCardRechts ? "%'" : "'");
+                    literal += suchbegriff?.Replace("'", "''");
+                    literal += (wildCardRechts ? "%'" : "'");
                     break;
             }
 
-            return empty;
+            return literal;
         }
     }
 }

@@ -167,8 +167,8 @@ namespace Norbemex.CoCheck
             {
                 // The output is read as Windows-1252 on Unix and in the system's default ANSI code
                 // page elsewhere.
-                var ascii = System.Text.Encoding.GetEncoding(1252);
-                lines = File.ReadLines(outFile, ascii).ToList();
+                var windows1252 = System.Text.Encoding.GetEncoding(1252);
+                lines = File.ReadLines(outFile, windows1252).ToList();
             }
             else
             {
