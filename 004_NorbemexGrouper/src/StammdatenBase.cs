@@ -180,7 +180,7 @@ namespace Norbemex.Grouper
                 case EnumDatenbankArt.SqLite:
                     // With Sqlite the expression is used unchanged, so it must already hold the
                     // year.
-                    return Convert.ToString(value);
+                    return value;
                 default:
                     return "Year(" + value + ")";
             }

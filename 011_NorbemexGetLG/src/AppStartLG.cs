@@ -120,7 +120,7 @@ namespace Norbemex.GetLG
       stammDB.LadeSystemjahre(systematik);
 
       // AUFDAT in any letter case is accepted as soon as the systematik has at least one year.
-      if ((systemjahr.ToUpper() == Konstanten_LG.AUFDAT.ToString()) && (stammDB.TblSystemjahre.Rows.Count > 0))
+      if ((systemjahr.ToUpper() == Konstanten_LG.AUFDAT) && (stammDB.TblSystemjahre.Rows.Count > 0))
         return;
 
       foreach (DataRow row in stammDB.TblSystemjahre.Rows)

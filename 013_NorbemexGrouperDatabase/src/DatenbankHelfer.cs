@@ -54,7 +54,7 @@ namespace Norbemex.Grouper.Database
 
             // Each enum value is kept only if a matching OLE DB source is installed. The order of
             // the lists follows the declaration order of EnumProvider.
-            foreach (EnumProvider enumProvider in (EnumProvider[])Enum.GetValues(typeof(EnumProvider)))
+            foreach (EnumProvider enumProvider in Enum.GetValues(typeof(EnumProvider)))
             {
                 if (UeberpruefeProvider(enumProvider.GetDescription(), oleDbCollection))
                 {

@@ -1117,7 +1117,7 @@ namespace Norbemex.CoCheck
                     // Only the first invoice from Rechnung is checked, even when several are
                     // loaded. Its number becomes akturech for the engine, so the row order of
                     // Rechnung decides which invoice is tested.
-                    CoCheckPlusReturnEnum r = FaellePruefen(Convert.ToInt32(entry.Ukr[0].LFD_NR), out error);
+                    CoCheckPlusReturnEnum r = FaellePruefen(entry.Ukr[0].LFD_NR, out error);
                     if (r == CoCheckPlusReturnEnum.Exception)
                     {
                         return false;
