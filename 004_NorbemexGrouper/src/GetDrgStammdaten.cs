@@ -205,8 +205,7 @@ ORDER BY   ABS(sBeatmungKey)
         /// <returns>Gefundene Werte in Abteilungstabelle</returns>
         public DataTable SearchFab(string suchbegriff)
         {
-            var cmdGetFab = GetFabCommand(suchbegriff);
-            return cmdGetFab;
+            return GetFabCommand(suchbegriff);
         }
 
         /// <summary>
@@ -269,8 +268,7 @@ ORDER BY   ABS(sBeatmungKey)
         {
             var version = GetIcdKatalogVersion(icdKatalog);
 
-            var cmdGetDiagnose = GetIcdCommand(filter, version);
-            return cmdGetDiagnose;
+            return GetIcdCommand(filter, version);
         }
         /// <summary>
         /// Erstellt ein DbCommand für det Diagnose alleine und führt das Kommando aus 
@@ -562,9 +560,7 @@ ORDER BY   ABS(sBeatmungKey)
             var version = GetIcdKatalogVersion(icdKatalog);
 
             suchbegriff = ClearSonderzeichen(suchbegriff);
-            var cmdGetDiagnose = GetIcdOnlyCommand(suchbegriff, version);
-
-            return cmdGetDiagnose;
+            return GetIcdOnlyCommand(suchbegriff, version);
         }
 
         /// <summary>
@@ -578,9 +574,7 @@ ORDER BY   ABS(sBeatmungKey)
             var version = GetIcdKatalogVersion(icdKatalog);
 
             suchbegriff = ClearSonderzeichen(suchbegriff);
-            var cmdGetDiagnose = GetIcdOnlyLikeCommand(suchbegriff, version);
-
-            return cmdGetDiagnose;
+            return GetIcdOnlyLikeCommand(suchbegriff, version);
         }
 
         #endregion
@@ -619,9 +613,7 @@ ORDER BY   ABS(sBeatmungKey)
             var version = GetOpsKatalogVersion(opsKatalog);
 
             suchbegriff = ClearSonderzeichen(suchbegriff);
-            var cmdGetOps = GetOpsOnlyCommand(suchbegriff, version);
-
-            return cmdGetOps;
+            return GetOpsOnlyCommand(suchbegriff, version);
         }
         /// <summary>
         /// Erstellt ein DbCommand für det Prozeduren alleine und führt das Kommando aus 
@@ -634,9 +626,7 @@ ORDER BY   ABS(sBeatmungKey)
             var version = GetOpsKatalogVersion(opsKatalog);
 
             suchbegriff = ClearSonderzeichen(suchbegriff);
-            var cmdGetOps = GetOpsOnlyCommandLike(suchbegriff, version);
-
-            return cmdGetOps;
+            return GetOpsOnlyCommandLike(suchbegriff, version);
         }
 
         public DataTable SearchOpsInfoOnly(string suchbegriff, string opsKatalog)

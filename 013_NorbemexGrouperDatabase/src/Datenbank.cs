@@ -256,9 +256,7 @@ namespace Norbemex.Grouper.Database
                     // whole as the server.
                     if (kommaIndex > 0)
                     {
-                        char i = value[kommaIndex];
-
-                        string[] serverport = value.Split(i);
+                        string[] serverport = value.Split(',');
 
                         if (serverport.Length != 0)
                         {
