@@ -32,12 +32,12 @@ namespace Norbemex.GetLG {
             var assemblyName = System.Reflection.Assembly.GetExecutingAssembly().GetName().Name;
             var assemblyVersion = System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.ToString();
             if (!AppStartLG.InitTrace(assemblyName, assemblyVersion)) {
-                return -6;
+                return (int)Konstanten_LG.EXIT_Code.INITTraceNotOk;
             }
 
             _stammDB = new DatenbankStamm(true);
             if (!AppStartLG.PruefeAufrufArgumente(systematik, systemjahr, entlassendeFachabteilungAktiv, _stammDB)) {
-                return -2;
+                return (int)Konstanten_LG.EXIT_Code.ArgumentsNotOk;
             }
 
             _systematik = systematik;
@@ -49,7 +49,7 @@ namespace Norbemex.GetLG {
             _stammDB.Systemjahr = _systemjahr;
             _stammDB.Lade_LG_Tabellen();
 
-            return 0;
+            return (int)Konstanten_LG.EXIT_Code.Success;
         }
 
         #endregion
@@ -102,7 +102,7 @@ namespace Norbemex.GetLG {
         public int GetBatch(DataSet fallDaten) {
             try {
                 if (!AppStartLG.PruefungFallDaten(fallDaten)) {
-                    return -3;
+                    return (int)Konstanten_LG.EXIT_Code.DataNotOk;
                 }
 
                 var systemjahr = SetzeSystemjahr(fallDaten);
@@ -122,7 +122,7 @@ namespace Norbemex.GetLG {
                     SchreibeLeistungsgruppenInformationenInFalldaten(Erg_Fall, ref fallDaten);
                 }
 
-                return 0;
+                return (int)Konstanten_LG.EXIT_Code.Success;
             }
             catch (Exception e) {
                 Messaging.Error("-----------------------------------");
@@ -131,7 +131,7 @@ namespace Norbemex.GetLG {
                 Messaging.Error("Fehlerfall: " + Messaging.GetTraceFallStringFromDataSet(fallDaten));
                 Messaging.Error("Stack: " + e.StackTrace);
                 Messaging.Error("-----------------------------------");
-                return -1;
+                return (int)Konstanten_LG.EXIT_Code.Error;
             }
         }
 
@@ -141,7 +141,7 @@ namespace Norbemex.GetLG {
         public static int Get(DataSet fallDaten, string systematik, string systemjahr, int entlassendeFachabteilungAktiv = 0) {
             var getLG = new GetLG();
             var retcode = getLG.InitBatch(systematik, systemjahr, entlassendeFachabteilungAktiv);
-            if (retcode != 0) {
+            if (retcode != (int)Konstanten_LG.EXIT_Code.Success) {
                 return retcode;
             }
 

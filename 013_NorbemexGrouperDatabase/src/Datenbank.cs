@@ -107,7 +107,7 @@ namespace Norbemex.Grouper.Database
         /// <summary>
         /// Timeout
         /// </summary>
-        public int Timeout { get; set; } = 15;
+        public int Timeout { get; set; } = Konstanten.DefaultConnectionTmeout;
 
         /// <summary>
         /// Treiber der Datenbank für ODBC-Verbindungen

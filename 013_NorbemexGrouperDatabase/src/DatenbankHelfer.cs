@@ -321,7 +321,7 @@ namespace Norbemex.Grouper.Database
                 case EnumDatenbankArt.Access:
                 case EnumDatenbankArt.SqLite:
                     // Access and SQLite always report 15 without reading the string.
-                    return 15;
+                    return Konstanten.DefaultConnectionTmeout;
                 case EnumDatenbankArt.MySql:
                     if (!connectionString.Contains(DatenbankHelfer.MySqlDriver))
                     {
@@ -341,7 +341,7 @@ namespace Norbemex.Grouper.Database
             string text = ErmittleEintragAusConnectionstring(connectionString, suchBegriff, datenbank);
             if (string.IsNullOrEmpty(text))
             {
-                return 15;
+                return Konstanten.DefaultConnectionTmeout;
             }
 
             return Converting.ConvertToInt32(text);

@@ -203,7 +203,7 @@ namespace Norbemex.CoCheck
                 // rule file) or one token whose text before the first '/' is the rule file. For
                 // example, "X/Y" gives Quelle "X" and QuelleGesamt "X/Y". Any other part count
                 // leaves all three empty.
-                var quelleSplittet = elements[4].Split(' ');
+                var quelleSplittet = elements[(int)CoCheckKonfig.Outbereich.Kodierrichtlinien].Split(' ');
                 if (quelleSplittet.Length == 3)
                 {
                     quelle = quelleSplittet[0];
@@ -222,26 +222,26 @@ namespace Norbemex.CoCheck
                 // number) are not mapped.
                 var meldung = new CoCheckDatentypen.PrueffehlerAnzeige
                 {
-                    Fehlertext = elements[3],
+                    Fehlertext = elements[(int)CoCheckKonfig.Outbereich.Fehlertext],
                     Dateiname = quelle,
                     Quelle = regelDatei,
                     QuelleGesamt = quelleGesamt,
-                    FehlerId = Grouper.Converting.ConvertToInt32(elements[5]),
-                    FehlertextModifiziert = elements[6],
-                    Kategorie = Grouper.Converting.ConvertToInt32(elements[7]),
-                    DrgFilter = Grouper.Converting.ConvertToInt32(elements[8]),
-                    DrgAlt = elements[9],
-                    DrgNeu = elements[10],
-                    EffektivesKostengewichtAlt = Grouper.Converting.ConvertToDouble(elements[11]),
-                    EffektivesKostengewichtNeu = Grouper.Converting.ConvertToDouble(elements[12]),
-                    PcclAlt = Grouper.Converting.ConvertToInt32(elements[13]),
-                    PcclNeu = Grouper.Converting.ConvertToInt32(elements[14]),
-                    BetragZusatzentgelteAlt = Grouper.Converting.ConvertToDouble(elements[15]),
-                    BetragZusatzentgelteNeu = Grouper.Converting.ConvertToDouble(elements[16]),
-                    BetragMorbiAlt = Grouper.Converting.ConvertToDouble(elements[17]),
-                    BetragMorbiNeu = Grouper.Converting.ConvertToDouble(elements[18]),
-                    KostengewichtPflegeAlt = Grouper.Converting.ConvertToDouble(elements[19]),
-                    KostengewichtPflegeNeu = Grouper.Converting.ConvertToDouble(elements[20])
+                    FehlerId = Grouper.Converting.ConvertToInt32(elements[(int)CoCheckKonfig.Outbereich.Fehlernummer]),
+                    FehlertextModifiziert = elements[(int)CoCheckKonfig.Outbereich.FehlertextModifiziert],
+                    Kategorie = Grouper.Converting.ConvertToInt32(elements[(int)CoCheckKonfig.Outbereich.Kategorie]),
+                    DrgFilter = Grouper.Converting.ConvertToInt32(elements[(int)CoCheckKonfig.Outbereich.DrgFilter]),
+                    DrgAlt = elements[(int)CoCheckKonfig.Outbereich.DrgAlt],
+                    DrgNeu = elements[(int)CoCheckKonfig.Outbereich.DrgNeu],
+                    EffektivesKostengewichtAlt = Grouper.Converting.ConvertToDouble(elements[(int)CoCheckKonfig.Outbereich.KostengewichtAlt]),
+                    EffektivesKostengewichtNeu = Grouper.Converting.ConvertToDouble(elements[(int)CoCheckKonfig.Outbereich.KostengewichtNeu]),
+                    PcclAlt = Grouper.Converting.ConvertToInt32(elements[(int)CoCheckKonfig.Outbereich.PcclAlt]),
+                    PcclNeu = Grouper.Converting.ConvertToInt32(elements[(int)CoCheckKonfig.Outbereich.PcclNeu]),
+                    BetragZusatzentgelteAlt = Grouper.Converting.ConvertToDouble(elements[(int)CoCheckKonfig.Outbereich.BetragZeAlt]),
+                    BetragZusatzentgelteNeu = Grouper.Converting.ConvertToDouble(elements[(int)CoCheckKonfig.Outbereich.BetragZeNeu]),
+                    BetragMorbiAlt = Grouper.Converting.ConvertToDouble(elements[(int)CoCheckKonfig.Outbereich.BetragMorbiAlt]),
+                    BetragMorbiNeu = Grouper.Converting.ConvertToDouble(elements[(int)CoCheckKonfig.Outbereich.BetragMorbiNeu]),
+                    KostengewichtPflegeAlt = Grouper.Converting.ConvertToDouble(elements[(int)CoCheckKonfig.Outbereich.KgwPflegeAlt]),
+                    KostengewichtPflegeNeu = Grouper.Converting.ConvertToDouble(elements[(int)CoCheckKonfig.Outbereich.KgwPflegeNeu])
                 };
 
                 // Seitennummer stays null unless a three-part source was found.

@@ -26,25 +26,25 @@ namespace Norbemex.CoCheck
 
             var eintraege = meldung.Split(new[] {";"}, StringSplitOptions.None);
 
-            rueck.Fehlertext = eintraege[0];
-            rueck.Quelle = eintraege[1];
+            rueck.Fehlertext = eintraege[(int)CoCheckApi.Ausgabestring.Meldungstext];
+            rueck.Quelle = eintraege[(int)CoCheckApi.Ausgabestring.Regeldatei];
             // Set unconditionally here, whereas the batch parser leaves it null without a page.
-            rueck.Seitennummer = Converting.ConvertToInt32(eintraege[2]);
-            rueck.FehlerId = Converting.ConvertToInt32(eintraege[4]);
-            rueck.FehlertextModifiziert = eintraege[5];
-            rueck.Kategorie = Converting.ConvertToInt32(eintraege[6]);
-            rueck.DrgAlt = eintraege[7];
-            rueck.DrgNeu = eintraege[12];
-            rueck.EffektivesKostengewichtAlt = Converting.ConvertToDouble(eintraege[9]);
-            rueck.EffektivesKostengewichtNeu = Converting.ConvertToDouble(eintraege[14]);
-            rueck.PcclAlt = Converting.ConvertToInt32(eintraege[8]);
-            rueck.PcclNeu = Converting.ConvertToInt32(eintraege[13]);
-            rueck.BetragZusatzentgelteAlt = Converting.ConvertToDouble(eintraege[10]);
-            rueck.BetragZusatzentgelteNeu = Converting.ConvertToDouble(eintraege[15]);
-            rueck.BetragMorbiAlt = Converting.ConvertToDouble(eintraege[11]);
-            rueck.BetragMorbiNeu = Converting.ConvertToDouble(eintraege[16]);
-            rueck.KostengewichtPflegeAlt = Converting.ConvertToDouble(eintraege[17]);
-            rueck.KostengewichtPflegeNeu = Converting.ConvertToDouble(eintraege[18]);
+            rueck.Seitennummer = Converting.ConvertToInt32(eintraege[(int)CoCheckApi.Ausgabestring.RegeldateiSeite]);
+            rueck.FehlerId = Converting.ConvertToInt32(eintraege[(int)CoCheckApi.Ausgabestring.Fehlercode]);
+            rueck.FehlertextModifiziert = eintraege[(int)CoCheckApi.Ausgabestring.MeldungstextZusammengefasst];
+            rueck.Kategorie = Converting.ConvertToInt32(eintraege[(int)CoCheckApi.Ausgabestring.Kategorie]);
+            rueck.DrgAlt = eintraege[(int)CoCheckApi.Ausgabestring.DrgAlt];
+            rueck.DrgNeu = eintraege[(int)CoCheckApi.Ausgabestring.DrgNeu];
+            rueck.EffektivesKostengewichtAlt = Converting.ConvertToDouble(eintraege[(int)CoCheckApi.Ausgabestring.KostengewichtAlt]);
+            rueck.EffektivesKostengewichtNeu = Converting.ConvertToDouble(eintraege[(int)CoCheckApi.Ausgabestring.KostengewichtNeu]);
+            rueck.PcclAlt = Converting.ConvertToInt32(eintraege[(int)CoCheckApi.Ausgabestring.PcclAlt]);
+            rueck.PcclNeu = Converting.ConvertToInt32(eintraege[(int)CoCheckApi.Ausgabestring.PcclNeu]);
+            rueck.BetragZusatzentgelteAlt = Converting.ConvertToDouble(eintraege[(int)CoCheckApi.Ausgabestring.BetragZeAlt]);
+            rueck.BetragZusatzentgelteNeu = Converting.ConvertToDouble(eintraege[(int)CoCheckApi.Ausgabestring.BetragZeNeu]);
+            rueck.BetragMorbiAlt = Converting.ConvertToDouble(eintraege[(int)CoCheckApi.Ausgabestring.BetragMorbiAlt]);
+            rueck.BetragMorbiNeu = Converting.ConvertToDouble(eintraege[(int)CoCheckApi.Ausgabestring.BetragMorbiNeu]);
+            rueck.KostengewichtPflegeAlt = Converting.ConvertToDouble(eintraege[(int)CoCheckApi.Ausgabestring.KgwPflegeAlt]);
+            rueck.KostengewichtPflegeNeu = Converting.ConvertToDouble(eintraege[(int)CoCheckApi.Ausgabestring.KgwPflegeNeu]);
 
             return rueck;
         }

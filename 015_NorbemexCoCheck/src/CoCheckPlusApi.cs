@@ -1173,7 +1173,7 @@ namespace Norbemex.CoCheck
                 UKB_S ukb = entry.Ukb;
                 // The case header goes in before the department, diagnosis, procedure, invoice and
                 // charge rows. After them comes the record at index 25.
-                Add(0, ref ukb, ref idx);
+                Add((int)CoCheckPlusEnum.UKB, ref ukb, ref idx);
 
                 foreach (var ukf in entry.Ukf)
                 {
@@ -1181,37 +1181,37 @@ namespace Norbemex.CoCheck
                     // copied into a local first. Anything the native side writes back lands in the
                     // copy, not in the entry lists.
                     UKF_S lukf = ukf;
-                    Add(1, ref lukf, ref idx);
+                    Add((int)CoCheckPlusEnum.UKF, ref lukf, ref idx);
                 }
 
                 foreach (var ukde in entry.Ukde)
                 {
                     UKDE_S lukde = ukde;
-                    Add(3, ref lukde, ref idx);
+                    Add((int)CoCheckPlusEnum.UKDE, ref lukde, ref idx);
                 }
 
                 foreach (var uko in entry.Uko)
                 {
                     UKO_S luko = uko;
-                    Add(4, ref luko, ref idx);
+                    Add((int)CoCheckPlusEnum.UKO, ref luko, ref idx);
                 }
 
                 foreach (var ukr in entry.Ukr)
                 {
                     UKR_S lukr = ukr;
-                    Add(5, ref lukr, ref idx);
+                    Add((int)CoCheckPlusEnum.UKR, ref lukr, ref idx);
                 }
 
                 foreach (var uke in entry.Uke)
                 {
                     UKE_S luke = uke;
-                    Add(6, ref luke, ref idx);
+                    Add((int)CoCheckPlusEnum.UKE, ref luke, ref idx);
                 }
 
                 UKM_S ukm = entry.Ukm;
                 // entry.Ukm is not set by GetEntry, so this passes whatever the Entry holds in
                 // that property.
-                Add(25, ref ukm, ref idx);
+                Add((int)CoCheckPlusEnum.UKM, ref ukm, ref idx);
             }
             catch (Exception ex)
             {
@@ -1259,79 +1259,79 @@ namespace Norbemex.CoCheck
 
             // rows is reused for every table and overwritten by each GetAnzahl call. Each loop
             // therefore runs over the count of its own table.
-            GetAnzahl(13, ref rows);
+            GetAnzahl((int)CoCheckPlusEnum.RFT, ref rows);
             for (int i = 0; i < rows; i++)
             {
                 RFT_S rft = new RFT_S();
-                GetEntry(13, i, ref rft);
+                GetEntry((int)CoCheckPlusEnum.RFT, i, ref rft);
                 entry.Rft.Add(rft);
             }
 
             // Table 14 rows are copied in engine order into Rfi. The same pattern applies to the
             // correction and grouping tables that follow.
-            GetAnzahl(14, ref rows);
+            GetAnzahl((int)CoCheckPlusEnum.RFI, ref rows);
             for (int i = 0; i < rows; i++)
             {
                 RFI_S rfi = new RFI_S();
-                GetEntry(14, i, ref rfi);
+                GetEntry((int)CoCheckPlusEnum.RFI, i, ref rfi);
                 entry.Rfi.Add(rfi);
             }
 
-            GetAnzahl(15, ref rows);
+            GetAnzahl((int)CoCheckPlusEnum.RKR, ref rows);
             for (int i = 0; i < rows; i++)
             {
                 RKR_S rkr = new RKR_S();
-                GetEntry(15, i, ref rkr);
+                GetEntry((int)CoCheckPlusEnum.RKR, i, ref rkr);
                 entry.Rkr.Add(rkr);
             }
 
-            GetAnzahl(16, ref rows);
+            GetAnzahl((int)CoCheckPlusEnum.RKE, ref rows);
             for (int i = 0; i < rows; i++)
             {
                 RKE_S rke = new RKE_S();
-                GetEntry(16, i, ref rke);
+                GetEntry((int)CoCheckPlusEnum.RKE, i, ref rke);
                 entry.Rke.Add(rke);
             }
 
-            GetAnzahl(17, ref rows);
+            GetAnzahl((int)CoCheckPlusEnum.RGE, ref rows);
             // Rge holds a single grouping record, so only row 0 of table 17 is read even if the
             // count is higher.
             if (rows > 0)
             {
                 RGE_S rge = new RGE_S();
-                GetEntry(17, 0, ref rge);
+                GetEntry((int)CoCheckPlusEnum.RGE, 0, ref rge);
                 entry.Rge = rge;
             }
 
-            GetAnzahl(18, ref rows);
+            GetAnzahl((int)CoCheckPlusEnum.RGD, ref rows);
             for (int i = 0; i < rows; i++)
             {
                 RGD_S rgd = new RGD_S();
-                GetEntry(18, i, ref rgd);
+                GetEntry((int)CoCheckPlusEnum.RGD, i, ref rgd);
                 entry.Rgd.Add(rgd);
             }
 
-            GetAnzahl(19, ref rows);
+            GetAnzahl((int)CoCheckPlusEnum.RGO, ref rows);
             for (int i = 0; i < rows; i++)
             {
                 RGO_S rgo = new RGO_S();
-                GetEntry(19, i, ref rgo);
+                GetEntry((int)CoCheckPlusEnum.RGO, i, ref rgo);
                 entry.Rgo.Add(rgo);
             }
 
-            GetAnzahl(23, ref rows);
+            GetAnzahl((int)CoCheckPlusEnum.RKRA, ref rows);
             for (int i = 0; i < rows; i++)
             {
                 RKRA_S rkra = new RKRA_S();
-                GetEntry(23, i, ref rkra);
+                GetEntry((int)CoCheckPlusEnum.RKRA, i, ref rkra);
                 entry.Rkra.Add(rkra);
             }
 
-            GetAnzahl(24, ref rows);
+            GetAnzahl((int)CoCheckPlusEnum.RKEA, ref rows);
             for (int i = 0; i < rows; i++)
             {
                 RKEA_S rkea = new RKEA_S();
-                GetEntry(24, i, ref rkea);
+                GetEntry((int)CoCheckPlusEnum.RKEA, i, ref rkea);
                 entry.Rkea.Add(rkea);
             }
             return entry;
