@@ -274,7 +274,7 @@ namespace Norbemex.Grouper
                         DbVerbindung.AddCommandParameter(dbCommand, "@Pflege",          entry.BasisfallWertPflege);
                     }
 
-                    // Hsqldb gets dates as eight-digit yyyyMMdd strings. All other databases get
+                    // SQLite gets dates as eight-digit yyyyMMdd strings. All other databases get
                     // DateTime values. The same split is repeated for every date parameter in this
                     // class.
                     if (DbVerbindung.DatabaseType.Equals(EnumDatenbankArt.SqLite))
@@ -339,7 +339,7 @@ namespace Norbemex.Grouper
 
         /// <summary>
         /// Caps the result at 1000 rows. SQL Server and Access get TOP after SELECT, while MySQL
-        /// and Hsqldb get LIMIT after ORDER BY.
+        /// and SQLite get LIMIT after ORDER BY.
         /// </summary>
         public DataTable EntgeltsucheGetTop1000KhIndiv(string suchbegriff, string krankenhausIk, string aufnahmedatum = "")
         {

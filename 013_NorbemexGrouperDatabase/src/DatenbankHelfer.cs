@@ -81,7 +81,7 @@ namespace Norbemex.Grouper.Database
                 return true;
             }
 
-            // Ole is always accepted, whatever the enumerator returns.
+            // MSDASQL (ODBC) is always accepted, whatever the enumerator returns.
             if (providername.Equals(EnumProvider.MySql.GetDescription()))
             {
                 return true;
