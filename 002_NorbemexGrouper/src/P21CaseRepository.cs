@@ -2000,10 +2000,10 @@ namespace Norbemex.Grouper
             // Each child counter is the last row index of its table across the whole file. They
             // start at -1 because the tables were just cleared, and each Rows.Add is followed by
             // its increment.
-            int erg021Counter = -1;
-            int erg029Counter = -1;
-            int erg031Counter = -1;
-            int erg035Counter = -1;
+            int fabZeile = -1;
+            int opsZeile = -1;
+            int entZeile = -1;
+            int icdZeile = -1;
 
             foreach (string value in zeilen) // zeilen werden pro DataRow in diese Schleife geschickt
             {
@@ -2054,29 +2054,29 @@ namespace Norbemex.Grouper
                     }
 
                     string fallNr = inhaltsArray[15];
-                    string ere = Konstanten.EntlassenderStandortDefault;
+                    string entlassenderStandort = Konstanten.EntlassenderStandortDefault;
                     // The Abrechnungsart field sits at 184 + formatGroese3, that is 184 before
                     // 2013 and 434 from 2013 on.
-                    string atcg = GetEntgeltbereichVonAbrechnungsartGdr(inhaltsArray[171 + formatGroese3 + 13], formatGroese3, formatGroese4, inhaltsArray);
+                    string entgeltbereich = GetEntgeltbereichVonAbrechnungsartGdr(inhaltsArray[171 + formatGroese3 + 13], formatGroese3, formatGroese4, inhaltsArray);
 
                     // A numeric IK field is used as it is. Otherwise the IK comes from IK_KH.
-                    if (int.TryParse(inhaltsArray[176 + formatGroese3], out int atenen))
+                    if (int.TryParse(inhaltsArray[176 + formatGroese3], out int ik))
                     {
                         DsFalldaten.Tables[P21Funktionen.P21Datei.Fall.ToString()].Rows.Add(new object[] { });
                         DsFalldaten.Tables[P21Funktionen.P21Datei.Fall_gen.ToString()].Rows.Add(new object[] { });
                         lineCount++;
-                        DsFalldaten.Tables[P21Funktionen.P21Datei.Fall.ToString()].Rows[lineCount][0] = atenen;
-                        DsFalldaten.Tables[P21Funktionen.P21Datei.Fall_gen.ToString()].Rows[lineCount][0] = atenen;
+                        DsFalldaten.Tables[P21Funktionen.P21Datei.Fall.ToString()].Rows[lineCount][0] = ik;
+                        DsFalldaten.Tables[P21Funktionen.P21Datei.Fall_gen.ToString()].Rows[lineCount][0] = ik;
 
                     }
                     else
                     {
-                        atenen = ErmittleStandartIK(IK_KH); // Standart-IK
+                        ik = ErmittleStandartIK(IK_KH); // Standart-IK
                         DsFalldaten.Tables[P21Funktionen.P21Datei.Fall.ToString()].Rows.Add(new object[] { });
                         DsFalldaten.Tables[P21Funktionen.P21Datei.Fall_gen.ToString()].Rows.Add(new object[] { });
                         lineCount++;
-                        DsFalldaten.Tables[P21Funktionen.P21Datei.Fall.ToString()].Rows[lineCount][0] = atenen;
-                        DsFalldaten.Tables[P21Funktionen.P21Datei.Fall_gen.ToString()].Rows[lineCount][0] = atenen;
+                        DsFalldaten.Tables[P21Funktionen.P21Datei.Fall.ToString()].Rows[lineCount][0] = ik;
+                        DsFalldaten.Tables[P21Funktionen.P21Datei.Fall_gen.ToString()].Rows[lineCount][0] = ik;
                     }
 
                     if (string.IsNullOrEmpty(fallNr))
@@ -2086,17 +2086,17 @@ namespace Norbemex.Grouper
                         fallNr = $"{lineCount}_gen";
                     }
 
-                    if (string.IsNullOrEmpty(atcg))
+                    if (string.IsNullOrEmpty(entgeltbereich))
                     {
-                        atcg = "DRG";
+                        entgeltbereich = "DRG";
                     }
 
                     DsFalldaten.Tables[P21Funktionen.P21Datei.Fall.ToString()].Rows[lineCount][3] = fallNr; //fall
                     DsFalldaten.Tables[P21Funktionen.P21Datei.Fall_gen.ToString()].Rows[lineCount][3] = fallNr; //fall
-                    DsFalldaten.Tables[P21Funktionen.P21Datei.Fall.ToString()].Rows[lineCount][1] = ere; //fall
-                    DsFalldaten.Tables[P21Funktionen.P21Datei.Fall_gen.ToString()].Rows[lineCount][1] = ere; //fall
-                    DsFalldaten.Tables[P21Funktionen.P21Datei.Fall.ToString()].Rows[lineCount][2] = atcg; //fall
-                    DsFalldaten.Tables[P21Funktionen.P21Datei.Fall_gen.ToString()].Rows[lineCount][2] = atcg; //fall
+                    DsFalldaten.Tables[P21Funktionen.P21Datei.Fall.ToString()].Rows[lineCount][1] = entlassenderStandort; //fall
+                    DsFalldaten.Tables[P21Funktionen.P21Datei.Fall_gen.ToString()].Rows[lineCount][1] = entlassenderStandort; //fall
+                    DsFalldaten.Tables[P21Funktionen.P21Datei.Fall.ToString()].Rows[lineCount][2] = entgeltbereich; //fall
+                    DsFalldaten.Tables[P21Funktionen.P21Datei.Fall_gen.ToString()].Rows[lineCount][2] = entgeltbereich; //fall
 
                     // From 2013 on, date and time are separate fields at 429 and 430 and are
                     // joined with a blank.
@@ -2113,19 +2113,19 @@ namespace Norbemex.Grouper
                     DsFalldaten.Tables[P21Funktionen.P21Datei.Fall_gen.ToString()].Rows[lineCount][5] = Converting.ConvertToInt32(inhaltsArray[4]);
                     DsFalldaten.Tables[P21Funktionen.P21Datei.Fall_gen.ToString()].Rows[lineCount][6] = Converting.ConvertToInt32(inhaltsArray[5]);
 
-                    if (int.TryParse(inhaltsArray[7], out int tobb))
+                    if (int.TryParse(inhaltsArray[7], out int alterJahre))
                     {
-                        DsFalldaten.Tables[P21Funktionen.P21Datei.Fall.ToString()].Rows[lineCount][21] = tobb;
+                        DsFalldaten.Tables[P21Funktionen.P21Datei.Fall.ToString()].Rows[lineCount][21] = alterJahre;
                     }
 
-                    if (int.TryParse(inhaltsArray[8], out int tobe))
+                    if (int.TryParse(inhaltsArray[8], out int alterTage))
                     {
-                        DsFalldaten.Tables[P21Funktionen.P21Datei.Fall.ToString()].Rows[lineCount][20] = tobe;
+                        DsFalldaten.Tables[P21Funktionen.P21Datei.Fall.ToString()].Rows[lineCount][20] = alterTage;
                     }
 
-                    if (int.TryParse(inhaltsArray[9], out int adfalart))
+                    if (int.TryParse(inhaltsArray[9], out int aufnahmegewicht))
                     {
-                        DsFalldaten.Tables[P21Funktionen.P21Datei.Fall.ToString()].Rows[lineCount][17] = adfalart;
+                        DsFalldaten.Tables[P21Funktionen.P21Datei.Fall.ToString()].Rows[lineCount][17] = aufnahmegewicht;
                     }
 
                     if (int.TryParse(inhaltsArray[10], out int anzbeatg))
@@ -2133,9 +2133,9 @@ namespace Norbemex.Grouper
                         DsFalldaten.Tables[P21Funktionen.P21Datei.Fall.ToString()].Rows[lineCount][25] = anzbeatg;
                     }
 
-                    if (int.TryParse(inhaltsArray[11], out int ttbg))
+                    if (int.TryParse(inhaltsArray[11], out int tob))
                     {
-                        DsFalldaten.Tables[P21Funktionen.P21Datei.Fall_gen.ToString()].Rows[lineCount][23] = ttbg;
+                        DsFalldaten.Tables[P21Funktionen.P21Datei.Fall_gen.ToString()].Rows[lineCount][23] = tob;
                     }
 
                     DsFalldaten.Tables[P21Funktionen.P21Datei.Fall_gen.ToString()].Rows[lineCount][18] = inhaltsArray[13];
@@ -2144,23 +2144,23 @@ namespace Norbemex.Grouper
                     DsFalldaten.Tables[P21Funktionen.P21Datei.Fall.ToString()].Rows[lineCount][14] = inhaltsArray[17] + inhaltsArray[18];
                     DsFalldaten.Tables[P21Funktionen.P21Datei.Fall.ToString()].Rows[lineCount][19] = inhaltsArray[19];
 
-                    char aufgrund = default(char);
+                    char geschlecht = default(char);
                     // "1" maps to 'm', "2" to 'w', and anything else to 'u'.
                     switch (inhaltsArray[20])
                     {
                         case "1":
-                            aufgrund = 'm';
+                            geschlecht = 'm';
                             break;
                         case "2":
-                            aufgrund = 'w';
+                            geschlecht = 'w';
                             break;
                         default:
-                            aufgrund = 'u';
+                            geschlecht = 'u';
                             break;
 
                     }
 
-                    DsFalldaten.Tables[P21Funktionen.P21Datei.Fall.ToString()].Rows[lineCount][9] = aufgrund;
+                    DsFalldaten.Tables[P21Funktionen.P21Datei.Fall.ToString()].Rows[lineCount][9] = geschlecht;
 
                     // Entries have the form "code:localisation", and the first empty entry ends
                     // the block. A malformed entry is skipped, but a row it already added stays.
@@ -2177,17 +2177,17 @@ namespace Norbemex.Grouper
                             string[] Val2 = inhaltsArray[i].Split(':');
 
                             DsFalldaten.Tables[P21Funktionen.P21Datei.Icd.ToString()].Rows.Add(new object[] { });
-                            erg035Counter++;
-                            DsFalldaten.Tables[P21Funktionen.P21Datei.Icd.ToString()].Rows[erg035Counter][0] = atenen;
-                            DsFalldaten.Tables[P21Funktionen.P21Datei.Icd.ToString()].Rows[erg035Counter][3] = fallNr;
-                            DsFalldaten.Tables[P21Funktionen.P21Datei.Icd.ToString()].Rows[erg035Counter][1] = ere;
-                            DsFalldaten.Tables[P21Funktionen.P21Datei.Icd.ToString()].Rows[erg035Counter][2] = atcg;
-                            DsFalldaten.Tables[P21Funktionen.P21Datei.Icd.ToString()].Rows[erg035Counter][6] = Val2[0];
+                            icdZeile++;
+                            DsFalldaten.Tables[P21Funktionen.P21Datei.Icd.ToString()].Rows[icdZeile][0] = ik;
+                            DsFalldaten.Tables[P21Funktionen.P21Datei.Icd.ToString()].Rows[icdZeile][3] = fallNr;
+                            DsFalldaten.Tables[P21Funktionen.P21Datei.Icd.ToString()].Rows[icdZeile][1] = entlassenderStandort;
+                            DsFalldaten.Tables[P21Funktionen.P21Datei.Icd.ToString()].Rows[icdZeile][2] = entgeltbereich;
+                            DsFalldaten.Tables[P21Funktionen.P21Datei.Icd.ToString()].Rows[icdZeile][6] = Val2[0];
                             if (Val2.Length > 1)
                             {
                                 if (char.TryParse(Val2[1], out char lok))
                                 {
-                                    DsFalldaten.Tables[P21Funktionen.P21Datei.Icd.ToString()].Rows[erg035Counter][7] = lok;
+                                    DsFalldaten.Tables[P21Funktionen.P21Datei.Icd.ToString()].Rows[icdZeile][7] = lok;
                                 }
                             }
                         }
@@ -2211,24 +2211,24 @@ namespace Norbemex.Grouper
                             string[] Val2 = inhaltsArray[i].Split(':');
 
                             DsFalldaten.Tables[P21Funktionen.P21Datei.Ops.ToString()].Rows.Add(new object[] { });
-                            erg029Counter++;
-                            DsFalldaten.Tables[P21Funktionen.P21Datei.Ops.ToString()].Rows[erg029Counter][0] = atenen;
-                            DsFalldaten.Tables[P21Funktionen.P21Datei.Ops.ToString()].Rows[erg029Counter][3] = fallNr;
-                            DsFalldaten.Tables[P21Funktionen.P21Datei.Ops.ToString()].Rows[erg029Counter][1] = ere;
-                            DsFalldaten.Tables[P21Funktionen.P21Datei.Ops.ToString()].Rows[erg029Counter][2] = atcg;
-                            DsFalldaten.Tables[P21Funktionen.P21Datei.Ops.ToString()].Rows[erg029Counter][5] = Val2[0];
+                            opsZeile++;
+                            DsFalldaten.Tables[P21Funktionen.P21Datei.Ops.ToString()].Rows[opsZeile][0] = ik;
+                            DsFalldaten.Tables[P21Funktionen.P21Datei.Ops.ToString()].Rows[opsZeile][3] = fallNr;
+                            DsFalldaten.Tables[P21Funktionen.P21Datei.Ops.ToString()].Rows[opsZeile][1] = entlassenderStandort;
+                            DsFalldaten.Tables[P21Funktionen.P21Datei.Ops.ToString()].Rows[opsZeile][2] = entgeltbereich;
+                            DsFalldaten.Tables[P21Funktionen.P21Datei.Ops.ToString()].Rows[opsZeile][5] = Val2[0];
 
                             if (Val2.Length > 1)
                             {
                                 if (char.TryParse(Val2[1], out char lok))
                                 {
-                                    DsFalldaten.Tables[P21Funktionen.P21Datei.Ops.ToString()].Rows[erg029Counter][6] = lok;
+                                    DsFalldaten.Tables[P21Funktionen.P21Datei.Ops.ToString()].Rows[opsZeile][6] = lok;
                                 }
                             }
 
                             if (Val2.Length > 2)
                             {
-                                DsFalldaten.Tables[P21Funktionen.P21Datei.Ops.ToString()].Rows[erg029Counter][7] = Val2[2];
+                                DsFalldaten.Tables[P21Funktionen.P21Datei.Ops.ToString()].Rows[opsZeile][7] = Val2[2];
                             }
                         }
                         catch (Exception)
@@ -2237,9 +2237,9 @@ namespace Norbemex.Grouper
                         }
                     }
 
-                    if (int.TryParse(inhaltsArray[171 + formatGroese3], out int beatg))
+                    if (int.TryParse(inhaltsArray[171 + formatGroese3], out int fachabteilungstyp))
                     {
-                        DsFalldaten.Tables[P21Funktionen.P21Datei.Fall_gen.ToString()].Rows[lineCount][8] = beatg;
+                        DsFalldaten.Tables[P21Funktionen.P21Datei.Fall_gen.ToString()].Rows[lineCount][8] = fachabteilungstyp;
                     }
 
                     if (!string.IsNullOrEmpty(inhaltsArray[172 + formatGroese3]))
@@ -2264,25 +2264,25 @@ namespace Norbemex.Grouper
                         DsFalldaten.Tables[P21Funktionen.P21Datei.Fall_gen.ToString()].Rows[lineCount][11] = inhaltsArray[174 + formatGroese3];
                     } // zeitabschnitt
 
-                    if (double.TryParse(inhaltsArray[175 + formatGroese3], out double vwdm))
+                    if (double.TryParse(inhaltsArray[175 + formatGroese3], out double basisfallwert))
                     {
-                        DsFalldaten.Tables[P21Funktionen.P21Datei.Fall_gen.ToString()].Rows[lineCount][12] = vwdm;
+                        DsFalldaten.Tables[P21Funktionen.P21Datei.Fall_gen.ToString()].Rows[lineCount][12] = basisfallwert;
                     }
 
-                    if (int.TryParse(inhaltsArray[177 + formatGroese3], out int vwdb))
+                    if (int.TryParse(inhaltsArray[177 + formatGroese3], out int ikDerKrankenkasse))
                     {
-                        DsFalldaten.Tables[P21Funktionen.P21Datei.Fall.ToString()].Rows[lineCount][6] = vwdb;
+                        DsFalldaten.Tables[P21Funktionen.P21Datei.Fall.ToString()].Rows[lineCount][6] = ikDerKrankenkasse;
                     }
 
-                    if (int.TryParse(inhaltsArray[178 + formatGroese3], out int vwdg))
+                    if (int.TryParse(inhaltsArray[178 + formatGroese3], out int plz))
                     {
-                        DsFalldaten.Tables[P21Funktionen.P21Datei.Fall.ToString()].Rows[lineCount][10] = vwdg;
+                        DsFalldaten.Tables[P21Funktionen.P21Datei.Fall.ToString()].Rows[lineCount][10] = plz;
                     }
 
                     DsFalldaten.Tables[P21Funktionen.P21Datei.Fall_gen.ToString()].Rows[lineCount][16] = inhaltsArray[181 + formatGroese3];
-                    if (double.TryParse(inhaltsArray[182 + formatGroese3], out double ebwe))
+                    if (double.TryParse(inhaltsArray[182 + formatGroese3], out double prozentualerZuAbschlag))
                     {
-                        DsFalldaten.Tables[P21Funktionen.P21Datei.Fall_gen.ToString()].Rows[lineCount][20] = ebwe;
+                        DsFalldaten.Tables[P21Funktionen.P21Datei.Fall_gen.ToString()].Rows[lineCount][20] = prozentualerZuAbschlag;
                     }
 
                     // Entgelt entries have up to six ':'-separated parts. A part that fails to
@@ -2299,31 +2299,31 @@ namespace Norbemex.Grouper
                             string[] Val2 = inhaltsArray[i].Split(':');
 
                             DsFalldaten.Tables[P21Funktionen.P21Datei.Ent.ToString()].Rows.Add(new object[] { });
-                            erg031Counter++;
-                            DsFalldaten.Tables[P21Funktionen.P21Datei.Ent.ToString()].Rows[erg031Counter][0] = atenen;
-                            DsFalldaten.Tables[P21Funktionen.P21Datei.Ent.ToString()].Rows[erg031Counter][3] = fallNr;
-                            DsFalldaten.Tables[P21Funktionen.P21Datei.Ent.ToString()].Rows[erg031Counter][1] = ere;
-                            DsFalldaten.Tables[P21Funktionen.P21Datei.Ent.ToString()].Rows[erg031Counter][2] = atcg;
-                            DsFalldaten.Tables[P21Funktionen.P21Datei.Ent.ToString()].Rows[erg031Counter][5] = Val2[0];
+                            entZeile++;
+                            DsFalldaten.Tables[P21Funktionen.P21Datei.Ent.ToString()].Rows[entZeile][0] = ik;
+                            DsFalldaten.Tables[P21Funktionen.P21Datei.Ent.ToString()].Rows[entZeile][3] = fallNr;
+                            DsFalldaten.Tables[P21Funktionen.P21Datei.Ent.ToString()].Rows[entZeile][1] = entlassenderStandort;
+                            DsFalldaten.Tables[P21Funktionen.P21Datei.Ent.ToString()].Rows[entZeile][2] = entgeltbereich;
+                            DsFalldaten.Tables[P21Funktionen.P21Datei.Ent.ToString()].Rows[entZeile][5] = Val2[0];
                             if (Val2.Length > 1)
                             {
-                                DsFalldaten.Tables[P21Funktionen.P21Datei.Ent.ToString()].Rows[erg031Counter][7] = Val2[1];
+                                DsFalldaten.Tables[P21Funktionen.P21Datei.Ent.ToString()].Rows[entZeile][7] = Val2[1];
                             }
                             if (Val2.Length > 2)
                             {
-                                DsFalldaten.Tables[P21Funktionen.P21Datei.Ent.ToString()].Rows[erg031Counter][8] = Val2[2];
+                                DsFalldaten.Tables[P21Funktionen.P21Datei.Ent.ToString()].Rows[entZeile][8] = Val2[2];
                             }
                             if (Val2.Length > 3)
                             {
-                                DsFalldaten.Tables[P21Funktionen.P21Datei.Ent.ToString()].Rows[erg031Counter][9] = Convert.ToDouble(Val2[3]);
+                                DsFalldaten.Tables[P21Funktionen.P21Datei.Ent.ToString()].Rows[entZeile][9] = Convert.ToDouble(Val2[3]);
                             }
                             if (Val2.Length > 4)
                             {
-                                DsFalldaten.Tables[P21Funktionen.P21Datei.Ent.ToString()].Rows[erg031Counter][12] = Converting.ConvertToInt32(Val2[4]);
+                                DsFalldaten.Tables[P21Funktionen.P21Datei.Ent.ToString()].Rows[entZeile][12] = Converting.ConvertToInt32(Val2[4]);
                             }
                             if (Val2.Length > 5)
                             {
-                                DsFalldaten.Tables[P21Funktionen.P21Datei.Ent.ToString()].Rows[erg031Counter][6] = Val2[5];
+                                DsFalldaten.Tables[P21Funktionen.P21Datei.Ent.ToString()].Rows[entZeile][6] = Val2[5];
                             }
                         }
                         catch (Exception)
@@ -2344,12 +2344,12 @@ namespace Norbemex.Grouper
                             string[] Val2 = inhaltsArray[i].Split(':');
 
                             DsFalldaten.Tables[P21Funktionen.P21Datei.Fab.ToString()].Rows.Add(new object[] { });
-                            erg021Counter++;
-                            DsFalldaten.Tables[P21Funktionen.P21Datei.Fab.ToString()].Rows[erg021Counter][0] = atenen;
-                            DsFalldaten.Tables[P21Funktionen.P21Datei.Fab.ToString()].Rows[erg021Counter][3] = fallNr;
-                            DsFalldaten.Tables[P21Funktionen.P21Datei.Fab.ToString()].Rows[erg021Counter][1] = ere;
-                            DsFalldaten.Tables[P21Funktionen.P21Datei.Fab.ToString()].Rows[erg021Counter][2] = atcg;
-                            DsFalldaten.Tables[P21Funktionen.P21Datei.Fab.ToString()].Rows[erg021Counter][5] = Val2[0];
+                            fabZeile++;
+                            DsFalldaten.Tables[P21Funktionen.P21Datei.Fab.ToString()].Rows[fabZeile][0] = ik;
+                            DsFalldaten.Tables[P21Funktionen.P21Datei.Fab.ToString()].Rows[fabZeile][3] = fallNr;
+                            DsFalldaten.Tables[P21Funktionen.P21Datei.Fab.ToString()].Rows[fabZeile][1] = entlassenderStandort;
+                            DsFalldaten.Tables[P21Funktionen.P21Datei.Fab.ToString()].Rows[fabZeile][2] = entgeltbereich;
+                            DsFalldaten.Tables[P21Funktionen.P21Datei.Fab.ToString()].Rows[fabZeile][5] = Val2[0];
                             if (Val2.Length > 1)
                             {
                                 DateTime? fabalbegdat = Converting.ConvertObjectToDateTime(Val2[1]);
@@ -2357,7 +2357,7 @@ namespace Norbemex.Grouper
                                 {
                                     // Department dates are normalised to yyyyMMddHHmm, the form
                                     // the rest of the class reads.
-                                    DsFalldaten.Tables[P21Funktionen.P21Datei.Fab.ToString()].Rows[erg021Counter][6] = fabalbegdat.Value.ToString("yyyyMMddHHmm");
+                                    DsFalldaten.Tables[P21Funktionen.P21Datei.Fab.ToString()].Rows[fabZeile][6] = fabalbegdat.Value.ToString("yyyyMMddHHmm");
                                 }
                             }
                             if (Val2.Length > 2)
@@ -2365,7 +2365,7 @@ namespace Norbemex.Grouper
                                 DateTime? fababledat = Converting.ConvertObjectToDateTime(Val2[2]);
                                 if (fababledat.HasValue)
                                 {
-                                    DsFalldaten.Tables[P21Funktionen.P21Datei.Fab.ToString()].Rows[erg021Counter][7] = fababledat.Value.ToString("yyyyMMddHHmm");
+                                    DsFalldaten.Tables[P21Funktionen.P21Datei.Fab.ToString()].Rows[fabZeile][7] = fababledat.Value.ToString("yyyyMMddHHmm");
                                 }
                             }
                         }
