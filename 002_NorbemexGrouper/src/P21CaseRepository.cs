@@ -1875,12 +1875,12 @@ namespace Norbemex.Grouper
         /// "0" derives the Entgeltbereich from the department stays. Unknown codes give an empty
         /// string, which LoadGdr replaces with "DRG".
         /// </summary>
-        private string GetEntgeltbereichVonAbrechnungsartGdr(string value, int groesse2, int groesse3, string[] inhalt)
+        private string GetEntgeltbereichVonAbrechnungsartGdr(string value, int formatGroese3, int formatGroese4, string[] inhalt)
         {
             switch (value)
             {
                 case "0":
-                    return GetAbrechnungsartVonFachabteilungen(groesse2, groesse3, inhalt);
+                    return GetAbrechnungsartVonFachabteilungen(formatGroese3, formatGroese4, inhalt);
                 case "1":
                     return "DRG";
                 case "2":
@@ -1910,11 +1910,11 @@ namespace Norbemex.Grouper
         /// <summary>
         /// Ermittelt die Abrechnungsart aus den Abteilungen des Falls.
         /// </summary>
-        /// <param name="formatGroese2">verschiebung von Position um das Feld Abrechnungsart zu finden. (Karteninhaber ist bei GDR welches 2018 hinzugefügt wurde größer als 215.)</param>
-        /// <param name="formatGroese3">verschiebung schiebung von Position um das Feld Abrechnungsart zu finden. (dokumentierte Behandlung ist bei GDR welches 2018 hinzugefügt wurde größer als 220.)</param>
+        /// <param name="formatGroese3">verschiebung von Position um das Feld Abrechnungsart zu finden. (Karteninhaber ist bei GDR welches 2018 hinzugefügt wurde größer als 215.)</param>
+        /// <param name="formatGroese4">verschiebung schiebung von Position um das Feld Abrechnungsart zu finden. (dokumentierte Behandlung ist bei GDR welches 2018 hinzugefügt wurde größer als 220.)</param>
         /// <param name="gdrInhaltsArray">GDR Zeile</param>
         /// <returns></returns>
-        string GetAbrechnungsartVonFachabteilungen(int formatGroese2, int formatGroese3, string[] gdrInhaltsArray)
+        string GetAbrechnungsartVonFachabteilungen(int formatGroese3, int formatGroese4, string[] gdrInhaltsArray)
         {
             // Each entry has the form "code:begin:end". The department with the longest stay in
             // minutes wins, and earlier entries win ties. Reading stops at the first empty entry,
@@ -1925,7 +1925,7 @@ namespace Norbemex.Grouper
             // LoadGdr passes its formatGroese3 and formatGroese4 here, so this range is the same
             // as its department loop. Before 2013 it covers indexes 215 to 219. From 2013 on it
             // covers 465 to 514, that is 215+250 up to 220+250+45, exclusive.
-            for (var i2 = 215 + formatGroese2; i2 < (220 + formatGroese2 + formatGroese3); i2++)
+            for (var i2 = 215 + formatGroese3; i2 < (220 + formatGroese3 + formatGroese4); i2++)
             {
                 try
                 {
