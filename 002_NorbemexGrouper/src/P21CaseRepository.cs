@@ -1567,8 +1567,8 @@ namespace Norbemex.Grouper
                 const string format = "yyyyMMddHHmm";
                 DateTime datum;
                 datum = new DateTime();
-                int tag = -1;
-                int jahr = -1;
+                int icdVersion = -1;
+                int opsVersion = -1;
                 try
                 {
                     if (aktuellerFall.Tables[P21Funktionen.P21Datei.Icd.ToString()].Rows.Count > 0)
@@ -1580,7 +1580,7 @@ namespace Norbemex.Grouper
                             // inverse. EditP21Icd applies the same formula when writing, so a
                             // value stored here comes back unchanged in the CSV. Example: 2019
                             // gives -18, and -18 gives 2019.
-                            tag = (Converting.ConvertToInt32(icdVersionDatum) - 2001) * -1;
+                            icdVersion = (Converting.ConvertToInt32(icdVersionDatum) - 2001) * -1;
                         }
                     }
                     if (aktuellerFall.Tables[P21Funktionen.P21Datei.Ops.ToString()].Rows.Count > 0)
@@ -1590,7 +1590,7 @@ namespace Norbemex.Grouper
                         {
                             // This is the same scheme with 2000, and it is also self-inverse: 2019
                             // gives -19, and EditP21Ops turns -19 back into 2019.
-                            jahr = (Converting.ConvertToInt32(opsVersionDatum) - 2000) * -1;
+                            opsVersion = (Converting.ConvertToInt32(opsVersionDatum) - 2000) * -1;
                         }
                     }
                 }
@@ -1620,8 +1620,8 @@ namespace Norbemex.Grouper
 
                 // The ICD and OPS versions come from the files when present. Otherwise they are
                 // derived from the admission year with the same two formulas.
-                aktuelleFallGen.Rows[0][5] = tag != -1 ? tag : (Convert.ToInt32(grouperVersionP21) - 2001) * -1;
-                aktuelleFallGen.Rows[0][6] = jahr != -1 ? jahr : (Convert.ToInt32(grouperVersionP21) - 2000) * -1;
+                aktuelleFallGen.Rows[0][5] = icdVersion != -1 ? icdVersion : (Convert.ToInt32(grouperVersionP21) - 2001) * -1;
+                aktuelleFallGen.Rows[0][6] = opsVersion != -1 ? opsVersion : (Convert.ToInt32(grouperVersionP21) - 2000) * -1;
                 aktuelleFallGen.Rows[0][11] = cmbGroVersionText;   // zeitabschnitt
                 aktuelleFallGen.Rows[0][12] = 0;                        // anzahl Folgeverleger
                 aktuelleFallGen.Rows[0][13] = 0;                        // ergebnis Folgeverleger
@@ -2896,11 +2896,11 @@ namespace Norbemex.Grouper
 
             zeileAnhaengen.Append(dataSet.Tables[P21Funktionen.P21Datei.Fall.ToString()].Rows[0][0]);
             zeileAnhaengen.Append("^");
-            string einlesenDiagId = dataSet.Tables[P21Funktionen.P21Datei.Fall.ToString()].Rows[0][1].ToString();
+            string entlassenderStandort = dataSet.Tables[P21Funktionen.P21Datei.Fall.ToString()].Rows[0][1].ToString();
             // An empty site takes the default; other values are padded to two digits, so "1"
             // becomes "01".
-            einlesenDiagId = string.IsNullOrEmpty(einlesenDiagId) ? Konstanten.EntlassenderStandortDefault : einlesenDiagId.PadLeft(2, '0');
-            zeileAnhaengen.Append(einlesenDiagId);
+            entlassenderStandort = string.IsNullOrEmpty(entlassenderStandort) ? Konstanten.EntlassenderStandortDefault : entlassenderStandort.PadLeft(2, '0');
+            zeileAnhaengen.Append(entlassenderStandort);
             zeileAnhaengen.Append("^");
             zeileAnhaengen.Append(dataSet.Tables[P21Funktionen.P21Datei.Fall.ToString()].Rows[0][2]);
             zeileAnhaengen.Append("^");
@@ -3509,8 +3509,8 @@ namespace Norbemex.Grouper
                                 rowString.Append("^");
                                 rowString.Append(dr[14]);
                                 rowString.Append("^");
-                                DateTime? vertragsbeginn = Converting.ConvertObjectToDateTime(dr[15]);
-                                datum = vertragsbeginn.HasValue ? vertragsbeginn.Value.ToString("yyyyMMdd") + "^" : "^";
+                                DateTime? geburtsdatum = Converting.ConvertObjectToDateTime(dr[15]);
+                                datum = geburtsdatum.HasValue ? geburtsdatum.Value.ToString("yyyyMMdd") + "^" : "^";
                                 rowString.Append(datum);
                                 rowString.Append(dr[16]);
                                 rowString.Append("^");

@@ -109,8 +109,8 @@ namespace Norbemex.Grouper
             double entgeltGesamt = 0;
             string ik = drFallGen[0].ToString();
             string entlStdt = drFallGen[1].ToString();
-            string fallnummer = drFallGen[2].ToString();
-            string uStdtZuAbrBereich = drFallGen[3].ToString();
+            string entgeltbereich = drFallGen[2].ToString();
+            string fallnummer = drFallGen[3].ToString();
 
             // Hat das Aufnahmedatum die Länge von 8 Zeichen
             if (aufnahme.Length > 8)
@@ -175,8 +175,8 @@ namespace Norbemex.Grouper
             DataRow drEntgeltGesamt = dtEntgelte.NewRow();
             drEntgeltGesamt[0] = ik;     // IK
             drEntgeltGesamt[1] = entlStdt; // Entlassender Standort
-            drEntgeltGesamt[2] = fallnummer; // KH-interne-PZN
-            drEntgeltGesamt[3] = uStdtZuAbrBereich; // unterer Standort zugeordnet zum Abrechnungsbereich
+            drEntgeltGesamt[2] = entgeltbereich; // Entgeltbereich
+            drEntgeltGesamt[3] = fallnummer; // KH-internes-Kennzeichen
             drEntgeltGesamt[5] = entgeltschluessel; // Standard: "        "; bei Erweiterter Suche: "0000000i"
             drEntgeltGesamt[7] = aufnahme; // Aufnahmedatum
             drEntgeltGesamt[8] = entlassung; // Entlassungsdatum

@@ -30,7 +30,7 @@ namespace Norbemex.Grouper.Datentypen
             try
             {
                 //Tage einer Woche
-                var wochenblockErkennung = 7;
+                var eineWocheInTagen = 7;
 
                 //Konvertiert
                 var opDatum = Converting.ConvertObjectToDateTime(opTag);
@@ -50,7 +50,7 @@ namespace Norbemex.Grouper.Datentypen
                 if (tageunterschied < 0) { return EnumWochenblock.Unbekannt; }
 
                 //Rechnung, gerade: 2 / ungerade: 1
-                return WochenFeststellen(tageunterschied, wochenblockErkennung) % 2 == 0 ? EnumWochenblock.NichtHervorheben : EnumWochenblock.Hervorheben;
+                return WochenFeststellen(tageunterschied, eineWocheInTagen) % 2 == 0 ? EnumWochenblock.NichtHervorheben : EnumWochenblock.Hervorheben;
 
             }
             catch (Exception ex)

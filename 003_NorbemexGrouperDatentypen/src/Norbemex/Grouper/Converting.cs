@@ -563,14 +563,14 @@ namespace Norbemex.Grouper
 
 					// Positions 4 to 8 are the first five fields of each record. Example:
 					// "a^b^c^d^e^f" gives "a:b:c:d:e;".
-					string fachabteilung = string.Join(":",
+					string diagnose = string.Join(":",
 						GetArrayWertNachKEYFelder(subArrays, 4),
 						GetArrayWertNachKEYFelder(subArrays, 5),
 						GetArrayWertNachKEYFelder(subArrays, 6),
 						GetArrayWertNachKEYFelder(subArrays, 7),
 						GetArrayWertNachKEYFelder(subArrays, 8));
 
-					sb.Append(fachabteilung + ";");
+					sb.Append(diagnose + ";");
 				}
 
 				return sb.ToString();
@@ -600,7 +600,7 @@ namespace Norbemex.Grouper
 						// Position 10 is left out. Unlike the department and diagnosis
 						// conversions, empty records between '~' are kept and give "::::::;".
 						// Example: "a^b^c^d^e^f^g^h" gives "a:b:c:d:e:f:h;".
-						string fachabteilung = string.Join(":",
+						string entgelt = string.Join(":",
 							GetArrayWertNachKEYFelder(subArrays, 4),
 							GetArrayWertNachKEYFelder(subArrays, 5),
 							GetArrayWertNachKEYFelder(subArrays, 6),
@@ -609,7 +609,7 @@ namespace Norbemex.Grouper
 							GetArrayWertNachKEYFelder(subArrays, 9),
 							GetArrayWertNachKEYFelder(subArrays, 11));
 
-						sb.Append(fachabteilung + ";");
+						sb.Append(entgelt + ";");
 					}
 				}
 
