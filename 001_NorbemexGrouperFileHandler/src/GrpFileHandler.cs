@@ -188,12 +188,12 @@ namespace Norbemex.Grouper.FileHandler
         {
             try
             {
-                List<Fab> data2 = data.Fachabteilungen;
+                List<Fab> fachabteilungen = data.Fachabteilungen;
 
-                if (data2 != null)
+                if (fachabteilungen != null)
                 {
                     int count = 1;
-                    foreach (Fab fb in data2)
+                    foreach (Fab fb in fachabteilungen)
                     {
                         sb.Append(fb.FAB);
                         sb.Append("^");
@@ -203,7 +203,7 @@ namespace Norbemex.Grouper.FileHandler
 
                         // The '~' goes only between entries. Three stays give "a^b^c~d^e^f~g^h^i",
                         // with none after the last.
-                        if (count < data2.Count)
+                        if (count < fachabteilungen.Count)
                             sb.Append("~");
                         count++;
                     }
@@ -228,14 +228,14 @@ namespace Norbemex.Grouper.FileHandler
         {
             try
             {
-                List<Ent> data2 = null;
+                List<Ent> entgelte = null;
                 if(data.Entgelte != null)
                 {
-                    data2 = data.Entgelte;
-                    if (data2 != null)
+                    entgelte = data.Entgelte;
+                    if (entgelte != null)
                     {
                         int count = 1;
-                        foreach (Ent ent in data2)
+                        foreach (Ent ent in entgelte)
                         {
                             sb.Append(ent.Entgeltart);
                             sb.Append("^");
@@ -249,7 +249,7 @@ namespace Norbemex.Grouper.FileHandler
                             sb.Append("^");
                             sb.Append(ent.TageohneBerechnungBehandlung);
 
-                            if (count < data2.Count)
+                            if (count < entgelte.Count)
                                 sb.Append("~");
                             count++;
                         }
@@ -276,12 +276,12 @@ namespace Norbemex.Grouper.FileHandler
         {
             try
             {
-                List<Ops> data2 = data.Prozeduren;
+                List<Ops> prozeduren = data.Prozeduren;
 
-                if (data2 != null)
+                if (prozeduren != null)
                 {
                     int count = 1;
-                    foreach (Ops Ops in data2)
+                    foreach (Ops Ops in prozeduren)
                     {
                         sb.Append(Ops.OPSKode);
                         sb.Append("^");
@@ -297,7 +297,7 @@ namespace Norbemex.Grouper.FileHandler
                             sb.Append("A");
                         }
 
-                        if (count < data2.Count)
+                        if (count < prozeduren.Count)
                             sb.Append("~");
                         count++;
                     }
@@ -321,12 +321,12 @@ namespace Norbemex.Grouper.FileHandler
         {
             try
             {
-                List<Icd> data2 = data.Diagnosen;
+                List<Icd> diagnosen = data.Diagnosen;
 
-                if (data2 != null)
+                if (diagnosen != null)
                 {
                     int count = 1;
-                    foreach (Icd Icd in data2)
+                    foreach (Icd Icd in diagnosen)
                     {
                         sb.Append(Icd.ICDKode);
                         sb.Append("^");
@@ -340,7 +340,7 @@ namespace Norbemex.Grouper.FileHandler
                             sb.Append("^");
                             sb.Append("A");
                         }
-                        if (count < data2.Count)
+                        if (count < diagnosen.Count)
                             sb.Append("~");
                         count++;
                     }

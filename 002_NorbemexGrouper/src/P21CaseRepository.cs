@@ -82,7 +82,7 @@ namespace Norbemex.Grouper
         /// Starts at 2, so the first duplicate column name gets the suffix 2. The counter is shared
         /// by all tables and never reset.
         /// </summary>
-        private int _spltznm = 2;
+        private int _spaltennamenZaehler = 2;
 
         private DataTable _csvTabelle = new DataTable();
 
@@ -388,8 +388,8 @@ namespace Norbemex.Grouper
                     // becomes "IK2", and the next duplicate in any table gets 3.
                     if (_csvTabelle.Columns.Contains(spaltenBezeichner))
                     {
-                        spaltenBezeichner = spaltenBezeichner + _spltznm;
-                        _spltznm++;
+                        spaltenBezeichner = spaltenBezeichner + _spaltennamenZaehler;
+                        _spaltennamenZaehler++;
                     }
 
                     myDataColumn = new DataColumn(spaltenBezeichner, typeof(Int32))
@@ -404,8 +404,8 @@ namespace Norbemex.Grouper
 
                     if (_csvTabelle.Columns.Contains(spaltenBezeichner))
                     {
-                        spaltenBezeichner = spaltenBezeichner + _spltznm;
-                        _spltznm++;
+                        spaltenBezeichner = spaltenBezeichner + _spaltennamenZaehler;
+                        _spaltennamenZaehler++;
                     }
 
                     myDataColumn = new DataColumn(spaltenBezeichner, typeof(string))
@@ -418,8 +418,8 @@ namespace Norbemex.Grouper
                 case "double":
                     if (_csvTabelle.Columns.Contains(spaltenBezeichner))
                     {
-                        spaltenBezeichner = spaltenBezeichner + _spltznm;
-                        _spltznm++;
+                        spaltenBezeichner = spaltenBezeichner + _spaltennamenZaehler;
+                        _spaltennamenZaehler++;
                     }
 
                     myDataColumn = new DataColumn(spaltenBezeichner, typeof(double))
@@ -432,8 +432,8 @@ namespace Norbemex.Grouper
                 case "boolean":
                     if (_csvTabelle.Columns.Contains(spaltenBezeichner))
                     {
-                        spaltenBezeichner = spaltenBezeichner + _spltznm;
-                        _spltznm++;
+                        spaltenBezeichner = spaltenBezeichner + _spaltennamenZaehler;
+                        _spaltennamenZaehler++;
                     }
 
                     myDataColumn = new DataColumn(spaltenBezeichner, typeof(Boolean))
@@ -446,8 +446,8 @@ namespace Norbemex.Grouper
                 case "char":
                     if (_csvTabelle.Columns.Contains(spaltenBezeichner))
                     {
-                        spaltenBezeichner = spaltenBezeichner + _spltznm;
-                        _spltznm++;
+                        spaltenBezeichner = spaltenBezeichner + _spaltennamenZaehler;
+                        _spaltennamenZaehler++;
                     }
 
                     myDataColumn = new DataColumn(spaltenBezeichner, typeof(Char))
@@ -959,18 +959,18 @@ namespace Norbemex.Grouper
         /// </summary>
         public void KillPrimaryKey(DataTable LocDataTable)
         {
-            int blt = LocDataTable.PrimaryKey.Length;
+            int anzahlSchluesselspalten = LocDataTable.PrimaryKey.Length;
 
-            string[] str = new string[blt];
+            string[] str = new string[anzahlSchluesselspalten];
 
-            for (int i = 0; i < blt; i++)
+            for (int i = 0; i < anzahlSchluesselspalten; i++)
             {
                 str[i] = LocDataTable.PrimaryKey[i].ColumnName;
             }
 
             LocDataTable.PrimaryKey = null;
 
-            for (int i = 0; i < blt; i++)
+            for (int i = 0; i < anzahlSchluesselspalten; i++)
             {
                 LocDataTable.Columns[str[i]].Unique = false;
                 LocDataTable.Columns[str[i]].AllowDBNull = true;
@@ -2952,8 +2952,8 @@ namespace Norbemex.Grouper
             zeileAnhaengen.Append(termin.HasValue ? termin.Value.ToString("yyyyMMdd") + "^" : "^");
             zeileAnhaengen.Append(dataSet.Tables[P21Funktionen.P21Datei.Fall.ToString()].Rows[0][27]);
             zeileAnhaengen.Append("^");
-            DateTime? untb = Converting.ConvertObjectToDateTime(dataSet.Tables[P21Funktionen.P21Datei.Fall.ToString()].Rows[0][28]);
-            zeileAnhaengen.Append(untb.HasValue ? untb.Value.ToString("yyyyMMdd") + "^" : "^");
+            DateTime? behandlungsende = Converting.ConvertObjectToDateTime(dataSet.Tables[P21Funktionen.P21Datei.Fall.ToString()].Rows[0][28]);
+            zeileAnhaengen.Append(behandlungsende.HasValue ? behandlungsende.Value.ToString("yyyyMMdd") + "^" : "^");
             zeileAnhaengen.Append(dataSet.Tables[P21Funktionen.P21Datei.Fall.ToString()].Rows[0][29]);
             zeileAnhaengen.Append("^");
             zeileAnhaengen.Append(dataSet.Tables[P21Funktionen.P21Datei.Fall.ToString()].Rows[0][30]);
@@ -3154,14 +3154,14 @@ namespace Norbemex.Grouper
                 {
                     string error = string.Empty;
                     // Cases are read from dataSet by one-based position.
-                    DataSet dataSet1 = GetCaseNr(dataSet, i + 1, out _);
+                    DataSet dataSetEinFall = GetCaseNr(dataSet, i + 1, out _);
 
                     #region In Auswahlbereich enthalten?
 
                     if (VerwendeAuswahlbereich)
                     {
-                        string ik = Converting.ConvertToString(dataSet1.Tables[P21Funktionen.P21Datei.Fall.ToString()].Rows[0][0]);
-                        string fnr = Converting.ConvertToString(dataSet1.Tables[P21Funktionen.P21Datei.Fall.ToString()].Rows[0][3]);
+                        string ik = Converting.ConvertToString(dataSetEinFall.Tables[P21Funktionen.P21Datei.Fall.ToString()].Rows[0][0]);
+                        string fnr = Converting.ConvertToString(dataSetEinFall.Tables[P21Funktionen.P21Datei.Fall.ToString()].Rows[0][3]);
                         if (!DoWriteFall(bereichCheck, fnr, ik))
                         {
                             continue;
@@ -3171,16 +3171,16 @@ namespace Norbemex.Grouper
 
                     // Defaults and derived values are set before the version edit and the optional
                     // manipulation, so both see the completed case.
-                    SetDefaultUndBerechnungswerte(dataSet1);
-                    FallEditFunktionen.GrouperVersionEditieren(dataSet1.Tables[P21Funktionen.P21Datei.Fall_gen.ToString()], Converting.ConvertToString(dataSet1.Tables[P21Funktionen.P21Datei.Fall.ToString()].Rows[0][12]), grouperVersion);
+                    SetDefaultUndBerechnungswerte(dataSetEinFall);
+                    FallEditFunktionen.GrouperVersionEditieren(dataSetEinFall.Tables[P21Funktionen.P21Datei.Fall_gen.ToString()], Converting.ConvertToString(dataSetEinFall.Tables[P21Funktionen.P21Datei.Fall.ToString()].Rows[0][12]), grouperVersion);
                     if (FallEditFunktionen.DoFalldatenManipulieren(fallEdit))
                     {
                         // Before manipulation, the first ICD row becomes HD and all others ND.
-                        NebendiagnosenSetzen(dataSet1.Tables[P21Funktionen.P21Datei.Icd.ToString()]);
-                        FallEditFunktionen.FalldatenManipulieren(dataSet1, fallEdit, vorbelegen, tagePlus);
+                        NebendiagnosenSetzen(dataSetEinFall.Tables[P21Funktionen.P21Datei.Icd.ToString()]);
+                        FallEditFunktionen.FalldatenManipulieren(dataSetEinFall, fallEdit, vorbelegen, tagePlus);
                     }
                     // false, because the selection has already been checked above.
-                    string grpZeileEinFall = WriteGrpEinFall(dataSet1, gruppierungsergebnisseAusgeben, bereichCheck, grouper, false, out error);
+                    string grpZeileEinFall = WriteGrpEinFall(dataSetEinFall, gruppierungsergebnisseAusgeben, bereichCheck, grouper, false, out error);
                     if (!string.IsNullOrEmpty(error))
                     {
                         errorList.Add(error);

@@ -27,11 +27,11 @@ namespace Norbemex.Grouper.Datentypen
             }
 
             // Empty entries are dropped, so "||" between items or a trailing "|" adds nothing.
-            var odd = data.Split(new[] {seperatorOutter}, StringSplitOptions.RemoveEmptyEntries);
-            var od = new List<Icd>();
-            if (odd.Length != 0)
+            var entrys = data.Split(new[] {seperatorOutter}, StringSplitOptions.RemoveEmptyEntries);
+            var liste = new List<Icd>();
+            if (entrys.Length != 0)
             {
-                foreach (var s in odd)
+                foreach (var s in entrys)
                 {
                     var parts = s.Split(new[] { seperatorInner }, StringSplitOptions.None);
                     if (parts.Length != 0)
@@ -55,10 +55,10 @@ namespace Norbemex.Grouper.Datentypen
                             }
                             item.ICDAktiv = parts.Length > 3 && !string.IsNullOrEmpty(parts[3]) ? parts[3] : "A";
                         }
-                        od.Add(item);
+                        liste.Add(item);
                     }
                 }
-                return od;
+                return liste;
             }
 
             return null;

@@ -116,14 +116,14 @@ namespace Norbemex.Grouper.Datentypen
 
             // Empty entries are dropped, so the trailing outer separator written by
             // ConvertOpsDataListToString, or doubled separators, never produce an item.
-            string[] mapPosdata = data.Split(new[] { seperatorOutter }, StringSplitOptions.RemoveEmptyEntries);
+            string[] entrys = data.Split(new[] { seperatorOutter }, StringSplitOptions.RemoveEmptyEntries);
             List<Ops> results = new List<Ops>();
 
             // If the input held only separators, nothing survives the split and the method returns
             // null, the same as for empty input.
-            if (mapPosdata.Length > 0)
+            if (entrys.Length > 0)
             {
-                foreach (string m in mapPosdata)
+                foreach (string m in entrys)
                 {
                     // Fields are positional: code, localisation, date, active flag. Missing
                     // trailing fields leave the property at its default, and fields after the
@@ -139,12 +139,12 @@ namespace Norbemex.Grouper.Datentypen
 
                         if (opsdata.Length > 1)
                         {
-                            char temp;
+                            char lokalisation;
                             // TryParse succeeds only for a string of exactly one character, so an
                             // empty or longer field leaves Lokalisation at '\0'.
-                            if (char.TryParse(opsdata[1], out temp))
+                            if (char.TryParse(opsdata[1], out lokalisation))
                             {
-                                opsitem.Lokalisation = temp;
+                                opsitem.Lokalisation = lokalisation;
                             }
                         }
 
