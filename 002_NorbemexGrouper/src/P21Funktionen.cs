@@ -285,7 +285,7 @@ namespace Norbemex.Grouper
                 try
                 {
                     string schlüssel = Convert.ToString(dr[5]);
-                    if (schlüssel.Length != 8)
+                    if (schlüssel.Length != Konstanten.EntgeltschluesselLaenge)
                         continue;
                     if (schlüssel.Substring(0, 2) != "70")
                         continue;

@@ -43,7 +43,7 @@ namespace Common.Funktionen
             dVon = dateAufnahme;
             dBis = dateEntlassung.AddDays(-1);
             lAnzahl = 1;
-            if (!string.IsNullOrEmpty(sEntgelt) && sEntgelt.Length == 8)
+            if (!string.IsNullOrEmpty(sEntgelt) && sEntgelt.Length == Konstanten.EntgeltschluesselLaenge)
             {
                 // The prefix lists below do not overlap, so at most one block changes the
                 // defaults.

@@ -179,12 +179,12 @@ namespace Common.Funktionen
         public static bool IstGueltigeIk(string value)
         {
             // Exactly nine ASCII digits. A null value throws on Length.
-            return value.Length == 9 && Funktionen.NurZahlen(value);
+            return value.Length == Konstanten.IkLaenge && Funktionen.NurZahlen(value);
         }
 
         public static bool IstGueltigerEntgeltschluessel(string value)
         {
-            return value.Length == 8;
+            return value.Length == Konstanten.EntgeltschluesselLaenge;
         }
 
         /// <summary>

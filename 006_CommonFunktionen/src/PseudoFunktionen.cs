@@ -416,7 +416,7 @@ namespace Common.Funktionen {
                 return false;
             }
 
-            if (value.Length != 9) {
+            if (value.Length != Konstanten.IkLaenge) {
                 error = true;
                 errorMsg = "Das Feld IK muss exakt 9 Zeichen lang sein.";
                 return false;

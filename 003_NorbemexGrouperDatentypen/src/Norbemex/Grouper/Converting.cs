@@ -634,7 +634,7 @@ namespace Norbemex.Grouper
 			// Pos counts the four leading key fields that the split record does not contain, so
 			// position 5 reads sArray[1]. Callers must pass Pos of 4 or more; a smaller value
 			// gives a negative index and throws.
-			Pos = Pos - 4;
+			Pos = Pos - AnzKeyFelder;
 			return sArray.Length > Pos ? sArray[Pos] : "";
 		}
 
@@ -933,7 +933,7 @@ namespace Norbemex.Grouper
 		{
 			// This uses the same four-key-field shift as GetArrayWertNachKEYFelder. A pos below 4
 			// turns negative and throws once the string contains a separator.
-			pos -= 4;
+			pos -= AnzKeyFelder;
 			return GetWertAusArray(sEntgeltString, posDatensatz, pos);
 		}
 
