@@ -68,7 +68,7 @@ namespace Norbemex.Grouper.FileHandler
             // The string is built here only to check that it is non-empty. The file is written
             // only if it is, and the object overload then builds the string again.
             return !(string.IsNullOrEmpty(GrpFileHelper.WriteGrpFileString(true, grp)))
-                                && GenerateFile(savePath, (object)grp);
+                                && GenerateFile(savePath, grp);
         }
 
         /// <summary>

@@ -2679,7 +2679,7 @@ namespace Norbemex.Grouper
                         {
                             // -1 marks a field that is not in the GRP record and is taken from the
                             // case header.
-                            if ((short)vkPos.GrpPos == -1) // zum Beispiel IK-Krankenhaus
+                            if (vkPos.GrpPos == -1) // zum Beispiel IK-Krankenhaus
                             {
                                 SchreibeKopfDatenAusFallInGrpTabelle(ref row, vkPos.DtPos, fallMerkmale);
                             }
