@@ -28,7 +28,6 @@ namespace Common.Funktionen
 
         public static string TryGetShortPathName(string pfad)
         {
-            string current = Directory.GetCurrentDirectory();
             var shortPath = new StringBuilder(1000);
             // When the call fails, e.g. for a path that does not exist, the result is an empty
             // string.
@@ -234,15 +233,14 @@ namespace Common.Funktionen
                 tage = timespan.Days;
 
 
-            int value = tage;
-            value -= tageOhneBerechnung.ConvertToString().ConvertToInt32();
+            tage -= tageOhneBerechnung.ConvertToString().ConvertToInt32();
             // A stay is at least one day, also for a same-day case (08:00 to 18:00 gives 0) or
             // when the days without billing exceed the span. Only a missing or unreadable date
             // yields 0.
-            if (value < 1)
-                value = 1;
+            if (tage < 1)
+                tage = 1;
 
-            return value;
+            return tage;
         }
 
         /// <summary>
