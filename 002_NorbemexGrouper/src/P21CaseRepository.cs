@@ -1135,7 +1135,7 @@ namespace Norbemex.Grouper
             int newStringZaehler = 0;
             Dictionary<int, string> fallnummerDictionaryWriter = new Dictionary<int, string>();
             Dictionary<int, string> fallnummerDictionaryReader = new Dictionary<int, string>();
-            string letzeZeile = String.Empty;
+            string letzteFallnummer = String.Empty;
             bool foundFallnummer = false;
 
             // In console mode a file over the limit is an error. Interactively the user may accept
@@ -1204,7 +1204,7 @@ namespace Norbemex.Grouper
                                 {
                                     foundFallnummer = true;
                                     newStringZaehler = 0;
-                                    letzeZeile = string.Empty;
+                                    letzteFallnummer = string.Empty;
 
                                     // Each child file gets a fresh copy of the case numbers
                                     // recorded from fall.csv, because pruning removes entries
@@ -1331,12 +1331,12 @@ namespace Norbemex.Grouper
                                                     else if (foundFallnummer && (DsFalldaten.Tables[dateikuerzel].Rows.Count > 0))
                                                     {
                                                         // When the case number changes, the reader copy is
-                                                        // pruned up to the new number. letzeZeile holds the
+                                                        // pruned up to the new number. letzteFallnummer holds the
                                                         // last number that was still retained, so pruning
                                                         // runs once per case change and not once per line.
-                                                        if (letzeZeile != String.Empty)
+                                                        if (letzteFallnummer != String.Empty)
                                                         {
-                                                            if (letzeZeile != fallnummer)
+                                                            if (letzteFallnummer != fallnummer)
                                                             {
                                                                 DictionaryBereinigen(ref fallnummerDictionaryReader, fallnummer);
                                                                 if (fallnummerDictionaryReader.Count == 0)
@@ -1347,7 +1347,7 @@ namespace Norbemex.Grouper
                                                         }
                                                         if (fallnummerDictionaryReader.ContainsValue(fallnummer))
                                                         {
-                                                            letzeZeile = fallnummer;
+                                                            letzteFallnummer = fallnummer;
                                                         }
                                                     }
                                                 }
@@ -1934,10 +1934,10 @@ namespace Norbemex.Grouper
                         break;
                     }
 
-                    string[] abtLaenge = gdrInhaltsArray[i2].Split(':');
-                    string currentFa = abtLaenge[0];
-                    DateTime? anfang = Converting.ConvertObjectToDateTime(abtLaenge[1]);
-                    DateTime? ende = Converting.ConvertObjectToDateTime(abtLaenge[2]);
+                    string[] abteilungsTeile = gdrInhaltsArray[i2].Split(':');
+                    string currentFa = abteilungsTeile[0];
+                    DateTime? anfang = Converting.ConvertObjectToDateTime(abteilungsTeile[1]);
+                    DateTime? ende = Converting.ConvertObjectToDateTime(abteilungsTeile[2]);
                     if (anfang.HasValue && ende.HasValue)
                     {
                         double currentDauer = (ende.Value - anfang.Value).TotalMinutes;
@@ -3148,7 +3148,7 @@ namespace Norbemex.Grouper
 
                 int writeState = 0;
                 // Progress is measured against the selected cases when a selection is in use.
-                int wrote = VerwendeAuswahlbereich ? bereichCheck.Count : fallAnzahl;
+                int anzahlZuSchreiben = VerwendeAuswahlbereich ? bereichCheck.Count : fallAnzahl;
 
                 for (int i = 0; i < fallAnzahl; i++)
                 {
@@ -3199,7 +3199,7 @@ namespace Norbemex.Grouper
                             }
                             else if (writeState % 1 == 0)
                             {
-                                worker.ReportProgress(Funktionen.ProzentualerFortschritt(writeState, wrote), writeState.ToString("N0", CultureInfo.CurrentCulture.NumberFormat) + " von " + wrote.ToString("N0", CultureInfo.CurrentCulture.NumberFormat) + " Fällen gespeichert");
+                                worker.ReportProgress(Funktionen.ProzentualerFortschritt(writeState, anzahlZuSchreiben), writeState.ToString("N0", CultureInfo.CurrentCulture.NumberFormat) + " von " + anzahlZuSchreiben.ToString("N0", CultureInfo.CurrentCulture.NumberFormat) + " Fällen gespeichert");
                             }
                         }
                         writeState++;
