@@ -808,14 +808,14 @@ namespace Norbemex.Grouper
                     {
                         // null when IK, Fallnummer or Entgeltbereich is empty. Such lines are
                         // dropped only while a filter is active; without a filter they are loaded.
-                        FallMerkmal fallMerkmal1 = GetFallMerkmal(p21Format, inhaltsArray, drs);
-                        if (fallMerkmal1 == null)
+                        FallMerkmal zeilenFallMerkmal = GetFallMerkmal(p21Format, inhaltsArray, drs);
+                        if (zeilenFallMerkmal == null)
                         {
                             return;
                         }
 
                         //Ist der Fall bereits herausgefiltert, wird die Zeile nicht übernommen.
-                        if (filterDictionary.ContainsKey(fallMerkmal1))
+                        if (filterDictionary.ContainsKey(zeilenFallMerkmal))
                         {
                             return;
                         }
@@ -1761,19 +1761,19 @@ namespace Norbemex.Grouper
         /// </summary>
         public string ErmittelFeldName(string sql, string feldname)
         {
-            int z = 0;
+            int anzahl = 0;
             int i = 0;
-            string a = " ";
+            string trenner = " ";
             if (sql.IndexOf("col1=", StringComparison.Ordinal) > 0)
             {
-                a = "=";
+                trenner = "=";
             }
             while (true)
             {
-                i = sql.IndexOf(a + feldname, i, StringComparison.Ordinal);
+                i = sql.IndexOf(trenner + feldname, i, StringComparison.Ordinal);
                 if (i > 0)
                 {
-                    z += 1;
+                    anzahl += 1;
                     i += 1;
                 }
                 else
@@ -1782,9 +1782,9 @@ namespace Norbemex.Grouper
                 }
             }
 
-            if (z > 0)
+            if (anzahl > 0)
             {
-                return feldname + z.ToString();
+                return feldname + anzahl.ToString();
             }
 
             return feldname;
@@ -2174,7 +2174,7 @@ namespace Norbemex.Grouper
                                 break;
                             }
 
-                            string[] Val2 = inhaltsArray[i].Split(':');
+                            string[] teile = inhaltsArray[i].Split(':');
 
                             DsFalldaten.Tables[P21Funktionen.P21Datei.Icd.ToString()].Rows.Add(new object[] { });
                             icdZeile++;
@@ -2182,10 +2182,10 @@ namespace Norbemex.Grouper
                             DsFalldaten.Tables[P21Funktionen.P21Datei.Icd.ToString()].Rows[icdZeile][3] = fallNr;
                             DsFalldaten.Tables[P21Funktionen.P21Datei.Icd.ToString()].Rows[icdZeile][1] = entlassenderStandort;
                             DsFalldaten.Tables[P21Funktionen.P21Datei.Icd.ToString()].Rows[icdZeile][2] = entgeltbereich;
-                            DsFalldaten.Tables[P21Funktionen.P21Datei.Icd.ToString()].Rows[icdZeile][6] = Val2[0];
-                            if (Val2.Length > 1)
+                            DsFalldaten.Tables[P21Funktionen.P21Datei.Icd.ToString()].Rows[icdZeile][6] = teile[0];
+                            if (teile.Length > 1)
                             {
-                                if (char.TryParse(Val2[1], out char lok))
+                                if (char.TryParse(teile[1], out char lok))
                                 {
                                     DsFalldaten.Tables[P21Funktionen.P21Datei.Icd.ToString()].Rows[icdZeile][7] = lok;
                                 }
@@ -2208,7 +2208,7 @@ namespace Norbemex.Grouper
                                 break;
                             }
 
-                            string[] Val2 = inhaltsArray[i].Split(':');
+                            string[] teile = inhaltsArray[i].Split(':');
 
                             DsFalldaten.Tables[P21Funktionen.P21Datei.Ops.ToString()].Rows.Add(new object[] { });
                             opsZeile++;
@@ -2216,19 +2216,19 @@ namespace Norbemex.Grouper
                             DsFalldaten.Tables[P21Funktionen.P21Datei.Ops.ToString()].Rows[opsZeile][3] = fallNr;
                             DsFalldaten.Tables[P21Funktionen.P21Datei.Ops.ToString()].Rows[opsZeile][1] = entlassenderStandort;
                             DsFalldaten.Tables[P21Funktionen.P21Datei.Ops.ToString()].Rows[opsZeile][2] = entgeltbereich;
-                            DsFalldaten.Tables[P21Funktionen.P21Datei.Ops.ToString()].Rows[opsZeile][5] = Val2[0];
+                            DsFalldaten.Tables[P21Funktionen.P21Datei.Ops.ToString()].Rows[opsZeile][5] = teile[0];
 
-                            if (Val2.Length > 1)
+                            if (teile.Length > 1)
                             {
-                                if (char.TryParse(Val2[1], out char lok))
+                                if (char.TryParse(teile[1], out char lok))
                                 {
                                     DsFalldaten.Tables[P21Funktionen.P21Datei.Ops.ToString()].Rows[opsZeile][6] = lok;
                                 }
                             }
 
-                            if (Val2.Length > 2)
+                            if (teile.Length > 2)
                             {
-                                DsFalldaten.Tables[P21Funktionen.P21Datei.Ops.ToString()].Rows[opsZeile][7] = Val2[2];
+                                DsFalldaten.Tables[P21Funktionen.P21Datei.Ops.ToString()].Rows[opsZeile][7] = teile[2];
                             }
                         }
                         catch (Exception)
@@ -2296,7 +2296,7 @@ namespace Norbemex.Grouper
                                 break;
                             }
 
-                            string[] Val2 = inhaltsArray[i].Split(':');
+                            string[] teile = inhaltsArray[i].Split(':');
 
                             DsFalldaten.Tables[P21Funktionen.P21Datei.Ent.ToString()].Rows.Add(new object[] { });
                             entZeile++;
@@ -2304,26 +2304,26 @@ namespace Norbemex.Grouper
                             DsFalldaten.Tables[P21Funktionen.P21Datei.Ent.ToString()].Rows[entZeile][3] = fallNr;
                             DsFalldaten.Tables[P21Funktionen.P21Datei.Ent.ToString()].Rows[entZeile][1] = entlassenderStandort;
                             DsFalldaten.Tables[P21Funktionen.P21Datei.Ent.ToString()].Rows[entZeile][2] = entgeltbereich;
-                            DsFalldaten.Tables[P21Funktionen.P21Datei.Ent.ToString()].Rows[entZeile][5] = Val2[0];
-                            if (Val2.Length > 1)
+                            DsFalldaten.Tables[P21Funktionen.P21Datei.Ent.ToString()].Rows[entZeile][5] = teile[0];
+                            if (teile.Length > 1)
                             {
-                                DsFalldaten.Tables[P21Funktionen.P21Datei.Ent.ToString()].Rows[entZeile][7] = Val2[1];
+                                DsFalldaten.Tables[P21Funktionen.P21Datei.Ent.ToString()].Rows[entZeile][7] = teile[1];
                             }
-                            if (Val2.Length > 2)
+                            if (teile.Length > 2)
                             {
-                                DsFalldaten.Tables[P21Funktionen.P21Datei.Ent.ToString()].Rows[entZeile][8] = Val2[2];
+                                DsFalldaten.Tables[P21Funktionen.P21Datei.Ent.ToString()].Rows[entZeile][8] = teile[2];
                             }
-                            if (Val2.Length > 3)
+                            if (teile.Length > 3)
                             {
-                                DsFalldaten.Tables[P21Funktionen.P21Datei.Ent.ToString()].Rows[entZeile][9] = Convert.ToDouble(Val2[3]);
+                                DsFalldaten.Tables[P21Funktionen.P21Datei.Ent.ToString()].Rows[entZeile][9] = Convert.ToDouble(teile[3]);
                             }
-                            if (Val2.Length > 4)
+                            if (teile.Length > 4)
                             {
-                                DsFalldaten.Tables[P21Funktionen.P21Datei.Ent.ToString()].Rows[entZeile][12] = Converting.ConvertToInt32(Val2[4]);
+                                DsFalldaten.Tables[P21Funktionen.P21Datei.Ent.ToString()].Rows[entZeile][12] = Converting.ConvertToInt32(teile[4]);
                             }
-                            if (Val2.Length > 5)
+                            if (teile.Length > 5)
                             {
-                                DsFalldaten.Tables[P21Funktionen.P21Datei.Ent.ToString()].Rows[entZeile][6] = Val2[5];
+                                DsFalldaten.Tables[P21Funktionen.P21Datei.Ent.ToString()].Rows[entZeile][6] = teile[5];
                             }
                         }
                         catch (Exception)
@@ -2341,7 +2341,7 @@ namespace Norbemex.Grouper
                                 break;
                             }
 
-                            string[] Val2 = inhaltsArray[i].Split(':');
+                            string[] teile = inhaltsArray[i].Split(':');
 
                             DsFalldaten.Tables[P21Funktionen.P21Datei.Fab.ToString()].Rows.Add(new object[] { });
                             fabZeile++;
@@ -2349,10 +2349,10 @@ namespace Norbemex.Grouper
                             DsFalldaten.Tables[P21Funktionen.P21Datei.Fab.ToString()].Rows[fabZeile][3] = fallNr;
                             DsFalldaten.Tables[P21Funktionen.P21Datei.Fab.ToString()].Rows[fabZeile][1] = entlassenderStandort;
                             DsFalldaten.Tables[P21Funktionen.P21Datei.Fab.ToString()].Rows[fabZeile][2] = entgeltbereich;
-                            DsFalldaten.Tables[P21Funktionen.P21Datei.Fab.ToString()].Rows[fabZeile][5] = Val2[0];
-                            if (Val2.Length > 1)
+                            DsFalldaten.Tables[P21Funktionen.P21Datei.Fab.ToString()].Rows[fabZeile][5] = teile[0];
+                            if (teile.Length > 1)
                             {
-                                DateTime? fabalbegdat = Converting.ConvertObjectToDateTime(Val2[1]);
+                                DateTime? fabalbegdat = Converting.ConvertObjectToDateTime(teile[1]);
                                 if (fabalbegdat.HasValue)
                                 {
                                     // Department dates are normalised to yyyyMMddHHmm, the form
@@ -2360,9 +2360,9 @@ namespace Norbemex.Grouper
                                     DsFalldaten.Tables[P21Funktionen.P21Datei.Fab.ToString()].Rows[fabZeile][6] = fabalbegdat.Value.ToString("yyyyMMddHHmm");
                                 }
                             }
-                            if (Val2.Length > 2)
+                            if (teile.Length > 2)
                             {
-                                DateTime? fababledat = Converting.ConvertObjectToDateTime(Val2[2]);
+                                DateTime? fababledat = Converting.ConvertObjectToDateTime(teile[2]);
                                 if (fababledat.HasValue)
                                 {
                                     DsFalldaten.Tables[P21Funktionen.P21Datei.Fab.ToString()].Rows[fabZeile][7] = fababledat.Value.ToString("yyyyMMddHHmm");
@@ -2675,21 +2675,21 @@ namespace Norbemex.Grouper
                         DataRow row = DsFalldaten.Tables[gruppierungsbereich.Key].NewRow();
                         int aktuelleZeile = DsFalldaten.Tables[gruppierungsbereich.Key].Rows.Count;
                         string[] inhaltsArray = fallInhalt.Split('^');
-                        foreach (GrpFeldPos vkPos in gruppierungsbereich.Value)
+                        foreach (GrpFeldPos feldPos in gruppierungsbereich.Value)
                         {
                             // -1 marks a field that is not in the GRP record and is taken from the
                             // case header.
-                            if (vkPos.GrpPos == -1) // zum Beispiel IK-Krankenhaus
+                            if (feldPos.GrpPos == -1) // zum Beispiel IK-Krankenhaus
                             {
-                                SchreibeKopfDatenAusFallInGrpTabelle(ref row, vkPos.DtPos, fallMerkmale);
+                                SchreibeKopfDatenAusFallInGrpTabelle(ref row, feldPos.DtPos, fallMerkmale);
                             }
-                            else if (vkPos.GrpPos <= inhaltsArray.Length - 1)
+                            else if (feldPos.GrpPos <= inhaltsArray.Length - 1)
                             {
-                                SchreibeWertAusGrpInDataTable(ref row, aktuelleZeile, gruppierungsbereich.Key, vkPos.DtPos, inhaltsArray[vkPos.GrpPos], ref info);
+                                SchreibeWertAusGrpInDataTable(ref row, aktuelleZeile, gruppierungsbereich.Key, feldPos.DtPos, inhaltsArray[feldPos.GrpPos], ref info);
                             }
                             else if (gruppierungsbereich.Key.Equals(P21Funktionen.P21Datei.Fall.ToString(), StringComparison.CurrentCultureIgnoreCase) || gruppierungsbereich.Key.Equals(P21Funktionen.P21Datei.Fall_gen.ToString(), StringComparison.CurrentCultureIgnoreCase) || gruppierungsbereich.Key.Equals(P21Funktionen.P21Datei.Fab.ToString(), StringComparison.CurrentCultureIgnoreCase) || gruppierungsbereich.Key.Equals(P21Funktionen.P21Datei.Icd.ToString(), StringComparison.CurrentCultureIgnoreCase) || gruppierungsbereich.Key.Equals(P21Funktionen.P21Datei.Ops.ToString(), StringComparison.CurrentCultureIgnoreCase) || gruppierungsbereich.Key.Equals(P21Funktionen.P21Datei.Ent.ToString(), StringComparison.CurrentCultureIgnoreCase))
                             {
-                                throw new Exception($"GRP Format Fehler in Fall {aktuelleZeile + 1} bei Index {vkPos.GrpPos}.");
+                                throw new Exception($"GRP Format Fehler in Fall {aktuelleZeile + 1} bei Index {feldPos.GrpPos}.");
                             }
                         }
                         DsFalldaten.Tables[gruppierungsbereich.Key].Rows.Add(row);
