@@ -242,24 +242,24 @@ namespace Norbemex.Grouper
             {
                 var aktuelleZeile = new DiagnosePrint
                 {
-                    Icd = Converting.ConvertToString(dgvIcd[1, i].Value),
-                    Bezeichnung = Converting.ConvertToString(dgvIcd[6, i].Value),
-                    Lokal = Converting.ConvertToString(dgvIcd[7, i].Value),
+                    Icd = Converting.ConvertToString(dgvIcd[(int)EnumDataGridViewColumns.Diagnosen.ICD, i].Value),
+                    Bezeichnung = Converting.ConvertToString(dgvIcd[(int)EnumDataGridViewColumns.Diagnosen.Bezeichnung, i].Value),
+                    Lokal = Converting.ConvertToString(dgvIcd[(int)EnumDataGridViewColumns.Diagnosen.Lokalisation, i].Value),
                     Hauptdiagnose = Converting.ConvertToString(_icd.Rows[i][4]) == "HD",
-                    Aktiv = Convert.ToBoolean(dgvIcd[11, i].Tag),
+                    Aktiv = Convert.ToBoolean(dgvIcd[(int)EnumDataGridViewColumns.Diagnosen.Aktiv, i].Tag),
                     InAktivFarbe = inaktivFarbe
                 };
                 if (isPlus)
-                    aktuelleZeile.Fachabteilungsnummer = Converting.ConvertToInt32(dgvIcd[10, i].Value);
+                    aktuelleZeile.Fachabteilungsnummer = Converting.ConvertToInt32(dgvIcd[(int)EnumDataGridViewColumns.Diagnosen.Fabnr, i].Value);
 
                 // Grouping columns are filled only for active rows. Convert.ToBoolean on a null
                 // Tag yields false, so a row without a Tag counts as inactive.
-                if (Convert.ToBoolean(dgvIcd[11, i].Tag) && _isGrouper && _hatGrouperErgebnisse)
+                if (Convert.ToBoolean(dgvIcd[(int)EnumDataGridViewColumns.Diagnosen.Aktiv, i].Tag) && _isGrouper && _hatGrouperErgebnisse)
                 {
                     aktuelleZeile.Gueltig = Converting.ConvertToString(_icdGrp.Rows[i][6]);
                     aktuelleZeile.DrgRelevant = Converting.ConvertToString(_icdGrp.Rows[i][5]);
                     aktuelleZeile.Ccl = Converting.ConvertToString(_icdGrp.Rows[i][7]);
-                    aktuelleZeile.Mapping = Converting.ConvertToString(dgvIcd[9, i].Value);
+                    aktuelleZeile.Mapping = Converting.ConvertToString(dgvIcd[(int)EnumDataGridViewColumns.Diagnosen.Mapping, i].Value);
                     // MappingVorhanden is never reset, so one mapped row is enough to set it for
                     // the whole list.
                     if (aktuelleZeile.Mapping != string.Empty)
@@ -282,29 +282,29 @@ namespace Norbemex.Grouper
             var returnValue = new ProzedurenPrint { OpsVersion = opsVersion, Liste = new List<ProzedurPrint>() };
             for (var i = 0; i < _aktuellerFall.Tables["Ops"].Rows.Count; i++)
             {
-                var opTag = Converting.ConvertToString(dgvOps[6, i].Value);
+                var opTag = Converting.ConvertToString(dgvOps[(int)EnumDataGridViewColumns.Prozeduren.OPTag, i].Value);
                 var aktuelleZeile = new ProzedurPrint()
                 {
-                    Ops = Converting.ConvertToString(dgvOps[0, i].Value),
-                    Bezeichnung = Converting.ConvertToString(dgvOps[4, i].Value),
-                    Lokal = Converting.ConvertToString(dgvOps[5, i].Value),
+                    Ops = Converting.ConvertToString(dgvOps[(int)EnumDataGridViewColumns.Prozeduren.OPS, i].Value),
+                    Bezeichnung = Converting.ConvertToString(dgvOps[(int)EnumDataGridViewColumns.Prozeduren.Bezeichnung, i].Value),
+                    Lokal = Converting.ConvertToString(dgvOps[(int)EnumDataGridViewColumns.Prozeduren.Lokalisation, i].Value),
                     OpTag = opTag,
                     Hervorheben = WochenblockSetzen(opTag, aufnahmedatum, wochenblockAktiv),
                     Blockfarbe = blockfarbe,
                     FeiertagWochenende = IstDatumFeiertagOderWochenende(opTag),
-                    Aktiv = Convert.ToBoolean(dgvOps[9, i].Tag),
+                    Aktiv = Convert.ToBoolean(dgvOps[(int)EnumDataGridViewColumns.Prozeduren.Aktiv, i].Tag),
                     InAktivFarbe = inaktivFarbe
                 };
                 
                 if (isPlus)
-                    aktuelleZeile.Fachabteilungsnummer = Converting.ConvertToInt32(dgvOps[8, i].Value);
+                    aktuelleZeile.Fachabteilungsnummer = Converting.ConvertToInt32(dgvOps[(int)EnumDataGridViewColumns.Prozeduren.Fabnr, i].Value);
 
-                if (Convert.ToBoolean(dgvOps[9, i].Tag) && _isGrouper && _hatGrouperErgebnisse)
+                if (Convert.ToBoolean(dgvOps[(int)EnumDataGridViewColumns.Prozeduren.Aktiv, i].Tag) && _isGrouper && _hatGrouperErgebnisse)
                 {
                     aktuelleZeile.Gueltig = Converting.ConvertToString(_opsGrp.Rows[i][5]);
                     aktuelleZeile.DrgRelevant = Converting.ConvertToString(_opsGrp.Rows[i][7]);
                     aktuelleZeile.Or = Converting.ConvertToString(_opsGrp.Rows[i][6]);
-                    aktuelleZeile.Mapping = Converting.ConvertToString(dgvOps[7, i].Value);
+                    aktuelleZeile.Mapping = Converting.ConvertToString(dgvOps[(int)EnumDataGridViewColumns.Prozeduren.Mapping, i].Value);
                     if (aktuelleZeile.Mapping != string.Empty)
                     {
                         returnValue.MappingVorhanden = true;
@@ -364,18 +364,18 @@ namespace Norbemex.Grouper
             {
                 // Skips rows whose key cell is null. A cell holding an empty string still produces
                 // a line.
-                if (dgv[1, i].Value?.ToString() == null) continue;
+                if (dgv[(int)EnumDataGridViewColumns.Entgelte.EntgeltSchluessel, i].Value?.ToString() == null) continue;
                 var aktuelleZeile = new EntgeltPrint()
                 {
-                    EntgeltSchluessel = dgv[1, i].Value?.ToString(),
-                    Bezeichnung = dgv[2, i].Value?.ToString(),
-                    Anzahl = dgv[6, i].Value?.ToString(),
-                    Einzelbetrag = dgv[7, i].Value?.ToString(),
-                    Gesamtbetrag = dgv[8, i].Value?.ToString(),
-                    Kostengewicht = dgv[9, i].Value?.ToString()
+                    EntgeltSchluessel = dgv[(int)EnumDataGridViewColumns.Entgelte.EntgeltSchluessel, i].Value?.ToString(),
+                    Bezeichnung = dgv[(int)EnumDataGridViewColumns.Entgelte.Bezeichnung, i].Value?.ToString(),
+                    Anzahl = dgv[(int)EnumDataGridViewColumns.Entgelte.Anzahl, i].Value?.ToString(),
+                    Einzelbetrag = dgv[(int)EnumDataGridViewColumns.Entgelte.EinzelBetrag, i].Value?.ToString(),
+                    Gesamtbetrag = dgv[(int)EnumDataGridViewColumns.Entgelte.GesamtBetrag, i].Value?.ToString(),
+                    Kostengewicht = dgv[(int)EnumDataGridViewColumns.Entgelte.Kostengewicht, i].Value?.ToString()
                 };
                 if (isPlus)
-                    aktuelleZeile.Rechnungsnummer = dgv[0, i].Value?.ToString();
+                    aktuelleZeile.Rechnungsnummer = dgv[(int)EnumDataGridViewColumns.Entgelte.RecNr, i].Value?.ToString();
                 entgelte.Liste.Add(aktuelleZeile);
             }
         }
@@ -387,14 +387,14 @@ namespace Norbemex.Grouper
             {
                 // Rows without an invoice number in column 1, whether null or empty, are not
                 // printed.
-                if (string.IsNullOrEmpty(row.Cells[1].Value?.ToString())) continue;
+                if (string.IsNullOrEmpty(row.Cells[(int)EnumDataGridViewColumns.Rechnung.RechnungsNummer].Value?.ToString())) continue;
                 var aktuelleZeile = new RechnungPrint()
                 {
-                    Rechnungsnummer = row.Cells[0].Value?.ToString(), //Beschreibung der Rechnung
-                    Rechnungsnummer2 = row.Cells[1].Value?.ToString(), //Rechnungsnummer
-                    Datum = row.Cells[2].Value?.ToString(),
-                    Art = row.Cells[3].Value?.ToString(),
-                    Betrag = row.Cells[4].Value?.ToString()
+                    Rechnungsnummer = row.Cells[(int)EnumDataGridViewColumns.Rechnung.Nummer].Value?.ToString(), //Beschreibung der Rechnung
+                    Rechnungsnummer2 = row.Cells[(int)EnumDataGridViewColumns.Rechnung.RechnungsNummer].Value?.ToString(), //Rechnungsnummer
+                    Datum = row.Cells[(int)EnumDataGridViewColumns.Rechnung.Datum].Value?.ToString(),
+                    Art = row.Cells[(int)EnumDataGridViewColumns.Rechnung.Art].Value?.ToString(),
+                    Betrag = row.Cells[(int)EnumDataGridViewColumns.Rechnung.Betrag].Value?.ToString()
                 };
                 returnValue.Liste.Add(aktuelleZeile);
             }
@@ -511,7 +511,7 @@ namespace Norbemex.Grouper
             {
                 // Departments with no admission date in grid column 5 are skipped. The index i
                 // still follows the Fab table, so later rows stay aligned.
-                if (string.IsNullOrEmpty(dgvFab[5, i].Value?.ToString())) continue;
+                if (string.IsNullOrEmpty(dgvFab[(int)EnumDataGridViewColumns.Fachabteilungen.AufnahmeTag, i].Value?.ToString())) continue;
                 var aktuelleZeile = new FachabteilungPrint();
                 // Only the first four characters are used as the key. A shorter or empty value
                 // leaves FabSchluessel unset.
@@ -520,15 +520,15 @@ namespace Norbemex.Grouper
                     aktuelleZeile.FabSchluessel = _fab.Rows[i][5]?.ToString().Substring(0, 4);
                 }
 
-                aktuelleZeile.Bezeichnung = dgvFab[4, i].Value?.ToString();
+                aktuelleZeile.Bezeichnung = dgvFab[(int)EnumDataGridViewColumns.Fachabteilungen.Bezeichnung, i].Value?.ToString();
                 // Date and time cells are joined with one space. An empty cell leaves a leading or
                 // trailing space.
-                aktuelleZeile.Aufnahmetag = $"{dgvFab[5, i].Value} " + $"{dgvFab[6, i].Value}";
-                aktuelleZeile.Entlassungstag = $"{dgvFab[7, i].Value} " + $"{dgvFab[8, i].Value}";
-                aktuelleZeile.Behandlungsort = Converting.ConvertToString(dgvFab[9, i].Value);
-                aktuelleZeile.IntensivBetten = Converting.ConvertToBoolean(dgvFab[11, i].Value);
+                aktuelleZeile.Aufnahmetag = $"{dgvFab[(int)EnumDataGridViewColumns.Fachabteilungen.AufnahmeTag, i].Value} " + $"{dgvFab[(int)EnumDataGridViewColumns.Fachabteilungen.AufnahmeUhrzeit, i].Value}";
+                aktuelleZeile.Entlassungstag = $"{dgvFab[(int)EnumDataGridViewColumns.Fachabteilungen.EntlassungTag, i].Value} " + $"{dgvFab[(int)EnumDataGridViewColumns.Fachabteilungen.EntlassungUhrzeit, i].Value}";
+                aktuelleZeile.Behandlungsort = Converting.ConvertToString(dgvFab[(int)EnumDataGridViewColumns.Fachabteilungen.Behandlungsort, i].Value);
+                aktuelleZeile.IntensivBetten = Converting.ConvertToBoolean(dgvFab[(int)EnumDataGridViewColumns.Fachabteilungen.IntensivBetten, i].Value);
                 if (isPlus)
-                    aktuelleZeile.Fachabteilungsnummer = Converting.ConvertToInt32(dgvFab[10, i].Value);
+                    aktuelleZeile.Fachabteilungsnummer = Converting.ConvertToInt32(dgvFab[(int)EnumDataGridViewColumns.Fachabteilungen.Fachabteilungsnummer, i].Value);
 
                 // The row-count check lets the grouping table be shorter than Fab. Missing rows
                 // simply leave Gueltig and Pepp unset.
