@@ -178,7 +178,7 @@ namespace Norbemex.Grouper.CoCheck
             var zeile = tabelle.NewRow();
             if (fall != null)
             {
-                for (int i = 0; i < 4; i++)
+                for (int i = 0; i < Converting.AnzKeyFelder; i++)
                     Setze(zeile, i, fall[i]);
             }
             return zeile;

@@ -237,7 +237,7 @@ namespace Norbemex.Grouper.Exportieren
 
                 // The first four columns of every table are never offered for selection, so
                 // changing the start index changes the selectable fields.
-                for (var i = 4; i < _p21.DsFalldaten.Tables[table.TableName].Columns.Count; i++)
+                for (var i = Converting.AnzKeyFelder; i < _p21.DsFalldaten.Tables[table.TableName].Columns.Count; i++)
                 {
                     var columnName = _p21.DsFalldaten.Tables[table.TableName].Columns[i].ColumnName;
                     if (IgnoreColumn(table.TableName, columnName))

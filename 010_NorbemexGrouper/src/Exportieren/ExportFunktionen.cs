@@ -698,7 +698,7 @@ namespace Norbemex.Grouper.Exportieren
             // AddToStringBuilder skips the same columns.
             if (grp)
             {
-                for (var j = 4; j < table.Columns.Count; j++)
+                for (var j = Converting.AnzKeyFelder; j < table.Columns.Count; j++)
                 {
                     // With Standard on, group names follow the standard names after '_'. Without
                     // it, the first group name starts the text and carries the index. For example,
@@ -710,7 +710,7 @@ namespace Norbemex.Grouper.Exportieren
                     }
                     else
                     {
-                        if (j == 4)
+                        if (j == Converting.AnzKeyFelder)
                         {
                             if (index != 0)
                             {
@@ -1193,12 +1193,12 @@ namespace Norbemex.Grouper.Exportieren
                 if (data.Tables[tabelleGrp].Rows.Count > index)
                 {
                     // Columns 0–3 of the _grp table are skipped, matching the header names.
-                    for (var i = 4; i < data.Tables[tabelleGrp].Columns.Count; i++)
+                    for (var i = Converting.AnzKeyFelder; i < data.Tables[tabelleGrp].Columns.Count; i++)
                     {
                         // With Standard on, the group part joins the standard part with '&' in the
                         // same CSV field. On its own, it opens the field with trennzeichen.
                         var t = useStandard ? GruppierungT : trennzeichen;
-                        sb.Append(i == 4 ? $"{t}{data.Tables[tabelleGrp].Rows[index][i]}" : $"{KomponentenT}{data.Tables[tabelleGrp].Rows[index][i]}");
+                        sb.Append(i == Converting.AnzKeyFelder ? $"{t}{data.Tables[tabelleGrp].Rows[index][i]}" : $"{KomponentenT}{data.Tables[tabelleGrp].Rows[index][i]}");
                     }
                 }
                 else
