@@ -3769,10 +3769,10 @@ namespace Norbemex.Grouper.Drucken
                 // margins leave 727 × 1069. Otherwise the printable area is used, with its sides
                 // swapped in landscape.
                 var tmpBreite = (int)(Math.Floor(
-                    (double)(druckenDokument.OriginAtMargins ?
+                    (druckenDokument.OriginAtMargins ?
                     marginBounds.Width : (e.PageSettings.Landscape ? printableArea.Height : printableArea.Width))));
                 var tmpHoehe = (int)(Math.Floor(
-                    (double)(druckenDokument.OriginAtMargins ? 
+                    (druckenDokument.OriginAtMargins ? 
                     marginBounds.Height : (e.PageSettings.Landscape ? printableArea.Width : printableArea.Height))));
 
                 // HatMehrereSeiten and the position helpers read these shared values, so they must

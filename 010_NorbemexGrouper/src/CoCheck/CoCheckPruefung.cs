@@ -1048,7 +1048,7 @@ namespace Norbemex.Grouper.CoCheck
         /// </summary>
         private void SetFallanzahl()
         {
-            lbFallanzahl.Text = $"{((DataView)_dtMeldungen.DefaultView).Count} von {_dtMeldungen.Rows.Count} Fällen";
+            lbFallanzahl.Text = $"{_dtMeldungen.DefaultView.Count} von {_dtMeldungen.Rows.Count} Fällen";
         }
 
         private string GetSuchabfrage(string statement, string columnName, int value, bool any)
@@ -1117,7 +1117,7 @@ namespace Norbemex.Grouper.CoCheck
         {
             SetFilterRow();
             dgvFilter.Update();
-            var dv = ((DataView)_dtMeldungen.DefaultView);
+            var dv = _dtMeldungen.DefaultView;
             dv.RowFilter = string.Empty;
             dgvDaten.DataSource = dv;
             dgvDaten.Update();
