@@ -3382,8 +3382,7 @@ namespace Norbemex.Grouper.Drucken
             {
                 try
                 {
-                    var myBrush = new SolidBrush(ColorTranslator.FromHtml(inaktivFarbe));
-                    e.Graphics.FillRectangle(new SolidBrush(myBrush.Color),
+                    e.Graphics.FillRectangle(new SolidBrush(ColorTranslator.FromHtml(inaktivFarbe)),
                         (RectangleF) bereich);
                 }
                 catch (Exception)
@@ -3470,8 +3469,7 @@ namespace Norbemex.Grouper.Drucken
             {
                 try
                 {
-                    var myBrush = new SolidBrush(ColorTranslator.FromHtml(inaktivFarbe));
-                    e.Graphics.FillRectangle(new SolidBrush(myBrush.Color),
+                    e.Graphics.FillRectangle(new SolidBrush(ColorTranslator.FromHtml(inaktivFarbe)),
                         (RectangleF)bereich);
                 }
                 catch (Exception)
@@ -3485,8 +3483,7 @@ namespace Norbemex.Grouper.Drucken
                     // The block colour is read in HTML colour notation. A value
                     // ColorTranslator.FromHtml cannot read throws; the catch leaves the cell
                     // without background, and the text below is still drawn.
-                    var myBrush = new SolidBrush(ColorTranslator.FromHtml(farbe));
-                    e.Graphics.FillRectangle(new SolidBrush(myBrush.Color),
+                    e.Graphics.FillRectangle(new SolidBrush(ColorTranslator.FromHtml(farbe)),
                         (RectangleF) bereich);
                 }
                 catch (Exception)

@@ -182,10 +182,9 @@ namespace Norbemex.Grouper.DbFalldaten
 
             try
             {
-                int ik;
                 // Rows[0] always exists here because every caller returns early on an empty
                 // dtFall. Each table below gets the same case row.
-                FalldatenDbZuDs.AddFallZuDataSet(dataSet.Tables["Fall"], dataSet.Tables["Fall_gen"], dtFall.Rows[0], out ik);
+                FalldatenDbZuDs.AddFallZuDataSet(dataSet.Tables["Fall"], dataSet.Tables["Fall_gen"], dtFall.Rows[0], out _);
 
                 FalldatenDbZuDs.AddTable2DataSet(dataSet.Tables["Fab"], dtFab.AsEnumerable().ToList(), dtFall.Rows[0]);
                 FalldatenDbZuDs.AddTable2DataSet(dataSet.Tables["Icd"], dtIcd.AsEnumerable().ToList(), dtFall.Rows[0]);
@@ -265,8 +264,7 @@ namespace Norbemex.Grouper.DbFalldaten
                 {
                     try
                     {
-                        int dummy;
-                        var aktuellerFall = p21.GetCaseNr(i, out dummy, null, false, isPlus);
+                        var aktuellerFall = p21.GetCaseNr(i, out _, null, false, isPlus);
 
                         // Relies on column order. In Fall, column 0 is Ik, 1 is site, 2 is fee
                         // range and 3 is case number; Fall_gen column 19 is billing type.

@@ -234,9 +234,8 @@ namespace Norbemex.Grouper.Fallsuche
         /// Appends one clause: NOT LIKE when the value starts with '-' (with the '-' removed), LIKE
         /// otherwise. When counter is above 0, a joiner goes first.
         /// </summary>
-        private static string GetSuchabfrage(string suchabfrageTmp, string key, string value, bool useOr, int counter)
+        private static string GetSuchabfrage(string suchabfrage, string key, string value, bool useOr, int counter)
         {
-            string suchabfrage = suchabfrageTmp;
             if (value.StartsWith("-"))
             {
                 if (value.Length > 1)
