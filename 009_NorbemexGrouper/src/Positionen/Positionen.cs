@@ -1085,27 +1085,27 @@ namespace Norbemex.Grouper.Positionen
             public static void SetBereiche(ref int y, string textLinks, string textRechts, Font schrift, Graphics graphics)
             {
                 // These captions only size the label boxes.
-                var bezDrgFehler = graphics.MeasureString("Entlassungsgrund 3" + Positionen.DokumentPos.ToleranzBreite, Datentypen.Pinsel.Dokument.Bezeichnung.Schrift);
-                var bezNotlreason = graphics.MeasureString("Aufnahmegewicht" + Positionen.DokumentPos.ToleranzBreite, Datentypen.Pinsel.Dokument.Bezeichnung.Schrift);
+                var bezeichnungLinks = graphics.MeasureString("Entlassungsgrund 3" + Positionen.DokumentPos.ToleranzBreite, Datentypen.Pinsel.Dokument.Bezeichnung.Schrift);
+                var bezeichnungRechts = graphics.MeasureString("Aufnahmegewicht" + Positionen.DokumentPos.ToleranzBreite, Datentypen.Pinsel.Dokument.Bezeichnung.Schrift);
 
                 // The left text is 10 units narrower than the space before Mitte, leaving a gap
                 // before the right half. The right text runs from its label to 2 × Mitte.
-                var breiteTextLinks = Datentypen.Dokument.Mitte - (bezDrgFehler.Width + 10);
-                var breiteTextRechts = Datentypen.Dokument.Mitte - bezNotlreason.Width;
+                var breiteTextLinks = Datentypen.Dokument.Mitte - (bezeichnungLinks.Width + 10);
+                var breiteTextRechts = Datentypen.Dokument.Mitte - bezeichnungRechts.Width;
 
                 var textHoeheLinks = graphics.MeasureString(textLinks, schrift, Convert.ToInt32(Math.Floor(breiteTextLinks))).Height;
                 var textHoeheRechts = graphics.MeasureString(textRechts, schrift, Convert.ToInt32(Math.Floor(breiteTextRechts))).Height;
 
                 float posx = 0;
 
-                BereichBezeichnungLinks = new RectangleF(posx, y, bezDrgFehler.Width, bezDrgFehler.Height + Positionen.DokumentPos.ToleranzHoehe);
-                posx += bezDrgFehler.Width;
+                BereichBezeichnungLinks = new RectangleF(posx, y, bezeichnungLinks.Width, bezeichnungLinks.Height + Positionen.DokumentPos.ToleranzHoehe);
+                posx += bezeichnungLinks.Width;
 
                 BereichTextLinks = new RectangleF(posx, y, breiteTextLinks, textHoeheLinks + Positionen.DokumentPos.ToleranzHoehe);
                 posx = Datentypen.Dokument.Mitte;
 
-                BereichBezeichnungRechts = new RectangleF(posx, y, bezNotlreason.Width, bezNotlreason.Height + Positionen.DokumentPos.ToleranzHoehe);
-                posx += bezNotlreason.Width;
+                BereichBezeichnungRechts = new RectangleF(posx, y, bezeichnungRechts.Width, bezeichnungRechts.Height + Positionen.DokumentPos.ToleranzHoehe);
+                posx += bezeichnungRechts.Width;
 
                 BereichTextRechts = new RectangleF(posx, y, breiteTextRechts, textHoeheRechts + Positionen.DokumentPos.ToleranzHoehe);
 

@@ -99,8 +99,8 @@ namespace Norbemex.Grouper.AlternativeDRGs
         /// <returns>Die alle alternativen ermittelten DRGs als SortierbareBindingList&lt;AlternativeDrg&gt;</returns>
         private SortierbareBindingList<AlternativeDrg> ErzeugeAlternativeDrgs(string abrechnungsart)
         {
-            var dropedDiagnosen = new List<string>();
-            var dropedDRGs = new List<string>();
+            var gelisteteDiagnosen = new List<string>();
+            var gelisteteDrgs = new List<string>();
 
             var alternativeDrgs = new SortierbareBindingList<AlternativeDrg>();
             bool modusWechsel = false;
@@ -123,7 +123,7 @@ namespace Norbemex.Grouper.AlternativeDRGs
                     // Column 6 holds the code. Only codes whose result was taken are recorded, so
                     // a repeated code is skipped only when its first occurrence produced a new
                     // DRG.
-                    if (!dropedDiagnosen.Contains(_aktuellerFall.Tables["Icd"].Rows[i][6].ToString()))
+                    if (!gelisteteDiagnosen.Contains(_aktuellerFall.Tables["Icd"].Rows[i][6].ToString()))
                     {
                         // Each trial starts from a fresh copy, so the HD marking from the previous
                         // trial does not carry over.
@@ -139,11 +139,11 @@ namespace Norbemex.Grouper.AlternativeDRGs
                         AlternativeDrg alternativeDrg = GetAlternativeDrg(dsTmpAktuellerFall, i, abrechnungsart);
                         // The first diagnosis reaching a DRG keeps it, later ones with the same
                         // DRG are dropped, and 960Z and 961Z are never listed.
-                        if (!dropedDRGs.Contains(alternativeDrg.DRG) && !alternativeDrg.DRG.Equals("961Z") && !alternativeDrg.DRG.Equals("960Z"))
+                        if (!gelisteteDrgs.Contains(alternativeDrg.DRG) && !alternativeDrg.DRG.Equals("961Z") && !alternativeDrg.DRG.Equals("960Z"))
                         {
                             alternativeDrgs.Add(alternativeDrg);
-                            dropedDRGs.Add(alternativeDrg.DRG);
-                            dropedDiagnosen.Add(dsTmpAktuellerFall.Tables["Icd"].Rows[i][6].ToString());
+                            gelisteteDrgs.Add(alternativeDrg.DRG);
+                            gelisteteDiagnosen.Add(dsTmpAktuellerFall.Tables["Icd"].Rows[i][6].ToString());
                         }
                     }
                 }

@@ -45,18 +45,18 @@ namespace Norbemex.Grouper.Entgeltbezeichnung
             {
                 // Keys shorter than two characters have no type prefix, so they go to the overload
                 // without one.
-                var row = entgeltschluessel.Length >= 2 ? getDrgStammdaten.SearchEntgelteOnly(entgeltschluessel, entgeltschluessel.Substring(0, 2), grouperJahr, entgeltAb) :
+                var entgelte = entgeltschluessel.Length >= 2 ? getDrgStammdaten.SearchEntgelteOnly(entgeltschluessel, entgeltschluessel.Substring(0, 2), grouperJahr, entgeltAb) :
                     getDrgStammdaten.SearchEntgelteOnly(entgeltschluessel, grouperJahr, entgeltAb);
 
                 // A row matches only if its validity covers the whole span from entgeltVon to
                 // entgeltBis. The first match supplies the text. SQLite gives the dates as text
                 // yyyyMMdd, which sorts like the dates; the other databases give dates.
-                var filter = row.Columns["dGueltigAb"].DataType == typeof(string)
+                var filter = entgelte.Columns["dGueltigAb"].DataType == typeof(string)
                     ? "dGueltigAb <= '{0:yyyyMMdd}' AND dGueltigBis >= '{1:yyyyMMdd}'"
                     : "dGueltigAb <= #{0:MM/dd/yyyy HH:mm:ss}# AND dGueltigBis >= #{1:MM/dd/yyyy HH:mm:ss}#";
-                var res = row.Select(string.Format(CultureInfo.InvariantCulture, filter, entgeltVon, entgeltBis));
+                var treffer = entgelte.Select(string.Format(CultureInfo.InvariantCulture, filter, entgeltVon, entgeltBis));
 
-                return res.Length == 0 ? "Kann nicht ermittelt werden" : res[0]["sBez"].ToString();
+                return treffer.Length == 0 ? "Kann nicht ermittelt werden" : treffer[0]["sBez"].ToString();
             }
             catch (Exception exp)
             {

@@ -42,8 +42,8 @@ namespace Norbemex.Grouper.ErweiterteOptionen
             {
                 // Null means no connection or an error. Callers must tell that apart from an empty
                 // list.
-                var con = stammdaten.DbVerbindung.TestOpenDataBase();
-                if (!con)
+                var verbunden = stammdaten.DbVerbindung.TestOpenDataBase();
+                if (!verbunden)
                     return null;
 
                 var basisfallwerte = stammdaten.GetBasisfallwerte(tabelle, krankenhausIk, drg);
@@ -70,8 +70,8 @@ namespace Norbemex.Grouper.ErweiterteOptionen
         {
             try
             {
-                var con = stammdaten.DbVerbindung.TestOpenDataBase();
-                if (!con)
+                var verbunden = stammdaten.DbVerbindung.TestOpenDataBase();
+                if (!verbunden)
                     return null;
 
                 // Type 1 reads the DRG table with the drg flag set, and type 3 the PEPP table
@@ -109,8 +109,8 @@ namespace Norbemex.Grouper.ErweiterteOptionen
         {
             try
             {
-                var con = stammdaten.DbVerbindung.TestOpenDataBase();
-                if (!con)
+                var verbunden = stammdaten.DbVerbindung.TestOpenDataBase();
+                if (!verbunden)
                 {
                     // The user is warned here because false alone does not say whether the
                     // connection or the insert failed.
