@@ -166,9 +166,9 @@ namespace Norbemex.Grouper.Fallsuche
 
                 return icdSuche.Diagnose;
             }
-            catch (Exception s)
+            catch (Exception ex)
             {
-                error = "Fehler bei der DiagnosesucheOeffnen." + Environment.NewLine + "Details: " + s.Message;
+                error = "Fehler bei der DiagnosesucheOeffnen." + Environment.NewLine + "Details: " + ex.Message;
                 return null;
             }
         }
@@ -201,9 +201,9 @@ namespace Norbemex.Grouper.Fallsuche
 
                 return opsSuche.Prozedur;
             }
-            catch (Exception s)
+            catch (Exception ex)
             {
-                error = "Fehler bei der ProzedurensucheOeffnen." + Environment.NewLine + "Details: " + s.Message;
+                error = "Fehler bei der ProzedurensucheOeffnen." + Environment.NewLine + "Details: " + ex.Message;
                 return null;
             }
         }
@@ -272,9 +272,9 @@ namespace Norbemex.Grouper.Fallsuche
                     value = MainAnzeigeFunktionen.GetZellenWertOderStringEmtpy(dgv[columnIndex, rowIndex].Value);
                 }
             }
-            catch (Exception s)
+            catch (Exception ex)
             {
-                error = "Fehler in CellValidatingFunktion." + Environment.NewLine + "Details: " + s.Message;
+                error = "Fehler in CellValidatingFunktion." + Environment.NewLine + "Details: " + ex.Message;
             }
         }
 
@@ -295,15 +295,15 @@ namespace Norbemex.Grouper.Fallsuche
                 if (columnIndex == 3)
                 {
                     var edit = Converting.ConvertToString(this.dgvIcd[columnIndex, rowIndex].Value);
-                    var edit2 = FallEditFunktionen.GetIcdEditAlsInt32(edit);
-                    this.DiagnosenFelderSchalten(rowIndex, edit2);
+                    var editNummer = FallEditFunktionen.GetIcdEditAlsInt32(edit);
+                    this.DiagnosenFelderSchalten(rowIndex, editNummer);
                 }
 
                 return false;
             }
-            catch (Exception s)
+            catch (Exception ex)
             {
-                error = "Fehler in IcdCellValidatedIstOk." + Environment.NewLine + "Details: " + s.Message;
+                error = "Fehler in IcdCellValidatedIstOk." + Environment.NewLine + "Details: " + ex.Message;
                 return false;
             }
         }
@@ -324,14 +324,14 @@ namespace Norbemex.Grouper.Fallsuche
                 if (columnIndex == 3)
                 {
                     var edit = Converting.ConvertToString(this.dgvOps[columnIndex, rowIndex].Value);
-                    var edit2 = FallEditFunktionen.GetOpsEditAlsInt32(edit);
-                    this.ProzendurenFelderSchalten(rowIndex, edit2);
+                    var editNummer = FallEditFunktionen.GetOpsEditAlsInt32(edit);
+                    this.ProzendurenFelderSchalten(rowIndex, editNummer);
                 }
                 return false;
             }
-            catch (Exception s)
+            catch (Exception ex)
             {
-                error = "Fehler in OpsCellValidatedIstOk." + Environment.NewLine + "Details: " + s.Message;
+                error = "Fehler in OpsCellValidatedIstOk." + Environment.NewLine + "Details: " + ex.Message;
                 return false;
             }
         }
@@ -481,9 +481,9 @@ namespace Norbemex.Grouper.Fallsuche
                     }
                 }
             }
-            catch (Exception s)
+            catch (Exception ex)
             {
-                error = "Fehler in DiagnoseSucheFunktion." + Environment.NewLine + "Details: " + s.Message;
+                error = "Fehler in DiagnoseSucheFunktion." + Environment.NewLine + "Details: " + ex.Message;
             }
             finally
             {
@@ -526,9 +526,9 @@ namespace Norbemex.Grouper.Fallsuche
                     }
                 }
             }
-            catch (Exception s)
+            catch (Exception ex)
             {
-                error = "Fehler in ProzedurenSucheFunktion." + Environment.NewLine + "Details: " + s.Message;
+                error = "Fehler in ProzedurenSucheFunktion." + Environment.NewLine + "Details: " + ex.Message;
             }
             finally
             {
@@ -563,9 +563,9 @@ namespace Norbemex.Grouper.Fallsuche
                     this.ProzedurZeileHinzufuegen();
                 }
             }
-            catch (Exception s)
+            catch (Exception ex)
             {
-                error = "Fehler beim Löschen der Manipulation." + Environment.NewLine + "Details: " + s.Message;
+                error = "Fehler beim Löschen der Manipulation." + Environment.NewLine + "Details: " + ex.Message;
             }
         }
 
@@ -591,9 +591,9 @@ namespace Norbemex.Grouper.Fallsuche
                 sb.Append(this.GetProzedurenAlsString());
                 File.WriteAllText(dateiname, sb.ToString());
             }
-            catch (Exception s)
+            catch (Exception ex)
             {
-                error = "Fehler beim Erstellen des Edit-Format." + Environment.NewLine + "Details: " + s.Message;
+                error = "Fehler beim Erstellen des Edit-Format." + Environment.NewLine + "Details: " + ex.Message;
             }
         }
 
@@ -609,8 +609,8 @@ namespace Norbemex.Grouper.Fallsuche
             var icd = string.Empty;
             string lokal = string.Empty;
             string edit = string.Empty;
-            string icd2 = string.Empty;
-            string lokal2 = string.Empty;
+            string icdNeu = string.Empty;
+            string lokalNeu = string.Empty;
 
             foreach (DataGridViewRow reihe in this.dgvIcd.Rows)
             {
@@ -622,14 +622,14 @@ namespace Norbemex.Grouper.Fallsuche
                 {
                     lokal = Converting.ConvertToString(reihe.Cells[2].Value);
                     edit = Converting.ConvertToString(reihe.Cells[3].Value);
-                    icd2 = Converting.ConvertToString(reihe.Cells[4].Value);
-                    lokal2 = Converting.ConvertToString(reihe.Cells[6].Value);
+                    icdNeu = Converting.ConvertToString(reihe.Cells[4].Value);
+                    lokalNeu = Converting.ConvertToString(reihe.Cells[6].Value);
 
                     wert += icd + "^" +
                             $"{FallEditFunktionen.GetLokalisationAlsInt32(lokal)}{"^"}" +
                             $"{FallEditFunktionen.GetIcdEditAlsInt32(edit)}{"^"}" +
-                            $"{icd2}{"^"}" +
-                            $"{FallEditFunktionen.GetLokalisationAlsInt32(lokal2)}";
+                            $"{icdNeu}{"^"}" +
+                            $"{FallEditFunktionen.GetLokalisationAlsInt32(lokalNeu)}";
                 }
             }
             return wert;
@@ -644,8 +644,8 @@ namespace Norbemex.Grouper.Fallsuche
             var ops = string.Empty;
             string lokal = string.Empty;
             string edit = string.Empty;
-            string ops2 = string.Empty;
-            string lokal2 = string.Empty;
+            string opsNeu = string.Empty;
+            string lokalNeu = string.Empty;
 
             foreach (DataGridViewRow reihe in this.dgvOps.Rows)
             {
@@ -657,14 +657,14 @@ namespace Norbemex.Grouper.Fallsuche
                 {
                     lokal = Converting.ConvertToString(reihe.Cells[2].Value);
                     edit = Converting.ConvertToString(reihe.Cells[3].Value);
-                    ops2 = Converting.ConvertToString(reihe.Cells[4].Value);
-                    lokal2 = Converting.ConvertToString(reihe.Cells[6].Value);
+                    opsNeu = Converting.ConvertToString(reihe.Cells[4].Value);
+                    lokalNeu = Converting.ConvertToString(reihe.Cells[6].Value);
 
                     wert += ops + "^" +
                             $"{FallEditFunktionen.GetLokalisationAlsInt32(lokal)}{"^"}" +
                             $"{FallEditFunktionen.GetOpsEditAlsInt32(edit)}{"^"}" +
-                            $"{ops2}{"^"}" +
-                            $"{FallEditFunktionen.GetLokalisationAlsInt32(lokal2)}";
+                            $"{opsNeu}{"^"}" +
+                            $"{FallEditFunktionen.GetLokalisationAlsInt32(lokalNeu)}";
                 }
 
             }
@@ -694,9 +694,9 @@ namespace Norbemex.Grouper.Fallsuche
                 if (werte.Length > 1)  // Prozeduren
                     this.ZeigeOpsVonFormatAn(werte[1]);
             }
-            catch (Exception s)
+            catch (Exception ex)
             {
-                error = "Fehler beim Öffnen des Edit-Format." + Environment.NewLine + "Details: " + s.Message;
+                error = "Fehler beim Öffnen des Edit-Format." + Environment.NewLine + "Details: " + ex.Message;
             }
         }
 
@@ -839,9 +839,9 @@ namespace Norbemex.Grouper.Fallsuche
                 hinweis = p.Message;
                 return new FallEdit();
             }
-            catch (Exception s)
+            catch (Exception ex)
             {
-                error = "Fehler bei EditierenStarten." + Environment.NewLine + "Details: " + s.Message;
+                error = "Fehler bei EditierenStarten." + Environment.NewLine + "Details: " + ex.Message;
                 hinweis = string.Empty;
                 return new FallEdit();
             }
@@ -1161,8 +1161,8 @@ namespace Norbemex.Grouper.Fallsuche
                 if (this.dgvIcd.CurrentCell.ColumnIndex == 3)
                 {
                     var edit = Converting.ConvertToString(this.dgvIcd.CurrentCell.Value);
-                    var edit2 = FallEditFunktionen.GetIcdEditAlsInt32(edit);
-                    this.DiagnosenFelderSchalten(this.dgvIcd.CurrentCell.RowIndex, edit2);
+                    var editNummer = FallEditFunktionen.GetIcdEditAlsInt32(edit);
+                    this.DiagnosenFelderSchalten(this.dgvIcd.CurrentCell.RowIndex, editNummer);
                 }
             }
         }
@@ -1175,8 +1175,8 @@ namespace Norbemex.Grouper.Fallsuche
                 if (this.dgvOps.CurrentCell.ColumnIndex == 3)
                 {
                     var edit = Converting.ConvertToString(this.dgvOps.CurrentCell.Value);
-                    var edit2 = FallEditFunktionen.GetOpsEditAlsInt32(edit);
-                    this.ProzendurenFelderSchalten(this.dgvOps.CurrentCell.RowIndex, edit2);
+                    var editNummer = FallEditFunktionen.GetOpsEditAlsInt32(edit);
+                    this.ProzendurenFelderSchalten(this.dgvOps.CurrentCell.RowIndex, editNummer);
                 }
             }
         }
