@@ -780,17 +780,17 @@ namespace Norbemex.Grouper.Drucken
 
                             _gesamtBetragRechnung += anzahl*eBetrag;
 
-                            double anzahl2 =
+                            double anzahlPruefmodul =
                                 Converting.ConvertToDouble(
                                     _daten.CoCheckPlus.Liste[_rechnungPosition].Pruefentgelte[
                                         _pruefentgeltPosition].AnzahlPruefmodul);
-                            double eBetrag2 =
+                            double eBetragPruefmodul =
                                 Converting.ConvertToDouble(
                                     _daten.CoCheckPlus.Liste[_rechnungPosition].Pruefentgelte[
                                         _pruefentgeltPosition].EBetragPruefmodul);
                             // The audit-module total is built the same way, from the module's own
                             // count and unit amount.
-                            _gesamtBetragPruefmodul += anzahl2*eBetrag2;
+                            _gesamtBetragPruefmodul += anzahlPruefmodul*eBetragPruefmodul;
 
                             _pruefentgeltPosition++;
                         }

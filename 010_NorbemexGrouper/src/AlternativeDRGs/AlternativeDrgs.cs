@@ -172,17 +172,17 @@ namespace Norbemex.Grouper.AlternativeDRGs
         /// <returns>Objekt AlternativeDrg mit allen für die Darstellung in AlternativeDrgsForm benötigten Inhalten</returns>
         private AlternativeDrg GetAlternativeDrg(DataSet tmpAktuellerFall, int position, string abrechnungsart)
         {
-            DataSet temp = _startGroup.GetGrouperErgebnisse(tmpAktuellerFall, Konfigurationen.GroupversionAktuell, _cP21);
+            DataSet dataSetGrp = _startGroup.GetGrouperErgebnisse(tmpAktuellerFall, Konfigurationen.GroupversionAktuell, _cP21);
             var alternativeDrg = new AlternativeDrg
             {
                 Position = position,
-                MDC = temp.Tables["Fall_grp"].Rows[0][4].ToString(),
-                DRG = temp.Tables["Fall_grp"].Rows[0][5].ToString()
+                MDC = dataSetGrp.Tables["Fall_grp"].Rows[0][4].ToString(),
+                DRG = dataSetGrp.Tables["Fall_grp"].Rows[0][5].ToString()
             };
             // The year from column 12 of the Fall table is used only for looking up the DRG
             // description.
             string jahr = Common.Funktionen.Funktionen.GetGruppierungsjahr(Converting.ConvertToString(tmpAktuellerFall.Tables["Fall"].Rows[0][12]), Konfigurationen.GroupversionAktuell).ToString();
-            alternativeDrg.Bezeichnung = MainAnzeigeFunktionen.ErmittleDrgBezeichnung(abrechnungsart, temp.Tables["Fall_grp"].Rows[0][5].ToString(), _getDrgStammdaten, jahr);
+            alternativeDrg.Bezeichnung = MainAnzeigeFunktionen.ErmittleDrgBezeichnung(abrechnungsart, dataSetGrp.Tables["Fall_grp"].Rows[0][5].ToString(), _getDrgStammdaten, jahr);
             for (int i = 0; i < tmpAktuellerFall.Tables["Icd"].Rows.Count; i++)
             {
                 // The row marked HD becomes HDG; all other rows are collected as secondary
@@ -210,13 +210,13 @@ namespace Norbemex.Grouper.AlternativeDRGs
                     alternativeDrg.Prozeduren += "; ";
                 }
             }
-            alternativeDrg.PCCL = Converting.ConvertToInt32(temp.Tables["Fall_grp"].Rows[0][6]);
+            alternativeDrg.PCCL = Converting.ConvertToInt32(dataSetGrp.Tables["Fall_grp"].Rows[0][6]);
             // The cost weight is computed from the Ent_grp rows, while the nursing weight is read
             // directly from column 59.
-            alternativeDrg.KGW = Converting.ConvertToDouble(Common.Funktionen.Funktionen.BerechneKostengewicht(temp.Tables["Ent_grp"]));
-            alternativeDrg.KGWPflege = Converting.ConvertToDouble(temp.Tables["Fall_grp"].Rows[0][59]);
-            alternativeDrg.VWD = Converting.ConvertToInt32(temp.Tables["Fall_grp"].Rows[0][42]);
-            alternativeDrg.Betrag = MainAnzeigeFunktionen.GesamtBetragGenerierteEntgelte(temp.Tables["Ent_grp"]);
+            alternativeDrg.KGW = Converting.ConvertToDouble(Common.Funktionen.Funktionen.BerechneKostengewicht(dataSetGrp.Tables["Ent_grp"]));
+            alternativeDrg.KGWPflege = Converting.ConvertToDouble(dataSetGrp.Tables["Fall_grp"].Rows[0][59]);
+            alternativeDrg.VWD = Converting.ConvertToInt32(dataSetGrp.Tables["Fall_grp"].Rows[0][42]);
+            alternativeDrg.Betrag = MainAnzeigeFunktionen.GesamtBetragGenerierteEntgelte(dataSetGrp.Tables["Ent_grp"]);
             return alternativeDrg;
         } // ende GetAlternativeDrg
     } // ende class AlternativeDrgs

@@ -311,8 +311,8 @@ namespace Norbemex.Grouper.DbFalldaten
                         {
                             // The grouping version is derived from Fall column 12 and Fall_gen
                             // column 11.
-                            var gv = GetGruppierungsversion(aktuellerFall.Tables["Fall"].Rows[0][12].ConvertToString(), aktuellerFall.Tables["Fall_gen"].Rows[0][11].ConvertToString()).ConvertToString();
-                            beginnGroup.GetGrouperErgebnisse(aktuellerFall, gv, p21);
+                            var gruppierungsversion = GetGruppierungsversion(aktuellerFall.Tables["Fall"].Rows[0][12].ConvertToString(), aktuellerFall.Tables["Fall_gen"].Rows[0][11].ConvertToString()).ConvertToString();
+                            beginnGroup.GetGrouperErgebnisse(aktuellerFall, gruppierungsversion, p21);
                         }
 
                         // One transaction per case, so a failure rolls back only that case.

@@ -146,46 +146,46 @@ namespace Norbemex.Grouper.DbFalldaten
 
             // The FallGen row gets its own header from the same source row, so both rows share
             // their key columns.
-            DataRow rowgenombi = refTableFallGen.NewRow();
+            DataRow newrowGen = refTableFallGen.NewRow();
 
-            FillRowKopfDaten(row, rowgenombi);
+            FillRowKopfDaten(row, newrowGen);
             // Keeps column 1 the same in both rows, including when the configured fallback was
             // used.
-            rowgenombi[1] = newrow[1];
-            rowgenombi[3] = row[3];
+            newrowGen[1] = newrow[1];
+            newrowGen[3] = row[3];
 
             if (!string.IsNullOrWhiteSpace(Converting.ConvertToString(row[2])))
-            { rowgenombi[0] = row[2]; }
+            { newrowGen[0] = row[2]; }
 
             if (!string.IsNullOrWhiteSpace(Converting.ConvertToString(row[20])))
-            { rowgenombi[7] = row[20]; }
+            { newrowGen[7] = row[20]; }
             if (!string.IsNullOrWhiteSpace(Converting.ConvertToString(row[21])))
-            { rowgenombi[8] = row[21]; }
+            { newrowGen[8] = row[21]; }
             if (!string.IsNullOrWhiteSpace(Converting.ConvertToString(row[22])))
-            { rowgenombi[12] = row[22]; }
+            { newrowGen[12] = row[22]; }
 
             if (!string.IsNullOrWhiteSpace(Converting.ConvertToString(row[23])))
-            { rowgenombi[20] = row[23]; }
+            { newrowGen[20] = row[23]; }
             if (!string.IsNullOrWhiteSpace(Converting.ConvertToString(row[24])))
-            { rowgenombi[11] = row[24]; }
+            { newrowGen[11] = row[24]; }
             if (!string.IsNullOrWhiteSpace(Converting.ConvertToString(row[25])))
-            { rowgenombi[5] = row[25]; }
+            { newrowGen[5] = row[25]; }
             if (!string.IsNullOrWhiteSpace(Converting.ConvertToString(row[26])))
-            { rowgenombi[6] = row[26]; }
+            { newrowGen[6] = row[26]; }
             if (!string.IsNullOrWhiteSpace(Converting.ConvertToString(row[27])))
-            { rowgenombi[19] = row[27]; }
+            { newrowGen[19] = row[27]; }
             if (!string.IsNullOrWhiteSpace(Converting.ConvertToString(row[4])))
-            { rowgenombi[15] = Converting.ConvertEnglishDateTimeToGerman(Converting.ConvertToString(row[4])); }
+            { newrowGen[15] = Converting.ConvertEnglishDateTimeToGerman(Converting.ConvertToString(row[4])); }
             if (!string.IsNullOrWhiteSpace(Converting.ConvertToString(row[31])))
-            { rowgenombi[17] = row[31]; }
+            { newrowGen[17] = row[31]; }
             if (!string.IsNullOrWhiteSpace(Converting.ConvertToString(row[32])))
-            { rowgenombi[18] = row[32]; }
+            { newrowGen[18] = row[32]; }
             if (!string.IsNullOrWhiteSpace(Converting.ConvertToString(row[33])))
-            { rowgenombi[21] = row[33]; }
+            { newrowGen[21] = row[33]; }
             if (!string.IsNullOrWhiteSpace(Converting.ConvertToString(row[34])))
-            { rowgenombi[23] = row[34]; }
+            { newrowGen[23] = row[34]; }
             if (!string.IsNullOrWhiteSpace(Converting.ConvertToString(row[36])))
-            { rowgenombi[22] = row[36]; }
+            { newrowGen[22] = row[36]; }
 
             // The case row is added before the FallGen row. If adding the FallGen row throws, for
             // example on a constraint violation, the case row stays in refTableFall and position
@@ -193,7 +193,7 @@ namespace Norbemex.Grouper.DbFalldaten
             refTableFall.Rows.Add(newrow);
             // Rows.Add appends, so this is the last index of refTableFall unless the add threw.
             position = refTableFall.Rows.IndexOf(newrow);
-            refTableFallGen.Rows.Add(rowgenombi);
+            refTableFallGen.Rows.Add(newrowGen);
         }
         #endregion
 

@@ -348,8 +348,8 @@ namespace Norbemex.Grouper.ErweiterteOptionen
             if (allowEmpty && CellValueIsNullOrLengthZero(dgvEditedFormattedValue))
                 return true;
 
-            var convert = Converting.ConvertObjectToDateTime(dgvEditedFormattedValue.ToString());
-            return convert.HasValue;
+            var datum = Converting.ConvertObjectToDateTime(dgvEditedFormattedValue.ToString());
+            return datum.HasValue;
         }
 
         /// <summary>

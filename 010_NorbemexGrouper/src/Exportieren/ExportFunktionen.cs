@@ -869,12 +869,12 @@ namespace Norbemex.Grouper.Exportieren
 
                     if (lg)
                     {
-                        var gg = GetLG.GetLG.Get(dataSet,
+                        var retCode = GetLG.GetLG.Get(dataSet,
                             Einstellungen.LeistungsgruppenEigenschaften.Systematik, Einstellungen.LeistungsgruppenEigenschaften.Sytemjahr,
                             Einstellungen.LeistungsgruppenEigenschaften.FAB_ENT);
                         // A failed Leistungsgruppe lookup is reported for this case, but the
                         // export continues.
-                        if (gg != 0)
+                        if (retCode != 0)
                         {
                             Messaging.Error(Messaging.ERROR_TYPE.USER_ERROR, "GetDRG Grouper",
                                 $"Die Leistungsgruppe für Fallnummer {dataSet.Tables["Fall"].Rows[0][3]} konnte nicht ermittelt werden.");

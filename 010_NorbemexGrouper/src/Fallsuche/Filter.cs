@@ -33,20 +33,20 @@ namespace Norbemex.Grouper.Fallsuche
             {
                 if (Funktionen.StringIdentisch(item.Key, "Gültig ab"))
                 {
-                    var tmp = Converting.ConvertObjectToDateTime(item.Value);
-                    if (tmp != null)
+                    var datum = Converting.ConvertObjectToDateTime(item.Value);
+                    if (datum != null)
                     {
                         suchabfrage += (suchabfrage.Length > 0 ? "AND " : "") + "[" + item.Key + "] >= '#" +
-                                       tmp.Value.ToString("dd.MM.yyyy") + "#' ";
+                                       datum.Value.ToString("dd.MM.yyyy") + "#' ";
                     }
                 }
                 else if (Funktionen.StringIdentisch(item.Key, "Gültig bis"))
                 {
-                    var tmp = Converting.ConvertObjectToDateTime(item.Value);
-                    if (tmp != null)
+                    var datum = Converting.ConvertObjectToDateTime(item.Value);
+                    if (datum != null)
                     {
                         suchabfrage += (suchabfrage.Length > 0 ? "AND " : "") + "[" + item.Key + "] <= '#" +
-                                       tmp.Value.ToString("dd.MM.yyyy") + "#' ";
+                                       datum.Value.ToString("dd.MM.yyyy") + "#' ";
                     }
                 }
                 else
@@ -145,8 +145,8 @@ namespace Norbemex.Grouper.Fallsuche
                         var splits = item.Value.Split(';');
 
                         var useOr = !item.Key.Equals("Nebendiagnosen") && !item.Key.Equals("Entgelte") && !item.Key.Equals("Prozeduren");
-                        var counter1 = 0;
-                        var counter2 = 0;
+                        var plusCounter = 0;
+                        var minusCounter = 0;
                         var plusList = new List<string>();
                         var minusList = new List<string>();
 
@@ -182,13 +182,13 @@ namespace Norbemex.Grouper.Fallsuche
                             suchabfrage += " ( ";
                             foreach (var split in plusList)
                             {
-                                if (counter1 > 0)
+                                if (plusCounter > 0)
                                 {
                                     suchabfrage += useOr ? " OR " : " AND ";
                                 }
 
                                 suchabfrage += " [" + item.Key + "] LIKE '%" + EscapeWert(split) + "%'";
-                                counter1++;
+                                plusCounter++;
                             }
 
                             suchabfrage += " ) ";
@@ -199,13 +199,13 @@ namespace Norbemex.Grouper.Fallsuche
                             suchabfrage += (plusList.Count > 0) ? " AND ( " : " ( ";
                             foreach (var split in minusList)
                             {
-                                if (counter2 > 0)
+                                if (minusCounter > 0)
                                 {
                                     suchabfrage += " AND ";
                                 }
 
                                 suchabfrage += " [" + item.Key + "] NOT LIKE '%" + EscapeWert(split) + "%'";
-                                counter2++;
+                                minusCounter++;
                             }
 
                             suchabfrage += " ) ";
