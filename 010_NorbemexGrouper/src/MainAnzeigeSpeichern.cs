@@ -1130,8 +1130,8 @@ namespace Norbemex.Grouper
         {
             // The key values are read from the rows before DeleteFall runs on the dataset.
             var bufferIkAlt = fallZeile[0].ConvertToString();
-            var bufferStandortAlt = fallZeile[3].ConvertToString();
-            var bufferFallnummerAlt = fallZeile[1].ConvertToString();
+            var bufferFallnummerAlt = fallZeile[3].ConvertToString();
+            var bufferStandortAlt = fallZeile[1].ConvertToString();
             var bufferEntgeltbereichAlt = fallZeile[2].ConvertToString();
             var bufferAbrechnungsartAlt = fallGenZeile[19].ConvertToString();
 
@@ -1143,7 +1143,7 @@ namespace Norbemex.Grouper
             }
 
             // Aktuelles Fall-Merkmal festsetzen
-            SetAktuelleFallMerkmale(_fallmerkmalAlt, bufferIkAlt, bufferStandortAlt, bufferFallnummerAlt,
+            SetAktuelleFallMerkmale(_fallmerkmalAlt, bufferIkAlt, bufferFallnummerAlt, bufferStandortAlt,
                 bufferEntgeltbereichAlt, bufferAbrechnungsartAlt);
         }
 
