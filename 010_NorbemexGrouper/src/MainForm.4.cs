@@ -499,7 +499,7 @@ namespace Norbemex.Grouper
                 }
 
                 string icd = tableIcd.Rows[i][6].ToString();
-                string lokalisation = tableIcd.Rows[i][9].ToString();
+                string diagnoseAktiv = tableIcd.Rows[i][9].ToString();
                 char seitenlokal = MainAnzeigeFunktionen.ConvertToChar(tableIcd.Rows[i][7]);
                 string katalogJahr = GetDrgStammdaten.GetIcdKatalogJahr(cbICD.Text).ToString();
                 // Only one row may stay the main diagnosis. Once the grid holds one, any later row
@@ -515,11 +515,11 @@ namespace Norbemex.Grouper
 
                 if (sortieren)
                 {
-                    DgvIcd.ZeileHinzufuegen(icd, seitenlokal, lokalisation, i, katalogJahr, fabNr);
+                    DgvIcd.ZeileHinzufuegen(icd, seitenlokal, diagnoseAktiv, i, katalogJahr, fabNr);
                 }
                 else
                 {
-                    DgvIcd.ZeileHinzufuegenUndDataGridViewWerteSetzen(icd, seitenlokal, lokalisation, i, katalogJahr, closeBy, fabNr);
+                    DgvIcd.ZeileHinzufuegenUndDataGridViewWerteSetzen(icd, seitenlokal, diagnoseAktiv, i, katalogJahr, closeBy, fabNr);
 
                     // In PLUS, a missing department number is written back into the table from the
                     // grid row just added.
@@ -529,7 +529,7 @@ namespace Norbemex.Grouper
                     }
                 }
 
-                if (lokalisation.Equals("N"))
+                if (diagnoseAktiv.Equals("N"))
                 {
                     DgvIcd.HintergrundfarbeAendern(false, i);
                 }
@@ -541,20 +541,20 @@ namespace Norbemex.Grouper
             for (int i = 0; i < tableOps.Rows.Count; i++)
             {
                 string ops = tableOps.Rows[i][5].ToString();
-                string lokalisation = tableOps.Rows[i][12].ToString();
+                string opsAktiv = tableOps.Rows[i][12].ToString();
                 string katalogJahr = GetDrgStammdaten.GetOpsKatalogJahr(cbOPS.Text).ToString();
-                string code = tableOps.Rows[i][7].ToString();
+                string opTag = tableOps.Rows[i][7].ToString();
                 var seitenlokal = MainAnzeigeFunktionen.ConvertToChar(tableOps.Rows[i][6]);
                 var fabNr = Converting.ConvertToString(tableOps.Rows[i][15]);
 
-                DgvOps.ZeileHinzufuegenUndDataGridViewWerteSetzen(ops, katalogJahr, code, seitenlokal, lokalisation, i, fabNr);
+                DgvOps.ZeileHinzufuegenUndDataGridViewWerteSetzen(ops, katalogJahr, opTag, seitenlokal, opsAktiv, i, fabNr);
 
                 if (IsPlus() && string.IsNullOrEmpty(tableOps.Rows[i][15].ConvertToString()))
                 {
                     tableOps.Rows[i][15] = DgvOps.GetFabNrVonZeile(i);
                 }
 
-                if (lokalisation == "N")
+                if (opsAktiv == "N")
                 {
                     DgvOps.HintergrundfarbeAendern(false, i);
                 }

@@ -552,7 +552,7 @@ namespace Norbemex.Grouper
             {
                 var diagnoseIcd = AktuellerFall.Tables["Icd"].Rows[i][6].ToString();
                 var lokalisation = MainAnzeigeFunktionen.ConvertToChar(AktuellerFall.Tables["Icd"].Rows[i][7]);
-                var verschluesselung = AktuellerFall.Tables["Icd"].Rows[i][9].ToString();
+                var diagnoseAktiv = AktuellerFall.Tables["Icd"].Rows[i][9].ToString();
                 // The main diagnosis marker is matched case-insensitively.
                 var istHauptdiagnose = string.Equals(AktuellerFall.Tables["Icd"].Rows[i][4].ToString(), "HD", StringComparison.CurrentCultureIgnoreCase);
                 // Every diagnosis is moved to the selected catalog's year in the case data, not
@@ -564,10 +564,10 @@ namespace Norbemex.Grouper
                     DgvIcd.AddRow();
                     continue;
                 }
-                DgvIcd.ZeileHinzufuegenUndDataGridViewWerteSetzen(diagnoseIcd, lokalisation, verschluesselung, i, icdKatalogJahr.ToString(), istHauptdiagnose);
+                DgvIcd.ZeileHinzufuegenUndDataGridViewWerteSetzen(diagnoseIcd, lokalisation, diagnoseAktiv, i, icdKatalogJahr.ToString(), istHauptdiagnose);
 
                 // Rows whose column 9 is "N" get the changed background again after the rebuild.
-                if (verschluesselung == "N")
+                if (diagnoseAktiv == "N")
                 {
                     DgvIcd.HintergrundfarbeAendern(false, i);
                 }
@@ -692,17 +692,17 @@ namespace Norbemex.Grouper
             // back to the Ops rows.
             for (int i = 0; i < AktuellerFall.Tables["Ops"].Rows.Count; i++)
             {
-                var verschluesselung = AktuellerFall.Tables["Ops"].Rows[i][12].ToString();
+                var opsAktiv = AktuellerFall.Tables["Ops"].Rows[i][12].ToString();
 
                 DgvOps.ZeileHinzufuegenUndDataGridViewWerteSetzen(
                     AktuellerFall.Tables["Ops"].Rows[i][5].ToString(),
                     ((StammdatenBase)GetDrgStammdaten).GetOpsKatalogJahr(cbOPS.Text).ToString(),
                     AktuellerFall.Tables["Ops"].Rows[i][7].ToString(),
                     MainAnzeigeFunktionen.ConvertToChar(AktuellerFall.Tables["Ops"].Rows[i][6]),
-                    verschluesselung,
+                    opsAktiv,
                     i);
 
-                if (verschluesselung == "N")
+                if (opsAktiv == "N")
                 {
                     DgvOps.HintergrundfarbeAendern(false, i);
                 }
