@@ -570,29 +570,29 @@ namespace Norbemex.Grouper
 
                 
                 string abteilungsNummerFachabteilung = Converting.ConvertToString(tableFab.Rows[i][5]);
-                string fallzahl = Converting.ConvertToString(tableFab.Rows[i][6]);
-                string verlegungen = Converting.ConvertToString(tableFab.Rows[i][7]);
-                string energieschluessel = Converting.ConvertToString(tableFab.Rows[i][4]);
+                string aufnahmedatum = Converting.ConvertToString(tableFab.Rows[i][6]);
+                string entlassungsdatum = Converting.ConvertToString(tableFab.Rows[i][7]);
+                string standortnummer = Converting.ConvertToString(tableFab.Rows[i][4]);
                 bool intensivbehandlung = MainAnzeigeFunktionen.GetBoolValueIntensivBetten(Converting.ConvertToString(tableFab.Rows[i][8]));
-                string aufnahmedatum = Converting.ConvertToString(tableFab.Rows[i][11]);
-                string entlassdatum = Converting.ConvertToString(tableFab.Rows[i][12]);
-                var fabTyp = MainAnzeigeFunktionen.ErmittleFabTyp(cbFTYP.Text, entlassdatum);
-                var fabEnergieSchluessel = DgvFab.GetBehandlungsort(energieschluessel);
+                string fabnr = Converting.ConvertToString(tableFab.Rows[i][11]);
+                string fabTypDt = Converting.ConvertToString(tableFab.Rows[i][12]);
+                var fabTyp = MainAnzeigeFunktionen.ErmittleFabTyp(cbFTYP.Text, fabTypDt);
+                var behandlungsort = DgvFab.GetBehandlungsort(standortnummer);
 
                 // A number of up to four characters is shown as is, with the type derived from the
-                // combo box and the discharge date. A six-character value carries the type in its
+                // combo box and the stored type. A six-character value carries the type in its
                 // first two characters: "XY1234" gives type "XY" and number "1234". Other lengths
                 // add no grid row.
                 if (abteilungsNummerFachabteilung.Length <= 4)
                 {
-                    DgvFab.FachabteilungHinzufuegen(abteilungsNummerFachabteilung, fallzahl, verlegungen, fabTyp, fabEnergieSchluessel, intensivbehandlung, i, aufnahmedatum);
-                    // Column 12 was read above as the discharge date and is now replaced by the
-                    // type.
+                    DgvFab.FachabteilungHinzufuegen(abteilungsNummerFachabteilung, aufnahmedatum, entlassungsdatum, fabTyp, behandlungsort, intensivbehandlung, i, fabnr);
+                    // Column 12 was read above as the stored type and is now replaced by the
+                    // derived type.
                     tableFab.Rows[i][12] = fabTyp;
                 }
                 else if (abteilungsNummerFachabteilung.Length == 6)
                 {
-                    DgvFab.FachabteilungHinzufuegen(abteilungsNummerFachabteilung.Substring(2, 4), fallzahl, verlegungen, abteilungsNummerFachabteilung.Substring(0, 2), fabEnergieSchluessel, intensivbehandlung, i, aufnahmedatum);
+                    DgvFab.FachabteilungHinzufuegen(abteilungsNummerFachabteilung.Substring(2, 4), aufnahmedatum, entlassungsdatum, abteilungsNummerFachabteilung.Substring(0, 2), behandlungsort, intensivbehandlung, i, fabnr);
                     tableFab.Rows[i][12] = abteilungsNummerFachabteilung.Substring(0, 2);
                 }
 
@@ -600,7 +600,7 @@ namespace Norbemex.Grouper
                 
                 // Column 4 is replaced by the location returned for its key. This happens even
                 // when no grid row was added.
-                tableFab.Rows[i][4] = fabEnergieSchluessel;
+                tableFab.Rows[i][4] = behandlungsort;
             }
 
             if (IsPlus())
