@@ -617,11 +617,11 @@ namespace Norbemex.Grouper
             {
                 string entgeltnummer = Converting.ConvertToString(row[5]);
                 string datum = Converting.ConvertToString(row[7]);
-                string kostentraeger = Converting.ConvertToString(row[8]);
-                string punktwertzuschlag = Converting.ConvertToString(row[12]);
-                string wert1 = Converting.ConvertToString(row[9]);
-                string art = Converting.ConvertToString(row[6]);
-                DgvErfEnt.EntgeltHinzufuegen(entgeltnummer, datum, kostentraeger, punktwertzuschlag, wert1, art, grouperJahr, null, null, MainAnzeigeFunktionen.GetAbrechnungsartAsEnum(cbAbRechArt.Text));
+                string bis = Converting.ConvertToString(row[8]);
+                string tob = Converting.ConvertToString(row[12]);
+                string anzahl = Converting.ConvertToString(row[9]);
+                string einzelbetrag = Converting.ConvertToString(row[6]);
+                DgvErfEnt.EntgeltHinzufuegen(entgeltnummer, datum, bis, tob, anzahl, einzelbetrag, grouperJahr, null, null, MainAnzeigeFunktionen.GetAbrechnungsartAsEnum(cbAbRechArt.Text));
             }
             // The consistency check runs after all fee rows are added, so it sees the complete
             // list.

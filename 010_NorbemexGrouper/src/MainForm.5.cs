@@ -340,22 +340,22 @@ namespace Norbemex.Grouper
             foreach (DataRow x in generierteEntgelte.Rows)
             {
                 var art = x[4].ConvertToString();
-                var nummer = x[5].ConvertToString();
-                var text = x[6].ConvertToString();
-                var farbe = x[11].ConvertToString();
-                var entgeltEff = x[7].ConvertToString();
-                var anzahl = x[8].ConvertToString();
-                var kennzeichen = x[9].ConvertToString();
-                var downloadlink = x[15].ConvertToString();
+                var von = x[5].ConvertToString();
+                var bis = x[6].ConvertToString();
+                var tob = x[11].ConvertToString();
+                var anzahl = x[7].ConvertToString();
+                var einzelbetrag = x[8].ConvertToString();
+                var kostengewicht = x[9].ConvertToString();
+                var gesamtbetrag = x[15].ConvertToString();
 
-                DgvGenEnt.EntgeltHinzufuegen(art, nummer, text, farbe, entgeltEff, anzahl, grouperJahr, downloadlink, kennzeichen, MainAnzeigeFunktionen.GetAbrechnungsartAsEnum(cbAbRechArt.Text), null);
+                DgvGenEnt.EntgeltHinzufuegen(art, von, bis, tob, anzahl, einzelbetrag, grouperJahr, gesamtbetrag, kostengewicht, MainAnzeigeFunktionen.GetAbrechnungsartAsEnum(cbAbRechArt.Text), null);
             }
 
             PruefeAufUngleichheitenInEntgelten();
         }
 
         /// <summary>
-        /// Column 16 holds the count. When it is empty, the count passed on is null.
+        /// Column 16 holds the invoice number (recNr). When it is empty, null is passed on.
         /// </summary>
         public void HinzufügenAllerEntgelteInDgvGenEnt(DataTable tableEnt, int grouperJahr)
         {
@@ -363,35 +363,35 @@ namespace Norbemex.Grouper
             {
                 var row = tableEnt.Rows[i];
 
-                var icc = row[16].ConvertToString();
-                int? entparcount;
-                if (!string.IsNullOrEmpty(icc))
+                var recNrText = row[16].ConvertToString();
+                int? recNr;
+                if (!string.IsNullOrEmpty(recNrText))
                 {
-                    entparcount = icc.ConvertToInt32();
+                    recNr = recNrText.ConvertToInt32();
                 }
                 else
                 {
                     int? icou = null;
-                    entparcount = icou;
+                    recNr = icou;
                 }
                 var art = row[5].ConvertToString();
-                var nummer = row[7].ConvertToString();
-                var text = row[8].ConvertToString();
-                var farbe = row[12].ConvertToString();
+                var von = row[7].ConvertToString();
+                var bis = row[8].ConvertToString();
+                var tob = row[12].ConvertToString();
                 var anzahl = row[9].ConvertToString();
-                var kennzeichen = row[6].ConvertToString();
+                var einzelbetrag = row[6].ConvertToString();
 
                 //Berechnung Entgeltsumme
-                var downloadLink = row[14].ConvertToString();
-                var zusEntDoubleKalk = downloadLink.ConvertToDouble();
-                // The factor comes from column 14 (held in downloadLink). When it is non-zero it
+                var kostengewicht = row[14].ConvertToString();
+                var zusEntDoubleKalk = kostengewicht.ConvertToDouble();
+                // The factor comes from column 14 (held in kostengewicht). When it is non-zero it
                 // multiplies the row: 100 × 2 × 1,5 = 300. A factor of 0 leaves the plain product,
                 // 100 × 2 = 200.
-                var entgelt = zusEntDoubleKalk != 0 ? row[6].ConvertToDouble() * row[9].ConvertToDouble() * zusEntDoubleKalk : row[6].ConvertToDouble() * row[9].ConvertToDouble();
+                var gesamtbetrag = zusEntDoubleKalk != 0 ? row[6].ConvertToDouble() * row[9].ConvertToDouble() * zusEntDoubleKalk : row[6].ConvertToDouble() * row[9].ConvertToDouble();
 
-                DgvGenEnt.EntgeltHinzufuegen(art, nummer, text, farbe, anzahl, kennzeichen, grouperJahr, entgelt.ConvertToString(), downloadLink, MainAnzeigeFunktionen.GetAbrechnungsartAsEnum(cbAbRechArt.Text), entparcount);
+                DgvGenEnt.EntgeltHinzufuegen(art, von, bis, tob, anzahl, einzelbetrag, grouperJahr, gesamtbetrag.ConvertToString(), kostengewicht, MainAnzeigeFunktionen.GetAbrechnungsartAsEnum(cbAbRechArt.Text), recNr);
 
-                // The row has already gone into the grid with a null count. In the Plus variant,
+                // The row has already gone into the grid with a null recNr. In the Plus variant,
                 // only the caller's table then gets 1 in column 16, so the grid and the table
                 // differ for this row.
                 if (IsPlus() && string.IsNullOrEmpty(tableEnt.Rows[i][16].ConvertToString()))
@@ -408,14 +408,14 @@ namespace Norbemex.Grouper
                 var x = generierteEntgelte.Rows[i];
 
                 var art = x[4].ConvertToString();
-                var nummer = x[5].ConvertToString();
-                var text = x[6].ConvertToString();
-                var farbe = x[11].ConvertToString();
-                var entgeltEff = x[7].ConvertToString();
-                var anzahl = x[8].ConvertToString();
-                var kennzeichen = x[9].ConvertToString();
+                var von = x[5].ConvertToString();
+                var bis = x[6].ConvertToString();
+                var tob = x[11].ConvertToString();
+                var anzahl = x[7].ConvertToString();
+                var einzelbetrag = x[8].ConvertToString();
+                var kostengewicht = x[9].ConvertToString();
 
-                EntgeltHinzufuegen(art, nummer, text, farbe, entgeltEff, anzahl, kennzeichen, i, 1, true);
+                EntgeltHinzufuegen(art, von, bis, tob, anzahl, einzelbetrag, kostengewicht, i, 1, true);
             }
         }
 
