@@ -633,15 +633,15 @@ namespace Norbemex.Grouper
         {
             foreach (DataRow row in table.Rows)
             {
-                string rechnungsnummer = Converting.ConvertToString(row[4]);
-                string rechnungsdatum = Converting.ConvertToString(row[5]);
-                string faelligkeit = Converting.ConvertToString(row[6]);
+                string laufendeNummer = Converting.ConvertToString(row[4]);
+                string rechnungsnummer = Converting.ConvertToString(row[5]);
+                string rechnungsdatum = Converting.ConvertToString(row[6]);
                 string rechnungsart = Converting.ConvertToString(row[7]);
                 var betrag = Converting.ConvertToDouble(row[8]);
                 // The grid receives the amount as text, with two decimals in the current culture.
                 string wert = betrag.ToString("N2", CultureInfo.CurrentCulture.NumberFormat);
 
-                DgvRechnung.RechnungHinzufuegen(rechnungsnummer, rechnungsdatum, faelligkeit, rechnungsart, wert);
+                DgvRechnung.RechnungHinzufuegen(laufendeNummer, rechnungsnummer, rechnungsdatum, rechnungsart, wert);
             }
         }
 
