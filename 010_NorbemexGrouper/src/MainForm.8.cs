@@ -774,14 +774,14 @@ namespace Norbemex.Grouper
 
                     if (arDatum >= minDatum && arDatum <= maxDatum)
                     {
-                        // Columns 0 to 3 must hold case number, patient number, insurance ID and
-                        // IK, in the order GetFallSet expects them.
-                        var fallnr = histFall[0].ConvertToString();
-                        var patientenNr = histFall[1].ConvertToString();
-                        var versichertenId = histFall[2].ConvertToString();
-                        var ik = histFall[3].ConvertToString();
+                        // Columns 0 to 3 must hold IK, location, fee area and case number, in the
+                        // order GetFallSet expects them.
+                        var ik = histFall[0].ConvertToString();
+                        var standort = histFall[1].ConvertToString();
+                        var entgeltbereich = histFall[2].ConvertToString();
+                        var fallnummerHistorie = histFall[3].ConvertToString();
                         int maxFall;
-                        dsHistFälle.Add(P21.GetFallSet(fallnr, patientenNr, versichertenId, ik, 0, out maxFall, false, null, IsPlus()));
+                        dsHistFälle.Add(P21.GetFallSet(ik, standort, entgeltbereich, fallnummerHistorie, 0, out maxFall, false, null, IsPlus()));
                     }
                 }
 
