@@ -258,18 +258,18 @@ namespace Norbemex.Grouper
 
         public static Fall GetFalldatenInformationen(DataTable fall)
         {
-            var ik = new Fall();
+            var falldaten = new Fall();
             if (fall.Rows.Count <= 0)
-                return ik;
+                return falldaten;
 
             int x;
             // An IK that does not parse as an integer is stored as -1. An empty table returns a
             // Fall with default values.
-            ik.IK = int.TryParse(fall.Rows[0]["IK"].ToString(), out x) ? x : -1;
-            ik.EntlassenderStandort = fall.Rows[0]["Entlassender-Standort"].ToString();
-            ik.Entgeltbereich = fall.Rows[0]["Entgeltbereich"].ToString();
-            ik.KHinternesKennzeichen = fall.Rows[0]["KH-internes-Kennzeichen"].ToString();
-            return ik;
+            falldaten.IK = int.TryParse(fall.Rows[0]["IK"].ToString(), out x) ? x : -1;
+            falldaten.EntlassenderStandort = fall.Rows[0]["Entlassender-Standort"].ToString();
+            falldaten.Entgeltbereich = fall.Rows[0]["Entgeltbereich"].ToString();
+            falldaten.KHinternesKennzeichen = fall.Rows[0]["KH-internes-Kennzeichen"].ToString();
+            return falldaten;
         }
 
         public static void DiagnoseDemDataTableHinzufuegen(DataTable table, Fall fall, string icd, string icdVersion,

@@ -286,13 +286,13 @@ namespace Norbemex.Grouper
         {
             try
             {
-                var up = SpeichernUndErgebnis(false, false);
-                if (up == EnumSpeichernDialog.Abbrechen)
+                var speichernErgebnis = SpeichernUndErgebnis(false, false);
+                if (speichernErgebnis == EnumSpeichernDialog.Abbrechen)
                 {
                     return;
                 }
                 // Ja saves before the dialog opens, so the dialog starts from the stored data.
-                if (up == EnumSpeichernDialog.Ja)
+                if (speichernErgebnis == EnumSpeichernDialog.Ja)
                 {
                     AenderungenSpeichern(EnumSpeichernMethoden.GetP21, true);
                 }
@@ -316,7 +316,7 @@ namespace Norbemex.Grouper
 
                 // The current case is reloaded when loaded cases were pseudonymised or saving was
                 // declined, so the display matches the underlying data.
-                if (pseudoAnzeige.GeladeneFaellePseudonymisiert || up == EnumSpeichernDialog.Nein)
+                if (pseudoAnzeige.GeladeneFaellePseudonymisiert || speichernErgebnis == EnumSpeichernDialog.Nein)
                 {
                     LadeFall(AktuelleFallPosition, out var fehler);
                     // A problem reported through fehler is shown as a warning, not as an error.

@@ -481,9 +481,9 @@ namespace Norbemex.Grouper
             gen[11] = ErmittleGRPVersion4Save(cbGrouperVersion.Text, tbAufnahmedatum.Text, simulation);
 
             var eAbrechnungsart = MainAnzeigeFunktionen.GetAbrechnungsartAsEnum(cbAbRechArt.Text);
-            var abgabemagic = (int)eAbrechnungsart;
+            var abrechnungsart = (int)eAbrechnungsart;
 
-            gen[19] = abgabemagic;
+            gen[19] = abrechnungsart;
             gen[15] = Converting.ConvertGermanDateTimeToEnglish(tbGeburtsdatum.Text);
             //Speichern der Entlassenden FAB
             gen[14] = Common.Funktionen.Funktionen.GetEntlassendeFachabteilung(AktuellerFall.Tables["Fab"]);
@@ -491,7 +491,7 @@ namespace Norbemex.Grouper
             // Value 1 takes both base rates from the text boxes. Otherwise only column 13 is taken
             // from them, and columns 12, 20 and 22 keep the previous row's values, or stay DBNull
             // when there is none.
-            if (abgabemagic == 1)
+            if (abrechnungsart == 1)
             {
                 //P21-Abrechnungsart
                 gen[12] = Converting.ConvertToDouble(tbBasisfallwert.Text);

@@ -321,13 +321,13 @@ namespace Norbemex.Grouper
                     AlleRechnungenDemDataGridViewHinzufuegen(falldaten.Tables["Rechnung"]);
                 }
 
-                string mdkNrKrankenkasse = falldaten.Tables["Fall_gen"].Rows[0][21].ConvertToString();
+                string fallnummerOriginal = falldaten.Tables["Fall_gen"].Rows[0][21].ConvertToString();
 
-                // The duplicate marking is only set when a case number from the review service is
+                // The duplicate marking is only set when the case number of the original is
                 // present.
-                if (!string.IsNullOrEmpty(mdkNrKrankenkasse))
+                if (!string.IsNullOrEmpty(fallnummerOriginal))
                 {
-                    SetDuplikat(mdkNrKrankenkasse);
+                    SetDuplikat(fallnummerOriginal);
                 }
 
                 #endregion
@@ -504,13 +504,13 @@ namespace Norbemex.Grouper
                 string katalogJahr = GetDrgStammdaten.GetIcdKatalogJahr(cbICD.Text).ToString();
                 // Only one row may stay the main diagnosis. Once the grid holds one, any later row
                 // marked HD is rewritten to ND in the source table itself.
-                var closeBy = string.Equals(tableIcd.Rows[i][4].ToString(), "HD", StringComparison.CurrentCultureIgnoreCase);
+                var istHauptdiagnose = string.Equals(tableIcd.Rows[i][4].ToString(), "HD", StringComparison.CurrentCultureIgnoreCase);
                 var fabNr = Converting.ConvertToString(tableIcd.Rows[i][15]);
 
-                if (closeBy && !DgvIcd.KeineHauptdiagnoseGefunden())
+                if (istHauptdiagnose && !DgvIcd.KeineHauptdiagnoseGefunden())
                 {
                     tableIcd.Rows[i][4] = "ND";
-                    closeBy = false;
+                    istHauptdiagnose = false;
                 }
 
                 if (sortieren)
@@ -519,7 +519,7 @@ namespace Norbemex.Grouper
                 }
                 else
                 {
-                    DgvIcd.ZeileHinzufuegenUndDataGridViewWerteSetzen(icd, seitenlokal, diagnoseAktiv, i, katalogJahr, closeBy, fabNr);
+                    DgvIcd.ZeileHinzufuegenUndDataGridViewWerteSetzen(icd, seitenlokal, diagnoseAktiv, i, katalogJahr, istHauptdiagnose, fabNr);
 
                     // In PLUS, a missing department number is written back into the table from the
                     // grid row just added.

@@ -83,11 +83,11 @@ namespace Norbemex.Grouper
 
                 ShowGrouperFlags(grouperErgebnisse);
 
-                var blagOut = grouperErgebnisse.Tables["Fall_grp"].Rows[0][63].ConvertToString();
+                var tobVorMd = grouperErgebnisse.Tables["Fall_grp"].Rows[0][63].ConvertToString();
                 // An empty column 63 keeps the value already in tbTobVorMd instead of blanking it.
-                if (!string.IsNullOrEmpty(blagOut))
+                if (!string.IsNullOrEmpty(tobVorMd))
                 {
-                    tbTobVorMd.Text = blagOut;
+                    tbTobVorMd.Text = tobVorMd;
                 }
 
                 // A "/" in Fall_gen column 11 hides the catalog mapping for both ICD and OPS,

@@ -164,8 +164,8 @@ namespace Norbemex.Grouper
 
         private void dgvOPS_CellMouseDoubleClick(object sender, DataGridViewCellMouseEventArgs e)
         {
-            var row = sender as DataGridView;
-            if (row != null && row.Rows.Count > 0) ProzedurAuswaehlen(row);
+            var dgv = sender as DataGridView;
+            if (dgv != null && dgv.Rows.Count > 0) ProzedurAuswaehlen(dgv);
         }
 
         private bool OpsFound(string opsCode)
