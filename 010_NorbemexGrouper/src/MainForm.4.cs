@@ -100,9 +100,9 @@ namespace Norbemex.Grouper
 
                 // The stay length is only set when column 37 parses as an integer. Otherwise the
                 // field keeps the value left by the reset.
-                if (Int32.TryParse(falldaten.Tables["Fall"].Rows[0][37].ConvertToString(), out var result2))
+                if (Int32.TryParse(falldaten.Tables["Fall"].Rows[0][37].ConvertToString(), out var verweildauer))
                 {
-                    var behandlungsdauer = result2.ConvertToString();
+                    var behandlungsdauer = verweildauer.ConvertToString();
                     tbVerweildauer.Text = behandlungsdauer;
                     tbVerweildauer.Tag = behandlungsdauer;
                 }
@@ -110,14 +110,14 @@ namespace Norbemex.Grouper
                 var entlassungsdatum = falldaten.Tables["Fall"].Rows[0][18].ConvertDatumInFormat("dd.MM.yyyy HH:mm", "");
                 tbEntlassdatum.Text = entlassungsdatum;
                 tbEntlassdatum.Tag = entlassungsdatum;
-                MainAnzeigeFunktionen.SetWochentag(lbEntlWochentag, entlassungsdatum, out string wochenTagString);
-                toolTip.SetToolTip(lbEntlWochentag, wochenTagString);
+                MainAnzeigeFunktionen.SetWochentag(lbEntlWochentag, entlassungsdatum, out string wochentagEntlassung);
+                toolTip.SetToolTip(lbEntlWochentag, wochentagEntlassung);
 
                 var aufnahmedatum = falldaten.Tables["Fall"].Rows[0][12].ConvertDatumInFormat("dd.MM.yyyy HH:mm", "");
                 tbAufnahmedatum.Text = aufnahmedatum;
                 tbAufnahmedatum.Tag = aufnahmedatum;
-                MainAnzeigeFunktionen.SetWochentag(lbAufdatWochentag, aufnahmedatum, out string wochenTagString2);
-                toolTip.SetToolTip(lbAufdatWochentag, wochenTagString2);
+                MainAnzeigeFunktionen.SetWochentag(lbAufdatWochentag, aufnahmedatum, out string wochentagAufnahme);
+                toolTip.SetToolTip(lbAufdatWochentag, wochentagAufnahme);
 
                 // Either the age in days or the age in years is shown. The birth date and the
                 // year-age are filled only when the day-age in column 20 is 0; otherwise the
@@ -424,7 +424,7 @@ namespace Norbemex.Grouper
                     return pToB;
                 }
 
-                var minTage2 = entgelt[9].ConvertToInt32();
+                var minTage = entgelt[9].ConvertToInt32();
 
                 var aufdat = AktuellerFall.Tables["Fall"].Rows[0][12].ConvertObjectToDateTime();
                 var entlDat = AktuellerFall.Tables["Fall"].Rows[0][18].ConvertObjectToDateTime();
@@ -447,9 +447,9 @@ namespace Norbemex.Grouper
                     // that value falls short of the minimum from column 9. For example, with a
                     // 10-day stay, tob 3 and minimum 12: 10 - 3 = 7 < 12, so the result is 12 - 10
                     // = 2. With minimum 8: 7 < 8, but 8 - 10 = -2 is clamped to 0.
-                    if (tob > 0 && calcTob - tob < minTage2)
+                    if (tob > 0 && calcTob - tob < minTage)
                     {
-                        pToB = minTage2 - calcTob;
+                        pToB = minTage - calcTob;
                         if (pToB < 0)
                         {
                             pToB = 0;

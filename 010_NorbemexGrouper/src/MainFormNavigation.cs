@@ -609,8 +609,8 @@ namespace Norbemex.Grouper
                 int? fallPosition = MainAnzeigeFunktionen.GetFallPosition(P21, FilterFallnummerListe[position - 1]);
                 if(fallPosition.HasValue)
                 {
-                    int max1;
-                    AktuellerFall = P21.GetCaseNr(fallPosition.Value + 1, out max1, null, false, IsPlus());
+                    int max;
+                    AktuellerFall = P21.GetCaseNr(fallPosition.Value + 1, out max, null, false, IsPlus());
                 }
                 else
                 {
@@ -620,8 +620,8 @@ namespace Norbemex.Grouper
             }
             else
             {
-                int max2;
-                AktuellerFall = P21.GetCaseNr(position, out max2, null, false, IsPlus());
+                int max;
+                AktuellerFall = P21.GetCaseNr(position, out max, null, false, IsPlus());
             }
 
             SetzeMaximaleFallanzahl();
