@@ -166,7 +166,7 @@ namespace Norbemex.Grouper
                 // Behandlungsplätze
                 P21.DsFalldaten.Tables["Krankenhaus"].Rows[0][6] = Converting.ConvertToInt32(Konfigurationen.Optionen.Krankenhausdaten.BehandlungsplaetzeDrg);
                 P21.DsFalldaten.Tables["Krankenhaus"].Rows[0][9] = Converting.ConvertToInt32(Konfigurationen.Optionen.Krankenhausdaten.BehandlungsplaetzePepp);
-                P21.DsFalldaten.Tables["Krankenhaus"].Rows[0][12] = Converting.ConvertToInt32((object)Konfigurationen.Optionen.Krankenhausdaten.MerkmalBesondereEinrichtung);
+                P21.DsFalldaten.Tables["Krankenhaus"].Rows[0][12] = Converting.ConvertToInt32(Konfigurationen.Optionen.Krankenhausdaten.MerkmalBesondereEinrichtung);
                 return true;
             }
             catch (Exception ex)

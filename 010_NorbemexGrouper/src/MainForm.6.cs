@@ -547,7 +547,7 @@ namespace Norbemex.Grouper
 
             // The grid is rebuilt from the table, so grid row i always matches table row i.
             DgvIcd.DataGridViewBereinigen(false);
-            int icdKatalogJahr = ((StammdatenBase)GetDrgStammdaten).GetIcdKatalogJahr(cbICD.Text);
+            int icdKatalogJahr = GetDrgStammdaten.GetIcdKatalogJahr(cbICD.Text);
             for (int i = 0; i < AktuellerFall.Tables["Icd"].Rows.Count; i++)
             {
                 var diagnoseIcd = AktuellerFall.Tables["Icd"].Rows[i][6].ToString();
@@ -610,7 +610,7 @@ namespace Norbemex.Grouper
             Fall falldaten = MainAnzeigeFunktionen.GetFalldatenInformationen(AktuellerFall.Tables["Fall"]);
 
             MainAnzeigeFunktionen.DiagnoseDemDataTableHinzufuegen(AktuellerFall.Tables["Icd"], falldaten, icd,
-                ((StammdatenBase)GetDrgStammdaten).GetIcdKatalogJahr(cbICD.Text).ToString(), istHauptdiagnose, index, fabnr);
+                GetDrgStammdaten.GetIcdKatalogJahr(cbICD.Text).ToString(), istHauptdiagnose, index, fabnr);
 
             GrouperErgebnisseUndAnzeigen(AktuellerFall, false);
         }
@@ -671,7 +671,7 @@ namespace Norbemex.Grouper
 
         public string GetIcdKatalog()
         {
-            return ((StammdatenBase)GetDrgStammdaten).GetIcdKatalogJahr(cbICD.Text).ToString();
+            return GetDrgStammdaten.GetIcdKatalogJahr(cbICD.Text).ToString();
         }
 
         public string GetIcdKatalogName()
@@ -696,7 +696,7 @@ namespace Norbemex.Grouper
 
                 DgvOps.ZeileHinzufuegenUndDataGridViewWerteSetzen(
                     AktuellerFall.Tables["Ops"].Rows[i][5].ToString(),
-                    ((StammdatenBase)GetDrgStammdaten).GetOpsKatalogJahr(cbOPS.Text).ToString(),
+                    GetDrgStammdaten.GetOpsKatalogJahr(cbOPS.Text).ToString(),
                     AktuellerFall.Tables["Ops"].Rows[i][7].ToString(),
                     MainAnzeigeFunktionen.ConvertToChar(AktuellerFall.Tables["Ops"].Rows[i][6]),
                     opsAktiv,
@@ -725,7 +725,7 @@ namespace Norbemex.Grouper
             Fall falldaten = MainAnzeigeFunktionen.GetFalldatenInformationen(AktuellerFall.Tables["Fall"]);
 
             MainAnzeigeFunktionen.ProzedurDemDataTableHinzufuegen(AktuellerFall.Tables["Ops"], falldaten, ops,
-                bezeichnung, ((StammdatenBase)GetDrgStammdaten).GetOpsKatalogJahr(cbOPS.Text).ToString(), index, datum, fabnr);
+                bezeichnung, GetDrgStammdaten.GetOpsKatalogJahr(cbOPS.Text).ToString(), index, datum, fabnr);
 
             GrouperErgebnisseUndAnzeigen(AktuellerFall, true);
         }
@@ -746,7 +746,7 @@ namespace Norbemex.Grouper
 
         public string GetOpsKatalog()
         {
-            return ((StammdatenBase)GetDrgStammdaten).GetOpsKatalogJahr(cbOPS.Text).ToString();
+            return GetDrgStammdaten.GetOpsKatalogJahr(cbOPS.Text).ToString();
         }
 
         public void FachabteilungHinzufuegen(string fab, int index, string aufnahmedatum, string entlassdatum,
