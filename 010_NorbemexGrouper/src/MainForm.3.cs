@@ -416,9 +416,7 @@ namespace Norbemex.Grouper
 
                 if (aDate != null)
                 {
-                    var dateValue = ((DateTime)aDate).Year - Convert.ToInt32(tbAlterJ.Text);
-
-                    fall[7] = dateValue;
+                    fall[7] = ((DateTime)aDate).Year - Convert.ToInt32(tbAlterJ.Text);
                 }
             }
 

@@ -371,8 +371,7 @@ namespace Norbemex.Grouper
                 }
                 else
                 {
-                    int? icou = null;
-                    recNr = icou;
+                    recNr = null;
                 }
                 var art = row[5].ConvertToString();
                 var von = row[7].ConvertToString();
