@@ -49,16 +49,16 @@ namespace Norbemex.Grouper
 
             if (edgvArt == typeof(EnumDataGridViewColumns.Diagnosen))
             {
-                ((DataGridViewImageCell)Dgv[4, row]).Value = Resources.Empty;
-                ((DataGridViewImageCell)Dgv[4, row]).ToolTipText = string.Empty;
-                ((DataGridViewImageCell)Dgv[5, row]).Value = Resources.Empty;
-                ((DataGridViewImageCell)Dgv[5, row]).ToolTipText = string.Empty;
+                ((DataGridViewImageCell)Dgv[(int)EnumDataGridViewColumns.Diagnosen.CCL, row]).Value = Resources.Empty;
+                ((DataGridViewImageCell)Dgv[(int)EnumDataGridViewColumns.Diagnosen.CCL, row]).ToolTipText = string.Empty;
+                ((DataGridViewImageCell)Dgv[(int)EnumDataGridViewColumns.Diagnosen.MRSA, row]).Value = Resources.Empty;
+                ((DataGridViewImageCell)Dgv[(int)EnumDataGridViewColumns.Diagnosen.MRSA, row]).ToolTipText = string.Empty;
             }
 
             if (edgvArt == typeof(EnumDataGridViewColumns.Prozeduren))
             {
-                ((DataGridViewImageCell)Dgv[3, row]).Value = Resources.Empty;
-                ((DataGridViewImageCell)Dgv[3, row]).ToolTipText = string.Empty;
+                ((DataGridViewImageCell)Dgv[(int)EnumDataGridViewColumns.Prozeduren.OR, row]).Value = Resources.Empty;
+                ((DataGridViewImageCell)Dgv[(int)EnumDataGridViewColumns.Prozeduren.OR, row]).ToolTipText = string.Empty;
             }
         }
 

@@ -383,7 +383,7 @@ namespace Norbemex.Grouper
             var result = EnumAbrechnungsart.Drg;
             // 0 means no billing type was stored, so it is derived from the fee area. Any other
             // number is cast directly.
-            if (abrechnungsart == 0)
+            if (abrechnungsart == (int)EnumAbrechnungsart.None)
             {
                 result = GetAbrechnungsartVonEntgeltbereich(entgeltbereich);
             }

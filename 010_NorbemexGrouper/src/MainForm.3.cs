@@ -489,7 +489,7 @@ namespace Norbemex.Grouper
             // Value 1 takes both base rates from the text boxes. Otherwise only column 13 is taken
             // from them, and columns 12, 20 and 22 keep the previous row's values, or stay DBNull
             // when there is none.
-            if (abrechnungsart == 1)
+            if (abrechnungsart == (int)EnumAbrechnungsart.Drg)
             {
                 //P21-Abrechnungsart
                 gen[12] = Converting.ConvertToDouble(tbBasisfallwert.Text);
