@@ -297,8 +297,8 @@ namespace Norbemex.Grouper
                 {
                     SetzeMaximaleFallanzahl();
                     UpdateNavigation(position);
-                    int test;
-                    ShowFall(P21.GetCaseNr(1, out test, null, false, IsPlus()));
+                    int max;
+                    ShowFall(P21.GetCaseNr(1, out max, null, false, IsPlus()));
                     return;
                 }
             }
