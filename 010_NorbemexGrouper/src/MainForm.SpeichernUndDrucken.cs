@@ -40,13 +40,12 @@ namespace Norbemex.Grouper
       string fallnr = tbFallnummer.Text;
       // Location falls back from the case data to the configured hospital location, then to the
       // default constant, so it is never empty.
-      string stStandort = string.IsNullOrEmpty(_weitereDaten.GetStandort) ? Konfigurationen.Optionen.Krankenhausdaten.KhStandortNr : _weitereDaten.GetStandort;
-      if (string.IsNullOrEmpty(stStandort))
+      string standort = string.IsNullOrEmpty(_weitereDaten.GetStandort) ? Konfigurationen.Optionen.Krankenhausdaten.KhStandortNr : _weitereDaten.GetStandort;
+      if (string.IsNullOrEmpty(standort))
       {
-        stStandort = Konstanten.EntlassenderStandortDefault;
+        standort = Konstanten.EntlassenderStandortDefault;
       }
 
-      string standort = stStandort;
       // An empty Entgeltbereich in the case data is derived from the selected billing type.
       string entgeltbereich = string.IsNullOrEmpty(_weitereDaten.GetEntgeltbereich) ? GetEntgeltbereichVonAbrechnungsart(cbAbRechArt.Text) : _weitereDaten.GetEntgeltbereich;
 
