@@ -92,7 +92,6 @@ namespace Norbemex.Grouper.Zusammenführung {
         /// SDkeepLastFollowingcase: als SD die Entlassung des letzten behandelnden Falls nehmen
         /// keepEntgelt: nach Kassenwechsel wird der Wert nicht aus der neuen KH-Nummer berechnet sondern einfach übernommen.
         /// Gewichtungsfaktor: Versichertenstatus 1 => Faktor 0.9, Versichertenstatus 2 => Faktor 0.7
-        /// ITeam-31273
         /// </param>
         public void Start(string grpDatei, string tracedatei, string param = "") {
             // If the source file is missing, nothing starts and _zielDatei keeps its previous

@@ -43,7 +43,6 @@ namespace Norbemex.Grouper.Zusammenführung {
         /// SDkeepLastFollowingcase: als SD die Entlassung des letzten behandelnden Falls nehmen
         /// keepEntgelt: nach Kassenwechsel wird der Wert nicht aus der neuen KH-Nummer berechnet sondern einfach übernommen.
         /// Gewichtungsfaktor: Versichertenstatus 1 => Faktor 0.9, Versichertenstatus 2 => Faktor 0.7
-        /// ITeam-31273
         /// </param>
         public static EnumZusammen StarteFallzusammenführung(DataSet aktuellerFall, P21 p21, grouper grouper, bool datenbankverbindung, Norbemex.Grouper.Stammdaten.FallStammdaten fallStammdaten, string param = "") {
             //fürs zurücksetzen der Meldung bei geschlossenen Fenster
