@@ -217,7 +217,7 @@ namespace Norbemex.Grouper.ProgrammStartEnde
                 // The connect waits at most 2000 ms. Only a timeout is turned into an error here;
                 // other exceptions reach the caller's catch. The pipe is closed either way.
                 pipe.Connect(2000);
-                pipe.WriteByte((byte)1);
+                pipe.WriteByte(1);
                 return true;
                 
             }

@@ -709,8 +709,8 @@ namespace Norbemex.Grouper.Simulierung
             // The catalogue versions must be set before the rows are added, because
             // DiagnosenHinzufuegen and ProzedurenHinzufuegen pass tbICDVersion.Text and
             // tbOPSVersion.Text for every row.
-            this.tbICDVersion.Text = Converting.ConvertToString(((StammdatenBase)this._getDrgStammdaten).GetIcdKatalogVersion(Converting.ConvertToString(aktuellerFall.Tables["Fall_gen"].Rows[0][5])));
-            this.tbOPSVersion.Text = Converting.ConvertToString(((StammdatenBase)this._getDrgStammdaten).GetOpsKatalogVersion(Converting.ConvertToString(aktuellerFall.Tables["Fall_gen"].Rows[0][6])));
+            this.tbICDVersion.Text = Converting.ConvertToString(this._getDrgStammdaten.GetIcdKatalogVersion(Converting.ConvertToString(aktuellerFall.Tables["Fall_gen"].Rows[0][5])));
+            this.tbOPSVersion.Text = Converting.ConvertToString(this._getDrgStammdaten.GetOpsKatalogVersion(Converting.ConvertToString(aktuellerFall.Tables["Fall_gen"].Rows[0][6])));
             this.DiagnosenHinzufuegen(aktuellerFall.Tables["Icd"]);
             // Descriptions are filled in only after all rows exist in the grid.
             this.FuelleBezeichnungInTabelle(this.DgvIcd.GetDataGridView(), "Icd", 6, 13);

@@ -344,7 +344,7 @@ namespace Norbemex.Grouper.UserControls
       bool traceOn = false;
       // Tracing is on only at the highest trace level. With four levels, for example, only level 3
       // counts.
-      if (Convert.ToInt32(Konfigurationen.Optionen.Tracelevel) == Messaging.GetTraceLevels().Count - 1)
+      if (Konfigurationen.Optionen.Tracelevel == Messaging.GetTraceLevels().Count - 1)
       {
         traceOn = true;
       }

@@ -147,7 +147,7 @@ namespace Norbemex.Grouper.UserControls
 
         public void SetzeNeueDatenbankverbindung(Database.Datenbank dbVerbindung)
         {
-            ((StammdatenBase)_getDrgStammdaten).SetzeNeueDatenbankverbindung(dbVerbindung);
+            _getDrgStammdaten.SetzeNeueDatenbankverbindung(dbVerbindung);
         }
 
         public DataGridView GetDataGridView()
@@ -1253,7 +1253,7 @@ namespace Norbemex.Grouper.UserControls
 
         private void SetDefaultImages(int row)
         {
-            ((DataGridViewImageCell)dgvEnt[10, row]).Value = Resources.delete1;
+            dgvEnt[10, row].Value = Resources.delete1;
         }
 
         private void DeleteAllErfassteEntgelte()

@@ -88,7 +88,7 @@ namespace Norbemex.Grouper.UserControls
                 {
                     if (_icdAnzeige.SetImageCell(ucDgvICD[5, row], Resources.Punkt_Gruen))
                     {
-                        ((DataGridViewImageCell) ucDgvICD[5, row]).ToolTipText = "Morbi RSA relevant";
+                        ucDgvICD[5, row].ToolTipText = "Morbi RSA relevant";
                     }
 
                     relevant++;
@@ -97,7 +97,7 @@ namespace Norbemex.Grouper.UserControls
                 {
                     if (_icdAnzeige.SetImageCell(ucDgvICD[5, row], Resources.Empty))
                     {
-                        ((DataGridViewImageCell) ucDgvICD[5, row]).ToolTipText = "Nicht Morbi RSA relevant";
+                        ucDgvICD[5, row].ToolTipText = "Nicht Morbi RSA relevant";
                     }
                 }
             }
@@ -742,7 +742,7 @@ namespace Norbemex.Grouper.UserControls
         {
             foreach (DataGridViewRow row in ucDgvICD.Rows)
             {
-                if (Converting.ConvertToBoolean(((DataGridViewImageCell) row.Cells[0]).Tag, null))
+                if (Converting.ConvertToBoolean(row.Cells[0].Tag, null))
                 {
                     return false;
                 }
@@ -805,7 +805,7 @@ namespace Norbemex.Grouper.UserControls
 
         private bool DiagnoseUmschalten(int rowIndex)
         {
-            var chkAktiv = (DataGridViewImageCell) ucDgvICD[11, rowIndex];
+            var chkAktiv = ucDgvICD[11, rowIndex];
             if (chkAktiv.Tag == null || !Convert.ToBoolean(chkAktiv.Tag))
             {
                 HintergrundfarbeAendern(true, rowIndex);
@@ -903,7 +903,7 @@ namespace Norbemex.Grouper.UserControls
 
         internal bool IstZeileHauptdiagnose(int rowIndex)
         {
-            return Converting.ConvertToBoolean(((DataGridViewImageCell) ucDgvICD[0, rowIndex]).Tag, null);
+            return Converting.ConvertToBoolean(ucDgvICD[0, rowIndex].Tag, null);
         }
 
         private enum EnumMethode

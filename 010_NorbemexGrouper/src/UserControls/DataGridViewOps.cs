@@ -84,7 +84,7 @@ public partial class DataGridViewOps : UserControl
     /// </summary>
     public void SetzeNeueDatenbankverbindung(Datenbank dbVerbindung)
     {
-        ((StammdatenBase)_getDrgStammdaten).SetzeNeueDatenbankverbindung(dbVerbindung);
+        _getDrgStammdaten.SetzeNeueDatenbankverbindung(dbVerbindung);
         _opsAnzeige.SetzeNeueDatenbankverbindung(dbVerbindung);
     }
 
@@ -213,7 +213,7 @@ public partial class DataGridViewOps : UserControl
 
         for (int index = 0; index < ucDgvOPS.Rows.Count; index++)
         {
-            var opsCode = ((StammdatenBase)_getDrgStammdaten).ClearSonderzeichen(Converting.ConvertToString(ucDgvOPS[(int)EnumDataGridViewColumns.Prozeduren.OPS, index].Value));
+            var opsCode = _getDrgStammdaten.ClearSonderzeichen(Converting.ConvertToString(ucDgvOPS[(int)EnumDataGridViewColumns.Prozeduren.OPS, index].Value));
 
             // The catalogue versions are narrowed to short for MapOps.
             var mapping = Mapping.MapOps((short)grouperversionVorher, (short)grouperversionNachher, opsCode);
@@ -517,7 +517,7 @@ public partial class DataGridViewOps : UserControl
     /// </summary>
     private bool ProzedurUmschalten(int rowIndex)
     {
-        var cell = (DataGridViewImageCell)ucDgvOPS[(int)EnumDataGridViewColumns.Prozeduren.Aktiv, rowIndex];
+        var cell = ucDgvOPS[(int)EnumDataGridViewColumns.Prozeduren.Aktiv, rowIndex];
         var datum = Converting.ConvertToString(ucDgvOPS[(int)EnumDataGridViewColumns.Prozeduren.OPTag, rowIndex].Value);
 
         if (cell.Tag == null || !Convert.ToBoolean(cell.Tag))
