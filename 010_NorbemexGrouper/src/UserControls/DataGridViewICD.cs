@@ -369,7 +369,7 @@ namespace Norbemex.Grouper.UserControls
         public void SetzteDiagnoseGrpErg(DataTable dt, DataTable aktuellerFall, int hauptdiagnoseFlag)
         {
             // Stays 0 when the owner is neither a Grouper nor a Simulierung form.
-            var abrechnungsart = (EnumAbrechnungsart) 0;
+            var abrechnungsart = EnumAbrechnungsart.None;
 
             if (_formen == EnumFormen.Hauptanzeige)
             {

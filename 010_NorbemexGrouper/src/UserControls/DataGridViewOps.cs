@@ -234,19 +234,19 @@ public partial class DataGridViewOps : UserControl
     {
         if (aktivieren)
         {
-            ucDgvOPS.Columns[4].DefaultCellStyle.WrapMode = DataGridViewTriState.True;
+            ucDgvOPS.Columns[(int)EnumDataGridViewColumns.Prozeduren.Bezeichnung].DefaultCellStyle.WrapMode = DataGridViewTriState.True;
             ucDgvOPS.AutoSizeRowsMode = DataGridViewAutoSizeRowsMode.AllCells;
-            ucDgvOPS.Columns[5].DefaultCellStyle.Alignment = DataGridViewContentAlignment.TopLeft;
+            ucDgvOPS.Columns[(int)EnumDataGridViewColumns.Prozeduren.Lokalisation].DefaultCellStyle.Alignment = DataGridViewContentAlignment.TopLeft;
         }
         else
         {
-            ucDgvOPS.Columns[4].DefaultCellStyle.WrapMode = DataGridViewTriState.False;
+            ucDgvOPS.Columns[(int)EnumDataGridViewColumns.Prozeduren.Bezeichnung].DefaultCellStyle.WrapMode = DataGridViewTriState.False;
             ucDgvOPS.AutoSizeRowsMode = DataGridViewAutoSizeRowsMode.None;
             foreach (var row in ucDgvOPS.Rows)
             {
                 ((DataGridViewRow) row).Height = 18;
             }
-            ucDgvOPS.Columns[5].DefaultCellStyle.Alignment = DataGridViewContentAlignment.BottomLeft;
+            ucDgvOPS.Columns[(int)EnumDataGridViewColumns.Prozeduren.Lokalisation].DefaultCellStyle.Alignment = DataGridViewContentAlignment.BottomLeft;
         }
     }
 

@@ -396,26 +396,26 @@ namespace Norbemex.Grouper.Zusammenführung {
             // Column order follows EnumDgvZusammen 0 to 12, and every numeric cell index here and
             // in ZusammenFunktionen depends on it. All columns are strings, so dates and amounts
             // are stored already formatted.
-            DataColumn column0 = new DataColumn {ColumnName = ((EnumDgvZusammen)0).GetDescription(), DataType = typeof (string)};
-            DataColumn column1 = new DataColumn { ColumnName = ((EnumDgvZusammen)1).GetDescription(), DataType = typeof(string) };
-            DataColumn column2 = new DataColumn { ColumnName = ((EnumDgvZusammen)2).GetDescription(), DataType = typeof(string) };
-            DataColumn column3 = new DataColumn { ColumnName = ((EnumDgvZusammen)3).GetDescription(), DataType = typeof(string) };
-            DataColumn column4 = new DataColumn { ColumnName = ((EnumDgvZusammen)4).GetDescription(), DataType = typeof(string) };
-            DataColumn column5 = new DataColumn { ColumnName = ((EnumDgvZusammen)5).GetDescription(), DataType = typeof(string) };
-            DataColumn column6 = new DataColumn { ColumnName = ((EnumDgvZusammen)6).GetDescription(), DataType = typeof(string) };
-            DataColumn column7 = new DataColumn { ColumnName = ((EnumDgvZusammen)7).GetDescription(), DataType = typeof(string) };
-            DataColumn column8 = new DataColumn { ColumnName = ((EnumDgvZusammen)8).GetDescription(), DataType = typeof(string) };
-            DataColumn column9 = new DataColumn { ColumnName = ((EnumDgvZusammen)9).GetDescription(), DataType = typeof(string) };
+            DataColumn column0 = new DataColumn {ColumnName = EnumDgvZusammen.Fallnummer.GetDescription(), DataType = typeof (string)};
+            DataColumn column1 = new DataColumn { ColumnName = EnumDgvZusammen.Aufnahme.GetDescription(), DataType = typeof(string) };
+            DataColumn column2 = new DataColumn { ColumnName = EnumDgvZusammen.Entlassung.GetDescription(), DataType = typeof(string) };
+            DataColumn column3 = new DataColumn { ColumnName = EnumDgvZusammen.DrgPepp.GetDescription(), DataType = typeof(string) };
+            DataColumn column4 = new DataColumn { ColumnName = EnumDgvZusammen.Kostengewicht.GetDescription(), DataType = typeof(string) };
+            DataColumn column5 = new DataColumn { ColumnName = EnumDgvZusammen.KostengewichtPflege.GetDescription(), DataType = typeof(string) };
+            DataColumn column6 = new DataColumn { ColumnName = EnumDgvZusammen.Entgelte.GetDescription(), DataType = typeof(string) };
+            DataColumn column7 = new DataColumn { ColumnName = EnumDgvZusammen.Ik.GetDescription(), DataType = typeof(string) };
+            DataColumn column8 = new DataColumn { ColumnName = EnumDgvZusammen.EntlassenderStandort.GetDescription(), DataType = typeof(string) };
+            DataColumn column9 = new DataColumn { ColumnName = EnumDgvZusammen.Entgeltbereich.GetDescription(), DataType = typeof(string) };
             datatable.Columns.Add(column0); datatable.Columns.Add(column1); datatable.Columns.Add(column2); datatable.Columns.Add(column3);
             datatable.Columns.Add(column4); datatable.Columns.Add(column5); datatable.Columns.Add(column6); datatable.Columns.Add(column7);
             datatable.Columns.Add(column8); datatable.Columns.Add(column9);
 
             //Abrechnungsart
-            DataColumn column10 = new DataColumn { ColumnName = ((EnumDgvZusammen)10).GetDescription(), DataType = typeof(string) };
+            DataColumn column10 = new DataColumn { ColumnName = EnumDgvZusammen.Abrechnungsart.GetDescription(), DataType = typeof(string) };
             datatable.Columns.Add(column10);
             if (datatable.TableName == @"zusammen") {
-                DataColumn column11 = new DataColumn { ColumnName = ((EnumDgvZusammen)11).GetDescription(), DataType = typeof(string) };
-                DataColumn column12 = new DataColumn { ColumnName = ((EnumDgvZusammen)12).GetDescription(), DataType = typeof(string) };
+                DataColumn column11 = new DataColumn { ColumnName = EnumDgvZusammen.Grund.GetDescription(), DataType = typeof(string) };
+                DataColumn column12 = new DataColumn { ColumnName = EnumDgvZusammen.FallnummerZusammen.GetDescription(), DataType = typeof(string) };
                 datatable.Columns.Add(column11); datatable.Columns.Add(column12);
             }
         }
