@@ -11,12 +11,10 @@ namespace Norbemex.Grouper.Grouper_Funktionen
         {
             // Groups only in grouper mode, with a case, at least one Icd row and a value in column
             // 6 of the first row. A missing "Icd" table throws.
-            var grouperAufrufen = isGrouper
-                                 && aktuellerFall != null
-                                 && aktuellerFall.Tables["Icd"].Rows.Count > 0
-                                 && !string.IsNullOrEmpty(aktuellerFall.Tables["Icd"].Rows[0][6].ToString());
-
-            return grouperAufrufen;
+            return isGrouper
+                   && aktuellerFall != null
+                   && aktuellerFall.Tables["Icd"].Rows.Count > 0
+                   && !string.IsNullOrEmpty(aktuellerFall.Tables["Icd"].Rows[0][6].ToString());
         }
     }
 }

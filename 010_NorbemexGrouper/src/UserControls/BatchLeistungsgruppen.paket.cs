@@ -99,8 +99,7 @@ namespace Norbemex.Grouper.UserControls
             // One default-valued entry per field. All four arrays are parallel and must keep the
             // same order and length.
             var pruefe = new Batch.CheckFor[2];
-            var error = Batch.PruefeFelder(textBox, labels, namen, pruefe);
-            return error;
+            return Batch.PruefeFelder(textBox, labels, namen, pruefe);
         }
 
         private void btnQuellSuche_Click(object sender, EventArgs e)
