@@ -487,14 +487,14 @@ namespace Norbemex.Grouper.Konfigurationsdateien
             Konfigurationen.Optionen.Einstellungen.LeistungsgruppenEigenschaften.FAB_ENT = Converting.ConvertToInt32(konfigDatei.GetSettingOrNULL(BereichLG, LGFAB_ENT));
 
             // Wird nur geändert wenn eingestellt wurde
-            string optomatik = konfigDatei.GetSettingOrNULL(Bereich, OPTAGVORBELEGEN);
+            string opTagVorbelegen = konfigDatei.GetSettingOrNULL(Bereich, OPTAGVORBELEGEN);
             // Only this setting is guarded against a missing key. Every other setting in this
             // method is assigned even when the key is absent, replacing its in-memory value. A
             // null check is used, not IsNullOrEmpty, so an empty value still goes through
             // ConvertToInt32.
-            if (optomatik != null)
+            if (opTagVorbelegen != null)
             {
-                Konfigurationen.Optionen.Einstellungen.OpTag.Vorbelegen = Converting.ConvertToInt32(optomatik);
+                Konfigurationen.Optionen.Einstellungen.OpTag.Vorbelegen = Converting.ConvertToInt32(opTagVorbelegen);
             }
 
             // Unlike Vorbelegen just above, TagePlus is assigned even when the key is missing, so
@@ -586,11 +586,11 @@ namespace Norbemex.Grouper.Konfigurationsdateien
                 Konfigurationen.Suchen.OpsSuche = allewerte.Split(SucheFeldtrenner[0]).ToList();
             }
 
-            String getValueOrDefault = konfigDatei.GetSettingOrNULL(Bereich, OpsBlockFarbe);
+            String wochenblockFarbe = konfigDatei.GetSettingOrNULL(Bereich, OpsBlockFarbe);
             // Null and empty are both replaced by PaleTurquoise in HTML colour notation, so the
             // field always holds colour text. Schreiben then writes the fallback back, and the key
             // exists from the next save on.
-            Konfigurationen.Optionen.Einstellungen.WochenblockFarbe = string.IsNullOrEmpty(getValueOrDefault) ? ColorTranslator.ToHtml(Color.PaleTurquoise) : getValueOrDefault;
+            Konfigurationen.Optionen.Einstellungen.WochenblockFarbe = string.IsNullOrEmpty(wochenblockFarbe) ? ColorTranslator.ToHtml(Color.PaleTurquoise) : wochenblockFarbe;
             
             Konfigurationen.Optionen.Einstellungen.ErfassteEntgelteHervorheben =
                 Converting.ConvertToBoolean(konfigDatei.GetSettingOrNULL(Bereich, ErfEntHervorheben), null);
@@ -681,29 +681,29 @@ namespace Norbemex.Grouper.Konfigurationsdateien
                 // for this window as well.
                 fp.WindowState = FensterPositionHelper.GetWindowState(konfigDatei.GetSettingOrNULL(BereichPOSITION, state), false);
 
-                string getSettingOrNull = konfigDatei.GetSettingOrNULL(BereichPOSITION, height);
+                string hoehe = konfigDatei.GetSettingOrNULL(BereichPOSITION, height);
                 // A missing key leaves Height as the new FensterPosition set it. Width below
                 // follows the same rule.
-                if (getSettingOrNull != null)
+                if (hoehe != null)
                 {
-                    fp.Height = Converting.ConvertToInt32(getSettingOrNull);
+                    fp.Height = Converting.ConvertToInt32(hoehe);
                 }
 
-                string getSettingOrNull1 = konfigDatei.GetSettingOrNULL(BereichPOSITION, width);
-                if (getSettingOrNull1 != null)
+                string breite = konfigDatei.GetSettingOrNULL(BereichPOSITION, width);
+                if (breite != null)
                 {
-                    fp.Width = Converting.ConvertToInt32(getSettingOrNull1);
+                    fp.Width = Converting.ConvertToInt32(breite);
                 }
 
-                string getSettingOrNull2 = konfigDatei.GetSettingOrNULL(BereichPOSITION, x);
-                string getSettingOrNull3 = konfigDatei.GetSettingOrNULL(BereichPOSITION, y);
+                string posX = konfigDatei.GetSettingOrNULL(BereichPOSITION, x);
+                string posY = konfigDatei.GetSettingOrNULL(BereichPOSITION, y);
                 // Location is set only when both X and Y are present. If either key is missing,
                 // the whole location is left unset, while height and width are handled
                 // independently of each other.
-                if (getSettingOrNull2 != null && getSettingOrNull3 != null)
+                if (posX != null && posY != null)
                 {
-                    int tX = Converting.ConvertToInt32(getSettingOrNull2);
-                    int tY = Converting.ConvertToInt32(getSettingOrNull3);
+                    int tX = Converting.ConvertToInt32(posX);
+                    int tY = Converting.ConvertToInt32(posY);
                     fp.Location = new Point(tX, tY);
                 }
 

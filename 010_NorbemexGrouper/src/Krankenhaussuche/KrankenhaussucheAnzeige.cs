@@ -471,11 +471,11 @@ namespace Norbemex.Grouper.Krankenhaussuche
 
         private void WertSetzenFuerTextBox(string columnName, string value)
         {
-            foreach (var flpAprt in flpFilter.Controls)
+            foreach (var flpFilterControl in flpFilter.Controls)
             {
-                foreach (var flpCNext in ((Panel)flpAprt).Controls)
+                foreach (var innerControl in ((Panel)flpFilterControl).Controls)
                 {
-                    if (flpCNext is TextBox tb && Converting.ConvertToString(tb.Tag).Equals(columnName))
+                    if (innerControl is TextBox tb && Converting.ConvertToString(tb.Tag).Equals(columnName))
                     {
                         tb.Text = value;
                         return;
@@ -692,11 +692,11 @@ namespace Norbemex.Grouper.Krankenhaussuche
 
         private void ClearFilter()
         {
-            foreach (var flpAprt in flpFilter.Controls)
+            foreach (var flpFilterControl in flpFilter.Controls)
             {
-                foreach (var flpCNext in ((Panel)flpAprt).Controls)
+                foreach (var innerControl in ((Panel)flpFilterControl).Controls)
                 {
-                    if (flpCNext is TextBox tb)
+                    if (innerControl is TextBox tb)
                     {
                         tb.Text = string.Empty;
                     }

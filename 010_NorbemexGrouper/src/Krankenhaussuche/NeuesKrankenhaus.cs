@@ -214,9 +214,9 @@ namespace Norbemex.Grouper.Krankenhaussuche
                     FehlerZuruecksetzen();
 
                     KrankenhausInfo kh = GetKrankenhausdaten();
-                    string error2;
+                    string meldung;
                     // The out message is only shown when the hospital already exists.
-                    if (!_stammStammdaten.KrankenhausExists(kh, out error2))
+                    if (!_stammStammdaten.KrankenhausExists(kh, out meldung))
                     {
                         _stammStammdaten.KrankenhausHinzufuegen(kh);
                         MessageBox.Show("Das Krankenhaus wurde erfolgreich hinzugefügt", Konfigurationen.GetDrgNameUndVersion,
@@ -232,7 +232,7 @@ namespace Norbemex.Grouper.Krankenhaussuche
                     }
                     else
                     {
-                        MessageBox.Show(error2, Konfigurationen.GetDrgNameUndVersion, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                        MessageBox.Show(meldung, Konfigurationen.GetDrgNameUndVersion, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     }
                 }
                 else

@@ -67,9 +67,9 @@ namespace Norbemex.Grouper.ProgrammStartEnde
         public static string GetArgsAsString(string[] args)
         {
             var result = " ";
-            foreach (string temp in args)
+            foreach (string arg in args)
             {
-                result += $" args{Array.IndexOf(args, temp)}: '{temp}' ";
+                result += $" args{Array.IndexOf(args, arg)}: '{arg}' ";
             }
 
             return result;

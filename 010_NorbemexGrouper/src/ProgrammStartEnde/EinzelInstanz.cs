@@ -34,10 +34,10 @@ namespace Norbemex.Grouper.ProgrammStartEnde
         /// <summary>
         /// ermittelt den Besitzer des mehrfach zu startenden Programms
         /// </summary>
-        private static string GetUser(string id, string user)
+        private static string GetUser(string programmName, string user)
         {
-            string temp = GetProcessOwner(id);
-            return temp == user ? user : temp;
+            string besitzer = GetProcessOwner(programmName);
+            return besitzer == user ? user : besitzer;
         }
 
         private static string GetUserNameWithDomain()

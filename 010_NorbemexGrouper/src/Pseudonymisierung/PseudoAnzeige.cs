@@ -236,7 +236,7 @@ namespace Norbemex.Grouper.Pseudonymisierung
                         // The fourth argument to Pseudonymisieren starts here and rises by one for
                         // every list position, found or not. So entry i always gets 10000000 + i;
                         // for example, the third entry gets 10000002.
-                        int x = 10000000;
+                        int pseudoFallnummer = 10000000;
                         bool ersteDatei = true;
                         for (int i=0; i<fallnummerListe.Count; i++ )
                         {
@@ -249,7 +249,7 @@ namespace Norbemex.Grouper.Pseudonymisierung
                             {
                                 int dummy1;
                                 DataSet dsFalldaten = quelle.GetCaseNr(caseNr.Value + 1, out dummy1, null, false, _isPlus);
-                                PseudoFunktionen.Pseudonymisieren(dsFalldaten, eingabe, _worker, x);
+                                PseudoFunktionen.Pseudonymisieren(dsFalldaten, eingabe, _worker, pseudoFallnummer);
 
                                 // Only the first found list position calls ErzeugeCsvDatei with
                                 // the last two flags false, true. Every later position uses
@@ -275,7 +275,7 @@ namespace Norbemex.Grouper.Pseudonymisierung
 
                             // This increment sits outside the found check, so a missing case still
                             // uses up its number and later entries keep their value.
-                            x = x + 1;
+                            pseudoFallnummer = pseudoFallnummer + 1;
                         }
                     }
                     else
@@ -294,9 +294,9 @@ namespace Norbemex.Grouper.Pseudonymisierung
                     // This runs after the CSV loop on purpose. When the input folder holds a
                     // krankenhaus.csv, it overwrites the one ErzeugeCsvDatei just wrote. When the
                     // input folder has none, the generated file stays.
-                    const string s2 = "krankenhaus.csv";
-                    string filePathIn = PseudoFunktionen.GetFilePath(eingabe.Eingabepfad, s2);
-                    string filePathOut = PseudoFunktionen.GetFilePath(eingabe.Ausgabepfad, s2);
+                    const string krankenhausDatei = "krankenhaus.csv";
+                    string filePathIn = PseudoFunktionen.GetFilePath(eingabe.Eingabepfad, krankenhausDatei);
+                    string filePathOut = PseudoFunktionen.GetFilePath(eingabe.Ausgabepfad, krankenhausDatei);
                     if (File.Exists(filePathIn)) File.Copy(filePathIn, filePathOut, true);
                 };
 
@@ -360,7 +360,7 @@ namespace Norbemex.Grouper.Pseudonymisierung
 
                     // Numbering works as in DoWork: position i gets 10000000 + i, even when the
                     // load at that position fails.
-                    int x = 10000000;
+                    int pseudoFallnummer = 10000000;
                     bool ersteDatei = true;
                     for (int i = 0; i < maxFaelle; i++)
                     {
@@ -373,7 +373,7 @@ namespace Norbemex.Grouper.Pseudonymisierung
                         if (ok)
                         {
                             //Pseudonymisieren
-                            PseudoFunktionen.Pseudonymisieren(falldaten, eingabe, null, x);
+                            PseudoFunktionen.Pseudonymisieren(falldaten, eingabe, null, pseudoFallnummer);
 
                             //Schreiben
                             if (ersteDatei)
@@ -413,7 +413,7 @@ namespace Norbemex.Grouper.Pseudonymisierung
                             }
                         }
 
-                        x = x + 1;
+                        pseudoFallnummer = pseudoFallnummer + 1;
                     }
                 };
 

@@ -256,8 +256,8 @@ namespace Norbemex.Grouper.UserControls
     {
       // For §21 grouping only CSV files are offered.
       string filter = rbGroup21.Checked ? "|*.csv" : "Alle Dateien |*.*";
-      Batch.OpenFileDialog("Quelldatei", filter, out string ariPath);
-      tbQuell.Text = ariPath;
+      Batch.OpenFileDialog("Quelldatei", filter, out string pfad);
+      tbQuell.Text = pfad;
 
       // Picking a Fall.csv source switches the variant to §21 grouping.
       if(Batch.EndsTextWithFallCsv(tbQuell.Text))
@@ -271,16 +271,16 @@ namespace Norbemex.Grouper.UserControls
 
     void btnZielSuche_Click(object sender, EventArgs e)
     {
-      if (Batch.OpenSaveDialog(out string ariPath))
+      if (Batch.OpenSaveDialog(out string pfad))
       {
-        tbZiel.Text = ariPath;
+        tbZiel.Text = pfad;
       }
     }
 
     void btnKonfSuche_Click(object sender, EventArgs e)
     {
-      Batch.OpenFileDialog("Konfigurationsdatei", "", out string ariPath);
-      tbKonf.Text = ariPath;
+      Batch.OpenFileDialog("Konfigurationsdatei", "", out string pfad);
+      tbKonf.Text = pfad;
     }
 
     private void btnOk_Click(object sender, EventArgs e)
@@ -297,13 +297,13 @@ namespace Norbemex.Grouper.UserControls
       }
       else if (rbGroup21.Checked)
       {
-        string str = string.Empty;
+        string meldung = string.Empty;
         string dir = Path.GetDirectoryName(tbQuell.Text);
         // §21 grouping only starts when all required §21 files are present in the source file's
         // directory.
-        if (!Funktionen.AlleP21DatenFuerBatchVorhanden(dir, out str))
+        if (!Funktionen.AlleP21DatenFuerBatchVorhanden(dir, out meldung))
         {
-          MessageBox.Show(str, Konfigurationen.GetDrgNameUndVersion, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+          MessageBox.Show(meldung, Konfigurationen.GetDrgNameUndVersion, MessageBoxButtons.OK, MessageBoxIcon.Warning);
         }
         else
         {

@@ -311,28 +311,28 @@ namespace Norbemex.Grouper.UserControls
                 return;
             }
 
-            var color2 = ColorTranslator.FromHtml(Konfigurationen.Farben.DataGridView.DatenzeileInaktiv);
-            dgvEnt.Rows[rowIndex].DefaultCellStyle.BackColor = color2;
-            dgvEnt.Rows[rowIndex].DefaultCellStyle.ForeColor = FarbenFunktion.HellDunkelAusgleich(color2) > 130 ? Color.Black : Color.White;
+            var colorInaktiv = ColorTranslator.FromHtml(Konfigurationen.Farben.DataGridView.DatenzeileInaktiv);
+            dgvEnt.Rows[rowIndex].DefaultCellStyle.BackColor = colorInaktiv;
+            dgvEnt.Rows[rowIndex].DefaultCellStyle.ForeColor = FarbenFunktion.HellDunkelAusgleich(colorInaktiv) > 130 ? Color.Black : Color.White;
 
             var found = false;
             // The entered row is compared with the first generated row that has the same key.
             // Differing von, bis, ToB, Anzahl or E-Betrag cells are marked, and a differing
             // E-Betrag also marks G-Betrag. A row without a generated counterpart is marked as a
             // whole.
-            foreach (DataGridViewRow row1 in dgvGenEnt.Rows)
+            foreach (DataGridViewRow rowGenEnt in dgvGenEnt.Rows)
             {
-                var value1 = dgvEnt.Rows[rowIndex].Cells[1].Value;
-                if (value1 == null || !value1.Equals(row1.Cells[1].Value))
+                var entgelt = dgvEnt.Rows[rowIndex].Cells[1].Value;
+                if (entgelt == null || !entgelt.Equals(rowGenEnt.Cells[1].Value))
                     continue;
 
                 found = true;
 
-                HighlightRow(dgvEnt.Rows[rowIndex].Cells[3], row1.Cells[3], color2);
-                HighlightRow(dgvEnt.Rows[rowIndex].Cells[4], row1.Cells[4], color2);
-                HighlightRow(dgvEnt.Rows[rowIndex].Cells[5], row1.Cells[5], color2);
-                HighlightRow(dgvEnt.Rows[rowIndex].Cells[6], row1.Cells[6], color2);
-                HighlightRow(dgvEnt.Rows[rowIndex].Cells[7], row1.Cells[7], color2, dgvEnt.Rows[rowIndex].Cells[8]);
+                HighlightRow(dgvEnt.Rows[rowIndex].Cells[3], rowGenEnt.Cells[3], colorInaktiv);
+                HighlightRow(dgvEnt.Rows[rowIndex].Cells[4], rowGenEnt.Cells[4], colorInaktiv);
+                HighlightRow(dgvEnt.Rows[rowIndex].Cells[5], rowGenEnt.Cells[5], colorInaktiv);
+                HighlightRow(dgvEnt.Rows[rowIndex].Cells[6], rowGenEnt.Cells[6], colorInaktiv);
+                HighlightRow(dgvEnt.Rows[rowIndex].Cells[7], rowGenEnt.Cells[7], colorInaktiv, dgvEnt.Rows[rowIndex].Cells[8]);
 
                 break;
             }
@@ -342,21 +342,21 @@ namespace Norbemex.Grouper.UserControls
         }
 
         #region PRIVATE
-        private void HighlightRow(DataGridViewCell cell, DataGridViewCell cellGenEnt, Color color, DataGridViewCell cell2 = null)
+        private void HighlightRow(DataGridViewCell cell, DataGridViewCell cellGenEnt, Color color, DataGridViewCell cellGBetrag = null)
         {
             var value = cell.Value;
             // An empty entered cell counts as matching and is not marked.
             if (value != null && !value.Equals(cellGenEnt.Value))
             {
                 cell.Style.ForeColor = Konstanten.FarbeWochenendeFeiertag;
-                if(cell2 != null)
-                    cell2.Style.ForeColor = Konstanten.FarbeWochenendeFeiertag;
+                if(cellGBetrag != null)
+                    cellGBetrag.Style.ForeColor = Konstanten.FarbeWochenendeFeiertag;
             }
             else
             {
                 cell.Style.ForeColor = FarbenFunktion.HellDunkelAusgleich(color) > 130 ? Color.Black : Color.White;
-                if (cell2 != null)
-                    cell2.Style.ForeColor = FarbenFunktion.HellDunkelAusgleich(color) > 130 ? Color.Black : Color.White;
+                if (cellGBetrag != null)
+                    cellGBetrag.Style.ForeColor = FarbenFunktion.HellDunkelAusgleich(color) > 130 ? Color.Black : Color.White;
             }
         }
 
@@ -893,8 +893,8 @@ namespace Norbemex.Grouper.UserControls
             if (!ZelleWurdeBearbeitet(rowIndex, columnIndex))
                 return EnumErgebnis.Nichts;
 
-            var tmp = Converting.ConvertObjectToDateTime(datum);
-            if (!tmp.HasValue)
+            var eingegebenesDatum = Converting.ConvertObjectToDateTime(datum);
+            if (!eingegebenesDatum.HasValue)
             {
                 dgvEnt.CancelEdit();
                 return EnumErgebnis.NichtOk;
@@ -902,8 +902,8 @@ namespace Norbemex.Grouper.UserControls
 
             // Validation runs before CellEndEdit. The dd.MM.yyyy text is kept here and written by
             // NeuesDatumSetzen, while the main form gets the yyyyMMdd form.
-            _neuesDatum = tmp.Value.ToString("dd.MM.yyyy");
-            datumEnglisch = tmp.Value.ToString("yyyyMMdd");
+            _neuesDatum = eingegebenesDatum.Value.ToString("dd.MM.yyyy");
+            datumEnglisch = eingegebenesDatum.Value.ToString("yyyyMMdd");
             return EnumErgebnis.Ok;
         }
 

@@ -428,25 +428,25 @@ public partial class DataGridViewOps : UserControl
                 {
                     #region es folgt die Logik für die OK Spalte
 
-                    int flag = GetFlagOrDefault(Converting.ConvertToString(dt.Rows[row][5]));
+                    int gueltigFlag = GetFlagOrDefault(Converting.ConvertToString(dt.Rows[row][5]));
 
                     #endregion
 
                     #region es folgt die Logik für die Relevant Spalte
 
-                    int flag1 = GetFlagOrDefault(Converting.ConvertToString(dt.Rows[row][7]));
+                    int relevantFlag = GetFlagOrDefault(Converting.ConvertToString(dt.Rows[row][7]));
 
                     #endregion
 
                     #region es folgt die Logik für die OR Spalte
 
-                    int flag2 = GetOrIntValue(dt.Rows[row][6].ToString());
+                    int orFlag = GetOrIntValue(dt.Rows[row][6].ToString());
 
                     #endregion
 
-                    SetzteProzedurGueltig(flag, row);
-                    SetzteProzedurRelevant(flag1, row);
-                    SetzteProzedurOr(flag2, row);
+                    SetzteProzedurGueltig(gueltigFlag, row);
+                    SetzteProzedurRelevant(relevantFlag, row);
+                    SetzteProzedurOr(orFlag, row);
                 }
                 else
                 {

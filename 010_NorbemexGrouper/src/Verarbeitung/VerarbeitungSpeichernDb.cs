@@ -219,7 +219,7 @@ namespace Norbemex.Grouper.Verarbeitung
 
                     _beginnGroup.GetGrouperErgebnisse(benutzereingabe, fallart, _p21);
 
-                    var base53 = new FallMerkmal
+                    var fallMerkmal = new FallMerkmal
                     {
                         Ik = Converting.ConvertToString(benutzereingabe.Tables["Fall"].Rows[0][0]),
                         Fallnummer = Converting.ConvertToString(benutzereingabe.Tables["Fall"].Rows[0][3]),
@@ -231,7 +231,7 @@ namespace Norbemex.Grouper.Verarbeitung
                     // Each case gets its own transaction. A failed save rolls back only this case
                     // and ends the loop, while earlier cases stay saved.
                     _fallStammdaten.DbVerbindung.BeginnTransaction();
-                    if (!FalldatenDbFunktionen.SaveInDb(out error, true, benutzereingabe, _fallStammdaten, base53, _isPlus))
+                    if (!FalldatenDbFunktionen.SaveInDb(out error, true, benutzereingabe, _fallStammdaten, fallMerkmal, _isPlus))
                     {
                         _fallStammdaten.DbVerbindung.RollbackTransaction();
                         Error = error;

@@ -167,10 +167,10 @@ namespace Norbemex.Grouper.Zusammenführung {
             // Ergebnis is read even when the dialog was not shown, so in that case the form's
             // initial value is returned. The form is dropped so the next call builds a fresh one.
             // Once the target file is deleted here, the import methods can no longer load it.
-            var reps = _frmAnzeige.Ergebnis;
+            var ergebnis = _frmAnzeige.Ergebnis;
             _frmAnzeige = null;
             File.Delete(_zielDatei);
-            return reps;
+            return ergebnis;
         }
 
         /// <summary>
@@ -247,10 +247,10 @@ namespace Norbemex.Grouper.Zusammenführung {
                         zusammengefasst.Add(zusammengefasstesMerkmal.Fallnummer);
                     }
                 }
-                string error2;
-                // error2 is not evaluated; success is judged only by whether the Fall table holds
+                string ladefehler;
+                // ladefehler is not evaluated; success is judged only by whether the Fall table holds
                 // a row afterwards.
-                p21.LoadGrp(_zielDatei, false, null, out error2, true); // zusammengeführte Fall wird geladen p21.DsFalldaten wird neu befüllt
+                p21.LoadGrp(_zielDatei, false, null, out ladefehler, true); // zusammengeführte Fall wird geladen p21.DsFalldaten wird neu befüllt
                 if (p21.DsFalldaten.Tables["Fall"].Rows.Count > 0) {
                     // The new key comes from the first Fall row: column 0 IK, 1 discharging site,
                     // 2 Entgeltbereich, 3 case number. This matches the order of the case
@@ -308,8 +308,8 @@ namespace Norbemex.Grouper.Zusammenführung {
                         zusammengefasst.Add(zusammengefasstesMerkmal.Fallnummer);
                     }
                 }
-                string error2;
-                p21.LoadGrp(_zielDatei, false, null, out error2, false);
+                string ladefehler;
+                p21.LoadGrp(_zielDatei, false, null, out ladefehler, false);
                 // The merged case is taken from the last Fall row, so LoadGrp must append it after
                 // the remaining cases. Column 3 is the case number.
                 neueFallnummer = Converting.ConvertToString(p21.DsFalldaten.Tables["Fall"].Rows[(p21.FallAnzahl() - 1)][3]);
