@@ -274,11 +274,11 @@ namespace Norbemex.Grouper.P21Filtern
         {
             try
             {
-                var dialog = Common.Funktionen.Funktionen.OpenFileDialog("");
+                var pfad = Common.Funktionen.Funktionen.OpenFileDialog("");
                 // An empty result leaves the earlier path in the text box unchanged.
-                if (String.IsNullOrEmpty(dialog)) return;
+                if (String.IsNullOrEmpty(pfad)) return;
 
-                tbDatei.Text = dialog;
+                tbDatei.Text = pfad;
             }
             catch (Exception e1)
             {

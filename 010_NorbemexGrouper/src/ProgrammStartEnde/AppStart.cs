@@ -224,22 +224,22 @@ namespace Norbemex.Grouper.ProgrammStartEnde
 
             // The home variable must be set; a null value makes Path.Combine throw, and nothing
             // here catches it. A missing file counts as success.
-            var grouperDatei = Path.Combine(Environment.GetEnvironmentVariable(Konstanten.DrgHomeEnviromentName), grouper.GetGetdrgFilename());
-            if (!File.Exists(grouperDatei))
+            var getdrgDatei = Path.Combine(Environment.GetEnvironmentVariable(Konstanten.DrgHomeEnviromentName), grouper.GetGetdrgFilename());
+            if (!File.Exists(getdrgDatei))
                 return true;
 
-            var getdrg = Path.Combine(appPath, grouper.GetGrouperFilename());
+            var grouperDll = Path.Combine(appPath, grouper.GetGrouperFilename());
 
             if (!Common.Funktionen.Funktionen.IsOsUnix())
             {
-                var group64Bit = Common.Funktionen.Funktionen.UnmanagedDllIs64Bit(grouperDatei);
-                var getdrg64Bit = Common.Funktionen.Funktionen.UnmanagedDllIs64Bit(getdrg);
+                var getdrgDatei64Bit = Common.Funktionen.Funktionen.UnmanagedDllIs64Bit(getdrgDatei);
+                var grouperDll64Bit = Common.Funktionen.Funktionen.UnmanagedDllIs64Bit(grouperDll);
 
                 // Only the two files are compared with each other, not with the bitness of the
                 // running process.
-                if (group64Bit != getdrg64Bit)
+                if (getdrgDatei64Bit != grouperDll64Bit)
                 {
-                    error = "Die Datei " + grouperDatei + " und die Datei " + getdrg +
+                    error = "Die Datei " + getdrgDatei + " und die Datei " + grouperDll +
                             " liegen in unterscheidlichen Bit Varianten vor." + Environment.NewLine +
                             "Das Programm wird beendet.";
                     exitCode = ExitCodes.VerschiedeneBitVarianten;

@@ -49,8 +49,8 @@ namespace Norbemex.Grouper.Simulierung
                 dgvEnt.Rows.Clear();
                 // The result is true when no supplementary fee row was found, and then the fee
                 // panel is collapsed. Rows are appended, which is why the grid was cleared first.
-                bool allesEntgelte = AlleZusatzentgelteHinzufuegen(grpErgebnis.Tables["Ent_grp"], Converting.ConvertToString(aktuellerFall.Tables["Fall_gen"].Rows[0][2]));
-                if (!allesEntgelte)
+                bool keineZusatzentgelte = AlleZusatzentgelteHinzufuegen(grpErgebnis.Tables["Ent_grp"], Converting.ConvertToString(aktuellerFall.Tables["Fall_gen"].Rows[0][2]));
+                if (!keineZusatzentgelte)
                 {
                     // Grid rows are matched to table rows by the table row index stored when the
                     // grid row was added, otherwise by grid index. Grid rows beyond the table's
@@ -58,9 +58,9 @@ namespace Norbemex.Grouper.Simulierung
                     FuelleBezeichnungInTabelle(dgvEnt, "Ent_grp", 1, 12);
                 }
 
-                splitContainer.Panel2Collapsed = allesEntgelte;
+                splitContainer.Panel2Collapsed = keineZusatzentgelte;
 
-                if (!allesEntgelte)
+                if (!keineZusatzentgelte)
                 {
                     SetSplitterDistance();
                 }

@@ -59,12 +59,12 @@ namespace Norbemex.Grouper.Sortieren
         public void Sortieren(Action<DataTable, int> dataGridViewFuellen, string tabelle, int grouperJahr, bool isPlus)
         {
             var sortOrder = GetSortOrder();
-            var destination = sortOrder == SortOrder.Ascending ? " asc" : " desc";
+            var richtung = sortOrder == SortOrder.Ascending ? " asc" : " desc";
             // The brackets are needed because the column names contain hyphens and spaces. Example
-            // result: "[Entgeltart]  desc", with a double space because destination starts with a
+            // result: "[Entgeltart]  desc", with a double space because richtung starts with a
             // blank.
-            var source = "[" + GetEntTableSpalteAusViewSpalte(tabelle) + "] " + destination;
-            SortDataTable(DsFall, tabelle, source, false);
+            var sortierung = "[" + GetEntTableSpalteAusViewSpalte(tabelle) + "] " + richtung;
+            SortDataTable(DsFall, tabelle, sortierung, false);
             // The grid is cleared before it is refilled from the now reordered table; otherwise
             // old rows would remain.
             DgvEnt.DataGridViewBereinigen(isPlus, true);
@@ -82,9 +82,9 @@ namespace Norbemex.Grouper.Sortieren
         public bool Sortieren(Func<DataTable, string, bool> dataGridViewFuellen, string entgeltbereich, string tabelle)
         {
             var sortOrder = GetSortOrder();
-            var destination = sortOrder == SortOrder.Ascending ? " asc" : " desc";
-            var source = "[" + GetEntTableSpalteAusViewSpalte(tabelle) + "] " + destination;
-            SortDataTable(DsFall, tabelle, source, false);
+            var richtung = sortOrder == SortOrder.Ascending ? " asc" : " desc";
+            var sortierung = "[" + GetEntTableSpalteAusViewSpalte(tabelle) + "] " + richtung;
+            SortDataTable(DsFall, tabelle, sortierung, false);
             // This overload clears the rows directly rather than through DgvEnt, so it also works
             // when DgvEnt is null.
             View.Rows.Clear();

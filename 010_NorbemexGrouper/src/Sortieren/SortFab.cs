@@ -50,16 +50,16 @@ namespace Norbemex.Grouper.Sortieren
         public void Sortieren(Action<DataTable> dataGridViewFuellen, Action<DataTable, DataTable> flagsSetzen)
         {
             var sortOrder = GetSortOrder();
-            var destination = sortOrder == SortOrder.Ascending ? " asc" : " desc";
-            string source;
+            var richtung = sortOrder == SortOrder.Ascending ? " asc" : " desc";
+            string sortierung;
 
             // gets the tablename from the dgv spaltenindex
-            source = $"[{GetFabTableSpalteAusViewSpalte(out var grp)}] {destination}";
+            sortierung = $"[{GetFabTableSpalteAusViewSpalte(out var grp)}] {richtung}";
 
             // should the normal table be sorted?
             if (!grp)
             {
-                SortDataTable(DsFall, "Fab", source, true);
+                SortDataTable(DsFall, "Fab", sortierung, true);
                 // DsFallGrp is passed even when it is null, for cases without a grouping result.
                 SortZweiteTabelle(DsFall.Tables["Fab"], DsFallGrp, "Fab_grp");
             }
@@ -71,7 +71,7 @@ namespace Norbemex.Grouper.Sortieren
                 if (DsFallGrp == null)
                     return;
 
-                SortDataTable(DsFallGrp, "Fab_grp", source, true);
+                SortDataTable(DsFallGrp, "Fab_grp", sortierung, true);
                 SortZweiteTabelle(DsFallGrp.Tables["Fab_grp"], DsFall, "Fab");
             }
 

@@ -52,8 +52,8 @@ namespace Norbemex.Grouper.Sortieren
         {
             var kgwAdrg = 0;
             var sortOrder = GetSortOrder();
-            var destination = sortOrder == SortOrder.Ascending ? " asc" : " desc";
-            var source = "[" + GetIcdTableSpalteAusViewSpalte(out var grp) + "] " + destination;
+            var richtung = sortOrder == SortOrder.Ascending ? " asc" : " desc";
+            var sortierung = "[" + GetIcdTableSpalteAusViewSpalte(out var grp) + "] " + richtung;
             // This is read before the grp check, so a grouped case must have at least one Fall_grp
             // row. Convert.ToInt16 throws on non-numeric text or values outside -32768..32767.
             if (DsFallGrp != null)
@@ -68,7 +68,7 @@ namespace Norbemex.Grouper.Sortieren
                     return;
 
                 // icd_grp-Tabelle wird nach Spalte sortiert
-                SortDataTable(DsFallGrp, "Icd_grp", source, true);
+                SortDataTable(DsFallGrp, "Icd_grp", sortierung, true);
 
                 // Falldatensatz wird nun parallel zu fallgrp_datensatz sortiert
                 SortZweiteTabelle(DsFallGrp.Tables["Icd_grp"], DsFall, "Icd");
@@ -77,7 +77,7 @@ namespace Norbemex.Grouper.Sortieren
             {
                 // icd-Tabelle wird nach Spalte sortiert
                 if (DsFall != null)
-                    SortDataTable(DsFall, "Icd", source, true);
+                    SortDataTable(DsFall, "Icd", sortierung, true);
 
                 // falls gruppiert wurde, wird nun parallel zu icd_datensatz sortiert
                 if (DsFallGrp != null && DsFall != null)

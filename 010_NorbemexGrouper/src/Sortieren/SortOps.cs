@@ -50,18 +50,18 @@ namespace Norbemex.Grouper.Sortieren
         public void Sortieren(Action<DataTable> dataGridViewFuellen, Action<DataTable, DataTable> flagsSetzen)
         {
             var sortOrder = GetSortOrder();
-            var destination = sortOrder == SortOrder.Ascending ? " asc" : " desc";
-            string source;
+            var richtung = sortOrder == SortOrder.Ascending ? " asc" : " desc";
+            string sortierung;
 
             // gets the tablename from the dgv spaltenindex
-            source = "[" + GetOpsTableSpalteAusViewSpalte(out var grp) + "] " + destination;
+            sortierung = "[" + GetOpsTableSpalteAusViewSpalte(out var grp) + "] " + richtung;
 
             // should the normal table be sorted?
             if (!grp)
             {
                 // On this path, DsFall must not be null, and DsFallGrp may be null when it reaches
                 // SortZweiteTabelle.
-                SortDataTable(DsFall, "Ops", source, true);
+                SortDataTable(DsFall, "Ops", sortierung, true);
                 SortZweiteTabelle(DsFall.Tables["Ops"], DsFallGrp, "Ops_grp");
             }
             // or the grouper tables
@@ -72,7 +72,7 @@ namespace Norbemex.Grouper.Sortieren
                 if (DsFallGrp == null)
                     return;
 
-                SortDataTable(DsFallGrp, "Ops_grp", source, true);
+                SortDataTable(DsFallGrp, "Ops_grp", sortierung, true);
                 SortZweiteTabelle(DsFallGrp.Tables["Ops_grp"], DsFall, "Ops");
             }
 

@@ -228,13 +228,13 @@ namespace Norbemex.Grouper.UserControls
         return;
       }
 
-      string drgHome = Konstanten.DrgParam;
-      if (string.IsNullOrEmpty(drgHome))
+      string drgParam = Konstanten.DrgParam;
+      if (string.IsNullOrEmpty(drgParam))
       {
         return;
       }
 
-      string datei = Path.Combine(drgHome, "getdrg21grp.ini");
+      string datei = Path.Combine(drgParam, "getdrg21grp.ini");
 
       // A §21 grouping chosen automatically from a Fall.csv source keeps a configuration path
       // already entered. A manual choice always replaces it with the ini file, if that file

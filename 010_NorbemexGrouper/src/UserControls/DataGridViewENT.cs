@@ -1040,20 +1040,20 @@ namespace Norbemex.Grouper.UserControls
                 dgvEnt[3, rowIndex].Value =
                     dAufnahmedatum.Value.ToString("dd.MM.yyyy");
 
-            var diagnosedatum = Converting.ConvertObjectToDateTime(bis);
-            if (diagnosedatum.HasValue)
+            var dEntlassungsdatum = Converting.ConvertObjectToDateTime(bis);
+            if (dEntlassungsdatum.HasValue)
             {
                 // The end date is the day before discharge, unless admission and discharge fall on
                 // the same day. Example: admission on day d and discharge on day d+3 give bis d+2.
                 if (dAufnahmedatum != null)
                     dgvEnt[4, rowIndex].Value =
                         dAufnahmedatum.Value.Date ==
-                        diagnosedatum.Value.Date
-                            ? diagnosedatum.Value.ToString("dd.MM.yyyy")
-                            : diagnosedatum.Value.AddDays(-1)
+                        dEntlassungsdatum.Value.Date
+                            ? dEntlassungsdatum.Value.ToString("dd.MM.yyyy")
+                            : dEntlassungsdatum.Value.AddDays(-1)
                                 .ToString("dd.MM.yyyy");
                 else
-                    dgvEnt[4, rowIndex].Value = diagnosedatum.Value.AddDays(-1)
+                    dgvEnt[4, rowIndex].Value = dEntlassungsdatum.Value.AddDays(-1)
                         .ToString("dd.MM.yyyy");
             }
 

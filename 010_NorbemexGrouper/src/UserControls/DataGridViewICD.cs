@@ -338,17 +338,17 @@ namespace Norbemex.Grouper.UserControls
             {
                 ucDgvICD[11, rowIndex].Value = Resources.checkbox;
                 ucDgvICD[11, rowIndex].Tag = true;
-                var hex = ColorTranslator.FromHtml(Konfigurationen.Farben.DataGridView.Datenzeile);
-                ucDgvICD.Rows[rowIndex].DefaultCellStyle.BackColor = hex;
-                ucDgvICD.Rows[rowIndex].DefaultCellStyle.ForeColor = FarbenFunktion.HellDunkelAusgleich(hex) > 130 ? Color.Black : Color.White;
+                var farbe = ColorTranslator.FromHtml(Konfigurationen.Farben.DataGridView.Datenzeile);
+                ucDgvICD.Rows[rowIndex].DefaultCellStyle.BackColor = farbe;
+                ucDgvICD.Rows[rowIndex].DefaultCellStyle.ForeColor = FarbenFunktion.HellDunkelAusgleich(farbe) > 130 ? Color.Black : Color.White;
             }
             else
             {
                 ucDgvICD[11, rowIndex].Value = Resources.checkbox_unchecked;
                 ucDgvICD[11, rowIndex].Tag = false;
-                var hex = ColorTranslator.FromHtml(Konfigurationen.Farben.DataGridView.DatenzeileInaktiv);
-                ucDgvICD.Rows[rowIndex].DefaultCellStyle.BackColor = hex;
-                ucDgvICD.Rows[rowIndex].DefaultCellStyle.ForeColor = FarbenFunktion.HellDunkelAusgleich(hex) > 130 ? Color.Black : Color.White;
+                var farbe = ColorTranslator.FromHtml(Konfigurationen.Farben.DataGridView.DatenzeileInaktiv);
+                ucDgvICD.Rows[rowIndex].DefaultCellStyle.BackColor = farbe;
+                ucDgvICD.Rows[rowIndex].DefaultCellStyle.ForeColor = FarbenFunktion.HellDunkelAusgleich(farbe) > 130 ? Color.Black : Color.White;
             }
         }
 
@@ -1360,10 +1360,10 @@ namespace Norbemex.Grouper.UserControls
                     // Sorting rebuilds the rows, which would otherwise mark the case as changed.
                     // The flag is saved and restored around the sort. The delete and mapping
                     // columns are not sortable.
-                    bool enableEvent = FallAenderung;
+                    bool fallAenderungVorher = FallAenderung;
                     StarteSortieren((DataGridView) sender, e.ColumnIndex);
                     ((DataGridView) sender).EndEdit();
-                    FallAenderung = enableEvent;
+                    FallAenderung = fallAenderungVorher;
                 }
             }
             catch (Exception exception)

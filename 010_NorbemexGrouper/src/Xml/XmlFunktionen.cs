@@ -555,21 +555,21 @@ namespace Norbemex.Grouper.Xml
             }
         }
 
-        private static PaymentData GetPaymentData(grouper grouper, DataSet fallGrp)
+        private static PaymentData GetPaymentData(grouper grouper, DataSet grpErg)
         {
             try
             {
                 // Everything is read from row 0 of Fall_grp and Fall, so only the first case of
                 // the result is reported.
-                string pepp = Converting.ConvertToString(fallGrp.Tables["Fall_grp"].Rows[0][(int)FallGrp.Pepp]);
-                string aufnahmegrund = Converting.ConvertToString(fallGrp.Tables["Fall"].Rows[0][(int)Fall.Aufnahmegrund]);
-                string grpVersion = Converting.ConvertToString(fallGrp.Tables["Fall_grp"].Rows[0][(int)FallGrp.Stichtag]);
+                string pepp = Converting.ConvertToString(grpErg.Tables["Fall_grp"].Rows[0][(int)FallGrp.Pepp]);
+                string aufnahmegrund = Converting.ConvertToString(grpErg.Tables["Fall"].Rows[0][(int)Fall.Aufnahmegrund]);
+                string grpVersion = Converting.ConvertToString(grpErg.Tables["Fall_grp"].Rows[0][(int)FallGrp.Stichtag]);
                 string modelName;
 
                 return new PaymentData
                 {
                     Beschreibung = "DRG-Ergebnis",
-                    Model = GetPaymentDataModel(fallGrp.Tables["Fall_grp"], out modelName),
+                    Model = GetPaymentDataModel(grpErg.Tables["Fall_grp"], out modelName),
                     Name = modelName,
                     Drg = new Drg
                     {
@@ -585,7 +585,7 @@ namespace Norbemex.Grouper.Xml
                     PeppComplete = new PeppComplete
                     {
                         Beschreibung = "PEPPComplete",
-                        PeppCompleteEntry = GetPeppCompleteEntries(grouper, fallGrp.Tables["Ent_grp"], pepp, grpVersion, aufnahmegrund).ToArray()
+                        PeppCompleteEntry = GetPeppCompleteEntries(grouper, grpErg.Tables["Ent_grp"], pepp, grpVersion, aufnahmegrund).ToArray()
                     }
                 };
             }

@@ -456,21 +456,21 @@ namespace Norbemex.Grouper.Zusammenführung {
                         dataTable.Rows[letzteZeile][7] = falldaten[0]; //IK
                     }
                     //ins DGV sollen nur Daten, die auch abgerechnet werden können
-                    string[] fehlerliste = fall[6].Split(new[] { "^" }, StringSplitOptions.None);
+                    string[] ergebnisliste = fall[6].Split(new[] { "^" }, StringSplitOptions.None);
                     // A case counts as billable when the first subfield of the result list is not
                     // empty. Only then are DRG, days, amounts and keys filled. Such a line needs
                     // at least ten ";" fields, 44 result subfields and 16 extension subfields.
-                    if ((fehlerliste.Length > 0) && (fehlerliste[0].Length > 0)) {
+                    if ((ergebnisliste.Length > 0) && (ergebnisliste[0].Length > 0)) {
                         if (dataTable.TableName == @"zusammen") { //bei mehreren Fällen befindet sich Fall-IK an anderer Stelle 
                             // For merged lines, result subfield 39 lists the source cases as
                             // IK&case-number pairs joined by "~". Column 7 gets the IKs and column
                             // 12 the case numbers in the same order, and ErmittleFallTreffer pairs
                             // them by position.
-                            dataTable.Rows[letzteZeile][7] = ErmittleIkFallnrZusammen(fehlerliste[39], 0);
-                            dataTable.Rows[letzteZeile][12] = ErmittleIkFallnrZusammen(fehlerliste[39], 1); //zwischenspeicherung Fallnummern der Quelldateien
-                            dataTable.Rows[letzteZeile][5] = fehlerliste[43]; //abzurechnende Tage
+                            dataTable.Rows[letzteZeile][7] = ErmittleIkFallnrZusammen(ergebnisliste[39], 0);
+                            dataTable.Rows[letzteZeile][12] = ErmittleIkFallnrZusammen(ergebnisliste[39], 1); //zwischenspeicherung Fallnummern der Quelldateien
+                            dataTable.Rows[letzteZeile][5] = ergebnisliste[43]; //abzurechnende Tage
                         } else {
-                            dataTable.Rows[letzteZeile][5] = fehlerliste[43]; //abzurechnende Tage
+                            dataTable.Rows[letzteZeile][5] = ergebnisliste[43]; //abzurechnende Tage
                         }
 
                         string allEntGrps = fall[9];//alle Entgeltgruppen auslesen
@@ -479,7 +479,7 @@ namespace Norbemex.Grouper.Zusammenführung {
                         dataTable.Rows[letzteZeile][4] = ErmittleKgwEntgeltAusEntGrp(allEntGrps, 5);//KGW
                         dataTable.Rows[letzteZeile][6] = ErmittleKgwEntgeltAusEntGrp(allEntGrps, 4);//Entgelt
 
-                        dataTable.Rows[letzteZeile][3] = fehlerliste[1]; // DRG
+                        dataTable.Rows[letzteZeile][3] = ergebnisliste[1]; // DRG
                         dataTable.Rows[letzteZeile][8] = falldaten[1]; //entlassender Standort
                         dataTable.Rows[letzteZeile][9] = falldaten[2];   //Entgeltbereich
                         dataTable.Rows[letzteZeile][10] = falleweiterungen[15]; //Abrechnungsart

@@ -228,12 +228,12 @@ namespace Norbemex.Grouper.Zusammenführung {
             string[] fallnummern = zeileZusammen.Cells[11].Value.ToString().Split('~');
             string[] iks = zeileZusammen.Cells[7].Value.ToString().Split('~');
             foreach (DataGridViewRow zeileVorhanden in viewVorhanden.Rows) {
-                string ikZusammen = zeileVorhanden.Cells[7].Value.ToString();
-                string fallnrZusammen = zeileVorhanden.Cells[0].Value.ToString();
+                string ikVorhanden = zeileVorhanden.Cells[7].Value.ToString();
+                string fallnrVorhanden = zeileVorhanden.Cells[0].Value.ToString();
                 for (int i = 0; i < fallnummern.Length; i++) { //fall bzw. beteiligte Fälle matchen
                     // A source row matches only when both IK and case number equal the same pair.
                     // A source row matched by several merged rows keeps the last colour.
-                    if ((iks[i] == ikZusammen) && (fallnummern[i] == fallnrZusammen)) {
+                    if ((iks[i] == ikVorhanden) && (fallnummern[i] == fallnrVorhanden)) {
                         SetStyle(zeileVorhanden, backColor);
                         treffer = true;
                     }
