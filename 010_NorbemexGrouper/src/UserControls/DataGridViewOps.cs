@@ -159,7 +159,7 @@ public partial class DataGridViewOps : UserControl
     {
         foreach (DataGridViewRow row in ucDgvOPS.Rows)
         {
-            var aktiv = bool.TryParse(ucDgvOPS[(int)EnumDataGridViewColumns.Prozeduren.Aktiv, row.Index].Tag?.ToString(), out var temp) && temp;
+            var aktiv = bool.TryParse(ucDgvOPS[(int)EnumDataGridViewColumns.Prozeduren.Aktiv, row.Index].Tag?.ToString(), out var tagAktiv) && tagAktiv;
 
             //Blockfarben setzen
             //Wochenblock
@@ -178,7 +178,7 @@ public partial class DataGridViewOps : UserControl
     {
         foreach (DataGridViewRow row in ucDgvOPS.Rows)
         {
-            var aktiv = bool.TryParse(ucDgvOPS[(int)EnumDataGridViewColumns.Prozeduren.Aktiv, row.Index].Tag?.ToString(), out var temp) && temp;
+            var aktiv = bool.TryParse(ucDgvOPS[(int)EnumDataGridViewColumns.Prozeduren.Aktiv, row.Index].Tag?.ToString(), out var tagAktiv) && tagAktiv;
 
             if (aktiv)
             {
@@ -919,7 +919,7 @@ public partial class DataGridViewOps : UserControl
 
         var wert = ucDgvOPS[columnIndex, rowIndex].EditedFormattedValue == null ? string.Empty : ucDgvOPS[columnIndex, rowIndex].EditedFormattedValue.ToString();
 
-        var aktiv = bool.TryParse(ucDgvOPS[(int)EnumDataGridViewColumns.Prozeduren.Aktiv, rowIndex].Tag?.ToString(), out var temp) && temp;
+        var aktiv = bool.TryParse(ucDgvOPS[(int)EnumDataGridViewColumns.Prozeduren.Aktiv, rowIndex].Tag?.ToString(), out var tagAktiv) && tagAktiv;
         lokalisationAnpassen(wert, rowIndex, "ops", aktiv);
 
         FallAenderung = true;
@@ -959,7 +959,7 @@ public partial class DataGridViewOps : UserControl
         // ConvertObjectToDateTime accepts is written back as dd.MM.yyyy.
         _neuesDatum = datetime.Value.ToString("dd.MM.yyyy");
 
-        var aktiv = bool.TryParse(ucDgvOPS[(int) EnumDataGridViewColumns.Prozeduren.Aktiv, rowIndex].Tag?.ToString(), out var temp) && temp;
+        var aktiv = bool.TryParse(ucDgvOPS[(int) EnumDataGridViewColumns.Prozeduren.Aktiv, rowIndex].Tag?.ToString(), out var tagAktiv) && tagAktiv;
         var hervorgehoben = EnumWochenblock.NichtHervorheben;
         if (_wochenblockVerwenden)
         {
