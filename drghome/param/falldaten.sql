@@ -1,8 +1,8 @@
--- Case database (Falldatenbank) of FallStammdaten (004), e.g. falldaten.db3 on SQLite.
+-- Case database (Falldatenbank) of FallStammdaten, e.g. falldaten.db3 on SQLite.
 -- Build: sqlite3 falldaten.db3 < falldaten.sql. The same script serves MariaDB/MySQL (ODBC path;
 -- Partition in backticks, as FallStammdaten writes it there).
 -- Tables and columns are the ones FallStammdaten's SQL names. The program reads the rows back by
--- column position (010 DbFalldaten/FalldatenDbZuDs.cs), so the column order here is part of the
+-- column position (DbFalldaten/FalldatenDbZuDs.cs), so the column order here is part of the
 -- schema: tFall follows the positions that FalldatenDbZuDs reads; every other table has its
 -- columns in the order of FallStammdaten's INSERT. Reserve1/Reserve2 in tFall only keep two
 -- positions that the program neither writes nor reads.

@@ -1,4 +1,4 @@
--- getdrg.db3: catalogue master data (SQLite), read by GetDrgStammdaten (004) and the grouper
+-- getdrg.db3: catalogue master data (SQLite), read by GetDrgStammdaten and the grouper
 -- stand-in (stubs/Grouper). Build: sqlite3 getdrg.db3 < getdrg.sql
 -- Worked out from the SQL the program runs; tables and columns are the ones it names. Where the
 -- code reads a column only by position, the name here is our own (noted at the table).

@@ -1,6 +1,6 @@
--- stamm.db3: hospital master data (SQLite), read and written by StammStammdaten (004) and read by
--- GetLG (011). Build: sqlite3 stamm.db3 < stamm.sql
--- Tables and columns are the ones the program's SQL names (see also 013 Tabellen.cs).
+-- stamm.db3: hospital master data (SQLite), read and written by StammStammdaten and read by
+-- GetLG. Build: sqlite3 stamm.db3 < stamm.sql
+-- Tables and columns are the ones the program's SQL names (see also Database/Tabellen.cs).
 -- Dates are TEXT in yyyyMMdd form: on SQLite the program writes and compares them that way.
 -- The rows are a few examples (one hospital with its base rates, one set of service groups) so
 -- that the program and its tests have something to read; they are no real master data.
@@ -34,7 +34,7 @@ INSERT INTO drgkhinkraft VALUES (260100023, 2026, '20260101');
 
 CREATE TABLE drgkhfallzahl (IK INTEGER, DRG TEXT, Jahr INTEGER, Fallzahl INTEGER);
 
--- Service groups (Leistungsgruppen, 011 GetLG): names with the default group (LG_Default = 1),
+-- Service groups (Leistungsgruppen, GetLG): names with the default group (LG_Default = 1),
 -- definitions by ICD/OPS (only those with a hierarchy row are used), groups by department.
 CREATE TABLE leistungsgruppen_bezeichnung (LG_ID TEXT, LG_TEXT TEXT, LG_Default INTEGER, Systematik TEXT,
     Systemjahr INTEGER, LB_ID TEXT, LB_TEXT TEXT, Art TEXT);

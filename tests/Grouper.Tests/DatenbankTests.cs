@@ -16,8 +16,8 @@ using Xunit;
 namespace Grouper.Tests
 {
    /// <summary>
-   /// Databases and master data: Datenbank (013) on SQLite, look-ups of 004 on the shipped schema
-   /// scripts, the case database, service groups (011) on a case the test builds.
+   /// Databases and master data: Datenbank on SQLite, master-data look-ups on the shipped schema
+   /// scripts, the case database, service groups (GetLG) on a case the test builds.
    /// </summary>
    [Collection("Umgebungsvariablen")]
    public class DatenbankTests

@@ -10,7 +10,7 @@ using Xunit;
 namespace Grouper.Tests
 {
    /// <summary>
-   /// Grouping (016 grouper), coding check (015 CoCheck) and code mapping (007 Mapping), on the
+   /// Grouping (grouper), coding check (CoCheck) and code mapping (Mapping), on the
    /// stand-ins of the native engines under stubs/ (the build puts libcodecheck.so and codeb
    /// beside the test assembly). The batch check sets DRGHOME: tests that set environment
    /// variables share the collection "Umgebungsvariablen" so they don't run at the same time.

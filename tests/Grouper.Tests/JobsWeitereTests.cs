@@ -220,7 +220,7 @@ namespace Grouper.Tests
       }
 
       /// <summary>
-      /// The licence dialog is a WPF window (008 LizenzDialogView): Mono has no WPF, so the program reports
+      /// The licence dialog is a WPF window (LizenzDialogView): Mono has no WPF, so the program reports
       /// that it could not show it, and goes on running.
       /// </summary>
       [Fact]
@@ -261,7 +261,7 @@ namespace Grouper.Tests
       }
 
       /// <summary>
-      /// Optionen: service groups (Leistungsgruppen, 011) switched on and OK. The main window gets the
+      /// Optionen: service groups (Leistungsgruppen) switched on and OK. The main window gets the
       /// Leistungsgruppen tab, which computes the case's service group when selected; the setting is written
       /// to getdrg.ini.
       /// </summary>
