@@ -13,6 +13,8 @@ using Xunit;
 
 namespace Grouper.Tests
 {
+   // Drawing with libgdiplus beside a running window of another class could corrupt its heap.
+   [Collection("Umgebungsvariablen")]
    public class LizenzDruckTests
    {
       // Lizenzierung liest Lizenz.txt neben dem Programm (AppDomain-Basisordner).
