@@ -79,7 +79,7 @@ namespace Norbemex.Grouper.Datentypen
                 types[i] = new Aus
                 {
                     IK = (int)dr[0],
-                    Ausbildungsstätte = dr.IsNull(1) ? null : (string)dr[1],
+                    Ausbildungsstätte = dr.Field<string>(1),
                     AusbildungsstättenTyp = (int)dr[2],
                     Ausbildungsplätzeinsgesamt = (int)dr[3],
                     AusbildungsplätzedesKH = (int)dr[4],

@@ -227,21 +227,21 @@ namespace Norbemex.Grouper.Datentypen
                 var row = dt.Rows[i];
                 types[i] = new Ent();
                 types[i].IK = (int)row["IK"];
-                types[i].EntlassenderStandort = row["EntlassenderStandort"] as string;
-                types[i].Entgeltbereich = row["Entgeltbereich"] as string;
-                types[i].KHinternesKennzeichen = row["KHinternesKennzeichen"] as string;
+                types[i].EntlassenderStandort = row.Field<string>("EntlassenderStandort");
+                types[i].Entgeltbereich = row.Field<string>("Entgeltbereich");
+                types[i].KHinternesKennzeichen = row.Field<string>("KHinternesKennzeichen");
                 types[i].IKderKrankenkasse = (int)row["IKderKrankenkasse"];
-                types[i].Entgeltart = row["Entgeltart"] as string;
+                types[i].Entgeltart = row.Field<string>("Entgeltart");
                 types[i].Entgeltbetrag = (double)row["Entgeltbetrag"];
-                types[i].Abrechnungvon = row["Abrechnungvon"] as string;
-                types[i].Abrechnungbis = row["Abrechnungbis"] as string;
+                types[i].Abrechnungvon = row.Field<string>("Abrechnungvon");
+                types[i].Abrechnungbis = row.Field<string>("Abrechnungbis");
                 types[i].Entgeltanzahl = (double)row["Entgeltanzahl"];
                 types[i].Fallzusammenführung = (char)row["Fallzusammenführung"];
-                types[i].Fallzusammenführungsgrund = row["Fallzusammenführungsgrund"] as string;
+                types[i].Fallzusammenführungsgrund = row.Field<string>("Fallzusammenführungsgrund");
                 types[i].TageohneBerechnungBehandlung = (int)row["TageohneBerechnungBehandlung"];
-                types[i].TagderBehandlung = row["TagderBehandlung"] as string;
+                types[i].TagderBehandlung = row.Field<string>("TagderBehandlung");
                 types[i].Kostengewicht = (double)row["Kostengewicht"];
-                types[i].EntgeltBezeichnung = row["EntgeltBezeichnung"] as string;
+                types[i].EntgeltBezeichnung = row.Field<string>("EntgeltBezeichnung");
                 types[i].EntgeltRechnungsnummer = (int)row["EntgeltRechnungsnummer"];
             }
 

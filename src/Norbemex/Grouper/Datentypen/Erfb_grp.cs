@@ -50,10 +50,10 @@ namespace Norbemex.Grouper.Datentypen
                 var row = dt.Rows[i];
                 types[i] = new Erfb_grp();
                 types[i].IK = (int)row["IK"];
-                types[i].EntlassenderStandort = row["EntlassenderStandort"] as string;
-                types[i].Entgeltbereich = row["Entgeltbereich"] as string;
-                types[i].KHinternesKennzeichen = row["KHinternesKennzeichen"] as string;
-                types[i].getroffeneBedingungen = row["getroffeneBedingungen"] as string;
+                types[i].EntlassenderStandort = row.Field<string>("EntlassenderStandort");
+                types[i].Entgeltbereich = row.Field<string>("Entgeltbereich");
+                types[i].KHinternesKennzeichen = row.Field<string>("KHinternesKennzeichen");
+                types[i].getroffeneBedingungen = row.Field<string>("getroffeneBedingungen");
             }
 
             return types;

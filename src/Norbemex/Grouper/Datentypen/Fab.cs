@@ -68,18 +68,18 @@ namespace Norbemex.Grouper.Datentypen
                 var row = dt.Rows[i];
                 types[i] = new Fab();
                 types[i].IK = (int)row["IK"];
-                types[i].EntlassenderStandort = row["EntlassenderStandort"] as string;
-                types[i].Entgeltbereich = row["Entgeltbereich"] as string;
-                types[i].KHinternesKennzeichen = row["KHinternesKennzeichen"] as string;
+                types[i].EntlassenderStandort = row.Field<string>("EntlassenderStandort");
+                types[i].Entgeltbereich = row.Field<string>("Entgeltbereich");
+                types[i].KHinternesKennzeichen = row.Field<string>("KHinternesKennzeichen");
                 types[i].StandortnummerBehandlungsort = (int)row["StandortnummerBehandlungsort"];
-                types[i].FAB = row["FAB"] as string;
-                types[i].FABAufnahmedatum = row["FABAufnahmedatum"] as string;
-                types[i].FABEntlassungsdatum = row["FABEntlassungsdatum"] as string;
+                types[i].FAB = row.Field<string>("FAB");
+                types[i].FABAufnahmedatum = row.Field<string>("FABAufnahmedatum");
+                types[i].FABEntlassungsdatum = row.Field<string>("FABEntlassungsdatum");
                 types[i].KennungIntensivbett = (char)row["KennungIntensivbett"];
-                types[i].FABBezeichnung = row["FABBezeichnung"] as string;
+                types[i].FABBezeichnung = row.Field<string>("FABBezeichnung");
                 types[i].FABIndex = (int)row["FABIndex"];
                 types[i].Fachabteilungsnummer = (int)row["Fachabteilungsnummer"];
-                types[i].TypFachabteilung = row["TypFachabteilung"] as string;
+                types[i].TypFachabteilung = row.Field<string>("TypFachabteilung");
             }
 
             return types;

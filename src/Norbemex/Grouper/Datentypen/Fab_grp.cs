@@ -57,10 +57,10 @@ namespace Norbemex.Grouper.Datentypen
                 var row = dt.Rows[i];
                 types[i] = new Fab_grp();
                 types[i].IK = (int)row["IK"];
-                types[i].EntlassenderStandort = row["EntlassenderStandort"] as string;
-                types[i].Entgeltbereich = row["Entgeltbereich"] as string;
-                types[i].KHinternesKennzeichen = row["KHinternesKennzeichen"] as string;
-                types[i].Fachabteilungsschlüssel = row["Fachabteilungsschlüssel"] as string;
+                types[i].EntlassenderStandort = row.Field<string>("EntlassenderStandort");
+                types[i].Entgeltbereich = row.Field<string>("Entgeltbereich");
+                types[i].KHinternesKennzeichen = row.Field<string>("KHinternesKennzeichen");
+                types[i].Fachabteilungsschlüssel = row.Field<string>("Fachabteilungsschlüssel");
                 types[i].Fachabteilunggruppierungsrelevant = (int)row["Fachabteilunggruppierungsrelevant"];
                 types[i].Fachabteilunggültig = (int)row["Fachabteilunggültig"];
                 types[i].FABGRPIndex = (int)row["FABGRPIndex"];

@@ -302,55 +302,55 @@ public class Fall
             // passes that check but throws InvalidCastException here. A string property that was
             // null when written is stored as DBNull and is read back as null.
             types[i].IK =  (int)row["IK"];
-            types[i].EntlassenderStandort =  row["EntlassenderStandort"] as string;
-            types[i].Entgeltbereich =  row["Entgeltbereich"] as string;
-            types[i].KHinternesKennzeichen =  row["KHinternesKennzeichen"] as string;
-            types[i].VersichertenID =  row["VersichertenID"] as string;
-            types[i].VertragskennzeichenPar64bModellvorhaben =  row["VertragskennzeichenPar64bModellvorhaben"] as string;
+            types[i].EntlassenderStandort =  row.Field<string>("EntlassenderStandort");
+            types[i].Entgeltbereich =  row.Field<string>("Entgeltbereich");
+            types[i].KHinternesKennzeichen =  row.Field<string>("KHinternesKennzeichen");
+            types[i].VersichertenID =  row.Field<string>("VersichertenID");
+            types[i].VertragskennzeichenPar64bModellvorhaben =  row.Field<string>("VertragskennzeichenPar64bModellvorhaben");
             types[i].IKderKrankenkasse =  (int)row["IKderKrankenkasse"];
             types[i].Geburtsjahr =  (int)row["Geburtsjahr"];
             types[i].Geburtsmonat =  (int)row["Geburtsmonat"];
             // Geschlecht, Aufnahmeanlass and Fallzusammenführung need a boxed char. A one-letter
             // string in the cell fails the cast.
             types[i].Geschlecht =  (char)row["Geschlecht"];
-            types[i].PLZ =  row["PLZ"] as string;
-            types[i].Wohnort =  row["Wohnort"] as string;
-            types[i].Aufnahmedatum =  row["Aufnahmedatum"] as string;
+            types[i].PLZ =  row.Field<string>("PLZ");
+            types[i].Wohnort =  row.Field<string>("Wohnort");
+            types[i].Aufnahmedatum =  row.Field<string>("Aufnahmedatum");
             types[i].Aufnahmeanlass =  (char)row["Aufnahmeanlass"];
-            types[i].Aufnahmegrund =  row["Aufnahmegrund"] as string;
+            types[i].Aufnahmegrund =  row.Field<string>("Aufnahmegrund");
             types[i].Fallzusammenführung =  (char)row["Fallzusammenführung"];
-            types[i].Fallzusammenführungsgrund =  row["Fallzusammenführungsgrund"] as string;
+            types[i].Fallzusammenführungsgrund =  row.Field<string>("Fallzusammenführungsgrund");
             types[i].Aufnahmegewicht =  (int)row["Aufnahmegewicht"];
-            types[i].Entlassungsdatum =  row["Entlassungsdatum"] as string;
-            types[i].Entlassungsgrund =  row["Entlassungsgrund"] as string;
+            types[i].Entlassungsdatum =  row.Field<string>("Entlassungsdatum");
+            types[i].Entlassungsgrund =  row.Field<string>("Entlassungsgrund");
             types[i].AlterinTagenamAufnahmetag =  (int)row["AlterinTagenamAufnahmetag"];
             types[i].AlterinJahrenamAufnahmetag =  (int)row["AlterinJahrenamAufnahmetag"];
             types[i].Beurlaubungstage =  (int)row["Beurlaubungstage"];
-            types[i].Patientennummer =  row["Patientennummer"] as string;
+            types[i].Patientennummer =  row.Field<string>("Patientennummer");
             types[i].InterkurrenteDialysen =  (int)row["InterkurrenteDialysen"];
             types[i].Beatmungsstunden =  (int)row["Beatmungsstunden"];
-            types[i].Behandlungsbeginnvorstationär =  row["Behandlungsbeginnvorstationär"] as string;
+            types[i].Behandlungsbeginnvorstationär =  row.Field<string>("Behandlungsbeginnvorstationär");
             types[i].Behandlungstagevorstationär =  (int)row["Behandlungstagevorstationär"];
-            types[i].Behandlungsendenachstationär =  row["Behandlungsendenachstationär"] as string;
+            types[i].Behandlungsendenachstationär =  row.Field<string>("Behandlungsendenachstationär");
             types[i].Behandlungstagenachstationär =  (int)row["Behandlungstagenachstationär"];
             types[i].IKVerlegungsKH =  (int)row["IKVerlegungsKH"];
             types[i].BelegungstageinanderemEntgeltbereich =  (int)row["BelegungstageinanderemEntgeltbereich"];
             types[i].BeurlaubungstagePSY =  (int)row["BeurlaubungstagePSY"];
             types[i].KennzeichenModellvorhaben =  (int)row["KennzeichenModellvorhaben"];
-            types[i].Aufnahmeuhrzeit =  row["Aufnahmeuhrzeit"] as string;
-            types[i].Entlassungsuhrzeit =  row["Entlassungsuhrzeit"] as string;
+            types[i].Aufnahmeuhrzeit =  row.Field<string>("Aufnahmeuhrzeit");
+            types[i].Entlassungsuhrzeit =  row.Field<string>("Entlassungsuhrzeit");
             // VerweildauerIntensiv is the only double column. An int or decimal cell fails this
             // unboxing.
             types[i].VerweildauerIntensiv =  (double)row["VerweildauerIntensiv"];
             types[i].VerweildauerinTagen =  (int)row["VerweildauerinTagen"];
-            types[i].Krankenhausstandortnummer =  row["Krankenhausstandortnummer"] as string;
-            types[i].Bearbeiter =  row["Bearbeiter"] as string;
-            types[i].Zeitpunkt =  row["Zeitpunkt"] as string;
-            types[i].IKAufnahmeKH =  row["IKAufnahmeKH"] as string;
-            types[i].AnzahlDialysen =  row["AnzahlDialysen"] as string;
-            types[i].Entbindungstag1 =  row["Entbindungstag1"] as string;
-            types[i].Entbindungstag2 =  row["Entbindungstag2"] as string;
-            types[i].ArbeitsunfaehigAb =  row["ArbeitsunfaehigAb"] as string;
+            types[i].Krankenhausstandortnummer =  row.Field<string>("Krankenhausstandortnummer");
+            types[i].Bearbeiter =  row.Field<string>("Bearbeiter");
+            types[i].Zeitpunkt =  row.Field<string>("Zeitpunkt");
+            types[i].IKAufnahmeKH =  row.Field<string>("IKAufnahmeKH");
+            types[i].AnzahlDialysen =  row.Field<string>("AnzahlDialysen");
+            types[i].Entbindungstag1 =  row.Field<string>("Entbindungstag1");
+            types[i].Entbindungstag2 =  row.Field<string>("Entbindungstag2");
+            types[i].ArbeitsunfaehigAb =  row.Field<string>("ArbeitsunfaehigAb");
         }          
            
         return types;

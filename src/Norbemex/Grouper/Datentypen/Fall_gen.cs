@@ -181,27 +181,27 @@ public class Fall_gen
             // Basisfallwert, BasisfallwertPEPP, ProzentualerZuAbschlag and BasisentgeltwertPflege
             // reject int or decimal cells even though the name check passes.
             types[i].IK =  (int)row["IK"];
-            types[i].EntlassenderStandort =  row["EntlassenderStandort"] as string;
-            types[i].Entgeltbereich =  row["Entgeltbereich"] as string;
-            types[i].KHinternesKennzeichen =  row["KHinternesKennzeichen"] as string;
-            types[i].VersionderFormatbeschreibungGRP =  row["VersionderFormatbeschreibungGRP"] as string;
+            types[i].EntlassenderStandort =  row.Field<string>("EntlassenderStandort");
+            types[i].Entgeltbereich =  row.Field<string>("Entgeltbereich");
+            types[i].KHinternesKennzeichen =  row.Field<string>("KHinternesKennzeichen");
+            types[i].VersionderFormatbeschreibungGRP =  row.Field<string>("VersionderFormatbeschreibungGRP");
             types[i].ICDVersion =  (int)row["ICDVersion"];
             types[i].OPSVersion =  (int)row["OPSVersion"];
             types[i].ToBnachMDK =  (int)row["ToBnachMDK"];
             types[i].Fachabteilungstyp =  (int)row["Fachabteilungstyp"];
-            types[i].Entgeltbereich2 =  row["Entgeltbereich2"] as string;
-            types[i].Verlegefall =  row["Verlegefall"] as string;
-            types[i].Grouperversion =  row["Grouperversion"] as string;
+            types[i].Entgeltbereich2 =  row.Field<string>("Entgeltbereich2");
+            types[i].Verlegefall =  row.Field<string>("Verlegefall");
+            types[i].Grouperversion =  row.Field<string>("Grouperversion");
             types[i].Basisfallwert =  (double)row["Basisfallwert"];
             types[i].BasisfallwertPEPP =  (double)row["BasisfallwertPEPP"];
-            types[i].entlassendeFachabteilung =  row["entlassendeFachabteilung"] as string;
-            types[i].Geburtsdatum =  row["Geburtsdatum"] as string;
-            types[i].Freitext =  row["Freitext"] as string;
-            types[i].Vorname =  row["Vorname"] as string;
-            types[i].Nachname =  row["Nachname"] as string;
-            types[i].Abrechnungsart =  row["Abrechnungsart"] as string;
+            types[i].entlassendeFachabteilung =  row.Field<string>("entlassendeFachabteilung");
+            types[i].Geburtsdatum =  row.Field<string>("Geburtsdatum");
+            types[i].Freitext =  row.Field<string>("Freitext");
+            types[i].Vorname =  row.Field<string>("Vorname");
+            types[i].Nachname =  row.Field<string>("Nachname");
+            types[i].Abrechnungsart =  row.Field<string>("Abrechnungsart");
             types[i].ProzentualerZuAbschlag =  (double)row["ProzentualerZuAbschlag"];
-            types[i].KHinternesKennzeichenDuplikat =  row["KHinternesKennzeichenDuplikat"] as string;
+            types[i].KHinternesKennzeichenDuplikat =  row.Field<string>("KHinternesKennzeichenDuplikat");
             types[i].BasisentgeltwertPflege =  (double)row["BasisentgeltwertPflege"];
             types[i].ToBvorMDK =  (int)row["ToBvorMDK"];
         }          

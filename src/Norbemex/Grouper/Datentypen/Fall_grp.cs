@@ -138,28 +138,28 @@ namespace Norbemex.Grouper.Datentypen
                 // InvalidCastException, and the whole call fails with no partial result. A DBNull
                 // in a string column is read back as null.
                 result[i].IK = (int)dr["IK"];
-                result[i].EntlassenderStandort = dr["EntlassenderStandort"] as string;
-                result[i].Entgeltbereich = dr["Entgeltbereich"] as string;
-                result[i].KHinternesKennzeichen = dr["KHinternesKennzeichen"] as string;
-                result[i].MDCHauptdiagnosegruppe = dr["MDCHauptdiagnosegruppe"] as string;
-                result[i].DRG = dr["DRG"] as string;
+                result[i].EntlassenderStandort = dr.Field<string>("EntlassenderStandort");
+                result[i].Entgeltbereich = dr.Field<string>("Entgeltbereich");
+                result[i].KHinternesKennzeichen = dr.Field<string>("KHinternesKennzeichen");
+                result[i].MDCHauptdiagnosegruppe = dr.Field<string>("MDCHauptdiagnosegruppe");
+                result[i].DRG = dr.Field<string>("DRG");
                 result[i].PCCL = (int)dr["PCCL"];
                 result[i].GruppierungsflagAlter = (int)dr["GruppierungsflagAlter"];
                 result[i].GruppierungsflagGeschlecht = (int)dr["GruppierungsflagGeschlecht"];
                 result[i].GruppierungsflagVerweildauer = (int)dr["GruppierungsflagVerweildauer"];
                 result[i].GruppierungsflagTagesfall = (int)dr["GruppierungsflagTagesfall"];
                 result[i].GruppierungsflagEntlassungsgrund = (int)dr["GruppierungsflagEntlassungsgrund"];
-                result[i].GruppierungsflagsAufnahmegewicht = dr["GruppierungsflagsAufnahmegewicht"] as string;
+                result[i].GruppierungsflagsAufnahmegewicht = dr.Field<string>("GruppierungsflagsAufnahmegewicht");
                 result[i].GruppierungsflagkünstlicheBeatmung = (int)dr["GruppierungsflagkünstlicheBeatmung"];
                 result[i].GruppierungsflagpsychiatrischeZwangseinweisung = (int)dr["GruppierungsflagpsychiatrischeZwangseinweisung"];
                 result[i].GruppierungsflagHautpdiagnose = (int)dr["GruppierungsflagHautpdiagnose"];
-                result[i].Gruppierungsstatus = dr["Gruppierungsstatus"] as string;
+                result[i].Gruppierungsstatus = dr.Field<string>("Gruppierungsstatus");
                 result[i].mittelereVerweildauer = (double)dr["mittelereVerweildauer"];
                 result[i].untereGrenzverweildauer = (int)dr["untereGrenzverweildauer"];
                 result[i].Grenzverweildauer = (int)dr["Grenzverweildauer"];
                 result[i].AusnahmederWiederaufnahme = (int)dr["AusnahmederWiederaufnahme"];
-                result[i].PARTITION = dr["PARTITION"] as string;
-                result[i].GrouperversionalsErgebnis = dr["GrouperversionalsErgebnis"] as string;
+                result[i].PARTITION = dr.Field<string>("PARTITION");
+                result[i].GrouperversionalsErgebnis = dr.Field<string>("GrouperversionalsErgebnis");
                 result[i].GruppierungsflagAufnahmeanlass = (int)dr["GruppierungsflagAufnahmeanlass"];
                 result[i].GruppierungsflagAufnahmegrund = (int)dr["GruppierungsflagAufnahmegrund"];
                 result[i].ErgebnisderFunktionmehrereschwereProblemebeiNeugeborenen = (int)dr["ErgebnisderFunktionmehrereschwereProblemebeiNeugeborenen"];
@@ -181,7 +181,7 @@ namespace Norbemex.Grouper.Datentypen
                 result[i].ErgebnisderFunktionSAPS1105 = (int)dr["ErgebnisderFunktionSAPS1105"];
                 result[i].VerweildauerinTagen = (int)dr["VerweildauerinTagen"];
                 result[i].Verlegungsfallpauschale = (int)dr["Verlegungsfallpauschale"];
-                result[i].FallnummerZusammen = dr["FallnummerZusammen"] as string;
+                result[i].FallnummerZusammen = dr.Field<string>("FallnummerZusammen");
                 result[i].BERECHNUNGSTAGE = (int)dr["BERECHNUNGSTAGE"];
                 result[i].Kostengewicht = (double)dr["Kostengewicht"];
                 result[i].KGW_EFF = (double)dr["KGW_EFF"];
@@ -202,7 +202,7 @@ namespace Norbemex.Grouper.Datentypen
                 result[i].BasisfallwertPflege = (double)dr["BasisfallwertPflege"];
                 result[i].TageohneBerechnungvorKürzungdurchdenMD = (int)dr["TageohneBerechnungvorKürzungdurchdenMD"];
                 result[i].ProzentualerZuundAbschlagaufdenBasisfallwert = (double)dr["ProzentualerZuundAbschlagaufdenBasisfallwert"];
-                result[i].Gruppierungsflag3StelleEntlassungsgrund = dr["Gruppierungsflag3StelleEntlassungsgrund"] as string;
+                result[i].Gruppierungsflag3StelleEntlassungsgrund = dr.Field<string>("Gruppierungsflag3StelleEntlassungsgrund");
                 result[i].IndexnummernDerHauptdiagnosen = (int)dr["IndexnummernDerHauptdiagnosen"];
             }
 

@@ -58,17 +58,17 @@ namespace Norbemex.Grouper.Datentypen
                 var dr = dt.Rows[i];
                 types[i] = new Icd_grp();
                 types[i].IK = (System.Int32)dr["IK"];
-                types[i].EntlassenderStandort = dr["EntlassenderStandort"] as string;
-                types[i].Entgeltbereich = dr["Entgeltbereich"] as string;
-                types[i].KHinternesKennzeichen = dr["KHinternesKennzeichen"] as string;
-                types[i].ICDKode = dr["ICDKode"] as string;
+                types[i].EntlassenderStandort = dr.Field<string>("EntlassenderStandort");
+                types[i].Entgeltbereich = dr.Field<string>("Entgeltbereich");
+                types[i].KHinternesKennzeichen = dr.Field<string>("KHinternesKennzeichen");
+                types[i].ICDKode = dr.Field<string>("ICDKode");
                 types[i].Diagnosegruppierungsrelevant = (System.Int32)dr["Diagnosegruppierungsrelevant"];
                 types[i].Diagnosegültig = (System.Int32)dr["Diagnosegültig"];
                 types[i].CCLderDiagnose = (System.Int32)dr["CCLderDiagnose"];
                 types[i].CCLderDiagnosenachAusschluss = (System.Int32)dr["CCLderDiagnosenachAusschluss"];
                 types[i].Morbirelevant = (System.Int32)dr["Morbirelevant"];
                 types[i].ICDGRPIndex = (System.Int32)dr["ICDGRPIndex"];
-                types[i].AlternativeDRG = dr["AlternativeDRG"] as string;
+                types[i].AlternativeDRG = dr.Field<string>("AlternativeDRG");
                 types[i].EffektivesKGWADRG = (System.Double)dr["EffektivesKGWADRG"];
             }
 

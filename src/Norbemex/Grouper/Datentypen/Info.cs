@@ -55,14 +55,14 @@ namespace Norbemex.Grouper.Datentypen
                 types[i] = new Info();
                 types[i].IK = (System.Int32)dr["IK"];
                 types[i].Datenerhebung = (System.Int32)dr["Datenerhebung"];
-                types[i].DatumderErstellung = dr["DatumderErstellung"] as string;
-                types[i].EMailAdresse = dr["EMailAdresse"] as string;
-                types[i].DRGGrouper = dr["DRGGrouper"] as string;
-                types[i].Kostendatenvon = dr["Kostendatenvon"] as string;
-                types[i].Kostendatenbis = dr["Kostendatenbis"] as string;
-                types[i].Softwarelösung = dr["Softwarelösung"] as string;
+                types[i].DatumderErstellung = dr.Field<string>("DatumderErstellung");
+                types[i].EMailAdresse = dr.Field<string>("EMailAdresse");
+                types[i].DRGGrouper = dr.Field<string>("DRGGrouper");
+                types[i].Kostendatenvon = dr.Field<string>("Kostendatenvon");
+                types[i].Kostendatenbis = dr.Field<string>("Kostendatenbis");
+                types[i].Softwarelösung = dr.Field<string>("Softwarelösung");
                 types[i].Versionskennung = (System.Int32)dr["Versionskennung"];
-                types[i].EMailAdresse2 = dr["EMailAdresse2"] as string;
+                types[i].EMailAdresse2 = dr.Field<string>("EMailAdresse2");
             }
 
             return types;

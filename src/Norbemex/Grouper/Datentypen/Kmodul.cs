@@ -52,10 +52,10 @@ namespace Norbemex.Grouper.Datentypen
                 var dr = dt.Rows[i];
                 types[i] = new Kmodul();
                 types[i].IK = (System.Int32)dr["IK"];
-                types[i].Kostenstellengruppe = dr["Kostenstellengruppe"] as string;
-                types[i].Kostenartengruppe = dr["Kostenartengruppe"] as string;
+                types[i].Kostenstellengruppe = dr.Field<string>("Kostenstellengruppe");
+                types[i].Kostenartengruppe = dr.Field<string>("Kostenartengruppe");
                 types[i].Kalkulationsverfahren = (System.Char)dr["Kalkulationsverfahren"];
-                types[i].Leistungsart = dr["Leistungsart"] as string;
+                types[i].Leistungsart = dr.Field<string>("Leistungsart");
             }
 
             return types;

@@ -53,12 +53,12 @@ namespace Norbemex.Grouper.Datentypen
                 types[i] = new Kosten();
                 types[i].IK = (System.Int32)dr["IK"];
                 types[i].EntlassenderStandort = (System.Int32)dr["EntlassenderStandort"];
-                types[i].Entgeltbereich = dr["Entgeltbereich"] as string;
-                types[i].KHinternesKennzeichen = dr["KHinternesKennzeichen"] as string;
-                types[i].Kostenstellengruppe = dr["Kostenstellengruppe"] as string;
-                types[i].Kostenartengruppe = dr["Kostenartengruppe"] as string;
+                types[i].Entgeltbereich = dr.Field<string>("Entgeltbereich");
+                types[i].KHinternesKennzeichen = dr.Field<string>("KHinternesKennzeichen");
+                types[i].Kostenstellengruppe = dr.Field<string>("Kostenstellengruppe");
+                types[i].Kostenartengruppe = dr.Field<string>("Kostenartengruppe");
                 types[i].Kostenwert = (System.Double)dr["Kostenwert"];
-                types[i].Pflegetag = dr["Pflegetag"] as string;
+                types[i].Pflegetag = dr.Field<string>("Pflegetag");
             }
 
             return types;

@@ -58,7 +58,7 @@ namespace Norbemex.Grouper.Datentypen
                 var dr = dt.Rows[i];
                 types[i] = new Krankenhaus();
                 types[i].IK = (System.Int32)dr["IK"];
-                types[i].KHName = dr["KHName"] as string;
+                types[i].KHName = dr.Field<string>("KHName");
                 types[i].KHArt = (System.Char)dr["KHArt"];
                 types[i].KHTraeger = (System.Char)dr["KHTraeger"];
                 types[i].BettenDRG = (System.Int32)dr["BettenDRG"];
@@ -67,7 +67,7 @@ namespace Norbemex.Grouper.Datentypen
                 types[i].BettenPSY = (System.Int32)dr["BettenPSY"];
                 types[i].IntensivbettenPSY = (System.Int32)dr["IntensivbettenPSY"];
                 types[i].TeilstationäreBehandlungsplätzePEPP = (System.Int32)dr["TeilstationäreBehandlungsplätzePEPP"];
-                types[i].MerkmalZuAbschläge = dr["MerkmalZuAbschläge"] as string;
+                types[i].MerkmalZuAbschläge = dr.Field<string>("MerkmalZuAbschläge");
                 types[i].RegionaleVersorgungsverpflichtung = (System.Int32)dr["RegionaleVersorgungsverpflichtung"];
                 types[i].MerkmalBesondereEinrichtung = (System.Int32)dr["MerkmalBesondereEinrichtung"];
             }

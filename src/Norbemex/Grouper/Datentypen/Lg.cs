@@ -39,8 +39,8 @@ namespace Norbemex.Grouper.Datentypen
 
         /// <summary>
         /// An empty array is returned, not null, when dt is null or its column names or order do
-        /// not match CreateTable. Every column is a string apart from IK, and a DBNull or numeric
-        /// cell there gives null. A DBNull or non-int IK throws InvalidCastException.
+        /// not match CreateTable. Every column is a string apart from IK; a DBNull cell there gives
+        /// null, and a numeric one throws InvalidCastException, as a DBNull or non-int IK does.
         /// </summary>
         public static Lg[] ToType(DataTable dt)
         {
@@ -54,15 +54,15 @@ namespace Norbemex.Grouper.Datentypen
                 var dr = dt.Rows[i];
                 types[i] = new Lg();
                 types[i].IK = (System.Int32)dr["IK"];
-                types[i].EntlassenderStandort = dr["EntlassenderStandort"] as string;
-                types[i].Entgeltbereich = dr["Entgeltbereich"] as string;
-                types[i].KHinternesKennzeichen = dr["KHinternesKennzeichen"] as string;
-                types[i].Leistungsgruppennummer = dr["Leistungsgruppennummer"] as string;
-                types[i].Leistungsgruppenbezeichnung = dr["Leistungsgruppenbezeichnung"] as string;
-                types[i].Leistungsbereichnummer = dr["Leistungsbereichnummer"] as string;
-                types[i].Leistungsbereichbezeichnung = dr["Leistungsbereichbezeichnung"] as string;
-                types[i].LeistungsgruppenSystemjahr = dr["LeistungsgruppenSystemjahr"] as string;
-                types[i].LeistungsgruppenDefinition = dr["LeistungsgruppenDefinition"] as string;
+                types[i].EntlassenderStandort = dr.Field<string>("EntlassenderStandort");
+                types[i].Entgeltbereich = dr.Field<string>("Entgeltbereich");
+                types[i].KHinternesKennzeichen = dr.Field<string>("KHinternesKennzeichen");
+                types[i].Leistungsgruppennummer = dr.Field<string>("Leistungsgruppennummer");
+                types[i].Leistungsgruppenbezeichnung = dr.Field<string>("Leistungsgruppenbezeichnung");
+                types[i].Leistungsbereichnummer = dr.Field<string>("Leistungsbereichnummer");
+                types[i].Leistungsbereichbezeichnung = dr.Field<string>("Leistungsbereichbezeichnung");
+                types[i].LeistungsgruppenSystemjahr = dr.Field<string>("LeistungsgruppenSystemjahr");
+                types[i].LeistungsgruppenDefinition = dr.Field<string>("LeistungsgruppenDefinition");
             }
 
             return types;

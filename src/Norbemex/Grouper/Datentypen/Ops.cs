@@ -269,19 +269,19 @@ namespace Norbemex.Grouper.Datentypen
                 DataRow row = dt.Rows[i];
                 ops[i] = new Ops();
                 ops[i].IK = (Int32)row[@"IK"]; 
-                ops[i].EntlassenderStandort = row.IsNull(@"EntlassenderStandort") ? null : (String)row[@"EntlassenderStandort"]; 
-                ops[i].Entgeltbereich = row.IsNull(@"Entgeltbereich") ? null : (String)row[@"Entgeltbereich"]; 
-                ops[i].KHinternesKennzeichen = row.IsNull(@"KHinternesKennzeichen") ? null : (String)row[@"KHinternesKennzeichen"]; 
+                ops[i].EntlassenderStandort = row.Field<string>(@"EntlassenderStandort"); 
+                ops[i].Entgeltbereich = row.Field<string>(@"Entgeltbereich"); 
+                ops[i].KHinternesKennzeichen = row.Field<string>(@"KHinternesKennzeichen"); 
                 ops[i].OPSVersion = (Int32)row[@"OPSVersion"]; 
-                ops[i].OPSKode = row.IsNull(@"OPSKode") ? null : (String)row[@"OPSKode"]; 
+                ops[i].OPSKode = row.Field<string>(@"OPSKode"); 
                 ops[i].Lokalisation = (char)row[@"Lokalisation"]; 
-                ops[i].OPSDatum = row.IsNull(@"OPSDatum") ? null : (String)row[@"OPSDatum"]; 
+                ops[i].OPSDatum = row.Field<string>(@"OPSDatum"); 
                 ops[i].Beatmungsstunden = (Int32)row[@"Beatmungsstunden"]; 
                 ops[i].Belegoperateur = (char)row[@"Belegoperateur"];
                 ops[i].Beleganästhesist = (char)row[@"Beleganästhesist"];
                 ops[i].Beleghebamme = (char)row[@"Beleghebamme"];
-                ops[i].OPSAktiv = row.IsNull(@"OPSAktiv") ? null : (String)row[@"OPSAktiv"]; 
-                ops[i].OPSBezeichnung = row.IsNull(@"OPSBezeichnung") ? null : (String)row[@"OPSBezeichnung"]; 
+                ops[i].OPSAktiv = row.Field<string>(@"OPSAktiv"); 
+                ops[i].OPSBezeichnung = row.Field<string>(@"OPSBezeichnung"); 
                 ops[i].OPSIndex = (Int32)row[@"OPSIndex"]; 
                 ops[i].Fachabteilungsnummer = (Int32)row[@"Fachabteilungsnummer"]; 
             }

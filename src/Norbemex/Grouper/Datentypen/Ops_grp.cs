@@ -99,13 +99,13 @@ namespace Norbemex.Grouper.Datentypen
                 DataRow row = dt.Rows[i];
                 ops_grp[i] = new Ops_grp();
                 ops_grp[i].IK = (Int32)row[@"IK"];
-                ops_grp[i].EntlassenderStandort = row[@"EntlassenderStandort"] as string; 
-                ops_grp[i].Entgeltbereich = row[@"Entgeltbereich"] as string; 
-                ops_grp[i].KHinternesKennzeichen = row[@"KHinternesKennzeichen"] as string; 
-                ops_grp[i].OPSKode = row[@"OPSKode"] as string; 
-                ops_grp[i].GültigkeitproOPS = row[@"GültigkeitproOPS"] as string; 
-                ops_grp[i].TypderProzedur = row[@"TypderProzedur"] as string; 
-                ops_grp[i].GruppierungsrelevanzproOPS = row[@"GruppierungsrelevanzproOPS"] as string; 
+                ops_grp[i].EntlassenderStandort = row.Field<string>(@"EntlassenderStandort"); 
+                ops_grp[i].Entgeltbereich = row.Field<string>(@"Entgeltbereich"); 
+                ops_grp[i].KHinternesKennzeichen = row.Field<string>(@"KHinternesKennzeichen"); 
+                ops_grp[i].OPSKode = row.Field<string>(@"OPSKode"); 
+                ops_grp[i].GültigkeitproOPS = row.Field<string>(@"GültigkeitproOPS"); 
+                ops_grp[i].TypderProzedur = row.Field<string>(@"TypderProzedur"); 
+                ops_grp[i].GruppierungsrelevanzproOPS = row.Field<string>(@"GruppierungsrelevanzproOPS"); 
                 ops_grp[i].GültigkeitInTagenBeiPEPPMitPseudo = (Int32)row[@"GültigkeitInTagenBeiPEPPMitPseudo"]; 
                 ops_grp[i].OPSGRPIndex = (Int32)row[@"OPSGRPIndex"]; 
             }

@@ -84,9 +84,9 @@ namespace Norbemex.Grouper.Datentypen
                 DataRow row = dt.Rows[i];
                 pflege[i] = new Pflege();
                 pflege[i].IK = (Int32)row[@"IK"]; 
-                pflege[i].Standort = row[@"Standort"] as string; 
-                pflege[i].Fachabteilung = row[@"Fachabteilung"] as string; 
-                pflege[i].PflegesensitiverBereich = row[@"PflegesensitiverBereich"] as string; 
+                pflege[i].Standort = row.Field<string>(@"Standort"); 
+                pflege[i].Fachabteilung = row.Field<string>(@"Fachabteilung"); 
+                pflege[i].PflegesensitiverBereich = row.Field<string>(@"PflegesensitiverBereich"); 
                 pflege[i].Pflegefachpersonal = (Double)row[@"Pflegefachpersonal"];
                 pflege[i].Pflegehilfspersonal = (Double)row[@"Pflegehilfspersonal"];
                 pflege[i].PflegepersonalGesamt = (Double)row[@"PflegepersonalGesamt"];

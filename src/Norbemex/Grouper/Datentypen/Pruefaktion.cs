@@ -86,17 +86,17 @@ namespace Norbemex.Grouper.Datentypen
                 DataRow row = dt.Rows[i];
                 pruefaktion[i] = new Pruefaktion();
                 pruefaktion[i].IK = (Int32)row[@"IK"]; 
-                pruefaktion[i].EntlassenderStandort = row[@"EntlassenderStandort"] as string; 
-                pruefaktion[i].Entgeltbereich = row[@"Entgeltbereich"] as string; 
-                pruefaktion[i].KHinternesKennzeichen = row[@"KHinternesKennzeichen"] as string; 
-                pruefaktion[i].Pruefdatum = row[@"Pruefdatum"] as string; 
-                pruefaktion[i].Fehlercode = row[@"Fehlercode"] as string; 
+                pruefaktion[i].EntlassenderStandort = row.Field<string>(@"EntlassenderStandort"); 
+                pruefaktion[i].Entgeltbereich = row.Field<string>(@"Entgeltbereich"); 
+                pruefaktion[i].KHinternesKennzeichen = row.Field<string>(@"KHinternesKennzeichen"); 
+                pruefaktion[i].Pruefdatum = row.Field<string>(@"Pruefdatum"); 
+                pruefaktion[i].Fehlercode = row.Field<string>(@"Fehlercode"); 
                 pruefaktion[i].Aktion = (Int32)row[@"Aktion"]; 
-                pruefaktion[i].AblehnungsschreibenKH = row[@"AblehnungsschreibenKH"] as string; 
-                pruefaktion[i].AblehnungsschreibenMDK = row[@"AblehnungsschreibenMDK"] as string; 
+                pruefaktion[i].AblehnungsschreibenKH = row.Field<string>(@"AblehnungsschreibenKH"); 
+                pruefaktion[i].AblehnungsschreibenMDK = row.Field<string>(@"AblehnungsschreibenMDK"); 
                 pruefaktion[i].EntgeltsummePruefmodul = (Double)row[@"EntgeltsummePruefmodul"];
-                pruefaktion[i].Bearbeiter = row[@"Bearbeiter"] as string; 
-                pruefaktion[i].Zeitpunkt = row[@"Zeitpunkt"] as string; 
+                pruefaktion[i].Bearbeiter = row.Field<string>(@"Bearbeiter"); 
+                pruefaktion[i].Zeitpunkt = row.Field<string>(@"Zeitpunkt"); 
                 pruefaktion[i].Rechnungsnummer = (Int32)row[@"Rechnungsnummer"]; 
             }
 

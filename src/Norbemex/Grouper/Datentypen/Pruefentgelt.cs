@@ -102,25 +102,25 @@ namespace Norbemex.Grouper.Datentypen
                 DataRow row = dt.Rows[i];
                 pruefentgelt[i] = new Pruefentgelt();
                 pruefentgelt[i].IK = (Int32)row[@"IK"]; 
-                pruefentgelt[i].EntlassenderStandort = row.IsNull(@"EntlassenderStandort") ? null : (String)row[@"EntlassenderStandort"]; 
-                pruefentgelt[i].Entgeltbereich = row.IsNull(@"Entgeltbereich") ? null : (String)row[@"Entgeltbereich"]; 
-                pruefentgelt[i].KHinternesKennzeichen = row.IsNull(@"KHinternesKennzeichen") ? null : (String)row[@"KHinternesKennzeichen"]; 
+                pruefentgelt[i].EntlassenderStandort = row.Field<string>(@"EntlassenderStandort"); 
+                pruefentgelt[i].Entgeltbereich = row.Field<string>(@"Entgeltbereich"); 
+                pruefentgelt[i].KHinternesKennzeichen = row.Field<string>(@"KHinternesKennzeichen"); 
                 pruefentgelt[i].LaufendeNummer = (Int32)row[@"LaufendeNummer"]; 
-                pruefentgelt[i].Pruefdatum = row.IsNull(@"Pruefdatum") ? null : (String)row[@"Pruefdatum"]; 
-                pruefentgelt[i].Entgelt = row.IsNull(@"Entgelt") ? null : (String)row[@"Entgelt"]; 
-                pruefentgelt[i].Abrechnungvon = row.IsNull(@"Abrechnungvon") ? null : (String)row[@"Abrechnungvon"]; 
-                pruefentgelt[i].Abrechnungbis = row.IsNull(@"Abrechnungbis") ? null : (String)row[@"Abrechnungbis"]; 
+                pruefentgelt[i].Pruefdatum = row.Field<string>(@"Pruefdatum"); 
+                pruefentgelt[i].Entgelt = row.Field<string>(@"Entgelt"); 
+                pruefentgelt[i].Abrechnungvon = row.Field<string>(@"Abrechnungvon"); 
+                pruefentgelt[i].Abrechnungbis = row.Field<string>(@"Abrechnungbis"); 
                 pruefentgelt[i].TageohneBerechnung = (Int32)row[@"TageohneBerechnung"]; 
                 pruefentgelt[i].Anzahl = (Int32)row[@"Anzahl"]; 
                 pruefentgelt[i].Entgeltbetrag = (Double)row[@"Entgeltbetrag"]; 
-                pruefentgelt[i].VonPruefmodul = row.IsNull(@"VonPruefmodul") ? null : (String)row[@"VonPruefmodul"]; 
-                pruefentgelt[i].BisPruefmodul = row.IsNull(@"BisPruefmodul") ? null : (String)row[@"BisPruefmodul"]; 
+                pruefentgelt[i].VonPruefmodul = row.Field<string>(@"VonPruefmodul"); 
+                pruefentgelt[i].BisPruefmodul = row.Field<string>(@"BisPruefmodul"); 
                 pruefentgelt[i].TageohneBerechnungPruefmodul = (Int32)row[@"TageohneBerechnungPruefmodul"]; 
                 pruefentgelt[i].AnzahlPruefmodul = (Int32)row[@"AnzahlPruefmodul"]; 
                 pruefentgelt[i].EntgeltbetragPruefmodul = (Double)row[@"EntgeltbetragPruefmodul"];
-                pruefentgelt[i].DatumWundheilung = row.IsNull(@"DatumWundheilung") ? null : (String)row[@"DatumWundheilung"]; 
-                pruefentgelt[i].Bearbeiter = row.IsNull(@"Bearbeiter") ? null : (String)row[@"Bearbeiter"]; 
-                pruefentgelt[i].Zeitpunkt = row.IsNull(@"Zeitpunkt") ? null : (String)row[@"Zeitpunkt"]; 
+                pruefentgelt[i].DatumWundheilung = row.Field<string>(@"DatumWundheilung"); 
+                pruefentgelt[i].Bearbeiter = row.Field<string>(@"Bearbeiter"); 
+                pruefentgelt[i].Zeitpunkt = row.Field<string>(@"Zeitpunkt"); 
                 pruefentgelt[i].Rechnungsnummer = (Int32)row[@"Rechnungsnummer"]; 
             }
 

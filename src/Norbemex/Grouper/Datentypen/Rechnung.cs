@@ -77,25 +77,20 @@ namespace Norbemex.Grouper.Datentypen
                 types[i] = new Rechnung
                 {
                     IK = (int)dataRow["IK"],
-                    EntlassenderStandort = GetString(dataRow, "EntlassenderStandort"),
-                    Entgeltbereich = GetString(dataRow, "Entgeltbereich"),
-                    KHinternesKennzeichen = GetString(dataRow, "KHinternesKennzeichen"),
+                    EntlassenderStandort = dataRow.Field<string>("EntlassenderStandort"),
+                    Entgeltbereich = dataRow.Field<string>("Entgeltbereich"),
+                    KHinternesKennzeichen = dataRow.Field<string>("KHinternesKennzeichen"),
                     LaufendeNummer = (int)dataRow["LaufendeNummer"],
-                    Rechnungsnummer = GetString(dataRow, "Rechnungsnummer"),
-                    Rechnungsdatum = GetString(dataRow, "Rechnungsdatum"),
-                    Rechnungsart = GetString(dataRow, "Rechnungsart"),
+                    Rechnungsnummer = dataRow.Field<string>("Rechnungsnummer"),
+                    Rechnungsdatum = dataRow.Field<string>("Rechnungsdatum"),
+                    Rechnungsart = dataRow.Field<string>("Rechnungsart"),
                     Rechnungsbetrag = (double)dataRow["Rechnungsbetrag"],
-                    Rechnungsstatus = GetString(dataRow, "Rechnungsstatus"),
-                    Bearbeiter = GetString(dataRow, "Bearbeiter"),
-                    Zeitpunkt = GetString(dataRow, "Zeitpunkt")
+                    Rechnungsstatus = dataRow.Field<string>("Rechnungsstatus"),
+                    Bearbeiter = dataRow.Field<string>("Bearbeiter"),
+                    Zeitpunkt = dataRow.Field<string>("Zeitpunkt")
             };
             }
             return types;
-        }
-
-        private static string GetString(DataRow dataRow, string columnName)
-        {
-            return dataRow.IsNull(columnName) ? null : (string)dataRow[columnName];
         }
 
         /// <summary>
