@@ -316,12 +316,7 @@ namespace Grouper.Tests
       [InlineData("I21.0", "8-837.52", "0100", "BUND", -2, null, null)]
       public void Leistungsgruppe_eines_Falls(string hd, string ops, string fab, string systematik, int rc, string lgNummer, string definition)
       {
-         var drgParamAlt = Environment.GetEnvironmentVariable("DRGPARAM");
-         var param = TestUmgebung.NeuerOrdner();
-         DbAusSkript("stamm.sql", param);
-         File.WriteAllText(Path.Combine(param, "config.ini"), "[CONNECTION]\nSTAMM=Data Source=%DRGPARAM%/stamm.db3\n");
-         Environment.SetEnvironmentVariable("DRGPARAM", param);
-         try
+         MitStammInDrgParam(() =>
          {
             var fall = Fall(hd, ops, fab);
             Assert.Equal(rc, GetLG.Get(fall, systematik, "2024"));
@@ -338,16 +333,25 @@ namespace Grouper.Tests
 
             fall.Tables["Fall"].Rows.Clear();
             Assert.Equal(-3, GetLG.Get(fall, systematik, "AUFDAT"));
-         }
-         finally
-         {
-            Environment.SetEnvironmentVariable("DRGPARAM", drgParamAlt);
-         }
+         });
       }
 
       /// <summary>A stay with an impossible date counts as no stay; the longest other stay decides.</summary>
       [Fact]
       public void Leistungsgruppe_nach_Fachabteilung_trotz_unmoeglichem_Datum()
+      {
+         MitStammInDrgParam(() =>
+         {
+            var fall = Fall("K35.8", "5-470.01", "1500");
+            fall.Tables["Fab"].Rows.Add(null, null, null, null, null, "HA0100", "20240230", "20240310");
+            Assert.Equal(0, GetLG.Get(fall, "NRW", "2024"));
+            Assert.Single(fall.Tables["Lg"].Rows);
+            Assert.Equal("FAB: 1500", fall.Tables["Lg"].Rows[0]["Leistungsgruppen-Definition"]);
+         });
+      }
+
+      /// <summary>Runs the action with DRGPARAM on a new folder holding stamm.db3 and a config.ini whose STAMM entry names it, as shipped.</summary>
+      private static void MitStammInDrgParam(Action aktion)
       {
          var drgParamAlt = Environment.GetEnvironmentVariable("DRGPARAM");
          var param = TestUmgebung.NeuerOrdner();
@@ -356,11 +360,7 @@ namespace Grouper.Tests
          Environment.SetEnvironmentVariable("DRGPARAM", param);
          try
          {
-            var fall = Fall("K35.8", "5-470.01", "1500");
-            fall.Tables["Fab"].Rows.Add(null, null, null, null, null, "HA0100", "20240230", "20240310");
-            Assert.Equal(0, GetLG.Get(fall, "NRW", "2024"));
-            Assert.Single(fall.Tables["Lg"].Rows);
-            Assert.Equal("FAB: 1500", fall.Tables["Lg"].Rows[0]["Leistungsgruppen-Definition"]);
+            aktion();
          }
          finally
          {
