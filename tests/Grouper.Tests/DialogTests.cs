@@ -406,6 +406,19 @@ namespace Grouper.Tests
          Assert.False(BasisfallwerteFunktionen.DatumGueltigUeberpruefen("32.01.2020"));
       }
 
+      [Fact]
+      public void BasisfallwerteZeigenDenWertAmLetztenGueltigenTag()
+      {
+         // A hospital without base rates and a case admitted on 31.12.2025: the new row runs from 01.01.2025 to 31.12.2025.
+         var stamm = new StammStammdaten(Datenbankkopie("stamm.db3", EnumDatenbank.Stammdaten));
+         using (var dialog = new Basisfallwerte(null, stamm, EnumAbrechnungsart.Drg, "261111111", true, "31.12.2025"))
+         {
+            dialog.Show();
+            Assert.Equal("31.12.2025", Assert.Single(dialog.DataList).GueltigBis);
+            Assert.True(dialog.AnyRowVisible(out _));
+         }
+      }
+
       // ---------------------------------------------------------------- hospital-individual fees
 
       private static KhIndivEntgelte Entgelt(string ik, string entgelt, double betrag) => new KhIndivEntgelte

@@ -306,10 +306,10 @@ namespace Norbemex.Grouper.ErweiterteOptionen
                         ? DateTime.Now
                         : (Converting.ConvertObjectToDateTime(_aufnahmedatum) ?? DateTime.Now);
 
-                    // A row stays visible only when GueltigAb <= date < GueltigBis. For example,
-                    // with 01.01.2024 to 31.12.2024 an admission on 15.03.2024 shows the row, and
-                    // 31.12.2024 at 14:00 hides it.
-                    if (vergleich < valueGueltigAb || vergleich >= valueGueltigBis)
+                    // A row stays visible only when GueltigAb <= date <= GueltigBis, by day. For
+                    // example, with 01.01.2024 to 31.12.2024 an admission on 15.03.2024 shows the
+                    // row, and so does 31.12.2024 at 14:00.
+                    if (vergleich < valueGueltigAb || vergleich.Date > valueGueltigBis)
                     {
                         // The current cell is cleared before its row is hidden, because the grid
                         // cannot hide the row that holds the current cell.
