@@ -419,6 +419,34 @@ namespace Grouper.Tests
          }
       }
 
+      [Theory]
+      [InlineData(false)]
+      [InlineData(true)]
+      public void BasisfallwerteBleibenOffenWennDasSpeichernScheitert(bool mitReturn)
+      {
+         // The hospital's IK is no valid IK: the edited base rate can't be saved, so OK or Return keeps the dialog and the edit.
+         var stamm = new StammStammdaten(Datenbankkopie("stamm.db3", EnumDatenbank.Stammdaten));
+         using (var dialoge = new Dialoge())
+         using (var dialog = new Basisfallwerte(null, stamm, EnumAbrechnungsart.Drg, "12345", false, "01.06.2025"))
+         {
+            dialog.Show();
+            var dgv = Feld<DataGridView>(dialog, "dgv");
+            dgv[1, 0].Value = 4400.0;
+            if (mitReturn)
+            {
+               Aufruf(dialog, "dgv_Enter", dgv, EventArgs.Empty);
+               Aufruf(dialog, "Basisfallwerte_KeyDown", dialog, new KeyEventArgs(Keys.Return));
+            }
+            else
+               Feld<Button>(dialog, "btnOk").PerformClick();
+
+            Assert.Equal(new[] { "Bitte eine korrekte IK eingeben!" }, dialoge.Meldungen);
+            Assert.True(dialog.Visible);
+            Assert.Equal(EnumBasisfallWertEnde.Abbrechen, dialog.CloseVariante);
+            Assert.Equal(4400.0, dialog.DataList[0].BasisfallWert);
+         }
+      }
+
       // ---------------------------------------------------------------- hospital-individual fees
 
       private static KhIndivEntgelte Entgelt(string ik, string entgelt, double betrag) => new KhIndivEntgelte

@@ -1017,9 +1017,11 @@ namespace Norbemex.Grouper.ErweiterteOptionen
                 ? EnumBasisfallWertEnde.UebernehmenAlle
                 : EnumBasisfallWertEnde.UbernehmenEin;
 
-            if (SpeichernNotwendig())
+            // A failed save keeps the dialog open with the edits; closing it then cancels.
+            if (SpeichernNotwendig() && !OptionenSpeichern())
             {
-                OptionenSpeichern();
+                CloseVariante = EnumBasisfallWertEnde.Abbrechen;
+                return;
             }
 
             // Without a current cell the returned properties stay at 0.
@@ -1047,9 +1049,10 @@ namespace Norbemex.Grouper.ErweiterteOptionen
                 ? EnumBasisfallWertEnde.UebernehmenAlle
                 : EnumBasisfallWertEnde.UbernehmenEin;
 
-            if (SpeichernNotwendig())
+            if (SpeichernNotwendig() && !OptionenSpeichern())
             {
-                OptionenSpeichern();
+                CloseVariante = EnumBasisfallWertEnde.Abbrechen;
+                return;
             }
 
             if (dgv.CurrentCell != null)
