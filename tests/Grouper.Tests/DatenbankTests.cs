@@ -168,6 +168,15 @@ namespace Grouper.Tests
          Assert.Equal(4350.0, Convert.ToDouble(krankenhaus.Rows[0]["Basisfallwert"]));
       }
 
+      [Fact]
+      public void Diagnosensuche_findet_Diagnosen_im_ersten_Jahr_ihrer_Gueltigkeit()
+      {
+         var getDrg = new GetDrgStammdaten(Oeffne("getdrg.sql", EnumDatenbank.GetDrg));
+         var diagnosen = getDrg.SearchIcd(new IcdOpsSucheFilter { Suchbegriff = "J18" }, "ICD-10-GM 2024").Tables["tblDiagnose"];
+         Assert.Equal("J18.9", Assert.Single(diagnosen.Rows.Cast<DataRow>())["ICD"]);
+         Assert.Equal(2L, diagnosen.Rows[0]["CCLMIN"]);   // the joins filter on the same year
+      }
+
       /// <summary>
       /// Writing the hospital master data (base rates, hospital-individual fees, new hospital) and
       /// reading it back; on SQLite the dates go in and out as yyyyMMdd text.

@@ -390,11 +390,14 @@ ORDER BY   ABS(sBeatmungKey)
             // @Jahr3 in the WHERE clause, and all three come before the search and filter
             // parameters. SQL Server binds by name, so for it @Jahr1 and @Jahr2 are added after
             // the filters further down.
+            // SQLite gets the year as yyyyMMdd text for 1 January, as in the other year-filtered
+            // queries of this class.
+            object jahrWert = DbVerbindung.DatabaseType != EnumDatenbankArt.SqLite ? (object)jahr : $"{jahr}0101";
             if (DbVerbindung.DatabaseType != EnumDatenbankArt.SqlServer) {
-                DbVerbindung.AddCommandParameter(cmdGetDiagnose, "@Jahr1", jahr);
-                DbVerbindung.AddCommandParameter(cmdGetDiagnose, "@Jahr2", jahr);
+                DbVerbindung.AddCommandParameter(cmdGetDiagnose, "@Jahr1", jahrWert);
+                DbVerbindung.AddCommandParameter(cmdGetDiagnose, "@Jahr2", jahrWert);
             }
-            DbVerbindung.AddCommandParameter(cmdGetDiagnose, "@Jahr3", jahr);
+            DbVerbindung.AddCommandParameter(cmdGetDiagnose, "@Jahr3", jahrWert);
 
             // The exclusion and must-contain lists only take effect together with a search term.
             // With an empty term they are ignored, and every diagnosis valid in the year is
