@@ -1258,7 +1258,6 @@ ORDER BY   ABS(sBeatmungKey)
  FROM        tblpeppbez
  WHERE       sdrg = @Drg " + SqliteIgnoreCaseSensitive() + @" 
  AND         sVersion = @Jahr ";
-            DbVerbindung.AddCommandParameter(cmd, "@Art", art);
             DbVerbindung.AddCommandParameter(cmd, "@Drg", drg);
             DbVerbindung.AddCommandParameter(cmd, "@Jahr", jahr);
             DataTable dt = DbVerbindung.ExecuteSql(cmd, "tblEntgelte");
