@@ -599,6 +599,19 @@ namespace Grouper.Tests
          }
       }
 
+      [Fact]
+      public void EntgeltsucheMitFehlerBeimStartLaesstSichOeffnenUndSchliesstSich()
+      {
+         var leer = new GetDrgStammdaten(new Datenbank("Data Source=" + Path.Combine(_ordner, "leer.db3"), EnumDatenbank.GetDrg));
+         using (var dialoge = new Dialoge())
+         using (var suche = new Norbemex.Grouper.Entgelte.Entgeltsuche("7500", new DateTime(2025, 6, 1), "260100023", "Musterkrankenhaus", EnumVariante.Krankenhaus, leer, new StammStammdaten(null)))
+         {
+            suche.ShowDialog();   // as the callers do after the constructor
+            Assert.StartsWith("Beim Suchen der Entgelte ist ein Fehler aufgetreten.", Assert.Single(dialoge.Meldungen));
+            Assert.Equal(string.Empty, suche.Entgelt);
+         }
+      }
+
       // ---------------------------------------------------------------- ICD / OPS search
 
       private GetDrgStammdaten GetDrg() => new GetDrgStammdaten(new Datenbank("Data Source=" + Path.Combine(Param, "getdrg.db3"), EnumDatenbank.GetDrg));

@@ -173,7 +173,9 @@ namespace Norbemex.Grouper.Entgelte
             if (!string.IsNullOrEmpty(error))
             {
                 MessageBox.Show(error, Konfigurationen.GetDrgNameUndVersion,MessageBoxButtons.OK,MessageBoxIcon.Warning);
-                FormSchliessen();
+                // Runs from the constructor, before the window exists: closing now would dispose
+                // the form the caller is about to show, so it closes once it loads.
+                Load += (sender, e) => FormSchliessen();
             }
 
             // On opening, a single unambiguous hit is preselected: one hospital row with at most
