@@ -229,6 +229,19 @@ namespace Grouper.Tests
          Assert.Equal("260100023 12399", fall.Rows[0][0] + " " + fall.Rows[0][10]);
       }
 
+      [Fact]
+      public void Pseudonymisieren_gibt_auf_jeder_Laufzeit_dasselbe_Pseudonym()
+      {
+         var ds = new DataSet();
+         foreach (var name in new[] { "Fall", "Fall_gen", "Ent", "Fab", "Icd", "Ops", "Fall_grp", "Ent_grp", "Fab_grp", "Icd_grp", "Ops_grp" })
+            Tabelle(ds, name, name == "Fall" ? 24 : 4);
+         var fall = ds.Tables["Fall"];
+         fall.Rows.Add(Zeile(fall, 3, "F1", 4, "A123456789", 23, "P1"));
+         PseudoFunktionen.Pseudonymisieren(ds, new Eingabe { Funktionstyp = new Funktionstyp { Hkg = true } }, null);
+         // the first four bytes of SHA-256 (51ff20a5…, fbeae7c1…) read as an int
+         Assert.Equal("A520FF5100|C1E7EAFB", fall.Rows[0][4] + "|" + fall.Rows[0][23]);
+      }
+
       [Theory]
       [InlineData("260100023", true)]
       [InlineData("", false)]

@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Data;
 using System.IO;
 using System.Linq;
+using System.Security.Cryptography;
 using System.Text;
 using Norbemex.Grouper;
 using Norbemex.Grouper.Datentypen;
@@ -213,11 +214,11 @@ namespace Common.Funktionen {
 
                         //Kennzeichen des Kostenträgers verschlüsselt
                         if (!string.IsNullOrEmpty(Converting.ConvertToString(row[4]))) {
-                            // This is the string hash in hex plus "00"; e.g. a hash of 255 gives
+                            // This is the hash in hex plus "00"; e.g. a hash of 255 gives
                             // "FF00". A negative hash prints in two's complement, so -1 gives
                             // "FFFFFFFF00".
                             row[4] =
-                                string.Format("{0:X}00", row[4].GetHashCode());
+                                string.Format("{0:X}00", Hash(row[4]));
                         }
 
                         //Patientennummer verschlüsselt
@@ -226,12 +227,12 @@ namespace Common.Funktionen {
                             // With Khzv, the patient number is hashed only when Patientennummer is
                             // set; otherwise it is kept.
                             if (eingabe.Patientennummer && !string.IsNullOrEmpty(Converting.ConvertToString(row[23]))) {
-                                row[23] = string.Format("{0:X}", row[23].GetHashCode());
+                                row[23] = string.Format("{0:X}", Hash(row[23]));
                             }
                         }
                         else if (!string.IsNullOrEmpty(Converting.ConvertToString(row[23]))) {
                             row[23] =
-                                string.Format("{0:X}", row[23].GetHashCode());
+                                string.Format("{0:X}", Hash(row[23]));
                         }
 
 
@@ -274,6 +275,16 @@ namespace Common.Funktionen {
             }
         }
 
+
+        /// <summary>
+        /// The first four bytes of the value's SHA-256 hash (UTF-8) as an int: the same value gives
+        /// the same pseudonym in every run and on every runtime.
+        /// </summary>
+        private static int Hash(object wert) {
+            using (var sha = SHA256.Create()) {
+                return BitConverter.ToInt32(sha.ComputeHash(Encoding.UTF8.GetBytes(Converting.ConvertToString(wert))), 0);
+            }
+        }
 
         /// <summary>
         /// Erzeugt die fallmap für den Heterodatensatz
