@@ -160,6 +160,16 @@ namespace Grouper.Tests
          Assert.Equal(lokalisation == EnumFalledit.Lokalisation.Nichts ? string.Empty : seite, FallEditFunktionen.GetLokalisationAlsString((int)lokalisation));
       }
 
+      [Theory]
+      [InlineData("20240101", "20240105", 0, "3|20240102|20240105")]
+      [InlineData("20240105", "20240105", 0, "1|20240105|20240105")]   // same-day stay
+      [InlineData("20240101", "20240105", 3, "1|20240102|20240105")]   // lToB covers the days
+      public void Entgelt_717_Anzahl_und_Zeitraum(string aufnahme, string entlassung, long tob, string erwartet)
+      {
+         Assert.True(EntgeltFunktionen.ErmittleEngelteVonBisAnzahl("71700001", aufnahme, entlassung, tob, "01", out var anzahl, out var von, out var bis));
+         Assert.Equal(erwartet, $"{anzahl}|{von:yyyyMMdd}|{bis:yyyyMMdd}");
+      }
+
       [Fact]
       public void Fall_bearbeiten_aendert_Diagnosen_und_Prozeduren()
       {

@@ -173,11 +173,19 @@ namespace Common.Funktionen
                     if (sEntgelt.Substring(0, 3) == "717")
                     {
                         // A code starting 717 counts from the day after admission to discharge:
-                        // day 1 to day 5 gives 3 units less lToB. The count is not limited to
-                        // 1..1000 here, so it can be 0 or below.
+                        // day 1 to day 5 gives 3 units less lToB. A same-day stay keeps the
+                        // period on that day, and a count below 1 or over 1000 falls back to 1.
                         dVon = dateAufnahme.AddDays(1);
                         dBis = dateEntlassung;
                         lAnzahl = Converting.ConvertToLong(dBis.Subtract(dVon).TotalDays.ToString()) - lToB;
+                        if (dBis < dVon)
+                        {
+                            dVon = dBis;
+                        }
+                        if (lAnzahl < 1 || lAnzahl > 1000)
+                        {
+                            lAnzahl = 1;
+                        }
                     }
                 }
                 if (CheckEntgeltInArray(new[] { "72", "73", "82", "83", "88", "89", "92", "93" }, sEntgeltart))
