@@ -417,5 +417,17 @@ namespace Grouper.Tests
          Assert.NotEqual(geaendert, vorher);
          Assert.Equal(vorher, zurueck);
       }
+
+      /// <summary>Two 24-bit images of 3x2 pixels (rows padded to four bytes) that differ only in their last pixel are not equal.</summary>
+      [Fact]
+      public void BildvergleichMitAufgefuelltenZeilen()
+      {
+         using (var bild1 = new Bitmap(3, 2, System.Drawing.Imaging.PixelFormat.Format24bppRgb))
+         using (var bild2 = new Bitmap(3, 2, System.Drawing.Imaging.PixelFormat.Format24bppRgb))
+         {
+            bild2.SetPixel(2, 1, Color.Red);
+            Assert.False(Common.Funktionen.Funktionen.CompareBitmapsFast(bild1, bild2));
+         }
+      }
    }
 }

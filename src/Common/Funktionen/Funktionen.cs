@@ -469,7 +469,10 @@ namespace Common.Funktionen
             if (!bmp1.Size.Equals(bmp2.Size) || !bmp1.PixelFormat.Equals(bmp2.PixelFormat))
                 return false;
 
-            int bytes = bmp1.Width * bmp1.Height * (Image.GetPixelFormatSize(bmp1.PixelFormat) / 8);
+            // Locked rows are padded to a multiple of four bytes; only the pixel bytes of each row are compared.
+            int zeilenBytes = (bmp1.Width * Image.GetPixelFormatSize(bmp1.PixelFormat) + 7) / 8;
+            int stride = (zeilenBytes + 3) / 4 * 4;
+            int bytes = stride * bmp1.Height;
             bool value = true;
 
             var b1bytes = new byte[bytes];
@@ -487,7 +490,7 @@ namespace Common.Funktionen
 
                 for (int n = 0; n <= bytes - 1; n++)
                 {
-                    if (b1bytes[n] != b2bytes[n])
+                    if (n % stride < zeilenBytes && b1bytes[n] != b2bytes[n])
                     {
                         value = false;
                         break;
