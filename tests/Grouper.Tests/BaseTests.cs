@@ -170,6 +170,15 @@ namespace Grouper.Tests
          Assert.Equal(erwartet, $"{anzahl}|{von:yyyyMMdd}|{bis:yyyyMMdd}");
       }
 
+      [Theory]
+      [InlineData("46000001")]
+      [InlineData("70000001")]
+      public void Entgelt_eines_Tages_endet_nicht_vor_seinem_Beginn(string entgelt)
+      {
+         Assert.True(EntgeltFunktionen.ErmittleEngelteVonBisAnzahl(entgelt, "20240105", "20240105", 0, "01", out var anzahl, out var von, out var bis));
+         Assert.Equal("1|20240105|20240105", $"{anzahl}|{von:yyyyMMdd}|{bis:yyyyMMdd}");
+      }
+
       [Fact]
       public void Fall_bearbeiten_aendert_Diagnosen_und_Prozeduren()
       {

@@ -136,6 +136,10 @@ namespace Common.Funktionen
                 {
                     dVon = dateAufnahme;
                     dBis = dateEntlassung.AddDays(-1);
+                    if (dBis < dVon)
+                    {
+                        dBis = dVon;
+                    }
                     // Prefix 52 covers the admission day only.
                     if (sEntgeltart == "52")
                     {
@@ -147,6 +151,10 @@ namespace Common.Funktionen
                 {
                     dVon = dateAufnahme;
                     dBis = dateEntlassung.AddDays(-1);
+                    if (dBis < dVon)
+                    {
+                        dBis = dVon;
+                    }
                     lAnzahl = 1;
                     // Last five characters 99999 keep the period but set the count to 0.
                     if (sEntgelt.Substring(3, 5) == "99999")
