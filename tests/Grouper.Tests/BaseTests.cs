@@ -173,6 +173,7 @@ namespace Grouper.Tests
       [Theory]
       [InlineData("46000001")]
       [InlineData("70000001")]
+      [InlineData("99000001")]   // no list: the defaults
       public void Entgelt_eines_Tages_endet_nicht_vor_seinem_Beginn(string entgelt)
       {
          Assert.True(EntgeltFunktionen.ErmittleEngelteVonBisAnzahl(entgelt, "20240105", "20240105", 0, "01", out var anzahl, out var von, out var bis));

@@ -37,11 +37,14 @@ namespace Common.Funktionen
                 return false;
             }
             // Defaults for codes not eight characters long or whose first two characters match no
-            // list below: admission to the day before discharge, count 1. There is no clamping, so
-            // a same-day stay ends the period one day before it starts, and the result is still
-            // true.
+            // list below: admission to the day before discharge, but never before admission,
+            // count 1.
             dVon = dateAufnahme;
             dBis = dateEntlassung.AddDays(-1);
+            if (dBis < dVon)
+            {
+                dBis = dVon;
+            }
             lAnzahl = 1;
             if (!string.IsNullOrEmpty(sEntgelt) && sEntgelt.Length == Konstanten.EntgeltschluesselLaenge)
             {
