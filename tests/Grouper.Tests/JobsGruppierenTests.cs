@@ -258,6 +258,29 @@ namespace Grouper.Tests
          Assert.Matches("^PA04[A-C]$", ergebnis.Element("PaymentData").Element("Drg").Element("Item").Value);
       }
 
+      [Theory]
+      [InlineData("-out")]
+      [InlineData("-out:aus.xml")]
+      public void XmlStartOhneErgebnisEndetMitFehlercode(string ausgabe)
+      {
+         // Without an output file, or with an input file that does not exist, nothing is grouped:
+         // a calling script must not see success.
+         string ordner = TestUmgebung.NeuerOrdner();
+         string drgHome = Hauptfenster.NeuesDrgHome();
+         var start = new ProcessStartInfo(Process.GetCurrentProcess().MainModule.FileName,
+            "\"" + Starter(ordner) + "\" \"" + typeof(MainForm).Assembly.Location + "\" \"-in:" + Path.Combine(ordner, "fehlt.xml") + "\" \"" + ausgabe + "\"")
+         {
+            UseShellExecute = false
+         };
+         start.EnvironmentVariables["DRGHOME"] = drgHome;
+         start.EnvironmentVariables["DRGPARAM"] = Path.Combine(drgHome, "param");
+         using (var prozess = Process.Start(start))
+         {
+            Assert.True(prozess.WaitForExit(120000), "Der XML-Start endete nicht.");
+            Assert.NotEqual(0, prozess.ExitCode);
+         }
+      }
+
       private static XElement Item(string name, string wert) => new XElement("Item", new XAttribute("Name", name), wert);
 
       private static XElement Kennung(string id, string wert) => new XElement("Item", new XAttribute("Id", id), wert);

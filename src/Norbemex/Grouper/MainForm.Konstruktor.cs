@@ -173,8 +173,8 @@ namespace Norbemex.Grouper
         
         
         /// <summary>
-        /// Never returns. Every path, including errors, ends the process with ExitCode, and errors
-        /// go only to the log.
+        /// Never returns. Every path ends the process, a successful run with ExitCode and an error
+        /// with ExitCodes.UnbekannterFehler, and errors go only to the log.
         /// </summary>
         private void XmlStartDurchfuehren(Xml.XmlParameter xmlParameter)
         {
@@ -184,7 +184,7 @@ namespace Norbemex.Grouper
                 if (!Xml.XmlFunktionen.AufrufparameterOk(XmlParameter, out fehler))
                 {
                     Messaging.Error(fehler);
-                    System.Environment.Exit(ExitCode);
+                    System.Environment.Exit(ExitCodes.UnbekannterFehler);
                 }
 
                 // Called synchronously without a worker; GetDrgInit tolerates the null sender.
@@ -213,7 +213,7 @@ namespace Norbemex.Grouper
             catch (Exception ex)
             {
                 Messaging.Error(ex.Message);
-                System.Environment.Exit(ExitCode);
+                System.Environment.Exit(ExitCodes.UnbekannterFehler);
             }
         }
         
