@@ -189,6 +189,19 @@ namespace Grouper.Tests
       }
 
       [Fact]
+      public void GrpDateiMitFehlerImFallWirdNichtGeschrieben()
+      {
+         // A birth date without dots can't be split into year and month: no partial file.
+         string grp = Path.Combine(_ordner, "fehler.grp");
+         Assert.False(new GrpFileHandler().GenerateFile(grp, new GrpFile
+         {
+            FallDaten = new Fall { IK = 260100023, Entgeltbereich = "DRG", Geburtsdatum = "19800315" },
+            FallGenDaten = new FallGenDaten { EBR = "DRG" }
+         }));
+         Assert.False(File.Exists(grp));
+      }
+
+      [Fact]
       public void GdrDateiLaden()
       {
          // One case in the GDR layout before 2013: 227 fields separated by ';'.

@@ -26,8 +26,8 @@ namespace Norbemex.Grouper.FileHandler
             {
                 try
                 {
-                    // WriteGrpFileString reports its own errors instead of throwing, so a partial
-                    // string may still be written.
+                    // WriteGrpFileString reports its own errors instead of throwing and then
+                    // returns an empty string, so nothing is written and false is returned.
                     string dat = GrpFileHelper.WriteGrpFileString(true, grp);
                     if (GenerateFile(savePath, dat))
                     {
@@ -169,11 +169,10 @@ namespace Norbemex.Grouper.FileHandler
             }
             catch (Exception ex)
             {
-                // Each generator catches its own errors and leaves its partial text in sb, and the
-                // remaining groups are still appended. A group that fails midway loses its closing
-                // ';', so the groups after it shift position. The failure shows up only through
-                // HandleError.
+                // Each generator reports its own error and rethrows it, so a group that fails
+                // midway gives an empty string instead of a partial one with shifted groups.
                 Messaging.HandleError(ex);
+                return string.Empty;
             }
 
             return sb.ToString();
@@ -216,6 +215,7 @@ namespace Norbemex.Grouper.FileHandler
             catch (Exception ex)
             {
                 Messaging.HandleError(ex);
+                throw;
             }
         }
 
@@ -263,6 +263,7 @@ namespace Norbemex.Grouper.FileHandler
             catch (Exception ex)
             {
                 Messaging.HandleError(ex);
+                throw;
             }
         }
 
@@ -308,6 +309,7 @@ namespace Norbemex.Grouper.FileHandler
             catch (Exception ex)
             {
                 Messaging.HandleError(ex);
+                throw;
             }
         }
 
@@ -351,6 +353,7 @@ namespace Norbemex.Grouper.FileHandler
             catch (Exception ex)
             {
                 Messaging.HandleError(ex);
+                throw;
             }
         }
 
@@ -412,6 +415,7 @@ namespace Norbemex.Grouper.FileHandler
             catch (Exception ex)
             {
                 Messaging.HandleError(ex);
+                throw;
             }
         }
 
@@ -445,7 +449,7 @@ namespace Norbemex.Grouper.FileHandler
                 sb.Append(@"^");
                 // Geburtsdatum must contain at least two dots, and the year and then the month are
                 // taken from it. For example, "15.03.1980" writes "1980^03". With fewer dots this
-                // throws, and the rest of this group and its ';' are not written.
+                // throws, and WriteGrpFileString returns an empty string.
                 sb.Append(data.FallDaten.Geburtsdatum.Split('.')[2]);
                 sb.Append(@"^");
                 sb.Append(data.FallDaten.Geburtsdatum.Split('.')[1]);
@@ -516,6 +520,7 @@ namespace Norbemex.Grouper.FileHandler
             catch (Exception ex)
             {
                 Messaging.HandleError(ex);
+                throw;
             }
         }
         #endregion      
