@@ -81,6 +81,8 @@ namespace Grouper.Tests
       [InlineData("Geschlecht", "x", "9")]
       [InlineData("GeschlechtGrp", "w", "2")]
       [InlineData("GeschlechtGrp", "3", "9")]
+      [InlineData("GeschlechtDataSet", "1", "1")]
+      [InlineData("GeschlechtDataSet", "2", "2")]
       public void Umwandlungen(string art, string wert, string erwartet)
       {
          string ergebnis;
@@ -94,6 +96,7 @@ namespace Grouper.Tests
             case "Double": ergebnis = ((object)wert).ConvertToDouble().ToString(System.Globalization.CultureInfo.InvariantCulture); break;
             case "Bool": ergebnis = wert.ConvertToBoolean().ToString(); break;
             case "Geschlecht": ergebnis = Converting.GenderToUniformValue(wert); break;
+            case "GeschlechtDataSet": ergebnis = Converting.GetGeschlechtFuerDataSet(wert); break;
             default: ergebnis = Converting.GetGeschlechtFuerGrp(wert); break;
          }
          Assert.Equal(erwartet, ergebnis);

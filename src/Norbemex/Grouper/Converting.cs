@@ -796,12 +796,12 @@ namespace Norbemex.Grouper
 
 		public static string GetGeschlechtFuerDataSet(object geschlecht)
 		{
-			// Letters match in either case, words only in the lowercase forms shown. "1" and "2"
-			// are not listed here and give a single space, while "3", "4" and "9" pass through.
+			// Letters match in either case, words only in the lowercase forms shown. The codes "1",
+			// "2", "3", "4" and "9" pass through; anything else gives a single space.
 			return ConvertToString(geschlecht) switch
 			{
-				"M" or "m" or "männlich" => "1",
-				"W" or "w" or "weiblich" => "2",
+				"M" or "m" or "männlich" or "1" => "1",
+				"W" or "w" or "weiblich" or "2" => "2",
 				"I" or "i" or "unbestimmt" or "3" => "3",
 				"U" or "u" or "unbekannt" or "9" => "9",
 				"d" or "D" or "divers" or "4" => "4",
