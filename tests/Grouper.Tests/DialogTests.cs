@@ -527,6 +527,28 @@ namespace Grouper.Tests
          Assert.Equal(new[] { "2019 01.03.2019" }, KhIndivEntgelteInKraftFunktionen.TextdateiEinlesen(datei, "260100023", EnumVariante.KiZ2_EntgelteInGetDRG_KT).Select(k => k.Jahr + " " + k.InKraftAb));
       }
 
+      [Fact]
+      public void KhIndividuelleEntgelteSpeichernMitFilterLoeschtNurDieLeereZeile()
+      {
+         var stamm = new StammStammdaten(Datenbankkopie("stamm.db3", EnumDatenbank.Stammdaten));
+         var zeilen = new BindingList<KhIndivEntgelte> { Entgelt("260100023", "70F62C00", 3120.45), Entgelt("260100023", "77H00001", 99) };
+         // Rows the dialog counts as edited need both fee keys when saved.
+         foreach (var zeile in zeilen)
+            zeile.Bezugsentgelt = "70F62C00";
+         KhIndivEntgelteFunktionen.DatenbankFuellen(zeilen, stamm, "260100023");
+         using (var dialoge = new Dialoge())
+         using (var anzeige = new KhIndivEntgelteAnzeige(EnumVariante.Drg, stamm, "260100023", ""))
+         {
+            anzeige.Show();
+            // Unfiltered the grid shows the list itself, whose blank last row is dropped while the rows are gone through.
+            Assert.True((bool)Aufruf(anzeige, "OptionenSpeichern"));
+            // The filter (no transfer flat rate) shows only the blank row: first in the grid, last in the list.
+            Feld<CheckBox>(anzeige, "cbVerlegepauschale").CheckState = CheckState.Unchecked;
+            Assert.True((bool)Aufruf(anzeige, "OptionenSpeichern"));
+         }
+         Assert.Equal(new[] { "70F62C00", "77H00001" }, KhIndivEntgelteFunktionen.DatenbankAuslesen(stamm, "260100023").Select(e => e.Entgelt).OrderBy(e => e));
+      }
+
       // ---------------------------------------------------------------- DRG case counts
 
       [Fact]

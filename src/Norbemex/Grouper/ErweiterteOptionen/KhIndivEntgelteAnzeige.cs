@@ -314,7 +314,7 @@ namespace Norbemex.Grouper.ErweiterteOptionen
         private bool OptionenSpeichern()
         {
             Funktionen.ShowWaitCursor();
-            foreach (DataGridViewRow rowItem in this.dgv.Rows)
+            foreach (DataGridViewRow rowItem in this.dgv.Rows.Cast<DataGridViewRow>().ToList())
             {
                 // Empty rows are dropped before saving only for the DRG variant. Other variants
                 // keep them.
@@ -322,7 +322,7 @@ namespace Norbemex.Grouper.ErweiterteOptionen
                 {
                     if (this._enumVariante == EnumVariante.Drg)
                     {
-                        this.DataList.RemoveAt(rowItem.Index);
+                        this.DataList.Remove((KhIndivEntgelte)rowItem.DataBoundItem);
                     }
                 }
                 else if (((KhIndivEntgelte)rowItem.DataBoundItem).WurdeBearbeitet)
