@@ -549,6 +549,19 @@ namespace Grouper.Tests
          Assert.Equal(new[] { "70F62C00", "77H00001" }, KhIndivEntgelteFunktionen.DatenbankAuslesen(stamm, "260100023").Select(e => e.Entgelt).OrderBy(e => e));
       }
 
+      [Fact]
+      public void KhIndividuelleEntgelteOhneDatenbankMitUnlesbarerTextdatei()
+      {
+         Environment.SetEnvironmentVariable("DRGPARAM", _ordner);
+         File.WriteAllText(Path.Combine(_ordner, "drgkhindiv.txt"), "");
+         // Without a connection the text file is read, which the Standard variant cannot do.
+         using (var anzeige = new KhIndivEntgelteAnzeige(EnumVariante.Standard, new StammStammdaten(null), "260100023", ""))
+         {
+            anzeige.Show();
+            Assert.Single(anzeige.DataList);
+         }
+      }
+
       // ---------------------------------------------------------------- DRG case counts
 
       [Fact]

@@ -253,6 +253,9 @@ namespace Norbemex.Grouper.ErweiterteOptionen
             catch (Exception e1)
             {
                 Messaging.HandleError(e1);
+                // A failed text file read leaves the null of the database read, so the grid
+                // starts empty.
+                this.DataList = this.DataList ?? new SortierbareBindingList<KhIndivEntgelte>();
                 this.dgv.DataSource = this.DataList;
                 try
                 {
