@@ -550,6 +550,16 @@ namespace Grouper.Tests
       }
 
       [Fact]
+      public void KhIndividuelleEntgelteInKraftPruefungUebergehtZeilenOhneDatum()
+      {
+         using (var anzeige = new KhIndivEntgelteAnzeige(EnumVariante.Krankenhaus, new StammStammdaten(null), "260100023", ""))
+         {
+            var zeilen = new BindingList<KhIndivEntgelte> { Entgelt("260100023", "70F62C00", 1), new KhIndivEntgelte { Ik = "260100023", GueltigAb = "" } };
+            Assert.Equal(new[] { "2019 01.01.2019" }, anzeige.GetAllMissingEntrys(new BindingList<KhIndivEntgelteInKraft>(), zeilen).Select(k => k.Jahr + " " + k.InKraftAb));
+         }
+      }
+
+      [Fact]
       public void KhIndividuelleEntgelteOhneDatenbankMitUnlesbarerTextdatei()
       {
          Environment.SetEnvironmentVariable("DRGPARAM", _ordner);

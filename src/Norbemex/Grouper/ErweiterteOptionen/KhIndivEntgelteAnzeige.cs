@@ -761,8 +761,9 @@ namespace Norbemex.Grouper.ErweiterteOptionen
                 // Groups the rows by IK, then by the last four characters of GueltigAb, and keeps
                 // the earliest start per group. For example, one IK with 01.03.2020, 01.01.2020
                 // and 01.07.2021 gives year 2020 starting 01.01.2020 and year 2021 starting
-                // 01.07.2021. Groups with a null IK are dropped.
-                var queryGroupedList  = khIndivEntgelte.GroupBy(x => x.Ik)
+                // 01.07.2021. Groups with a null IK are dropped, and so are rows whose GueltigAb
+                // has fewer than four characters, as GetKhIndivList does on Unix.
+                var queryGroupedList  = khIndivEntgelte.Where(x => x.GueltigAb?.Length >= 4).GroupBy(x => x.Ik)
                                                        .Select(group =>
                                                                         new 
                                                                         {
