@@ -560,6 +560,16 @@ namespace Grouper.Tests
       }
 
       [Fact]
+      public void KhIndividuelleEntgelteAnzeigeBleibtInIhremRahmen()
+      {
+         using (var anzeige = new KhIndivEntgelteAnzeige(EnumVariante.Krankenhaus, new StammStammdaten(Datenbankkopie("stamm.db3", EnumDatenbank.Stammdaten)), "260100023", ""))
+         {
+            anzeige.Show();
+            Assert.True(Feld<SplitContainer>(anzeige, "scBackground").Right <= Feld<Panel>(anzeige, "pFilterBackground").ClientSize.Width);
+         }
+      }
+
+      [Fact]
       public void KhIndividuelleEntgelteOhneDatenbankMitUnlesbarerTextdatei()
       {
          Environment.SetEnvironmentVariable("DRGPARAM", _ordner);

@@ -208,6 +208,7 @@ namespace Norbemex.Grouper.ErweiterteOptionen
                 dgv.ColumnHeadersVisible = true;
                 dgv.ScrollBars = ScrollBars.Both;
                 dgvScrollBar.Visible = false;
+                this._isScrollbarVisible = false;
                 // The hidden custom scroll bar's width is given to the grid area.
                 scBackground.Width += dgvScrollBar.Width;
             }
