@@ -582,6 +582,16 @@ namespace Grouper.Tests
          }
       }
 
+      [Fact]
+      public void KhIndividuelleEntgelteOhneZeilenZeigtDieLeereZeile()
+      {
+         using (var anzeige = new KhIndivEntgelteAnzeige(EnumVariante.Krankenhaus, new StammStammdaten(Datenbankkopie("stamm.db3", EnumDatenbank.Stammdaten)), "261111111", ""))
+         {
+            anzeige.Show();
+            Assert.Equal(1, Feld<DataGridView>(anzeige, "dgv").Rows.Count);
+         }
+      }
+
       // ---------------------------------------------------------------- DRG case counts
 
       [Fact]

@@ -490,7 +490,6 @@ namespace Norbemex.Grouper.ErweiterteOptionen
             }
 
             this.AddNewItemToList();
-            this.SetDefaultImage(this.dgv.Rows.Count - 1);
 
             if (this._enumVariante == EnumVariante.Drg)
             {
@@ -501,6 +500,9 @@ namespace Norbemex.Grouper.ErweiterteOptionen
 
             FilterEntfernen();
             this.dgv.DataSource = this.DataList;
+            // Only now is the new entry the grid's last row; before, the grid may show a filtered
+            // copy without it.
+            this.SetDefaultImage(this.dgv.Rows.Count - 1);
             this.FilterInformationAnpassen(this.dgv.Rows.Count, this.DataList.Count);
             this.dgv.FirstDisplayedScrollingRowIndex = this.dgv.Rows.Count - 1;
             this.dgv.Rows[this.dgv.Rows.Count - 1].Cells[0].Selected = true;
