@@ -222,12 +222,19 @@ namespace Grouper.Tests
          Assert.All(icd.Rows.Cast<DataRow>().Concat(ops.Rows.Cast<DataRow>()), r => Assert.Equal("F1", r[3]));
       }
 
-      [Fact]
-      public void Pseudonymisieren_nummeriert_Faelle_durchgehend_und_entfernt_Personendaten()
+      /// <summary>The eleven tables the pseudonymisation goes through; Fall has 24 columns, the others 4.</summary>
+      private static DataSet PseudoDatensatz()
       {
          var ds = new DataSet();
          foreach (var name in new[] { "Fall", "Fall_gen", "Ent", "Fab", "Icd", "Ops", "Fall_grp", "Ent_grp", "Fab_grp", "Icd_grp", "Ops_grp" })
             Tabelle(ds, name, name == "Fall" ? 24 : 4);
+         return ds;
+      }
+
+      [Fact]
+      public void Pseudonymisieren_nummeriert_Faelle_durchgehend_und_entfernt_Personendaten()
+      {
+         var ds = PseudoDatensatz();
          var fall = ds.Tables["Fall"];
          fall.Rows.Add(Zeile(fall, 0, "260100023", 1, "771234000", 3, "F1", 4, "A123", 6, "101575519", 10, "12345", 11, "1960", 23, "P1"));
          fall.Rows.Add(Zeile(fall, 0, "260100023", 1, "771234000", 3, "F2", 6, "", 10, "54321", 11, "1971", 23, "P2"));
@@ -255,9 +262,7 @@ namespace Grouper.Tests
       [Fact]
       public void Pseudonymisieren_gibt_auf_jeder_Laufzeit_dasselbe_Pseudonym()
       {
-         var ds = new DataSet();
-         foreach (var name in new[] { "Fall", "Fall_gen", "Ent", "Fab", "Icd", "Ops", "Fall_grp", "Ent_grp", "Fab_grp", "Icd_grp", "Ops_grp" })
-            Tabelle(ds, name, name == "Fall" ? 24 : 4);
+         var ds = PseudoDatensatz();
          var fall = ds.Tables["Fall"];
          fall.Rows.Add(Zeile(fall, 3, "F1", 4, "A123456789", 23, "P1"));
          PseudoFunktionen.Pseudonymisieren(ds, new Eingabe { Funktionstyp = new Funktionstyp { Hkg = true } }, null);

@@ -234,22 +234,7 @@ namespace Grouper.Tests
                new XElement("Procedures", new XElement("Procedure", new XAttribute("Code", "9-607"))))),
             new XElement("Options", new XElement("Option", new XAttribute("Beschreibung", "oSecondBaserate"), "300|20250101|20251231")))).Save(eingabe);
 
-         // The XML start (-in:file -out:file) runs headless in the constructor of MainForm and ends
-         // the process itself, so it runs in a process of its own: a starter that does what
-         // Program.Main does, behind the program's test switch.
-         string drgHome = Hauptfenster.NeuesDrgHome();
-         var start = new ProcessStartInfo(Process.GetCurrentProcess().MainModule.FileName,
-            "\"" + Starter(ordner) + "\" \"" + typeof(MainForm).Assembly.Location + "\" \"-in:" + eingabe + "\" \"-out:" + ausgabe + "\"")
-         {
-            UseShellExecute = false
-         };
-         start.EnvironmentVariables["DRGHOME"] = drgHome;
-         start.EnvironmentVariables["DRGPARAM"] = Path.Combine(drgHome, "param");
-         using (var prozess = Process.Start(start))
-         {
-            Assert.True(prozess.WaitForExit(120000), "Der XML-Start endete nicht.");
-            Assert.Equal(0, prozess.ExitCode);
-         }
+         Assert.Equal(0, XmlStart(ordner, "-in:" + eingabe, "-out:" + ausgabe));
 
          var ergebnis = XDocument.Load(ausgabe).Root;
          Assert.Equal("Test", ergebnis.Element("Info").Attribute("Beschreibung").Value);
@@ -266,9 +251,19 @@ namespace Grouper.Tests
          // Without an output file, or with an input file that does not exist, nothing is grouped:
          // a calling script must not see success.
          string ordner = TestUmgebung.NeuerOrdner();
+         Assert.NotEqual(0, XmlStart(ordner, "-in:" + Path.Combine(ordner, "fehlt.xml"), ausgabe));
+      }
+
+      /// <summary>
+      /// The XML start (-in:file -out:file) runs headless in the constructor of MainForm and ends
+      /// the process itself, so it runs in a process of its own: a starter that does what
+      /// Program.Main does, behind the program's test switch. Returns the process's exit code.
+      /// </summary>
+      private static int XmlStart(string ordner, string eingabeArgument, string ausgabeArgument)
+      {
          string drgHome = Hauptfenster.NeuesDrgHome();
          var start = new ProcessStartInfo(Process.GetCurrentProcess().MainModule.FileName,
-            "\"" + Starter(ordner) + "\" \"" + typeof(MainForm).Assembly.Location + "\" \"-in:" + Path.Combine(ordner, "fehlt.xml") + "\" \"" + ausgabe + "\"")
+            "\"" + Starter(ordner) + "\" \"" + typeof(MainForm).Assembly.Location + "\" \"" + eingabeArgument + "\" \"" + ausgabeArgument + "\"")
          {
             UseShellExecute = false
          };
@@ -277,7 +272,7 @@ namespace Grouper.Tests
          using (var prozess = Process.Start(start))
          {
             Assert.True(prozess.WaitForExit(120000), "Der XML-Start endete nicht.");
-            Assert.NotEqual(0, prozess.ExitCode);
+            return prozess.ExitCode;
          }
       }
 
